@@ -1,0 +1,10 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+public class PlaneBattleEnterBattlePopUpWarriorPropRoot : UICustomPropRoot 
+{
+	public void ApplyInfo(List<int> inputInfoList)
+	{
+		this.CreateProp (inputInfoList.Count);
+	}
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class SkillBattleDescriptionRoot :UIBasePopUpPanel
+{
+    public void Close()
+    {
+        PlayCloseAnimation();
+    }
+
+    public override void OnCloseAnimationFinished()
+    {
+        base.OnCloseAnimationFinished();
+        UIMain.Instance.theSkillBattlePanel.FadeToSkillState(SkillBattlePanel.SkillState.MainState);
+    }
+}

@@ -1,0 +1,40 @@
+using UnityEngine;
+using System;
+
+public class SignInPropRoot : UICustomPropRoot
+{
+	public void ApplyInfo(C_ContSign inputContSign)
+	{
+		inputContSign.contSignDetailList.Sort(CompareTLActivityContSignDetail);
+		CreateProp(inputContSign.contSignDetailList.Count);
+		
+		for(int i=0;i<inputContSign.contSignDetailList.Count;i++)
+		{
+			customPropList[i].GetComponent<SignInItemProp>().ApplyInfo(inputContSign.contSignDetailList[i], inputContSign.lastSignDay, inputContSign.signNum);
+		}
+	}
+	
+	public void OnServerConfirmed(C_ContSignResponse response)
+	{
+		for(int i=0;i<customPropList.Count;i++)
+		{
+			customPropList[i].GetComponent<SignInItemProp>().OnServerConfirmed();
+		}
+	}
+	
+	private static int CompareTLActivityContSignDetail(C_ContSignDetail a, C_ContSignDetail b)
+	{
+		if(a.isGottenState <= 0 && b.isGottenState > 0)
+		{
+			return -1;
+		}
+		else if(a.isGottenState > 0 && b.isGottenState <= 0)
+		{
+			return 1;
+		}
+		else
+		{
+			return a.day.CompareTo(b.day);
+		}
+	}
+}

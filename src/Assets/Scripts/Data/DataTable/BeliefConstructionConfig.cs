@@ -1,0 +1,68 @@
+namespace m {
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"BeliefConstructionConfig")]
+	public class BeliefConstructionConfig : global::ProtoBuf.IExtensible
+	{
+		private int _ID;
+		private string _StructureName;
+		private string _StructureDescription;
+		private string _Icon;
+		private int _StructureRank;
+		private int _StructureLevel;
+		private int _BeliefProvided;
+		private string _BuildingCost;
+		private global::ProtoBuf.IExtension extensionObject;
+
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"ID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int ID
+		{
+			get { return _ID; }
+			set { _ID = value; }
+		}
+		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"StructureName", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public string StructureName
+		{
+			get { return _StructureName; }
+			set { _StructureName = value; }
+		}
+		[global::ProtoBuf.ProtoMember(3, IsRequired = true, Name=@"StructureDescription", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public string StructureDescription
+		{
+			get { return _StructureDescription; }
+			set { _StructureDescription = value; }
+		}
+		[global::ProtoBuf.ProtoMember(4, IsRequired = true, Name=@"Icon", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public string Icon
+		{
+			get { return _Icon; }
+			set { _Icon = value; }
+		}
+		[global::ProtoBuf.ProtoMember(5, IsRequired = true, Name=@"StructureRank", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int StructureRank
+		{
+			get { return _StructureRank; }
+			set { _StructureRank = value; }
+		}
+		[global::ProtoBuf.ProtoMember(6, IsRequired = true, Name=@"StructureLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int StructureLevel
+		{
+			get { return _StructureLevel; }
+			set { _StructureLevel = value; }
+		}
+		[global::ProtoBuf.ProtoMember(7, IsRequired = true, Name=@"BeliefProvided", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int BeliefProvided
+		{
+			get { return _BeliefProvided; }
+			set { _BeliefProvided = value; }
+		}
+		[global::ProtoBuf.ProtoMember(8, IsRequired = true, Name=@"BuildingCost", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public string BuildingCost
+		{
+			get { return _BuildingCost; }
+			set { _BuildingCost = value; }
+		}
+		#region IExtensible
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+		#endregion
+	}
+}

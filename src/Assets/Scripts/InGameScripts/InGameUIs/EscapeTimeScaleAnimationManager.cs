@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class EscapeTimeScaleAnimationManager
+{
+    private static EscapeTimeScaleAnimationManager instance = new EscapeTimeScaleAnimationManager();
+    public static EscapeTimeScaleAnimationManager Instance { get { return instance; } }
+
+    public bool escapeTimeScale;
+
+    private float curTime = 0;
+    private float lastFrameTime = 0;
+    public float progressTime;
+
+    public void Update()
+    {
+        curTime = Time.realtimeSinceStartup;
+
+        float timeDelta = curTime - lastFrameTime;
+
+        lastFrameTime = curTime;
+
+        progressTime += timeDelta;
+
+    }
+
+
+
+}

@@ -1,0 +1,5 @@
+public class C_DiscoveredInfo {
+    public int discoveredId;
+    public int landType;
+    public int buildingType;
+}

@@ -1,0 +1,4 @@
+public class C_GodHoodRefreshConfirmResponse {
+    public int result;
+    public C_GodHoodInfo godHoodInfo;
+}

@@ -1,0 +1,4 @@
+public class C_PlaneTransfer {
+    public int occupyGuildID;
+    public string occupyGuildName;
+}

@@ -1,0 +1,7 @@
+public class C_PlaneTransferInfo {
+    public int ID;
+    public int consume;
+    public bool canTransfer;
+    public int cannotTransferReason;
+
+}

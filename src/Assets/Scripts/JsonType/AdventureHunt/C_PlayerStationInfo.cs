@@ -1,0 +1,4 @@
+public class C_PlayerStationInfo {
+    public int stationID;
+    public C_PlaneStationInfo stationInfo;
+}

@@ -1,0 +1,4 @@
+public class C_RealmUpResponse {
+	public int result;
+	public int level;
+}

@@ -1,0 +1,4 @@
+public class C_RelicInlayResult {
+	public int result;
+	public C_RelicInLayInfo info;
+}

@@ -1,0 +1,7 @@
+public class C_TimesGetReward{
+	public int result;
+	 public int type;
+	 public int id;
+
+	 public C_Reward reward;
+}

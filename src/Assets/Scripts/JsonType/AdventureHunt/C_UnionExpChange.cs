@@ -1,0 +1,5 @@
+public class C_UnionExpChange {
+	public int level;
+	public double exp;
+	public double increaseEXP;
+}

@@ -1,0 +1,5 @@
+public class C_UnionInfoChange {
+	public int result;
+	public int manner;
+	public string content;
+}

@@ -1,0 +1,4 @@
+public class C_UnionMemberQuitResponse {
+	public int result;
+	public long lastQuitTime;
+}

@@ -1,0 +1,4 @@
+public class C_UnionSearchResponse {
+	public int result;
+	public C_UnionSummary unionSummary;
+}

@@ -1,0 +1,5 @@
+public class C_UnionViceChairmenResponse {
+	public int result;
+	public int ID;
+	public int action;
+}

@@ -1,0 +1,5 @@
+public class C_WeaponEquipExtraResponse  {
+	public int slotID;
+	public int weaponID;
+	public int result;
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class UIMainLoadedPanel : MonoBehaviour
+{
+	public GameObject topBottomAnchorRoot;
+	public GameObject targetPanel;
+}

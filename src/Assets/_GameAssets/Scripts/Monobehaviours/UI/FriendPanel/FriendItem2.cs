@@ -1,0 +1,54 @@
+using UnityEngine;
+
+public class FriendItem2 : MonoBehaviour
+{
+    public UISprite Icon;
+    public UISprite Border;
+    public UILabel Name;
+    public UILabel Level;
+    public UILabel State;
+
+    private C_BriefPlayer mPlayer;
+
+    public void Init(C_BriefPlayer player)
+    {
+        mPlayer = player;
+        Name.text = player.name;
+        Level.text = player.level.ToString();
+        if (player.inGame)
+        {
+            State.text = LSCManager.GetLS(LSInfo.在线);
+            State.color = new Color(67f / 255f, 221f / 255f, 56f / 255f);
+        }
+        else
+        {
+            long timeInterval = GameTimeManager.instance.Local_MS - player.leaveTime;
+            int daysInterval = (int)(timeInterval / 1000 / 3600 / 24);
+            State.text = (daysInterval <= 0) ? LSCManager.GetLS(LSInfo.离线) : string.Format(LSCManager.GetLS(LSInfo.离线_天), daysInterval.ToString());
+            State.color = new Color(110f / 255f, 107f / 255f, 106f / 255f);
+        }
+        Icon.spriteName = player.isMale ? "Male" : "Female";
+        Border.spriteName = "ItemBack" + ((player.peakArenaGrade <= 0) ? string.Empty : player.peakArenaGrade.ToString());
+        Border.MakePixelPerfect();
+    }
+
+	// Use this for initialization
+	void Start ()
+    {
+	}
+	
+	// Update is called once per frame
+	void Update ()
+    {
+	}
+
+    public void OnAcceptBtnClick()
+    {
+        UIMain.Instance.theFriendPanel.ReceiveAcceptItemClick(mPlayer.id);
+    }
+
+    public void OnRefuseBtnClick()
+    {
+        UIMain.Instance.theFriendPanel.ReceiveRefuseItemClick(mPlayer.id);
+    }
+}

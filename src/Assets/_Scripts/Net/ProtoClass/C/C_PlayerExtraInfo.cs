@@ -1,0 +1,10 @@
+public class C_PlayerExtraInfo
+{
+	public C_PlayerExtraInfo()
+	{
+	}
+
+	public bool FBShared;
+	public string UpdateUrl;
+	public bool isAudit;
+}

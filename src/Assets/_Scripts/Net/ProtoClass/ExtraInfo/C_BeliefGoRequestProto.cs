@@ -1,0 +1,10 @@
+public class C_BeliefGoRequestProto
+{
+	public C_BeliefGoRequestProto()
+	{
+	}
+
+	public int diceType;
+
+	public int mobileDiceValue;
+}

@@ -1,0 +1,10 @@
+public class C_BeliefUpgradeStructureRequest
+{
+	public C_BeliefUpgradeStructureRequest()
+	{
+	}
+
+	public int index;
+
+	public int specialSturctureType;
+}

@@ -1,0 +1,16 @@
+public class C_BeliefUpgradeStructureResponse
+{
+	public C_BeliefUpgradeStructureResponse()
+	{
+	}
+
+	public int result;
+
+	public int index;
+
+	public int structureID;
+
+	public int beliefThisRound;
+
+	public int beliefDecrease;
+}

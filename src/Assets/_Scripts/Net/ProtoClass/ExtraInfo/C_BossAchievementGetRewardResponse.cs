@@ -1,0 +1,14 @@
+public class C_BossAchievementGetRewardResponse
+{
+	public C_BossAchievementGetRewardResponse()
+	{
+	}
+
+	public int result;
+
+	public int rankID;
+
+	public int bigStageID;
+
+	public int level;
+}

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+public class C_CliffMountainShowReward
+{
+	public C_CliffMountainShowReward()
+	{
+	}
+
+	public List<C_Item> itemList = new List<C_Item>();
+}

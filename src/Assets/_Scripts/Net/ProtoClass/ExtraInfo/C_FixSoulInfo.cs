@@ -1,0 +1,12 @@
+public class C_FixSoulInfo
+{
+	public C_FixSoulInfo()
+	{
+	}
+
+	public int soulLevel;
+
+	public int soulPoint;
+
+	public int soulID;
+}

@@ -1,0 +1,10 @@
+public class C_GambleStoneMasterInfo
+{
+	public C_GambleStoneMasterInfo()
+	{
+	}
+
+	public int ID;
+
+	public bool isUnlock;
+}

@@ -1,0 +1,10 @@
+public class C_GambleStoneReward
+{
+	public C_GambleStoneReward()
+	{
+	}
+
+	public C_Item mysteryStoneOreItem;
+
+	public C_MysteryStoneInfo mysteryStoneInfo;
+}

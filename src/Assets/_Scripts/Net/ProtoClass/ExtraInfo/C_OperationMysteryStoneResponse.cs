@@ -1,0 +1,12 @@
+public class C_OperationMysteryStoneResponse
+{
+	public C_OperationMysteryStoneResponse()
+	{
+	}
+
+	public int result;
+
+	public C_MysteryStoneInfo mysteryStoneInfo;
+
+	public int mysteryStoneOreNum;
+}

@@ -1,0 +1,12 @@
+public class C_ResetGreatSPResponse
+{
+	public C_ResetGreatSPResponse()
+	{
+	}
+
+	public int result;
+
+	public int battleTimes;
+
+	public C_GrandSecretInfo grandSecretInfo;
+}

@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+
+public class C_SummonCainResponse
+{
+	public C_SummonCainResponse()
+	{
+	}
+
+	public int result;
+
+	public List<C_GambleStoneMasterInfo> gambleStoneMasterInfoList;
+}

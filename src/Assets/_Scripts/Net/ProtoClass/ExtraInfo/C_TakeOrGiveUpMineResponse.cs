@@ -1,0 +1,10 @@
+public class C_TakeOrGiveUpMineResponse
+{
+	public C_TakeOrGiveUpMineResponse()
+	{
+	}
+
+	public int result;
+
+	public C_CliffMountainMineInfo newCliffMountainMineInfo;
+}

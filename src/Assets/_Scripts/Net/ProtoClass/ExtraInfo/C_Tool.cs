@@ -1,0 +1,9 @@
+public class C_Tool
+{
+	public C_Tool()
+	{
+	}
+
+	public int type;
+	public int level;
+}

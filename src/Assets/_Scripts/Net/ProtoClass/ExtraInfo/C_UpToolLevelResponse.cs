@@ -1,0 +1,12 @@
+public class C_UpToolLevelResponse
+{
+	public C_UpToolLevelResponse()
+	{
+	}
+
+	public int result;
+
+	public int toolType;
+
+	public int newToolLevel;
+}

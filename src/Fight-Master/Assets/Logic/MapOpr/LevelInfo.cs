@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class LevelConfig : MonoBehaviour
+{
+    public string sceneName;
+	public CameraTrackRoute theCameraTrackRoute;
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class LevelConfigForBoss : MonoBehaviour
+{
+	public string sceneName;
+	public CameraTrackNode theCameraTrackNode;
+}

@@ -1,0 +1,7 @@
+using System.Collections.Generic;
+
+public class C_SkillBattleBeginResponse
+{
+	public int result;
+	public List<SkillBossInfo> bossInfo;
+}

@@ -1,0 +1,7 @@
+using System.Collections.Generic;
+
+public class SkillBossInfo
+{
+	public List<int> bossId;
+	public long appearTime;
+}

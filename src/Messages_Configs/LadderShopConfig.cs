@@ -1,0 +1,13 @@
+namespace m
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"LadderShopConfig")]
+    public partial class LadderShopConfig : global::ProtoBuf.IExtensible
+    {
+        private global::ProtoBuf.IExtension extensionObject;
+
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        {
+            return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+    }
+}

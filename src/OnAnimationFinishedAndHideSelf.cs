@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class OnAnimationFinishedAndHideSelf : MonoBehaviour {
+	public OnAnimationFinishedAndHideSelf(){
+	}
+	public void OnAnimationFinished(){
+		this.gameObject.SetActive(false);
+	}
+}

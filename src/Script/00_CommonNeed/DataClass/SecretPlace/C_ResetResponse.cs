@@ -1,0 +1,5 @@
+public class C_ResetResponse
+{
+	public int result;
+	public int battleTimes;
+}

@@ -1,0 +1,4 @@
+public class C_WantedDamageReward {
+    public int result;
+    public C_WantedReward reward;
+}

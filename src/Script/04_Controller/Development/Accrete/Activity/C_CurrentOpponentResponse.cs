@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+public class C_CurrentOpponentResponse {
+	public int result;
+	public List<C_OpponentInfo> opponentInfoList;
+}

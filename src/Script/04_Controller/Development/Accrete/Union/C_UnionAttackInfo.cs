@@ -1,0 +1,6 @@
+public class C_UnionAttackInfo {
+	public int ID;
+	public double damage;
+	public bool gottenMyTreasure;
+	public bool gottenTotalTreasure;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public abstract class VellaVexProp : MonoBehaviour {
+	public abstract void ApplyInfo(VellaVexPropData data);
+
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class PlaneBattleStructureFunctionPropRoot : UICustomPropRoot {
+
+	public void ApplyInfo()
+	{
+	}
+}

@@ -1,0 +1,4 @@
+public class SkillBattleInfo {
+    public int skillMultiplier;
+    public long skillExtraDamage;
+}

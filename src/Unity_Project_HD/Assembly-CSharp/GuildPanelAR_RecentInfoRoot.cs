@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class GuildPanelAR_RecentInfoRoot : MonoBehaviour 
+{
+	public UILabel infoLabel;
+}

@@ -1,0 +1,49 @@
+using UnityEngine;
+
+public class RetinueRecruitProp : MonoBehaviour {
+
+	public RetinueRecruitHUD[] retinueRecruitHUD;
+
+	public void ApplyInfo(C_CardBagDetail result){
+
+		retinueRecruitHUD[0].ApplyInfo(result);
+		retinueRecruitHUD[1].ApplyInfo(result);
+
+	}
+
+	public void Refresh(C_DrawCardResponse result){
+
+		if(retinueRecruitHUD[0].waitingForNetResult || retinueRecruitHUD[1].waitingForNetResult){
+			retinueRecruitHUD[0].waitingForNetResult = false;
+			retinueRecruitHUD[1].waitingForNetResult = false;
+
+			retinueRecruitHUD[0].Refresh(result);
+			retinueRecruitHUD[1].Refresh(result);
+		}else{
+			retinueRecruitHUD[0].SimplyRefresh();
+			retinueRecruitHUD[1].SimplyRefresh();
+		}
+
+	}
+
+	public void MarkAsDirty(){
+		retinueRecruitHUD[0].waitingForNetResult = true;
+		retinueRecruitHUD[1].waitingForNetResult = true;
+	}
+
+	public void MarkDirtyIfDrawCardIDIs(int inputDrawCardID){
+
+		for(int i = 0; i < retinueRecruitHUD[0].drawCardClick.Length; i ++){
+			if(retinueRecruitHUD[0].drawCardClick[i] != null)
+				if(retinueRecruitHUD[0].drawCardClick[i].drawCardID == inputDrawCardID)
+					retinueRecruitHUD[0].waitingForNetResult = true;
+		}
+
+		for(int i = 0; i < retinueRecruitHUD[1].drawCardClick.Length; i ++){
+			if(retinueRecruitHUD[1].drawCardClick[i] != null)
+				if(retinueRecruitHUD[1].drawCardClick[i].drawCardID == inputDrawCardID)
+					retinueRecruitHUD[1].waitingForNetResult = true;
+		}
+
+	}
+}

@@ -1,0 +1,37 @@
+using System;
+
+namespace lanmetia
+{
+	[Serializable]
+	[global::ProtoBuf.ProtoContract(Name="GSPFormationChangeResponseProto")]
+	public class GSPFormationChangeResponseProto : global::ProtoBuf.IExtensible
+	{
+		
+		private int _result;
+		
+		private readonly global::System.Collections.Generic.List<RetinueFormationProto> _retinueFormation = new global::System.Collections.Generic.List<RetinueFormationProto>();
+		private global::ProtoBuf.IExtension extensionObject;
+		
+	
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name="result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int result
+		{
+			get { return _result; }
+			set { _result = value; }
+		}
+	
+		[global::ProtoBuf.ProtoMember(2, Name="retinueFormation", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<RetinueFormationProto> retinueFormation
+		{
+			get { return _retinueFormation; }
+		}
+
+		#region IExtensible
+		
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+		
+		#endregion
+	}
+	
+}
