@@ -1,0 +1,293 @@
+// Stand-in for the Unity engine: MonoBehaviour with coroutines and Invoke, and the yield instructions.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	public class YieldInstruction
+	{
+	}
+
+	public abstract class CustomYieldInstruction : IEnumerator
+	{
+		public abstract bool keepWaiting { get; }
+
+		public object Current
+		{
+			get { return null; }
+		}
+
+		public bool MoveNext()
+		{
+			return keepWaiting;
+		}
+
+		public void Reset()
+		{
+		}
+	}
+
+	public sealed class WaitForSeconds : YieldInstruction
+	{
+		internal float m_Seconds;
+
+		public WaitForSeconds(float seconds)
+		{
+			m_Seconds = seconds;
+		}
+	}
+
+	public sealed class WaitForEndOfFrame : YieldInstruction
+	{
+	}
+
+	public sealed class WaitForFixedUpdate : YieldInstruction
+	{
+	}
+
+	public sealed class WaitUntil : CustomYieldInstruction
+	{
+		readonly Func<bool> m_Predicate;
+
+		public WaitUntil(Func<bool> predicate)
+		{
+			m_Predicate = predicate;
+		}
+
+		public override bool keepWaiting
+		{
+			get { return !m_Predicate(); }
+		}
+	}
+
+	public sealed class WaitWhile : CustomYieldInstruction
+	{
+		readonly Func<bool> m_Predicate;
+
+		public WaitWhile(Func<bool> predicate)
+		{
+			m_Predicate = predicate;
+		}
+
+		public override bool keepWaiting
+		{
+			get { return m_Predicate(); }
+		}
+	}
+
+	// A running coroutine: a stack of enumerators (nested IEnumerators run inside it) and what it waits for.
+	public sealed class Coroutine : YieldInstruction
+	{
+		internal MonoBehaviour m_Owner;
+		internal IEnumerator m_Root;
+		internal string m_MethodName;
+		internal readonly Stack<IEnumerator> m_Stack = new Stack<IEnumerator>();
+		internal object m_Wait;
+		internal float m_WaitUntil;
+		internal int m_YieldFrame = -1;
+		internal bool m_Done;
+
+		// Runs the coroutine until it yields something to wait for; false once it has finished.
+		internal bool Step(bool endOfFrame)
+		{
+			if (m_Done)
+				return false;
+			if (!Ready(endOfFrame))
+				return true;
+			m_Wait = null;
+			while (m_Stack.Count > 0)
+			{
+				IEnumerator top = m_Stack.Peek();
+				bool more;
+				try
+				{
+					more = top.MoveNext();
+				}
+				catch (Exception e)
+				{
+					Debug.LogException(e);
+					m_Done = true;
+					return false;
+				}
+				if (m_Done)
+					return false;
+				if (!more)
+				{
+					m_Stack.Pop();
+					continue;
+				}
+				object y = top.Current;
+				if (y is IEnumerator && !(y is CustomYieldInstruction))
+				{
+					m_Stack.Push((IEnumerator)y);
+					continue;
+				}
+				m_Wait = y;
+				m_YieldFrame = Time.frameCount;
+				if (y is WaitForSeconds)
+					m_WaitUntil = Time.time + ((WaitForSeconds)y).m_Seconds;
+				return true;
+			}
+			m_Done = true;
+			return false;
+		}
+
+		bool Ready(bool endOfFrame)
+		{
+			object w = m_Wait;
+			if (w is WaitForEndOfFrame)
+				return endOfFrame;
+			if (endOfFrame || m_YieldFrame == Time.frameCount)
+				return false;
+			if (w == null)
+				return true;
+			if (w is WaitForSeconds)
+				return Time.time >= m_WaitUntil;
+			if (w is Coroutine)
+				return ((Coroutine)w).m_Done;
+			if (w is CustomYieldInstruction)
+				return !((CustomYieldInstruction)w).keepWaiting;
+			if (w is WWW)
+				return ((WWW)w).isDone;
+			if (w is AsyncOperation)
+				return ((AsyncOperation)w).isDone;
+			return true;
+		}
+	}
+
+	public class MonoBehaviour : Behaviour
+	{
+		internal readonly List<Coroutine> m_Coroutines = new List<Coroutine>();
+		internal readonly List<Engine.Timer> m_Invokes = new List<Engine.Timer>();
+
+		public bool useGUILayout { get; set; }
+
+		public static void print(object message)
+		{
+			Debug.Log(message);
+		}
+
+		public Coroutine StartCoroutine(IEnumerator routine)
+		{
+			return Begin(routine, null);
+		}
+
+		public Coroutine StartCoroutine(string methodName)
+		{
+			return StartCoroutine(methodName, null);
+		}
+
+		public Coroutine StartCoroutine(string methodName, object value)
+		{
+			System.Reflection.MethodInfo m = Lifecycle.Find(GetType(), methodName, 1);
+			if (m == null)
+			{
+				Debug.LogError("Coroutine '" + methodName + "' couldn't be started!");
+				return null;
+			}
+			IEnumerator routine = (IEnumerator)m.Invoke(this, m.GetParameters().Length == 0 ? null : new object[] { value });
+			return Begin(routine, methodName);
+		}
+
+		Coroutine Begin(IEnumerator routine, string methodName)
+		{
+			if (!m_GameObject.activeInHierarchy || m_Destroyed)
+			{
+				Debug.LogError("Coroutine couldn't be started because the the game object '" + name + "' is inactive!");
+				return null;
+			}
+			Coroutine co = new Coroutine();
+			co.m_Owner = this;
+			co.m_Root = routine;
+			co.m_MethodName = methodName;
+			co.m_Stack.Push(routine);
+			co.m_YieldFrame = -1;
+			m_Coroutines.Add(co);
+			Engine.s_Coroutines.Add(co);
+			co.Step(false);
+			return co;
+		}
+
+		public void StopCoroutine(IEnumerator routine)
+		{
+			foreach (Coroutine co in m_Coroutines.ToArray())
+				if (co.m_Root == routine)
+					Stop(co);
+		}
+
+		public void StopCoroutine(Coroutine routine)
+		{
+			if (routine != null && m_Coroutines.Contains(routine))
+				Stop(routine);
+		}
+
+		public void StopCoroutine(string methodName)
+		{
+			foreach (Coroutine co in m_Coroutines.ToArray())
+				if (co.m_MethodName == methodName)
+					Stop(co);
+		}
+
+		public void StopAllCoroutines()
+		{
+			foreach (Coroutine co in m_Coroutines.ToArray())
+				Stop(co);
+		}
+
+		void Stop(Coroutine co)
+		{
+			co.m_Done = true;
+			m_Coroutines.Remove(co);
+		}
+
+		public void Invoke(string methodName, float time)
+		{
+			InvokeRepeating(methodName, time, -1f);
+		}
+
+		public void InvokeRepeating(string methodName, float time, float repeatRate)
+		{
+			Engine.Timer timer = null;
+			timer = Engine.After(time, delegate
+			{
+				if (repeatRate > 0f)
+					timer.due = Time.time + repeatRate;
+				else
+					m_Invokes.Remove(timer);
+				if (!Lifecycle.Send(this, methodName, null))
+					Debug.LogError("Trying to Invoke method: " + GetType().Name + "." + methodName + " couldn't be called.");
+			});
+			timer.name = methodName;
+			timer.repeat = repeatRate > 0f;
+			m_Invokes.Add(timer);
+		}
+
+		public void CancelInvoke()
+		{
+			foreach (Engine.Timer t in m_Invokes)
+				t.cancelled = true;
+			m_Invokes.Clear();
+		}
+
+		public void CancelInvoke(string methodName)
+		{
+			foreach (Engine.Timer t in m_Invokes.ToArray())
+				if (t.name == methodName)
+				{
+					t.cancelled = true;
+					m_Invokes.Remove(t);
+				}
+		}
+
+		public bool IsInvoking()
+		{
+			return m_Invokes.Count > 0;
+		}
+
+		public bool IsInvoking(string methodName)
+		{
+			return m_Invokes.Exists(delegate(Engine.Timer t) { return t.name == methodName; });
+		}
+	}
+}

@@ -1,0 +1,288 @@
+// Stand-in for the Unity engine: Transform, the object tree with local and world placement.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	public enum Space
+	{
+		World,
+		Self
+	}
+
+	public class Transform : Component, IEnumerable
+	{
+		internal Transform m_Parent;
+		internal readonly List<Transform> m_Children = new List<Transform>();
+		internal Vector3 m_LocalPosition = Vector3.zero;
+		internal Quaternion m_LocalRotation = Quaternion.identity;
+		internal Vector3 m_LocalScale = Vector3.one;
+
+		public bool hasChanged { get; set; }
+
+		public Transform parent
+		{
+			get { return m_Parent; }
+			set { SetParent(value, true); }
+		}
+
+		public void SetParent(Transform p)
+		{
+			SetParent(p, true);
+		}
+
+		public void SetParent(Transform p, bool worldPositionStays)
+		{
+			if ((object)p == (object)m_Parent)
+				return;
+			Vector3 pos = position, scale = lossyScale;
+			Quaternion rot = rotation;
+			if (m_Parent != null)
+				m_Parent.m_Children.Remove(this);
+			m_Parent = p;
+			if (p != null)
+				p.m_Children.Add(this);
+			if (worldPositionStays)
+			{
+				position = pos;
+				rotation = rot;
+				Vector3 ps = p == null ? Vector3.one : p.lossyScale;
+				m_LocalScale = new Vector3(Div(scale.x, ps.x), Div(scale.y, ps.y), Div(scale.z, ps.z));
+			}
+			hasChanged = true;
+			if (!m_Destroyed && !m_GameObject.m_Destroyed)
+				Engine.UpdateActivation(m_GameObject);
+		}
+
+		static float Div(float a, float b)
+		{
+			return b == 0f ? a : a / b;
+		}
+
+		public Transform root
+		{
+			get
+			{
+				Transform t = this;
+				while (t.m_Parent != null)
+					t = t.m_Parent;
+				return t;
+			}
+		}
+
+		public int childCount
+		{
+			get { return m_Children.Count; }
+		}
+
+		public Transform GetChild(int index)
+		{
+			return m_Children[index];
+		}
+
+		// Finds a descendant by name or by path "a/b/c", active or not.
+		public Transform Find(string name)
+		{
+			Transform t = this;
+			foreach (string part in name.Split('/'))
+			{
+				Transform next = null;
+				foreach (Transform c in t.m_Children)
+					if (c.name == part)
+					{
+						next = c;
+						break;
+					}
+				if (next == null)
+					return null;
+				t = next;
+			}
+			return t;
+		}
+
+		public Transform FindChild(string name)
+		{
+			return Find(name);
+		}
+
+		public int GetSiblingIndex()
+		{
+			return m_Parent == null ? 0 : m_Parent.m_Children.IndexOf(this);
+		}
+
+		public void SetSiblingIndex(int index)
+		{
+			if (m_Parent == null)
+				return;
+			m_Parent.m_Children.Remove(this);
+			m_Parent.m_Children.Insert(Mathf.Clamp(index, 0, m_Parent.m_Children.Count), this);
+		}
+
+		public void SetAsFirstSibling()
+		{
+			SetSiblingIndex(0);
+		}
+
+		public void SetAsLastSibling()
+		{
+			SetSiblingIndex(int.MaxValue);
+		}
+
+		public bool IsChildOf(Transform p)
+		{
+			for (Transform t = this; t != null; t = t.m_Parent)
+				if (t == p)
+					return true;
+			return false;
+		}
+
+		public void DetachChildren()
+		{
+			foreach (Transform c in m_Children.ToArray())
+				c.SetParent(null, true);
+		}
+
+		public IEnumerator GetEnumerator()
+		{
+			return m_Children.ToArray().GetEnumerator();
+		}
+
+		public Vector3 localPosition
+		{
+			get { return m_LocalPosition; }
+			set { m_LocalPosition = value; hasChanged = true; }
+		}
+
+		public Quaternion localRotation
+		{
+			get { return m_LocalRotation; }
+			set { m_LocalRotation = value; hasChanged = true; }
+		}
+
+		public Vector3 localScale
+		{
+			get { return m_LocalScale; }
+			set { m_LocalScale = value; hasChanged = true; }
+		}
+
+		public Vector3 localEulerAngles
+		{
+			get { return m_LocalRotation.eulerAngles; }
+			set { localRotation = Quaternion.Euler(value); }
+		}
+
+		public Vector3 position
+		{
+			get { return m_Parent == null ? m_LocalPosition : m_Parent.TransformPoint(m_LocalPosition); }
+			set { localPosition = m_Parent == null ? value : m_Parent.InverseTransformPoint(value); }
+		}
+
+		public Quaternion rotation
+		{
+			get { return m_Parent == null ? m_LocalRotation : m_Parent.rotation * m_LocalRotation; }
+			set { localRotation = m_Parent == null ? value : Quaternion.Inverse(m_Parent.rotation) * value; }
+		}
+
+		public Vector3 eulerAngles
+		{
+			get { return rotation.eulerAngles; }
+			set { rotation = Quaternion.Euler(value); }
+		}
+
+		public Vector3 lossyScale
+		{
+			get { return m_Parent == null ? m_LocalScale : Vector3.Scale(m_Parent.lossyScale, m_LocalScale); }
+		}
+
+		public Vector3 forward
+		{
+			get { return rotation * Vector3.forward; }
+		}
+
+		public Vector3 right
+		{
+			get { return rotation * Vector3.right; }
+		}
+
+		public Vector3 up
+		{
+			get { return rotation * Vector3.up; }
+		}
+
+		public Vector3 TransformPoint(Vector3 p)
+		{
+			Vector3 v = m_LocalPosition + m_LocalRotation * Vector3.Scale(m_LocalScale, p);
+			return m_Parent == null ? v : m_Parent.TransformPoint(v);
+		}
+
+		public Vector3 InverseTransformPoint(Vector3 p)
+		{
+			if (m_Parent != null)
+				p = m_Parent.InverseTransformPoint(p);
+			Vector3 v = Quaternion.Inverse(m_LocalRotation) * (p - m_LocalPosition);
+			return new Vector3(Div(v.x, m_LocalScale.x), Div(v.y, m_LocalScale.y), Div(v.z, m_LocalScale.z));
+		}
+
+		public Vector3 TransformDirection(Vector3 d)
+		{
+			return rotation * d;
+		}
+
+		public Vector3 InverseTransformDirection(Vector3 d)
+		{
+			return Quaternion.Inverse(rotation) * d;
+		}
+
+		public void Translate(Vector3 translation)
+		{
+			Translate(translation, Space.Self);
+		}
+
+		public void Translate(Vector3 translation, Space relativeTo)
+		{
+			position = position + (relativeTo == Space.Self ? TransformDirection(translation) : translation);
+		}
+
+		public void Translate(float x, float y, float z)
+		{
+			Translate(new Vector3(x, y, z), Space.Self);
+		}
+
+		public void Rotate(Vector3 eulers)
+		{
+			Rotate(eulers, Space.Self);
+		}
+
+		public void Rotate(Vector3 eulers, Space relativeTo)
+		{
+			Quaternion q = Quaternion.Euler(eulers);
+			if (relativeTo == Space.Self)
+				localRotation = m_LocalRotation * q;
+			else
+				rotation = q * rotation;
+		}
+
+		public void Rotate(float x, float y, float z)
+		{
+			Rotate(new Vector3(x, y, z), Space.Self);
+		}
+
+		public void LookAt(Transform target)
+		{
+			LookAt(target.position, Vector3.up);
+		}
+
+		public void LookAt(Vector3 worldPosition)
+		{
+			LookAt(worldPosition, Vector3.up);
+		}
+
+		public void LookAt(Vector3 worldPosition, Vector3 worldUp)
+		{
+			Vector3 dir = worldPosition - position;
+			if (dir.sqrMagnitude > 0f)
+				rotation = Quaternion.LookRotation(dir, worldUp);
+		}
+	}
+}
