@@ -98,6 +98,10 @@ namespace UnityEngine
 
 		internal Component AddComponentInternal(Type type, bool fill)
 		{
+			if (fill)
+				foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
+					if (GetComponent(r.m_Type0) == null)
+						AddComponentInternal(r.m_Type0, true);
 			Component c = (Component)RuntimeHelpers.GetUninitializedObject(type);
 			c.m_GameObject = this;
 			ConstructorInfo ctor = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);

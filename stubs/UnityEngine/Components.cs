@@ -1,0 +1,406 @@
+// Stand-in for the Unity engine: the built-in components the game touches (Camera, Animation,
+// ParticleSystem, audio, renderers, materials, colliders) as plain state holders; nothing is drawn or heard.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	public class Camera : Behaviour
+	{
+		public float fieldOfView = 60f;
+		public bool orthographic;
+		public float orthographicSize = 5f;
+		public float nearClipPlane = 0.3f;
+		public float farClipPlane = 1000f;
+		public float depth;
+		public int cullingMask = -1;
+		public Rect rect = new Rect(0f, 0f, 1f, 1f);
+
+		// The first enabled camera tagged "MainCamera", as in Unity (null when the scene has none).
+		public static Camera main
+		{
+			get
+			{
+				foreach (Camera c in FindObjectsOfType<Camera>())
+					if (c.CompareTag("MainCamera"))
+						return c;
+				return null;
+			}
+		}
+
+		public float aspect
+		{
+			get { return rect.width * Screen.width / (rect.height * Screen.height); }
+		}
+
+		public Rect pixelRect
+		{
+			get { return new Rect(rect.x * Screen.width, rect.y * Screen.height, rect.width * Screen.width, rect.height * Screen.height); }
+		}
+
+		// Half the view's height at distance z in front of the camera.
+		float HalfHeight(float z)
+		{
+			return orthographic ? orthographicSize : z * Mathf.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad);
+		}
+
+		public Vector3 WorldToScreenPoint(Vector3 position)
+		{
+			Vector3 p = Quaternion.Inverse(transform.rotation) * (position - transform.position);
+			float h = HalfHeight(p.z), w = h * aspect;
+			Rect px = pixelRect;
+			if (h == 0f)
+				return new Vector3(px.center.x, px.center.y, p.z);
+			return new Vector3(px.x + (p.x / w + 1f) * 0.5f * px.width, px.y + (p.y / h + 1f) * 0.5f * px.height, p.z);
+		}
+
+		public Vector3 ScreenToWorldPoint(Vector3 position)
+		{
+			Rect px = pixelRect;
+			float h = HalfHeight(position.z), w = h * aspect;
+			Vector3 p = new Vector3(((position.x - px.x) / px.width * 2f - 1f) * w, ((position.y - px.y) / px.height * 2f - 1f) * h, position.z);
+			return transform.position + transform.rotation * p;
+		}
+
+		public Ray ScreenPointToRay(Vector3 position)
+		{
+			Vector3 near = ScreenToWorldPoint(new Vector3(position.x, position.y, nearClipPlane));
+			Vector3 far = ScreenToWorldPoint(new Vector3(position.x, position.y, nearClipPlane + 1f));
+			return new Ray(near, far - near);
+		}
+	}
+
+	public class AnimationClip : Object
+	{
+		public float length;
+		public WrapMode wrapMode;
+	}
+
+	public enum WrapMode
+	{
+		Default = 0,
+		Once = 1,
+		Loop = 2,
+		PingPong = 4,
+		ClampForever = 8
+	}
+
+	public class AnimationState
+	{
+		public string name;
+		public AnimationClip clip;
+		public float time;
+		public float speed = 1f;
+
+		public float length
+		{
+			get { return clip.length; }
+		}
+	}
+
+	// Holds its clips; a played clip counts as playing for its length of game time.
+	public class Animation : Behaviour
+	{
+		public AnimationClip clip;
+		public bool playAutomatically = true;
+		public WrapMode wrapMode;
+		readonly Dictionary<string, AnimationState> m_States = new Dictionary<string, AnimationState>();
+		float m_PlayingUntil = -1f;
+
+		public AnimationState this[string name]
+		{
+			get
+			{
+				AnimationState s;
+				return m_States.TryGetValue(name, out s) ? s : null;
+			}
+		}
+
+		public bool isPlaying
+		{
+			get { return Time.time < m_PlayingUntil; }
+		}
+
+		public void AddClip(AnimationClip clip, string newName)
+		{
+			AnimationState s = new AnimationState();
+			s.name = newName;
+			s.clip = clip;
+			m_States[newName] = s;
+		}
+
+		public AnimationClip GetClip(string name)
+		{
+			AnimationState s = this[name];
+			return s == null ? null : s.clip;
+		}
+
+		public bool Play()
+		{
+			return clip != null && Play(clip.name);
+		}
+
+		public bool Play(string animation)
+		{
+			AnimationState s = this[animation];
+			if (s == null)
+				return false;
+			s.time = 0f;
+			m_PlayingUntil = Time.time + s.clip.length;
+			return true;
+		}
+
+		public AnimationState PlayQueued(string animation)
+		{
+			AnimationState s = this[animation];
+			if (s != null)
+				m_PlayingUntil = Math.Max(m_PlayingUntil, Time.time) + s.clip.length;
+			return s;
+		}
+
+		public void Stop()
+		{
+			m_PlayingUntil = -1f;
+		}
+
+		public void Sample()
+		{
+		}
+	}
+
+	public class ParticleSystem : Component
+	{
+		public float duration = 5f;
+		public float playbackSpeed = 1f;
+		bool m_Playing;
+		bool m_Paused;
+
+		public bool isPlaying
+		{
+			get { return m_Playing && !m_Paused; }
+		}
+
+		public bool isPaused
+		{
+			get { return m_Paused; }
+		}
+
+		public void Play(bool withChildren = true)
+		{
+			m_Playing = true;
+			m_Paused = false;
+		}
+
+		public void Stop(bool withChildren = true)
+		{
+			m_Playing = false;
+			m_Paused = false;
+		}
+
+		public void Pause(bool withChildren = true)
+		{
+			m_Paused = true;
+		}
+	}
+
+	public class AudioClip : Object
+	{
+		public float length;
+	}
+
+	public class AudioSource : Behaviour
+	{
+		public AudioClip clip;
+		public float volume = 1f;
+		public float pitch = 1f;
+		public bool loop;
+		public bool mute;
+		bool m_Playing;
+
+		public bool isPlaying
+		{
+			get { return m_Playing; }
+		}
+
+		public void Play()
+		{
+			m_Playing = clip != null;
+		}
+
+		public void Stop()
+		{
+			m_Playing = false;
+		}
+
+		public void PlayOneShot(AudioClip clip)
+		{
+		}
+	}
+
+	public class Shader : Object
+	{
+		public static Shader Find(string name)
+		{
+			Shader s = new Shader();
+			s.name = name;
+			return s;
+		}
+	}
+
+	public class Texture : Object
+	{
+		public int width;
+		public int height;
+	}
+
+	public class Material : Object
+	{
+		public Shader shader;
+		public Texture mainTexture;
+		public int renderQueue = -1;
+		readonly Dictionary<string, object> m_Properties = new Dictionary<string, object>();
+
+		public Material(Shader shader)
+		{
+			this.shader = shader;
+		}
+
+		public Material(Material source)
+		{
+			shader = source.shader;
+			mainTexture = source.mainTexture;
+			renderQueue = source.renderQueue;
+			m_Properties = new Dictionary<string, object>(source.m_Properties);
+		}
+
+		public Color color
+		{
+			get { return GetColor("_Color"); }
+			set { SetColor("_Color", value); }
+		}
+
+		public void SetFloat(string name, float value) { m_Properties[name] = value; }
+		public void SetColor(string name, Color value) { m_Properties[name] = value; }
+
+		public float GetFloat(string name)
+		{
+			object v;
+			return m_Properties.TryGetValue(name, out v) && v is float ? (float)v : 0f;
+		}
+
+		public Color GetColor(string name)
+		{
+			object v;
+			return m_Properties.TryGetValue(name, out v) && v is Color ? (Color)v : Color.white;
+		}
+	}
+
+	public class Renderer : Component
+	{
+		public bool enabled = true;
+		public Material sharedMaterial;
+		public Material[] sharedMaterials = new Material[0];
+
+		public Material material
+		{
+			get { return sharedMaterial; }
+			set { sharedMaterial = value; }
+		}
+	}
+
+	public class SkinnedMeshRenderer : Renderer
+	{
+	}
+
+	public class Skybox : Behaviour
+	{
+		public Material material;
+	}
+
+	public class Collider : Component
+	{
+		public bool enabled = true;
+		public bool isTrigger;
+
+		// The collider's box in world space (axis-aligned; rotation is not taken into account).
+		internal virtual Bounds WorldBounds()
+		{
+			return new Bounds(transform.position, transform.lossyScale);
+		}
+	}
+
+	public class BoxCollider : Collider
+	{
+		public Vector3 center = Vector3.zero;
+		public Vector3 size = Vector3.one;
+
+		internal override Bounds WorldBounds()
+		{
+			return new Bounds(transform.TransformPoint(center), Vector3.Scale(transform.lossyScale, size));
+		}
+	}
+
+	public struct RaycastHit
+	{
+		public Vector3 point { get; set; }
+		public float distance { get; set; }
+		public Collider collider { get; set; }
+
+		public Transform transform
+		{
+			get { return collider == null ? null : collider.transform; }
+		}
+	}
+
+	public static class Physics
+	{
+		public static bool Raycast(Ray ray, out RaycastHit hitInfo)
+		{
+			return Raycast(ray, out hitInfo, float.PositiveInfinity);
+		}
+
+		// The nearest enabled collider of an active object that the ray meets within maxDistance.
+		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
+		{
+			hitInfo = new RaycastHit();
+			float best = maxDistance;
+			bool found = false;
+			foreach (Collider c in Object.FindObjectsOfType<Collider>())
+			{
+				float d;
+				if (c.enabled && Hit(ray, c.WorldBounds(), out d) && d <= best)
+				{
+					best = d;
+					found = true;
+					hitInfo.point = ray.GetPoint(d);
+					hitInfo.distance = d;
+					hitInfo.collider = c;
+				}
+			}
+			return found;
+		}
+
+		static bool Hit(Ray ray, Bounds b, out float distance)
+		{
+			float tmin = 0f, tmax = float.PositiveInfinity;
+			Vector3 lo = b.min, hi = b.max, o = ray.origin, dir = ray.direction;
+			for (int i = 0; i < 3; i++)
+			{
+				if (Math.Abs(dir[i]) < 1E-08f)
+				{
+					if (o[i] < lo[i] || o[i] > hi[i])
+					{
+						distance = 0f;
+						return false;
+					}
+					continue;
+				}
+				float t1 = (lo[i] - o[i]) / dir[i], t2 = (hi[i] - o[i]) / dir[i];
+				tmin = Math.Max(tmin, Math.Min(t1, t2));
+				tmax = Math.Min(tmax, Math.Max(t1, t2));
+			}
+			distance = tmin;
+			return tmin <= tmax;
+		}
+	}
+}
