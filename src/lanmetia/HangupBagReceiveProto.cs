@@ -1,0 +1,46 @@
+using System;
+using ProtoBuf;
+using ProtoBuf.Meta;
+using System.Collections.Generic;
+
+namespace lanmetia
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"HangupBagReceiveProto")]
+	public class HangupBagReceiveProto : global::ProtoBuf.IExtensible
+	{
+    private int _result;
+    private readonly global::System.Collections.Generic.List<ItemProto> _items = new global::System.Collections.Generic.List<ItemProto>();
+    private double _gold;
+    private double _exp;
+    private global::ProtoBuf.IExtension extensionObject;
+
+    ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+			return ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+		}
+
+  [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+  public int result
+  {
+    get { return _result; }
+    set { _result = value; }
+  }
+  [global::ProtoBuf.ProtoMember(2, Name=@"items", DataFormat = global::ProtoBuf.DataFormat.Default)]
+  public global::System.Collections.Generic.List<ItemProto> items
+  {
+    get { return _items; }
+  }
+  [global::ProtoBuf.ProtoMember(3, IsRequired = true, Name=@"gold", DataFormat = global::ProtoBuf.DataFormat.Default)]
+  public double gold
+  {
+    get { return _gold; }
+    set { _gold = value; }
+  }
+  [global::ProtoBuf.ProtoMember(4, IsRequired = true, Name=@"exp", DataFormat = global::ProtoBuf.DataFormat.Default)]
+  public double exp
+  {
+    get { return _exp; }
+    set { _exp = value; }
+  }
+}
+
+}

@@ -1,0 +1,32 @@
+using System;
+using ProtoBuf;
+using ProtoBuf.Meta;
+
+namespace lanmetia
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"HangupBeginResponseProto")]
+	public class HangupBeginResponseProto : global::ProtoBuf.IExtensible
+	{
+    private int _result;
+    private long _startTime;
+    private global::ProtoBuf.IExtension extensionObject;
+
+    ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+			return ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+		}
+
+  [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+  public int result
+  {
+    get { return _result; }
+    set { _result = value; }
+  }
+  [global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"startTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+  public long startTime
+  {
+    get { return _startTime; }
+    set { _startTime = value; }
+  }
+}
+
+}

@@ -1,0 +1,39 @@
+using System;
+using ProtoBuf;
+using ProtoBuf.Meta;
+
+namespace lanmetia
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ItemProto")]
+	public class ItemProto : global::ProtoBuf.IExtensible
+	{
+    private int _id;
+    private int _type;
+    private int _num;
+    private global::ProtoBuf.IExtension extensionObject;
+
+    ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+			return ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+		}
+
+  [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+  public int id
+  {
+    get { return _id; }
+    set { _id = value; }
+  }
+  [global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+  public int type
+  {
+    get { return _type; }
+    set { _type = value; }
+  }
+  [global::ProtoBuf.ProtoMember(3, IsRequired = true, Name=@"num", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+  public int num
+  {
+    get { return _num; }
+    set { _num = value; }
+  }
+}
+
+}

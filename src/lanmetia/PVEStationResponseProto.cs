@@ -1,0 +1,25 @@
+using System;
+using ProtoBuf;
+using ProtoBuf.Meta;
+
+namespace lanmetia
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PVEStationResponseProto")]
+	public class PVEStationResponseProto : global::ProtoBuf.IExtensible
+	{
+    private int _result;
+    private global::ProtoBuf.IExtension extensionObject;
+
+    ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+			return ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+		}
+
+  [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+  public int result
+  {
+    get { return _result; }
+    set { _result = value; }
+  }
+}
+
+}

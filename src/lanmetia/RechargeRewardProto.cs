@@ -1,0 +1,40 @@
+using System;
+using ProtoBuf;
+using ProtoBuf.Meta;
+
+namespace lanmetia
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"RechargeRewardProto")]
+	public class RechargeRewardProto : global::ProtoBuf.IExtensible
+	{
+    private int _result;
+    private int _requireRechargeNum;
+    private RewardProto _reward;
+    private global::ProtoBuf.IExtension extensionObject;
+
+    ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+			return ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+		}
+
+  [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+  public int result
+  {
+    get { return _result; }
+    set { _result = value; }
+  }
+  [global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"requireRechargeNum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+  public int requireRechargeNum
+  {
+    get { return _requireRechargeNum; }
+    set { _requireRechargeNum = value; }
+  }
+  [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"reward", DataFormat = global::ProtoBuf.DataFormat.Default)]
+  [global::System.ComponentModel.DefaultValueAttribute(null)]
+  public RewardProto reward
+  {
+    get { return _reward; }
+    set { _reward = value; }
+  }
+}
+
+}

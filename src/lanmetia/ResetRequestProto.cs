@@ -1,0 +1,25 @@
+using System;
+using ProtoBuf;
+using ProtoBuf.Meta;
+
+namespace lanmetia
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ResetRequestProto")]
+	public class ResetRequestProto : global::ProtoBuf.IExtensible
+	{
+    private int _currentFloor;
+    private global::ProtoBuf.IExtension extensionObject;
+
+    ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+			return ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+		}
+
+  [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"currentFloor", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+  public int currentFloor
+  {
+    get { return _currentFloor; }
+    set { _currentFloor = value; }
+  }
+}
+
+}

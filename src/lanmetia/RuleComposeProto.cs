@@ -1,0 +1,32 @@
+using System;
+using ProtoBuf;
+using ProtoBuf.Meta;
+
+namespace lanmetia
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"RuleComposeProto")]
+	public class RuleComposeProto : global::ProtoBuf.IExtensible
+	{
+    private int _ruleId;
+    private int _num;
+    private global::ProtoBuf.IExtension extensionObject;
+
+    ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+			return ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+		}
+
+  [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"ruleId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+  public int ruleId
+  {
+    get { return _ruleId; }
+    set { _ruleId = value; }
+  }
+  [global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"num", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+  public int num
+  {
+    get { return _num; }
+    set { _num = value; }
+  }
+}
+
+}
