@@ -1,0 +1,33 @@
+using System;
+using ProtoBuf;
+using ProtoBuf.Meta;
+using System.Collections.Generic;
+
+namespace lanmetia
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ScuffleStageBriefInfoProto")]
+	public class ScuffleStageBriefInfoProto : global::ProtoBuf.IExtensible
+	{
+    private int _stageId;
+    private float _winScoreRate;
+    private global::ProtoBuf.IExtension extensionObject;
+
+    ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+			return ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+		}
+
+  [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"stageId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+  public int stageId
+  {
+    get { return _stageId; }
+    set { _stageId = value; }
+  }
+  [global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"winScoreRate", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+  public float winScoreRate
+  {
+    get { return _winScoreRate; }
+    set { _winScoreRate = value; }
+  }
+}
+
+}

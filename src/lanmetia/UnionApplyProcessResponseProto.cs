@@ -1,0 +1,47 @@
+using System;
+using ProtoBuf;
+using ProtoBuf.Meta;
+using System.Collections.Generic;
+
+namespace lanmetia
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"UnionApplyProcessResponseProto")]
+	public class UnionApplyProcessResponseProto : global::ProtoBuf.IExtensible
+	{
+    private int _result;
+    private int _id;
+    private int _action;
+    private int _unionId;
+    private global::ProtoBuf.IExtension extensionObject;
+
+    ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+			return ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+		}
+
+  [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+  public int result
+  {
+    get { return _result; }
+    set { _result = value; }
+  }
+  [global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+  public int id
+  {
+    get { return _id; }
+    set { _id = value; }
+  }
+  [global::ProtoBuf.ProtoMember(3, IsRequired = true, Name=@"action", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+  public int action
+  {
+    get { return _action; }
+    set { _action = value; }
+  }
+  [global::ProtoBuf.ProtoMember(4, IsRequired = true, Name=@"unionId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+  public int unionId
+  {
+    get { return _unionId; }
+    set { _unionId = value; }
+  }
+}
+
+}

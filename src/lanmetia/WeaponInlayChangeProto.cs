@@ -1,0 +1,47 @@
+using System;
+using ProtoBuf;
+using ProtoBuf.Meta;
+using System.Collections.Generic;
+
+namespace lanmetia
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"WeaponInlayChangeProto")]
+	public class WeaponInlayChangeProto : global::ProtoBuf.IExtensible
+	{
+    private int _result;
+    private int _weaponId;
+    private int _inlayNum;
+    private int _itemId;
+    private global::ProtoBuf.IExtension extensionObject;
+
+    ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+			return ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+		}
+
+  [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+  public int result
+  {
+    get { return _result; }
+    set { _result = value; }
+  }
+  [global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"weaponId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+  public int weaponId
+  {
+    get { return _weaponId; }
+    set { _weaponId = value; }
+  }
+  [global::ProtoBuf.ProtoMember(3, IsRequired = true, Name=@"inlayNum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+  public int inlayNum
+  {
+    get { return _inlayNum; }
+    set { _inlayNum = value; }
+  }
+  [global::ProtoBuf.ProtoMember(4, IsRequired = true, Name=@"itemId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+  public int itemId
+  {
+    get { return _itemId; }
+    set { _itemId = value; }
+  }
+}
+
+}
