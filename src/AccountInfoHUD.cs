@@ -296,13 +296,13 @@ public class AccountInfoHUD : MonoBehaviour {
     }
 
     public void PlayStageCompleteEffect() {
-        BattleManager.Instance.Pause(BattlePauseCode.BP_WaitInterface);
+        BattleManager.Instance.Pause(BattleManager.WaitForStageCompleteEffect);
         StartCoroutine(DelayedClickFightBossBtn());
     }
 
     IEnumerator DelayedClickFightBossBtn() {
         yield return new WaitForSeconds(2.0f);
-        BattleManager.Instance.Resume(BattlePauseCode.BP_WaitInterface);
+        BattleManager.Instance.Resume(BattleManager.WaitForStageCompleteEffect);
         BattleManager.Instance.OnFightBossBtnClicked();
     }
 
@@ -319,7 +319,7 @@ public class AccountInfoHUD : MonoBehaviour {
     }
 
     public void OnGoToRebornBtnClicked() {
-        if (canGotoReborn && GameData.Instance.playerInfo.rebornTimes > 0 && BattleManager.Instance.RecentBattleStageTypeCache == StageType.Battle) {
+        if (canGotoReborn && GameData.Instance.playerInfo.rebornTimes > 0 && BattleManager.Instance.RecentBattleStageTypeCache == BattleStageType.NormalStage) {
             LoadingManager.Instance.StartLoadMainScene(FadeToAfterLoadMainScene.RebornPanel);
         }
     }

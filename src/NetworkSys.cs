@@ -218,7 +218,7 @@ public class NetworkSys : MonoBehaviour
 			}
 			Debug.Log(connectServer.ServerIP + ":" + connectServer.Port + " is disconnect!");
 			
-			if(LoadingManager.Instance.RecentSceneType == LoadingManager.SceneType.Start)
+			if(LoadingManager.Instance.RecentSceneType == SCENE_TYPE.StartScene)
 			{
 				UIStart.instance.EndWaitForServer();
 			}

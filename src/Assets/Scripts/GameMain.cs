@@ -435,7 +435,7 @@ public class GameMain : MonoBehaviour
 
 	private void ReceiveSessionExpired()
 	{
-		if (LoadingManager.Instance.RecentSceneType == SceneType.StartScene)
+		if (LoadingManager.Instance.RecentSceneType == SCENE_TYPE.StartScene)
 		{
 			SetChannelLogin();
 		}
@@ -491,7 +491,7 @@ public class GameMain : MonoBehaviour
 	public void ReceiveEnterErrorMsg(string errorMsg)
 	{
 		ChangeEnterState(ENTER_STATE.FinishState);
-		if (LoadingManager.Instance.RecentSceneType == SceneType.StartScene)
+		if (LoadingManager.Instance.RecentSceneType == SCENE_TYPE.StartScene)
 		{
 			UIStart.instance.ReceiveEnterError(errorMsg);
 		}
@@ -1440,7 +1440,7 @@ public class GameMain : MonoBehaviour
 		{
 			GameDefine.THIRD_PARTY_ID = 18;
 		}
-		if (LoadingManager.Instance.RecentSceneType == SceneType.StartScene)
+		if (LoadingManager.Instance.RecentSceneType == SCENE_TYPE.StartScene)
 		{
 			UIStart.instance.ReceiveSDKLoginOK();
 		}
@@ -1792,7 +1792,7 @@ public class GameMain : MonoBehaviour
 		if (!mIsSDKLogin)
 		{
 			mIsSDKLogin = true;
-			if (LoadingManager.Instance.RecentSceneType == SceneType.StartScene)
+			if (LoadingManager.Instance.RecentSceneType == SCENE_TYPE.StartScene)
 			{
 				UIStart.instance.loginPartPanel.OnEnterBtnClick();
 			}

@@ -69,6 +69,7 @@ public enum BattleStageType
     SkillBattle = 9,       //魔禁武林大赛
     PreachingBattle = 10,  //布道
     SurvivorTrial = 11,    //生死试炼
+    InValid,
 };
 
 public enum ATTRIBUTE_TYPE_HERO

@@ -49,6 +49,6 @@ public class BuyCommodityPopUp : MonoBehaviour
             UIMain.Instance.thePopUpManager.DeregisterPopUpPanel(PopUpManager.PopUpType.BuyCommodityPopUp);
         }
 		if(BattleManager.Instance != null)
-			BattleManager.Instance.Resume(Toturial_TriggerType.UI);
+			BattleManager.Instance.Resume(BattleManager.PopUpPause);
     }
 }

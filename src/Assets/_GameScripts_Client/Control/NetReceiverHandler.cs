@@ -501,7 +501,7 @@ public partial class NetReceiverHandler
         {
             if (BattleManager.Instance != null)
             {
-                BattleManager.Instance.Resume((int)PauseReason.SmallMonsterBoss);
+                BattleManager.Instance.Resume(BattleManager.FightBossBtnClickedPause);
             }
 
             if (proto.result == (int)ProtoErrorCode.TOO_LOW_LEVEL)

@@ -70,8 +70,8 @@ public class FixSoulConfigManager : ProtoBase {
         for (int i = 0; i < fixSoulConfigList.Count+1; i++) {
             if (i != 0) {
                 FixSoulConfig d = fixSoulConfigList[i - 1];
-                _info.Add((BONUS_ATTRIBUTE)d.attributeType, d.attributeValue);
-                _info.AddAttributePercentageUP((BONUS_ATTRIBUTE)d.attributeType, d.attributePercent);
+                _info.Add(d.attributeType, d.attributeValue);
+                _info.AddAttributePercentageUP(d.attributeType, d.attributePercent);
             }
             BonusBattleInfo _tmpInfo = new BonusBattleInfo();
             _tmpInfo.CopyFrom(_info);

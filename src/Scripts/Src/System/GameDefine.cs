@@ -28,6 +28,22 @@ public class GameDefine
     public const int MILSECOND_1HOUR = 3600000;     //1小时的毫秒数
     public const int MILSECOND_ONE_DAY = 86400000;   //一天的毫秒数
     public const int MILSECOND_ONE_WEEK = 604800000; //一周的毫秒数
+    public const int SYSTEM_TIMESTAMP_ONESEC = MILSECOND_1SECOND;
+    public const int SYSTEM_TIMESTAMP_ONEMIN = MILSECOND_1MINITE;
+    public const int SYSTEM_TIMESTAMP_ONE_10MINS = 10 * MILSECOND_1MINITE;
+    public const int SYSTEM_TIMESTAMP_ONEHOUR = MILSECOND_1HOUR;
+    public const int SYSTEM_TIMESTAMP_ONEDAY = MILSECOND_ONE_DAY;
+
+    public const int EQUIPMENT_TYPE_FIRSTWEAPON = 1;
+    public const int EQUIPMENT_TYPE_RING = 2;
+    public const int EQUIPMENT_TYPE_NECKLACE = 3;
+    public const int EQUIPMENT_TYPE_GLOVES = 4;
+    public const int EQUIPMENT_TYPE_SECONDWEAPON = 5;
+    public const int EQUIPMENT_TYPE_ARMOUR = 6;
+    public const int EQUIPMENT_TYPE_PANTS = 7;
+    public const int EQUIPMENT_TYPE_SHOES = 8;
+    public const int EQUIPMENT_TYPE_HAT = 9;
+    public const int EQUIPMENT_TYPE_SHOULDER = 10;
 
 		
 		

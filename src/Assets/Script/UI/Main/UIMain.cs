@@ -609,7 +609,7 @@ public class UIMain : MonoBehaviour
 
         if (!CheckVeryFirstTutorial())
         {
-            if (targetPanel == FadeToAfterLoadMainScene.MainPanel)
+            if (targetPanel == FadeToAfterLoadMainScene.None)
             {
                 if (!CheckHookReward())
                 {

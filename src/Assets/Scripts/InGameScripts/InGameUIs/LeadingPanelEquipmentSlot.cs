@@ -42,7 +42,7 @@ public class LeadingPanelEquipmentSlot : MonoBehaviour
             //无装备
             //判断是否有可以装备的未穿戴装备 以此判断是否显示绿色+号
             bool hasNotEquippedEquipmentOfThisSlotType = false;
-            if (UIMain.Instance.theLeadingPanel.recentSelectingType == EquipmentHUD.EquipmentSetType.NormalEquipment)
+            if (UIMain.Instance.theLeadingPanel.recentSelectingType == EquipmentHUD.EquipmentSetType.GeneralEquipment)
             {
                 for (int i = 0; i < GameData.Instance.playerInfo.notEquipppedWeaponList.Count; i++)
                 {

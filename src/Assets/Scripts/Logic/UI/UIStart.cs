@@ -94,7 +94,7 @@ public class UIStart : MonoBehaviour
 	
 	public void StartWaitForServer()
 	{
-		if(LoadingManager.Instance.RecentSceneType == LoadingManager.SceneType.UIStartSceneInGame)
+		if(LoadingManager.Instance.RecentSceneType == SCENE_TYPE.StartScene)
 		{
 			waitingServerPanel.Show();
 		}
@@ -102,7 +102,7 @@ public class UIStart : MonoBehaviour
 	
 	public void EndWaitForServer()
 	{
-		if(LoadingManager.Instance.RecentSceneType == LoadingManager.SceneType.UIStartSceneInGame)
+		if(LoadingManager.Instance.RecentSceneType == SCENE_TYPE.StartScene)
 		{
 			waitingServerPanel.Hide();
 		}

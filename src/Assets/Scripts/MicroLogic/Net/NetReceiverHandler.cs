@@ -139,7 +139,7 @@ public partial class NetReceiverHandler {
     public void HandleRelicPalaceResetTimes(int resetTimes) {
         GameData.Instance.playerInfo.relicPalaceInfo.resetTimes = resetTimes;
         if (LoadingManager.Instance.RecentSceneType == SCENE_TYPE.MainScene) {
-            if (UIMain.Instance.RecentUISTate == UIState.RelicPalaceState && UIMain.Instance.theRelicPalacePanel.RecentState == RelicPalacePanel.RELIC_PALACE_STATE.RELIC_FLY) {
+            if (UIMain.Instance.RecentUISTate == UIState.RelicPalaceState && UIMain.Instance.theRelicPalacePanel.RecentState == RelicPalacePanel.RelicPalaceState.SCMining) {
                 UIMain.Instance.theRelicPalacePanel.theSCMiningRoot.SetResetTimeInfo();
             }
         }

@@ -56,7 +56,7 @@ public class ArenaPanel : MonoBehaviour {
 
 	public void OpenArenaShop(){
         GameMain.instance.EnterWaitServerPanel();
-        NetSender.instance.SendSecretStoreRefresh(NetSender.SecretStoreType.ARENA, true, 1);
+        NetSender.instance.SendSecretStoreRefresh((int)SecretShopPanel.SecretShopType.ArenaShop, true, 1);
 	}
 	
 	public void OpenArenaShopImpl(C_SecretStoreRefreshResponse result){
@@ -77,7 +77,7 @@ public class ArenaPanel : MonoBehaviour {
 	public void OnRankingListBtnClicked(){
 
 		GameMain.instance.EnterWaitServerPanel();
-		NetSender.instance.SendRankList(NetSender.RANK_TYPE.ARENA_RANK);
+		NetSender.instance.SendRankList((int)RANK_TYPE.ROYALARENA);
 		
 	}
 

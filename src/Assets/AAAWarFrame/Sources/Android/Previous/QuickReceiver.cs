@@ -7,7 +7,7 @@ public class QuickReceiver : MonoBehaviour
 	{
 		Debug.Log("QUICK____LoginEvent!");
 		Debug.Log( msg );
-        if (LoadingManager.Instance.RecentSceneType != LoadingManager.SceneType.Start)
+        if (LoadingManager.Instance.RecentSceneType != SCENE_TYPE.StartScene)
         {
             GameMain.instance.BackToStartScene();
         }

@@ -7,12 +7,12 @@ public class UIMainMoreBtn : MonoBehaviour {
 		UIMain.Instance.ClearAccumulatedTimeInMainState();
 		moreBtnPanel.gameObject.SetActive(true);
 		moreBtnPanel.GetComponent<Animation>().Play("MoreBtnPanelPopUpAnimation");
-		UIMain.Instance.theFxHideFlagManager.Hide(UIMain.FX_MASK.MOREBTN);
+		UIMain.Instance.theFxHideFlagManager.Hide(FxHideFlag.MoreBtn);
 	}
 
 	public void OnCloseMoreBtnPanelClicked () {
 		UIMain.Instance.ClearAccumulatedTimeInMainState();
 		moreBtnPanel.GetComponent<Animation>().Play("MoreBtnPanelCloseAnimation");
-		UIMain.Instance.theFxHideFlagManager.Show(UIMain.FX_MASK.MOREBTN);
+		UIMain.Instance.theFxHideFlagManager.Show(FxHideFlag.MoreBtn);
 	}
 }

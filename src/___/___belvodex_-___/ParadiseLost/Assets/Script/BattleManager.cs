@@ -782,7 +782,7 @@ public class BattleManager : MonoBehaviour {
             Debug.LogError("EpicFail");
         }
 
-        ChangeBattleAreaType((recentBattleStageTypeCache != BattleStageType.SkillBattle) ? BattleAreaType.Normal : BattleAreaType.Super);
+        ChangeBattleAreaType((recentBattleStageTypeCache != BattleStageType.SkillBattle) ? BattleAreaType.Normal : BattleAreaType.skill);
 
         goblinBattlePanelGO.SetActive(recentBattleStageTypeCache == BattleStageType.GoblinBattleStage);
         ladderBattlePanelGO.SetActive(recentBattleStageTypeCache == BattleStageType.LadderStage);

@@ -10,6 +10,7 @@ public enum LOGIN_STATE
     StartState,
     ManagerState,
     FinishState,
+    ServerListState,
 };
 
 public enum ENTER_STATE
@@ -23,6 +24,7 @@ public enum ENTER_STATE
     LoginDataState,
     LoignSuccessState,
     FinishState,
+    DataReceived,
 };
 
 public enum Gender

@@ -1,0 +1,4 @@
+public enum BuyOperationType
+{
+	挖矿重置,
+}

@@ -1,0 +1,3 @@
+public enum STALL_ITEM_TYPE
+{
+}

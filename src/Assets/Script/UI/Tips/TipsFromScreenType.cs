@@ -1,0 +1,12 @@
+public enum TipsFromScreenType
+{
+	Reward,
+	RetinueDetail,
+	EquipmentOrRetinueList,
+	RecentGotInBattle,
+	RelicFromRetinueDetail,
+	RelicFromRelicPackage,
+	RelicFromRelicPalace,
+	MysteryStoneFromEquipmentDetail,
+	MysteryStoneFromMysteryBag,
+}

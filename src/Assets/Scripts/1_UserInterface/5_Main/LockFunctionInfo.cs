@@ -1,0 +1,5 @@
+public enum LockFunctionInfo
+{
+	巅峰系统,
+	收藏,
+}

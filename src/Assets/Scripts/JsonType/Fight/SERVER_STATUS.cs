@@ -1,0 +1,8 @@
+public enum SERVER_STATUS
+{
+	Full,
+	New,
+	Notice,
+	MaitainanceAndNeedToPopUpNotice,
+	MaitainanceAndNeedToPopUpNotice2,
+}

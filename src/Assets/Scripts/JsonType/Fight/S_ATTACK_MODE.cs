@@ -1,0 +1,3 @@
+public enum S_ATTACK_MODE
+{
+}

@@ -1,0 +1,5 @@
+public enum UpdateErrorType
+{
+	NETWORK_ERROR,
+	DISK_ERROR,
+}

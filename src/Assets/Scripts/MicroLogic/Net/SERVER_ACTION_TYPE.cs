@@ -1,0 +1,5 @@
+public enum SERVER_ACTION_TYPE
+{
+	RELOAD_MODEL,
+	BATTLE_ROOM,
+}

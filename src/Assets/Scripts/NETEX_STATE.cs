@@ -1,0 +1,9 @@
+public enum NETEX_STATE
+{
+	ReadyState,
+	GoodState,
+	FindExState,
+	ThinkExState,
+	ConfirmExState,
+	ResumeNetState,
+}

@@ -1,0 +1,4 @@
+public enum ErrorCode
+{
+	ErrorCode_SUCC = 0,
+}

@@ -1,0 +1,4 @@
+public enum ERROR_CODE
+{
+	NO_ERROR = 0,
+}

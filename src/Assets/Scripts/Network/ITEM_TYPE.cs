@@ -1,0 +1,4 @@
+public enum ITEM_TYPE
+{
+	ENERGY = 13,
+}

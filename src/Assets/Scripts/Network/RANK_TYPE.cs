@@ -1,0 +1,7 @@
+public enum RANK_TYPE
+{
+	DAMAGELADDER = 1,
+	ROYALARENA = 2,
+	SKILL = 6,
+	SHOOTING,
+}

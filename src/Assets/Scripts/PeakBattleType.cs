@@ -1,0 +1,6 @@
+public enum PeakBattleType
+{
+	PeakArena,
+	PeakArenaForBoss,
+	Test,
+}

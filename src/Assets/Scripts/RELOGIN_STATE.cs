@@ -1,0 +1,6 @@
+public enum RELOGIN_STATE
+{
+	ReadyState,
+	ToLoadingState,
+	ClearState,
+}

@@ -1,0 +1,6 @@
+public enum SOCKETEX_STATE
+{
+	GoodState,
+	SocketExState,
+	ConfirmExState,
+}

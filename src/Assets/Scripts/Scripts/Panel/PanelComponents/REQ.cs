@@ -1,0 +1,4 @@
+public static class REQ
+{
+	public const int Off = 0;
+}

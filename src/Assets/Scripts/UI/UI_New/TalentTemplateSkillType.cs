@@ -1,0 +1,5 @@
+public enum TalentTemplateSkillType
+{
+	InvestmentTalent,
+	InvestmentTalentSpecial,
+}

@@ -1,0 +1,4 @@
+public enum RefreshType
+{
+	调息,
+}

@@ -1,0 +1,14 @@
+//GameMain.Handle_ReceiveLoginData 按位收齐（1023）后进入游戏
+public enum LoginWaitInfoType
+{
+	LOGIN_NEW_CONFIG = 1,
+	LOGIN_RELATION = 2,
+	LOGIN_MAILNUM = 4,
+	LOGIN_INVITATIONNUM = 8,
+	LOGIN_NOTICE = 16,
+	LOGIN_EVENT = 32,
+	LOGIN_BROADCAST = 64,
+	LOGIN_BOSS = 128,
+	LOGIN_PVP = 256,
+	LOGIN_EXTRA = 512,
+}

@@ -1,0 +1,4 @@
+public enum ProtoErrorCode
+{
+	TOO_LOW_LEVEL,
+}

@@ -1,0 +1,6 @@
+public enum TutorialID
+{
+	Level2,
+	Level7,
+	InlayStep2,
+}

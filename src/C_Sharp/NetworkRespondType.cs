@@ -1,0 +1,4 @@
+public enum NetworkRespondType
+{
+	OK = 0,
+}

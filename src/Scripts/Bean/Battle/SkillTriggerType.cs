@@ -1,0 +1,4 @@
+public static class SkillTriggerType
+{
+	public const int Usually = 0;
+}

@@ -1,0 +1,6 @@
+public enum MAIL_STATUS_TYPE
+{
+	Unread,
+	Readed,
+	Gotten,
+}

@@ -1,0 +1,26 @@
+public static class GameConst
+{
+	public enum FunctionListID
+	{
+		TalentChange,
+	}
+
+	public enum SpecialSkillConditionType
+	{
+		None,
+		InFullHP,
+		WithDebuff,
+		HPUnder50Percent,
+	}
+
+	public enum RetinueSkillValueType
+	{
+		HpBonus,
+		DamageBonus,
+		ReduceDamageBonus,
+		CriticalRateBonus,
+		CriticalDamageBonus,
+		ParryRateBonus,
+		ParryDamageBonus,
+	}
+}

@@ -1,0 +1,9 @@
+public enum SCENE_TYPE
+{
+	StartScene,
+	LoadingScene,
+	MainScene,
+	StageScene,
+	PeakScene,
+	ReLogInScene,
+}
