@@ -51,7 +51,7 @@ public class ShopPanel : MonoBehaviour {
 
 		shopRetinueRecruitRoot.SetActive(false);
 		shopRewardRoot.gameObject.SetActive(true);
-		UIMain.Instance.theFxHideFlagManager.Hide(UIState.ShopState);
+		UIMain.Instance.theFxHideFlagManager.Hide(FxHideFlag.ShopDrawCard);
 		UIMain.Instance.topAccountHeadGO.SetActive(false);
 	}
 
@@ -61,7 +61,7 @@ public class ShopPanel : MonoBehaviour {
 		shopRewardRoot.gameObject.SetActive(false);
 
 		shopRewardRoot.HideSkipBtn();
-		UIMain.Instance.theFxHideFlagManager.Show(UIState.ShopState);
+		UIMain.Instance.theFxHideFlagManager.Show(FxHideFlag.ShopDrawCard);
 		UIMain.Instance.topAccountHeadGO.SetActive(true);
 	}
 
