@@ -22,5 +22,17 @@ public static class GameConst
 		CriticalDamageBonus,
 		ParryRateBonus,
 		ParryDamageBonus,
+		DpsBonus,
+		HppsBonus,
+		GoldDropBonus,
+		ExpDropBonus,
+		MFBonus,
+		ExploreBonus,
+		CandyDropPercentage,
+		KeyDropPercentage,
+		RareMaterialDropPercentage,
+		ReduceSpecialAbilityCoolDownTime,
+		ShieldBonus,
+		IncreaseCriticalRate,
 	}
 }
