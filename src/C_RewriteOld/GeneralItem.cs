@@ -1,5 +1,4 @@
 using UnityEngine;
-using ConfigBase;
 
 public class GeneralItem : MonoBehaviour {
     public UISprite apptitudeMark;

@@ -1,4 +1,3 @@
-using om;
 using UnityEngine;
 
 /// <summary>

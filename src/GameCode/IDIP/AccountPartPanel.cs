@@ -1,4 +1,3 @@
-using CLUpdater;
 using System;
 using System.Security.Cryptography;
 using System.Text.RegularExpressions;

@@ -1,4 +1,3 @@
-using CLUpdater;
 using LitJson;
 using System;
 using System.Collections;

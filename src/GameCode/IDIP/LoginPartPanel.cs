@@ -1,4 +1,3 @@
-using CLUpdater;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

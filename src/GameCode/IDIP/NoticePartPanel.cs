@@ -1,4 +1,3 @@
-using CLUpdater;
 using UnityEngine;
 
 public class NoticePartPanel : UIBasePopUpPanel

@@ -1,6 +1,5 @@
 using System;
 using ProtoBuf;
-using SLG;
 using UnityEngine;
 namespace m
 {

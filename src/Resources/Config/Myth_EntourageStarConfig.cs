@@ -1,6 +1,5 @@
 using System;
 using ProtoBuf;
-using SLG;
 namespace m
 {
   [ProtoBuf.ProtoContract(Name=@"EntourageStarConfig")]

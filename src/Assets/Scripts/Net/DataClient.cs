@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Recycle;
 
 public partial class ClientClass
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using lanmetia;
-using Recycle;
 using UnityEngine;
 
 public partial class ClientClass

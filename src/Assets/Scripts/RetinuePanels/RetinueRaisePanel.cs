@@ -1,5 +1,4 @@
 using UnityEngine;
-using Static;
 
 public class RetinueRaisePanel : MonoBehaviour
 {

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using DataTable;
-using Data;
-using WXB;
 
 public partial class ClientClass
 {

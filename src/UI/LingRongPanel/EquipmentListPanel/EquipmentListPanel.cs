@@ -1,5 +1,4 @@
 using UnityEngine;
-using 礼包;
 using System.Collections.Generic;
 
 public class EquipmentListPanel : MonoBehaviour

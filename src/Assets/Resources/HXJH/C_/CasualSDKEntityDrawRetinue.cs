@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using com.cod.monster.CommonData.Constant;
 
 public class C_DrawCardResponse
 {

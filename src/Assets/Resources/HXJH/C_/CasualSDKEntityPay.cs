@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using COD;
 
 public class C_WeeklyGift
 {

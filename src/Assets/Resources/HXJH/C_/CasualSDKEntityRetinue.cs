@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using com.cod.monster.CommonData.Constant;
 
 public class C_RetinueMyRetinueOnResponse
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using lanmetia;
-using COD;
 
 public class C_StartArenaResponse
 {

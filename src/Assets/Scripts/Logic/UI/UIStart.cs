@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using NetWorkProtocol;
 
 public class UIStart : MonoBehaviour 
 {

@@ -1,6 +1,4 @@
 using UnityEngine;
-using spine;
-using cn.sharesdk.unity3d;
 
 public class BlackMarketeerRewardPopUp : UIBasePopUpPanel
 {

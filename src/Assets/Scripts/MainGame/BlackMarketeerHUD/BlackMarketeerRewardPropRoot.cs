@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using spine;
-using cn.sharesdk.unity3d;
 public class BlackMarketeerRewardPropRoot : MonoBehaviour
 {
     //*** meta ***//

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using spine;
-using cn.sharesdk.unity3d;
 
 public class BlackMarketeerRewardItemProp : MonoBehaviour
 {

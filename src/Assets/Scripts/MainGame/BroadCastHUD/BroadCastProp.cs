@@ -1,7 +1,5 @@
 using UnityEngine;
-using spine;
 using System.Linq;
-using cn.sharesdk.unity3d;
 public class BroadCastProp : MonoBehaviour
 {
     //*** meta ***//

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using System.Net.NetworkInformation;
 using lanmetia;
-using com.google.protobuf;
 using System.Linq;
 
 

@@ -1,7 +1,5 @@
 using UnityEngine;
-using Mogo.Util;
 using System.Collections.Generic;
-using Logic;
 
 public class BigLevelSelectDetailPanel : UIBasePopUpPanel
 {

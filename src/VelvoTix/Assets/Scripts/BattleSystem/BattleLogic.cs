@@ -1,4 +1,3 @@
-using VallaRel;
 using System.Collections.Generic;
 using UnityEngine;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using m;
 using System.Collections.Generic;
-using Att;
 using UnityEngine;
 
 public class ChatPanel : MonoBehaviour

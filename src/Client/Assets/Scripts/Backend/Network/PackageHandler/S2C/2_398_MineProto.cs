@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using lanmetia;
 using System;
 using UnityEngine;
-using bitpos;
 //构建炼金信息的数据类
 public partial class ClientClass
 {

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using lanmetia; //协议的命名空间
-using behavior;
-using bitpos;
 
 public partial class ClientClass
 {

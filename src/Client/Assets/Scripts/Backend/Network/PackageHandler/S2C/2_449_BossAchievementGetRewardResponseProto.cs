@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using lanmetia;
 using UnityEngine;
-using bitpos;
-using behavior;
 public partial class ClientClass
 {
     //构建领取成就返回信息的数据类
