@@ -315,4 +315,21 @@ public class ItemConfigManager : ProtoBase
     {
         return itemConfig.ID == targetID;
     }
+
+    //物品类型: 道具的itemType, 以及奖励道具(C_Item)的type
+    public enum ItemType
+    {
+        随从 = 7,
+        神秘石头 = 15,
+        IT_GIFT = 18,
+        IT_SELECT_RELIC_BOX = 34,
+        IT_STONE_SKILL = 35,
+    }
+
+    //特殊道具ID
+    public enum SpecialItemID
+    {
+        MiningResetTicket,
+        MysteryEnergy = 21,
+    }
 }
