@@ -38,7 +38,8 @@ public static class NGUITools
 			Object.DontDestroyOnLoad(go);
 			mSource = go.AddComponent<AudioSource>();
 		}
-		mSource.PlayOneShot(clip, volume);
+		mSource.volume = volume;
+		mSource.PlayOneShot(clip);
 		return mSource;
 	}
 
