@@ -54,6 +54,11 @@ public class EventDelegate
 
 	internal static void Add(List<EventDelegate> list, Callback call)
 	{
+		if (list == null)
+		{
+			Debug.LogWarning("Attempting to add a callback to a list that's null");
+			return;
+		}
 		if (list.Exists(d => d.Is(call)))
 			return;
 		list.Add(new EventDelegate(call));
