@@ -98,6 +98,7 @@ public class UITable : MonoBehaviour
 }
 
 // Moving the view moves the panel's transform one way and its clip offset the other, as NGUI does.
+[RequireComponent(typeof(UIPanel))]
 public class UIScrollView : MonoBehaviour
 {
 	public enum Movement { Horizontal, Vertical, Unrestricted, Custom }
@@ -112,11 +113,8 @@ public class UIScrollView : MonoBehaviour
 		get { return GetComponent<UIPanel>(); }
 	}
 
-	// NGUI requires a panel beside the scroll view.
 	void Awake()
 	{
-		if (GetComponent<UIPanel>() == null)
-			gameObject.AddComponent<UIPanel>();
 		Origin();
 	}
 
