@@ -2374,6 +2374,28 @@ public class HelperTools
         }
     }
 
+    // 装备部位, 与GameDefine.EQUIPMENT_TYPE_*相同(见GetEquipmentTypeName)
+    public enum EquipmentType
+    {
+        Weapon = GameDefine.EQUIPMENT_TYPE_FIRSTWEAPON,
+        Ring = GameDefine.EQUIPMENT_TYPE_RING,
+        Necklace = GameDefine.EQUIPMENT_TYPE_NECKLACE,
+        Glove = GameDefine.EQUIPMENT_TYPE_GLOVES,
+        SubHand = GameDefine.EQUIPMENT_TYPE_SECONDWEAPON,
+        Breastplate = GameDefine.EQUIPMENT_TYPE_ARMOUR,
+        Pant = GameDefine.EQUIPMENT_TYPE_PANTS,
+        Foot = GameDefine.EQUIPMENT_TYPE_SHOES,
+        Hat = GameDefine.EQUIPMENT_TYPE_HAT,
+        Shoulder = GameDefine.EQUIPMENT_TYPE_SHOULDER,
+    }
+
+    // 巅峰8属性的第一个与最后一个(见GetPeak8AttributesName的1到8)
+    public enum Peak8Attributes
+    {
+        Power = 1,
+        Luck = 8,
+    }
+
     public class DropDifficultyStruct
     {
         public int difficulty;
