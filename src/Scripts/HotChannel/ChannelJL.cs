@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class ChannelJL : MonoBehaviour {
+
+    public static string playerID;
+}

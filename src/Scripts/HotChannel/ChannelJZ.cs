@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class ChannelJZ : MonoBehaviour {
+
+    public static string uID;
+}
