@@ -1,4 +1,5 @@
 using UnityEngine;
+using System;
 using System.Collections.Generic;
 
 // 一行飘字: 文字, 道具或触发技能
@@ -9,6 +10,7 @@ public class AttributeChangeSingleLine
 	public C_Item itemCache;
 	public BattleManagerTriggerSkillManager.TriggerSkillInfo triggerSkillInfoCache;
 	public GameObject parentRoot;	// 为null时飘在管理器的propRoot下
+	public Action onFinished;	// 此行显示完毕时调用
 
 	public AttributeChangeSingleLine(string inputString, GameObject inputParentRoot)
 	{
@@ -26,6 +28,7 @@ public class AttributeChangeManager : MonoBehaviour
 	public GameObject propRoot;
 
 	private List<AttributeChangeSingleProp> showingPropList = new List<AttributeChangeSingleProp>();
+	private List<AttributeChangeSingleLine> showingLineList = new List<AttributeChangeSingleLine>();
 	private bool waitingForNextLine;
 
 	// 上次记下的玩家数值
@@ -81,6 +84,23 @@ public class AttributeChangeManager : MonoBehaviour
 		}
 	}
 
+	// 全部显示完毕时调用inputOnFinished
+	public static void PopUpStringLabel(List<string> inputStringList, Action inputOnFinished, GameObject inputParentRoot)
+	{
+		if (inputStringList.Count == 0)
+		{
+			inputOnFinished();
+			return;
+		}
+		PopUpStringLabel(inputStringList, inputParentRoot);
+		AttributeChangeSingleLine lastLine = null;
+		foreach (AttributeChangeSingleLine line in attributeChangeSingleLineQueue)
+		{
+			lastLine = line;
+		}
+		lastLine.onFinished += inputOnFinished;
+	}
+
 	public static void PopUpItems(List<C_Item> inputItemList)
 	{
 		for (int i = 0; i < inputItemList.Count; i++)
@@ -120,6 +140,7 @@ public class AttributeChangeManager : MonoBehaviour
 		AttributeChangeSingleProp prop = go.GetComponent<AttributeChangeSingleProp>();
 		prop.theManager = this;
 		showingPropList.Add(prop);
+		showingLineList.Add(line);
 		waitingForNextLine = true;
 		prop.ApplyInfo(line);
 	}
@@ -133,7 +154,19 @@ public class AttributeChangeManager : MonoBehaviour
 	// 飘字动画的事件: 此行结束(该行随后销毁自己)
 	public void OnAnimationFinished()
 	{
-		showingPropList.RemoveAll(prop => prop == null || !prop.inAnimation);
+		for (int i = showingPropList.Count - 1; i >= 0; i--)
+		{
+			if (showingPropList[i] == null || !showingPropList[i].inAnimation)
+			{
+				Action onFinished = showingLineList[i].onFinished;
+				showingPropList.RemoveAt(i);
+				showingLineList.RemoveAt(i);
+				if (onFinished != null)
+				{
+					onFinished();
+				}
+			}
+		}
 		if (showingPropList.Count == 0)
 		{
 			waitingForNextLine = false;
@@ -152,6 +185,7 @@ public class AttributeChangeManager : MonoBehaviour
 			}
 		}
 		showingPropList.Clear();
+		showingLineList.Clear();
 		waitingForNextLine = false;
 	}
 }
