@@ -19,12 +19,12 @@ public class VIPHoneyTrapPanel : UIBasePopUpPanel {
 
 	public void PopUpDiamondNotEnough(double lackingDiamondNum)
 	{
-		PopUp("钻石不足, 还差" + lackingDiamondNum + "钻石, 是否前往充值?", UIState.RechargeState);
+		PopUp(string.Format(LSCManager.GetLS(LSInfo.需要充值_钻石), lackingDiamondNum), UIState.RechargeState);
 	}
 
 	public void PopUpVIPNotEnoughToUseFunction(int vipLevelNeeded)
 	{
-		PopUp("需要VIP" + vipLevelNeeded + "才能使用此功能, 是否前往充值?", UIState.RechargeState);
+		PopUp(string.Format(LSCManager.GetLS(LSInfo.需要VIP_), vipLevelNeeded), UIState.RechargeState);
 	}
 
 	public void PopUpDoUWantANewRetinue()
