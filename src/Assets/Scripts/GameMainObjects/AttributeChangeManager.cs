@@ -57,7 +57,7 @@ public class AttributeChangeManager : MonoBehaviour
 		BigDecimal battlePowerChange = inputPlayerInfo.playerBattleInfo.battlePower - landMarkBattlePower;
 		if (battlePowerChange != BigDecimal.Zero)
 		{
-			PopUpStringLabel("战斗力 " + (battlePowerChange > 0 ? "+" : "-") + HelperTools.TranslateBigDecimalToGString(battlePowerChange > 0 ? battlePowerChange : -battlePowerChange));
+			PopUpStringLabel(LSCManager.GetLS(LSInfo.战斗力) + " " + (battlePowerChange > 0 ? "+" : "-") + HelperTools.TranslateBigDecimalToGString(battlePowerChange > 0 ? battlePowerChange : -battlePowerChange));
 		}
 		SetLandMarkWithOutTriggerAnimation(inputPlayerInfo);
 	}
