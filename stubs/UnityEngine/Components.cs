@@ -172,6 +172,9 @@ namespace UnityEngine
 	{
 		public float duration = 5f;
 		public float playbackSpeed = 1f;
+		public float startSize = 1f;
+		public float startSpeed = 5f;
+		public float startRotation;
 		bool m_Playing;
 		bool m_Paused;
 

@@ -205,7 +205,13 @@ namespace UnityEngine
 		public static float fixedDeltaTime = Engine.FrameTime;
 		public static float time { get; private set; }
 		public static float unscaledTime { get; private set; }
-		public static float realtimeSinceStartup { get; private set; }
+		static readonly System.Diagnostics.Stopwatch s_Clock = System.Diagnostics.Stopwatch.StartNew();
+
+		// Wall-clock time, as in Unity (the code times its web requests out with it); the rest is simulated.
+		public static float realtimeSinceStartup
+		{
+			get { return (float)s_Clock.Elapsed.TotalSeconds; }
+		}
 		public static float timeSinceLevelLoad { get; internal set; }
 		public static int frameCount { get; private set; }
 		public static float timeScale = 1f;
@@ -217,7 +223,6 @@ namespace UnityEngine
 			deltaTime = Engine.FrameTime * timeScale;
 			time += deltaTime;
 			unscaledTime += unscaledDeltaTime;
-			realtimeSinceStartup += unscaledDeltaTime;
 			timeSinceLevelLoad += deltaTime;
 		}
 
@@ -225,7 +230,7 @@ namespace UnityEngine
 		{
 			frameCount = 0;
 			deltaTime = unscaledDeltaTime = 0f;
-			time = unscaledTime = realtimeSinceStartup = timeSinceLevelLoad = 0f;
+			time = unscaledTime = timeSinceLevelLoad = 0f;
 			timeScale = 1f;
 		}
 	}

@@ -268,6 +268,20 @@ namespace UnityEngine
 			Rotate(new Vector3(x, y, z), Space.Self);
 		}
 
+		public void Rotate(Vector3 axis, float angle)
+		{
+			Rotate(axis, angle, Space.Self);
+		}
+
+		public void Rotate(Vector3 axis, float angle, Space relativeTo)
+		{
+			Quaternion q = Quaternion.AngleAxis(angle, axis);
+			if (relativeTo == Space.Self)
+				localRotation = m_LocalRotation * q;
+			else
+				rotation = q * rotation;
+		}
+
 		public void LookAt(Transform target)
 		{
 			LookAt(target.position, Vector3.up);
