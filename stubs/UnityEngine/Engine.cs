@@ -236,7 +236,8 @@ namespace UnityEngine
 	}
 
 	// Stands in for the scene data the editor writes into a script's inspector fields: each public or
-	// [SerializeField] field of a Component or GameObject type that is still null gets a blank child object.
+	// [SerializeField] field of a Component or GameObject type that is still null gets a blank child object
+	// carrying that type (or the object above that carries it); arrays and lists of them are left empty.
 	internal static class Inspector
 	{
 		const int MaxDepth = 3;
@@ -249,7 +250,7 @@ namespace UnityEngine
 			for (Type t = c.GetType(); t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (!(f.IsPublic || f.IsDefined(typeof(SerializeField), false)) || f.IsNotSerialized || f.IsInitOnly || f.GetValue(c) != null)
+					if (!(f.IsPublic || f.IsDefined(typeof(SerializeField), false)) || f.IsDefined(typeof(HideInInspector), false) || f.IsNotSerialized || f.IsInitOnly || f.GetValue(c) != null)
 						continue;
 					Type ft = f.FieldType;
 					if (ft.IsArray && IsSceneType(ft.GetElementType()))
@@ -258,6 +259,13 @@ namespace UnityEngine
 						f.SetValue(c, Activator.CreateInstance(ft));
 					else if (IsSceneType(ft) && !ft.IsAbstract && ft != typeof(Component) && ft != typeof(MonoBehaviour) && ft != typeof(Behaviour))
 					{
+						// A reference back to an object above (a panel's manager) points at it, not at a new copy.
+						Component above = ft == typeof(GameObject) || ft == typeof(Transform) || c.transform.m_Parent == null ? null : c.transform.m_Parent.gameObject.GetComponentInParent(ft);
+						if (above != null)
+						{
+							f.SetValue(c, above);
+							continue;
+						}
 						s_Depth++;
 						try
 						{

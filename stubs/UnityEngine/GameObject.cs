@@ -107,7 +107,8 @@ namespace UnityEngine
 			ConstructorInfo ctor = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
 			try
 			{
-				ctor.Invoke(c, null);
+				if (ctor != null)
+					ctor.Invoke(c, null);
 			}
 			catch (TargetInvocationException e)
 			{

@@ -308,6 +308,13 @@ namespace UnityEngine
 					list.Add(CopyValue(o, map, depth + 1));
 				return list;
 			}
+			if (v is IDictionary && t.GetConstructor(Type.EmptyTypes) != null)
+			{
+				IDictionary dict = (IDictionary)Activator.CreateInstance(t);
+				foreach (DictionaryEntry e in (IDictionary)v)
+					dict[CopyValue(e.Key, map, depth + 1)] = CopyValue(e.Value, map, depth + 1);
+				return dict;
+			}
 			if (t.IsClass && t.IsSerializable && t.GetConstructor(Type.EmptyTypes) != null)
 			{
 				object copy = Activator.CreateInstance(t);
