@@ -277,7 +277,8 @@ namespace UnityEngine
 
 		public static void Save()
 		{
-			File.WriteAllText(s_File, JsonSerializer.Serialize(Values));
+			string json = JsonSerializer.Serialize(Values);
+			File.WriteAllText(s_File, json);
 		}
 	}
 
