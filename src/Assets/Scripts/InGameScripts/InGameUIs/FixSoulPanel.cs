@@ -20,7 +20,7 @@ public class FixSoulPanel : UnityEngine.MonoBehaviour
     public FixSoullInfoPopUp specialRewardPopUp;
     public UILabel specialRewardDescriptionLabel;
 
-    public GameObject lightPatnBtnGo;
+    public UnityEngine.GameObject lightPatnBtnGo;
 
     public void ApplyInfo(bool isInit)
     {
