@@ -180,7 +180,7 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine(string methodName, object value)
 		{
-			System.Reflection.MethodInfo m = Lifecycle.Find(GetType(), methodName, 1);
+			System.Reflection.MethodInfo m = Lifecycle.Find(GetType(), methodName, value == null ? 0 : 1);
 			if (m == null)
 			{
 				Debug.LogError("Coroutine '" + methodName + "' couldn't be started!");

@@ -487,20 +487,17 @@ namespace UnityEngine
 	{
 		static readonly Dictionary<string, MethodInfo> s_Cache = new Dictionary<string, MethodInfo>();
 
-		internal static MethodInfo Find(Type type, string name, int maxArgs)
+		// The method name() or name(one argument), nearest declaration first; with both, the one taking args arguments.
+		internal static MethodInfo Find(Type type, string name, int args)
 		{
-			string key = type.AssemblyQualifiedName + ":" + name + ":" + maxArgs;
+			string key = type.AssemblyQualifiedName + ":" + name + ":" + args;
 			MethodInfo found;
 			if (s_Cache.TryGetValue(key, out found))
 				return found;
-			for (Type t = type; t != null && t != typeof(MonoBehaviour) && t != typeof(object); t = t.BaseType)
-			{
+			for (Type t = type; t != null && t != typeof(MonoBehaviour) && t != typeof(object) && found == null; t = t.BaseType)
 				foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-					if (m.Name == name && m.GetParameters().Length <= maxArgs && (found == null || m.GetParameters().Length == 0))
+					if (m.Name == name && m.GetParameters().Length <= 1 && (found == null || m.GetParameters().Length == args))
 						found = m;
-				if (found != null)
-					break;
-			}
 			s_Cache[key] = found;
 			return found;
 		}
@@ -508,7 +505,7 @@ namespace UnityEngine
 		internal static void Call(Component c, string name)
 		{
 			MethodInfo m = Find(c.GetType(), name, 0);
-			if (m == null)
+			if (m == null || m.GetParameters().Length != 0)
 				return;
 			try
 			{
@@ -525,7 +522,7 @@ namespace UnityEngine
 		// Calls name(value) (or name()) on the component; false when it has no such method.
 		internal static bool Send(Component c, string name, object value)
 		{
-			MethodInfo m = Find(c.GetType(), name, 1);
+			MethodInfo m = Find(c.GetType(), name, value == null ? 0 : 1);
 			if (m == null)
 				return false;
 			try
