@@ -1,0 +1,25 @@
+using System;
+using ProtoBuf;
+using ProtoBuf.Meta;
+using System.Collections.Generic;
+
+namespace lanmetia
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"AchievementReachProto")]
+	public class AchievementReachProto : global::ProtoBuf.IExtensible
+	{
+    private readonly global::System.Collections.Generic.List<AchievementItemProto> _items = new global::System.Collections.Generic.List<AchievementItemProto>();
+    private global::ProtoBuf.IExtension extensionObject;
+
+    ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+			return ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+		}
+
+  [global::ProtoBuf.ProtoMember(1, Name=@"items", DataFormat = global::ProtoBuf.DataFormat.Default)]
+  public global::System.Collections.Generic.List<AchievementItemProto> items
+  {
+    get { return _items; }
+  }
+}
+
+}

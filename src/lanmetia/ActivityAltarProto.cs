@@ -1,0 +1,25 @@
+using System;
+using ProtoBuf;
+using ProtoBuf.Meta;
+using System.Collections.Generic;
+
+namespace lanmetia
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ActivityAltarProto")]
+	public class ActivityAltarProto : global::ProtoBuf.IExtensible
+	{
+    private readonly global::System.Collections.Generic.List<ActivityAltarItemProto> _items = new global::System.Collections.Generic.List<ActivityAltarItemProto>();
+    private global::ProtoBuf.IExtension extensionObject;
+
+    ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+			return ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+		}
+
+  [global::ProtoBuf.ProtoMember(1, Name=@"items", DataFormat = global::ProtoBuf.DataFormat.Default)]
+  public global::System.Collections.Generic.List<ActivityAltarItemProto> items
+  {
+    get { return _items; }
+  }
+}
+
+}

@@ -1,0 +1,34 @@
+using System;
+using ProtoBuf;
+using ProtoBuf.Meta;
+using System.Collections.Generic;
+
+namespace lanmetia
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"AlchemyRefreshProto")]
+	public class AlchemyRefreshProto : global::ProtoBuf.IExtensible
+	{
+    private int _result;
+    private AlchemyProto _alchemy = null;
+    private global::ProtoBuf.IExtension extensionObject;
+
+    ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+			return ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+		}
+
+  [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+  public int result
+  {
+    get { return _result; }
+    set { _result = value; }
+  }
+  [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"alchemy", DataFormat = global::ProtoBuf.DataFormat.Default)]
+  [global::System.ComponentModel.DefaultValueAttribute(null)]
+  public AlchemyProto alchemy
+  {
+    get { return _alchemy; }
+    set { _alchemy = value; }
+  }
+}
+
+}

@@ -1,0 +1,32 @@
+using System;
+using ProtoBuf;
+using ProtoBuf.Meta;
+using System.Collections.Generic;
+
+namespace lanmetia
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"BackyardMineGetRewardProto")]
+	public class BackyardMineGetRewardProto : global::ProtoBuf.IExtensible
+	{
+    private int _result;
+    private readonly global::System.Collections.Generic.List<ItemProto> _items = new global::System.Collections.Generic.List<ItemProto>();
+    private global::ProtoBuf.IExtension extensionObject;
+
+    ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+			return ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+		}
+
+  [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+  public int result
+  {
+    get { return _result; }
+    set { _result = value; }
+  }
+  [global::ProtoBuf.ProtoMember(2, Name=@"items", DataFormat = global::ProtoBuf.DataFormat.Default)]
+  public global::System.Collections.Generic.List<ItemProto> items
+  {
+    get { return _items; }
+  }
+}
+
+}

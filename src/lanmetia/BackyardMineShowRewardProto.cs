@@ -1,0 +1,32 @@
+using System;
+using ProtoBuf;
+using ProtoBuf.Meta;
+using System.Collections.Generic;
+
+namespace lanmetia
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"BackyardMineShowRewardProto")]
+	public class BackyardMineShowRewardProto : global::ProtoBuf.IExtensible
+	{
+    private readonly global::System.Collections.Generic.List<ItemProto> _items = new global::System.Collections.Generic.List<ItemProto>();
+    private long _nextGetMineTime;
+    private global::ProtoBuf.IExtension extensionObject;
+
+    ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+			return ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+		}
+
+  [global::ProtoBuf.ProtoMember(1, Name=@"items", DataFormat = global::ProtoBuf.DataFormat.Default)]
+  public global::System.Collections.Generic.List<ItemProto> items
+  {
+    get { return _items; }
+  }
+  [global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"nextGetMineTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+  public long nextGetMineTime
+  {
+    get { return _nextGetMineTime; }
+    set { _nextGetMineTime = value; }
+  }
+}
+
+}
