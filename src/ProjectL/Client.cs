@@ -84,10 +84,10 @@ namespace ProjectL.Network
 			}
 		}
 
-		public ProtoMessage SerializeMsg<T>(int type, T msg)
+		public ProtoMessage SerializeMsg(int type, object msg)
 		{
 			MemoryStream body = new MemoryStream();
-			Serializer.Serialize(body, msg);
+			Serializer.NonGeneric.Serialize(body, msg);
 			body.Position = 0;
 			return new ProtoMessage(type, body);
 		}
