@@ -22,7 +22,7 @@ namespace lanmetia
     private bool _isWaitingForBuild;
     private BeliefGoResultProto _moveByEvent = null;
     private int _diceNum;
-    private readonly global::System.Collections.Generic.List<int> _bufferList = new global::System.Collections.Generic.List<int>();
+    private readonly global::System.Collections.Generic.List<IntIntProto> _bufferList = new global::System.Collections.Generic.List<IntIntProto>();
     private int _beliefAddPct;
     private int _beliefDecrease;
     private global::ProtoBuf.IExtension extensionObject;
@@ -116,8 +116,8 @@ namespace lanmetia
     get { return _diceNum; }
     set { _diceNum = value; }
   }
-  [global::ProtoBuf.ProtoMember(15, Name=@"bufferList", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-  public global::System.Collections.Generic.List<int> bufferList
+  [global::ProtoBuf.ProtoMember(15, Name=@"bufferList", DataFormat = global::ProtoBuf.DataFormat.Default)]
+  public global::System.Collections.Generic.List<IntIntProto> bufferList
   {
     get { return _bufferList; }
   }

@@ -13,7 +13,7 @@ namespace lanmetia
     private int _diceNum;
     private int _beliefPoint;
     private int _beliefThisRound;
-    private readonly global::System.Collections.Generic.List<int> _eventIds = new global::System.Collections.Generic.List<int>();
+    private readonly global::System.Collections.Generic.List<IntIntProto> _eventIds = new global::System.Collections.Generic.List<IntIntProto>();
     private int _beliefAddPct;
     private int _battleAddPct;
     private int _buyDiceNumToday;
@@ -55,8 +55,8 @@ namespace lanmetia
     get { return _beliefThisRound; }
     set { _beliefThisRound = value; }
   }
-  [global::ProtoBuf.ProtoMember(6, Name=@"eventIds", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-  public global::System.Collections.Generic.List<int> eventIds
+  [global::ProtoBuf.ProtoMember(6, Name=@"eventIds", DataFormat = global::ProtoBuf.DataFormat.Default)]
+  public global::System.Collections.Generic.List<IntIntProto> eventIds
   {
     get { return _eventIds; }
   }

@@ -9,7 +9,7 @@ namespace lanmetia
 	public class DiamandComposeResultProto : global::ProtoBuf.IExtensible
 	{
     private int _result;
-    private double _energy;
+    private int _energy;
     private global::ProtoBuf.IExtension extensionObject;
 
     ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
@@ -23,7 +23,7 @@ namespace lanmetia
     set { _result = value; }
   }
   [global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"energy", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-  public double energy
+  public int energy
   {
     get { return _energy; }
     set { _energy = value; }
