@@ -10,7 +10,7 @@ namespace lanmetia
 	{
     private int _activityId;
     private int _difficulty;
-    private int _energy;
+    private double _energy;
     private int _formationId;
     private BattleRequestProto _battleRequest = null;
     private VariableValuesProto _cardCurHps = null;
@@ -34,7 +34,7 @@ namespace lanmetia
     set { _difficulty = value; }
   }
   [global::ProtoBuf.ProtoMember(3, IsRequired = true, Name=@"energy", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-  public int energy
+  public double energy
   {
     get { return _energy; }
     set { _energy = value; }
