@@ -1,0 +1,260 @@
+using System.Collections.Generic;
+
+// Client structures that the ClientClass part beside this file builds from the item, weapon, retinue,
+// card, talent, arena, secret place and special store messages.
+
+public class C_Item
+{
+	public enum ItemType
+	{
+		CRACK = 2,
+		RETINUE = 7,
+	}
+
+	public int ItemID;
+	public double Num;
+	public int type;
+}
+
+public class C_Items
+{
+	public List<C_Item> Items = new List<C_Item>();
+}
+
+public class C_WeaponAbility
+{
+	public BigDecimal Hp;
+	public BigDecimal damage;
+	public BigDecimal reduceDamage;
+	public BigDecimal dps;
+	public BigDecimal hpps;
+	public BigDecimal criticalRate;
+	public BigDecimal criticalDamage;
+	public BigDecimal parryRate;
+	public BigDecimal parryDamage;
+}
+
+public class C_WeaponEnchantInfo
+{
+	public int ID;
+	public int type;
+	public float value;
+
+	public string GetChineseString()
+	{
+		BonusBattleInfo bonus = new BonusBattleInfo();
+		bonus.AddAttributePercentageUP(type, value);
+		return bonus.GetChineseString();
+	}
+}
+
+public class C_Weapon
+{
+	public int ItemID;
+	public int LV;
+	public bool Equipped;
+	public int rank;
+	public int raise;
+	public int awakeLevel;
+	public List<int> gemSlotList = new List<int>();
+	public int mysteryStoneID1;
+	public int mysteryStoneID2;
+	public C_WeaponAbility gemAbility;
+	public int equipmentType;
+	public string name;
+	public List<EquipmentConfigManger.EquipmentSetInfo> setInfoList = new List<EquipmentConfigManger.EquipmentSetInfo>();
+	public List<C_WeaponEnchantInfo> enchantInfoList = new List<C_WeaponEnchantInfo>();
+	public C_AlchemyAttribute alchemyAttribute;
+	public bool needToShowWarningMark;
+	public bool canAwake;
+	public bool canRaise;
+
+	public C_Weapon Copy()
+	{
+		return (C_Weapon)MemberwiseClone();
+	}
+
+	// The enchant in the given slot (its ID is the slot number); an empty one (ID 0) where the slot has none.
+	public C_WeaponEnchantInfo GetEnchantInfo(int slot)
+	{
+		for (int i = 0; i < enchantInfoList.Count; i++)
+		{
+			if (enchantInfoList[i].ID == slot)
+			{
+				return enchantInfoList[i];
+			}
+		}
+		return new C_WeaponEnchantInfo();
+	}
+}
+
+public class C_Weapons
+{
+	public List<C_Weapon> Weapons = new List<C_Weapon>();
+	public List<int> EquippedIDs = new List<int>();
+	public List<int> EquippedIDsHangUp = new List<int>();
+	public List<int> EquippedIDsPeak = new List<int>();
+}
+
+public class C_Retinue
+{
+	public int ItemID;
+	public int LV;
+	public double Exp;
+	public int rank;
+	public int raise;
+	public int awakeLevel;
+	public int specialWeaponID;
+	public int specialRetinueID;
+	public List<int> runeInSlotList = new List<int>() { 0, 0, 0, 0 };
+	public int retinueType;
+	public List<RetinueConfigManger.RetinueSetInfo> retinueSetInfoList = new List<RetinueConfigManger.RetinueSetInfo>();
+	public C_WeaponAbility runeAbility;
+	public C_GodHoodsInfo godHoodsInfo;
+	public List<int> relicList = new List<int>();
+	public int relatedFormationID;
+	public int retinuePositionInfo;
+	public bool isSpecialRetinueInOtherRetinue;
+	public int isInPeakFormation;
+	public int isSpecialRetinueAlreadyInPeakFormation;
+	public int canActiveSetNum;
+	public long peakBattlePower;
+	public bool canAwake;
+	public bool canRaise;
+
+	public C_Retinue Copy()
+	{
+		return (C_Retinue)MemberwiseClone();
+	}
+}
+
+public class C_RetinueFormation
+{
+	public int formationID;
+	public int retinueID;
+}
+
+public class C_RetinueSkillInfo
+{
+	public int skillID;
+	public int retinueID;
+	public int retinueRank;
+}
+
+public class C_Card
+{
+	public int ItemID;
+	public long InstanceID;
+	public long GlobalID;
+	public int Level;
+	public double Exp;
+	public int AwakeTime;
+	public int HPTrain;
+	public int ATKTrain;
+	public int DEFTrain;
+	public int MIGTrain;
+	public int AGITrain;
+	public long LockEndTime;
+}
+
+public class C_Cards
+{
+	public List<C_Card> Cards = new List<C_Card>();
+	public List<C_Card> CardsInMarket = new List<C_Card>();
+	public long NextCardInstanceID;
+	public int BestCardId;
+	public int CardNumLimit;
+}
+
+public class C_TalentSystem
+{
+	public int tabID;
+	public bool isEnabled;
+	public long remainTalent;
+	public long totalTalent;
+	public List<C_TalentSkill> talentSkillList = new List<C_TalentSkill>();
+}
+
+public class C_TalentSkill
+{
+	public int ID;
+	public int level;
+	public bool isLocked;
+}
+
+public class C_WeaponInlayOneKeyResponse
+{
+	public int weaponID;
+	public int result;
+	public int inlay1;
+	public int inlay2;
+	public int inlay3;
+	public int inlay4;
+	public int inlay5;
+	public int inlay6;
+}
+
+public class C_ChallengeInfo
+{
+	public int ID;
+	public int battleTimes;
+	public int buyTimes;
+	public int totalTimes;
+}
+
+public class C_ArenaInfo
+{
+	public int rank;
+	public int refreshTimes;
+	public int buyTimes;
+	public List<C_OpponentInfo> opponentList = new List<C_OpponentInfo>();
+	public int winBattleTimes;
+	public List<C_RetinueFormation> retinueFormationList = new List<C_RetinueFormation>();
+	public bool isBattleFirst;
+}
+
+public class C_OpponentInfo
+{
+	public int ID;
+	public string name;
+	public int level;
+	public bool isMale;
+	public int peakArenaGrade;
+	public List<C_ArenaRetinueInfo> retinueInfoList = new List<C_ArenaRetinueInfo>();
+	public int rank;
+	public BigDecimal battlePower;
+	public BaseBattleInfo baseBattleInfo;
+	public int rebornTimes;
+	public bool isReal;
+}
+
+public class C_ArenaRetinueInfo
+{
+	public int formationID;
+	public int retinueID;
+	public BigDecimal HP;
+	public BigDecimal secondDamage;
+	public int pvpSkillID;
+	public int openFlag;
+	public double hps;
+	public int lv;
+	public int rank;
+	public int raise;
+}
+
+public class C_SecretPlaceInfo
+{
+	public int currentFloor;
+	public int preFloor;
+	public int highestFloor;
+	public long autoUpEndTime;
+	public int resetTimes;
+}
+
+public class C_SpecialStoreInfo
+{
+	public int ID;
+	public int refreshTimes;
+	public int buyTimes;
+	public List<C_SecretStoreItem> secretStoreItemList = new List<C_SecretStoreItem>();
+}
