@@ -143,6 +143,7 @@ public class C_WorldNotice
 
 public class C_Notice
 {
+	public int ID;
 }
 
 public class C_WorldBroadcast
