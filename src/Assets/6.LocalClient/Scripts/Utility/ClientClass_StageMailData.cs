@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 // Client structures that the ClientClass part beside this file builds from the reward, mail, sign-in,
-// card, formation and stage messages.
+// card, formation, stage and secret store messages.
 
 public class C_Reward
 {
@@ -405,4 +405,20 @@ public class C_StagePVEBeginResponse
 	public int stageID;
 	public int rankID;
 	public long seed;
+}
+
+public class C_SecretStoreItem
+{
+	public int storeItemID;
+	public int relatedItemID;
+	public int num;
+	public int type;
+	public int costType;
+	public int cost;
+	public bool isSold;
+	public int relicPosition;
+	public int relicStar;
+	public int relicType;
+	public int relicPrice;
+	public int relicRank;
 }

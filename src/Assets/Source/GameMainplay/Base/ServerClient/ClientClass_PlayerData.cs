@@ -32,6 +32,19 @@ public class C_WeaponAbility
 	public BigDecimal criticalDamage;
 	public BigDecimal parryRate;
 	public BigDecimal parryDamage;
+
+	public void CopyFrom(C_WeaponAbility source)
+	{
+		Hp = source.Hp;
+		damage = source.damage;
+		reduceDamage = source.reduceDamage;
+		dps = source.dps;
+		hpps = source.hpps;
+		criticalRate = source.criticalRate;
+		criticalDamage = source.criticalDamage;
+		parryRate = source.parryRate;
+		parryDamage = source.parryDamage;
+	}
 }
 
 public class C_WeaponEnchantInfo
@@ -69,9 +82,32 @@ public class C_Weapon
 	public bool canAwake;
 	public bool canRaise;
 
-	public C_Weapon Copy()
+	// Takes over the state of the given weapon (the panels keep such a copy to show before and after).
+	public void Copy(C_Weapon source)
 	{
-		return (C_Weapon)MemberwiseClone();
+		ItemID = source.ItemID;
+		LV = source.LV;
+		Equipped = source.Equipped;
+		rank = source.rank;
+		raise = source.raise;
+		awakeLevel = source.awakeLevel;
+		gemSlotList = new List<int>(source.gemSlotList);
+		mysteryStoneID1 = source.mysteryStoneID1;
+		mysteryStoneID2 = source.mysteryStoneID2;
+		gemAbility = null;
+		if (source.gemAbility != null)
+		{
+			gemAbility = new C_WeaponAbility();
+			gemAbility.CopyFrom(source.gemAbility);
+		}
+		equipmentType = source.equipmentType;
+		name = source.name;
+		setInfoList = new List<EquipmentConfigManger.EquipmentSetInfo>(source.setInfoList);
+		enchantInfoList = new List<C_WeaponEnchantInfo>(source.enchantInfoList);
+		alchemyAttribute = source.alchemyAttribute;
+		needToShowWarningMark = source.needToShowWarningMark;
+		canAwake = source.canAwake;
+		canRaise = source.canRaise;
 	}
 
 	// The enchant in the given slot (its ID is the slot number); an empty one (ID 0) where the slot has none.
@@ -86,6 +122,23 @@ public class C_Weapon
 		}
 		return new C_WeaponEnchantInfo();
 	}
+}
+
+// A change of one weapon; -1 (or null) where the message leaves that part as it is.
+public class C_WeaponChange
+{
+	public int weaponID;
+	public int level;
+	public int rank;
+	public int raise;
+	public int deltaRaise;
+	public int formerRank;
+	public int result;
+	public int weaponAwakeLevel = -1;
+	public int weaponAwakeBranchId = -1;
+	public C_WeaponAbility newWeaponAbility;
+	public C_WeaponEnchantInfo newEnchantInfo;
+	public List<C_WeaponEnchantInfo> enchantList = new List<C_WeaponEnchantInfo>();
 }
 
 public class C_Weapons
@@ -122,9 +175,37 @@ public class C_Retinue
 	public bool canAwake;
 	public bool canRaise;
 
-	public C_Retinue Copy()
+	// Takes over the state of the given retinue (the panels keep such a copy to show before and after).
+	public void Copy(C_Retinue source)
 	{
-		return (C_Retinue)MemberwiseClone();
+		ItemID = source.ItemID;
+		LV = source.LV;
+		Exp = source.Exp;
+		rank = source.rank;
+		raise = source.raise;
+		awakeLevel = source.awakeLevel;
+		specialWeaponID = source.specialWeaponID;
+		specialRetinueID = source.specialRetinueID;
+		runeInSlotList = new List<int>(source.runeInSlotList);
+		retinueType = source.retinueType;
+		retinueSetInfoList = new List<RetinueConfigManger.RetinueSetInfo>(source.retinueSetInfoList);
+		runeAbility = null;
+		if (source.runeAbility != null)
+		{
+			runeAbility = new C_WeaponAbility();
+			runeAbility.CopyFrom(source.runeAbility);
+		}
+		godHoodsInfo = source.godHoodsInfo;
+		relicList = new List<int>(source.relicList);
+		relatedFormationID = source.relatedFormationID;
+		retinuePositionInfo = source.retinuePositionInfo;
+		isSpecialRetinueInOtherRetinue = source.isSpecialRetinueInOtherRetinue;
+		isInPeakFormation = source.isInPeakFormation;
+		isSpecialRetinueAlreadyInPeakFormation = source.isSpecialRetinueAlreadyInPeakFormation;
+		canActiveSetNum = source.canActiveSetNum;
+		peakBattlePower = source.peakBattlePower;
+		canAwake = source.canAwake;
+		canRaise = source.canRaise;
 	}
 }
 
