@@ -219,6 +219,7 @@ public class C_AchievementItem
 	public int nextAchievementID;
 	public bool isRootAchievement;
 	public C_AchievementItem nextAchievement;
+	public int seriesCatagoryID;
 }
 
 public class C_AchievementReach

@@ -78,6 +78,7 @@ public class C_Weapon
 	public List<EquipmentConfigManger.EquipmentSetInfo> setInfoList = new List<EquipmentConfigManger.EquipmentSetInfo>();
 	public List<C_WeaponEnchantInfo> enchantInfoList = new List<C_WeaponEnchantInfo>();
 	public C_AlchemyAttribute alchemyAttribute;
+	public int equipmentPositionInfo;
 	public bool needToShowWarningMark;
 	public bool canAwake;
 	public bool canRaise;
@@ -105,6 +106,7 @@ public class C_Weapon
 		setInfoList = new List<EquipmentConfigManger.EquipmentSetInfo>(source.setInfoList);
 		enchantInfoList = new List<C_WeaponEnchantInfo>(source.enchantInfoList);
 		alchemyAttribute = source.alchemyAttribute;
+		equipmentPositionInfo = source.equipmentPositionInfo;
 		needToShowWarningMark = source.needToShowWarningMark;
 		canAwake = source.canAwake;
 		canRaise = source.canRaise;
