@@ -124,6 +124,36 @@ public class C_Weapon
 		}
 		return new C_WeaponEnchantInfo();
 	}
+
+	public long GetPeakAwakeValue(int type)
+	{
+		return GetPeakAwakeValue(EquipmentConfigManger.GetEquipmentConfig(ItemID).awakePowerIDList, awakeLevel, type);
+	}
+
+	// The peak arena value of one attribute (1 AR, 2 DR, 3 HR, 4 ER, 5 CR, 6 WR, 7 GP, 8 SR, 9 damage %, 10 HP %)
+	// that the awake powers reached so far (the first awakeLevel of the list) give.
+	public static long GetPeakAwakeValue(List<int> awakePowerIDList, int awakeLevel, int type)
+	{
+		double ret = 0;
+		for (int i = 0; i < awakePowerIDList.Count && i < awakeLevel; i++)
+		{
+			AwakePowerConfigManager.AwakePowerConfig config = AwakePowerConfigManager.GetAwakePowerConfig(awakePowerIDList[i]);
+			switch (type)
+			{
+			case 1: ret += config.PeakARNumUp; break;
+			case 2: ret += config.PeakDRNumUp; break;
+			case 3: ret += config.PeakHRNumUp; break;
+			case 4: ret += config.PeakERNumUp; break;
+			case 5: ret += config.PeakCRNumUp; break;
+			case 6: ret += config.PeakWRNumUp; break;
+			case 7: ret += config.PeakGPNumUp; break;
+			case 8: ret += config.PeakSRNumUp; break;
+			case 9: ret += config.PeakSelfDamagePercentageUp; break;
+			case 10: ret += config.PeakSelfHPPercentageUp; break;
+			}
+		}
+		return (long)ret;
+	}
 }
 
 // A change of one weapon; -1 (or null) where the message leaves that part as it is.
@@ -208,6 +238,108 @@ public class C_Retinue
 		peakBattlePower = source.peakBattlePower;
 		canAwake = source.canAwake;
 		canRaise = source.canRaise;
+	}
+
+	public long GetPeakAwakeValue(int type)
+	{
+		return C_Weapon.GetPeakAwakeValue(RetinueConfigManger.GetRetinueConfig(ItemID).awakePowerIDList, awakeLevel, type);
+	}
+
+	// The value of one attribute that the peak passive skills unlocked at the retinue's rank give.
+	public long GetPassiveSkillValue(int type)
+	{
+		long ret = 0;
+		int[] skills = RetinueConfigManger.GetRetinueConfig(ItemID).peakPassiveSkills;
+		for (int i = 0; i < skills.Length; i++)
+		{
+			PeakConfigManager.PeakPassiveSkillConfig config = PeakConfigManager.GetTheRetinueCurrentPeakPSkillConfig(skills[i], rank);
+			if (config != null && config.attributeType == type)
+			{
+				ret += config.attributeValue;
+			}
+		}
+		return ret;
+	}
+
+	// The relics worn by this retinue.
+	List<C_Relic> GetRelics()
+	{
+		List<C_Relic> relics = new List<C_Relic>();
+		for (int i = 0; i < relicList.Count; i++)
+		{
+			C_Relic relic = GameData.Instance.playerInfo.GetRelic(relicList[i]);
+			if (relic != null)
+			{
+				relics.Add(relic);
+			}
+		}
+		return relics;
+	}
+
+	// Relic type -> how many relics of that type (set) the retinue wears.
+	public Dictionary<int, int> GetRelicSetDic()
+	{
+		Dictionary<int, int> setDic = new Dictionary<int, int>();
+		List<C_Relic> relics = GetRelics();
+		for (int i = 0; i < relics.Count; i++)
+		{
+			int num;
+			setDic.TryGetValue(relics[i].type, out num);
+			setDic[relics[i].type] = num + 1;
+		}
+		return setDic;
+	}
+
+	// The attributes of the worn relics, one per attribute type, their values summed.
+	public List<C_RelicAttribute> getTotalRelicAttributeList()
+	{
+		List<C_RelicAttribute> total = new List<C_RelicAttribute>();
+		List<C_Relic> relics = GetRelics();
+		for (int i = 0; i < relics.Count; i++)
+		{
+			for (int j = 0; j < relics[i].attributeList.Count; j++)
+			{
+				C_RelicAttribute attribute = relics[i].attributeList[j];
+				C_RelicAttribute sum = total.Find(a => a.type == attribute.type);
+				if (sum == null)
+				{
+					sum = new C_RelicAttribute(attribute.type, 0, 1);
+					total.Add(sum);
+				}
+				sum.value += attribute.value * attribute.multiplies;
+			}
+		}
+		return total;
+	}
+
+	// The worn relics' value of one attribute, as their description shows it (value * multiplies / 10).
+	public double GetPeakRelicValue(int type)
+	{
+		double ret = 0;
+		List<C_RelicAttribute> total = getTotalRelicAttributeList();
+		for (int i = 0; i < total.Count; i++)
+		{
+			if (total[i].type == type)
+			{
+				ret += total[i].value / 10.0;
+			}
+		}
+		return ret;
+	}
+
+	// The value of one attribute that the 2-piece effects of the worn relic sets give.
+	public double GetPeakRelicSet2Value(int type)
+	{
+		double ret = 0;
+		foreach (KeyValuePair<int, int> pair in GetRelicSetDic())
+		{
+			RelicConfigManager.RelicConfig config = RelicConfigManager.GetRelicByType(pair.Key);
+			if (pair.Value >= 2 && config.set2EffectType == type)
+			{
+				ret += config.set2EffectValue;
+			}
+		}
+		return ret;
 	}
 }
 
