@@ -159,6 +159,28 @@ public class C_Broadcast
 	public int PlayFrequent;
 	public int PlayNum;
 	public string Content;
+
+	long lastPlayTime;
+	int playedNum;
+
+	// Notes that the broadcast is shown at nowMs.
+	public void RecoradPlayTime(long nowMs)
+	{
+		lastPlayTime = nowMs;
+		playedNum++;
+	}
+
+	// How due the broadcast is at nowMs (GameData shows the most due one): 0 outside its time, once it was
+	// shown PlayNum times or within PlayFrequent seconds of its last showing; else the milliseconds it waits.
+	public long GetPlayWeight(long nowMs)
+	{
+		if (nowMs < StartTime || nowMs > EndTime || playedNum >= PlayNum)
+		{
+			return 0;
+		}
+		long due = lastPlayTime + PlayFrequent * 1000L;
+		return nowMs < due ? 0 : nowMs - due + 1;
+	}
 }
 
 public class C_VitalityInfo
