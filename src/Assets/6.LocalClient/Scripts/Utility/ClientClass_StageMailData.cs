@@ -293,6 +293,28 @@ public class C_NormalStage
 	public int bossID;
 	public double progress;
 	public int difficulty;
+
+	// Stages are ordered by their long ID (HelperTools.CalculateNormalStageOpenInfoLongID); opendStageDetail is
+	// the furthest one opened. Its boss can be fought once its progress (in percent) is full.
+	public bool IsTargetLongIDOpend(int longID)
+	{
+		return longID <= opendStageDetail.longID;
+	}
+
+	public bool IsTargetLongIDStageBossUnlocked(int longID)
+	{
+		return longID < opendStageDetail.longID || (longID == opendStageDetail.longID && opendStageDetail.process >= 100);
+	}
+
+	public bool IsTargetLongIDStageBossFighted(int longID)
+	{
+		return longID < opendStageDetail.longID || (longID == opendStageDetail.longID && opendStageDetail.bossFighted > 0);
+	}
+
+	public void UpdateOpenStageDetailProgress(int progress)
+	{
+		opendStageDetail.process = progress;
+	}
 }
 
 public class C_NormalStageOpenInfo
