@@ -205,7 +205,13 @@ namespace UnityEngine
 		public static float fixedDeltaTime = Engine.FrameTime;
 		public static float time { get; private set; }
 		public static float unscaledTime { get; private set; }
-		public static float realtimeSinceStartup { get; private set; }
+		static readonly System.Diagnostics.Stopwatch s_Clock = System.Diagnostics.Stopwatch.StartNew();
+
+		// Wall-clock time, as in Unity (the code times its web requests out with it); the rest is simulated.
+		public static float realtimeSinceStartup
+		{
+			get { return (float)s_Clock.Elapsed.TotalSeconds; }
+		}
 		public static float timeSinceLevelLoad { get; internal set; }
 		public static int frameCount { get; private set; }
 		public static float timeScale = 1f;
@@ -217,7 +223,6 @@ namespace UnityEngine
 			deltaTime = Engine.FrameTime * timeScale;
 			time += deltaTime;
 			unscaledTime += unscaledDeltaTime;
-			realtimeSinceStartup += unscaledDeltaTime;
 			timeSinceLevelLoad += deltaTime;
 		}
 
@@ -225,13 +230,14 @@ namespace UnityEngine
 		{
 			frameCount = 0;
 			deltaTime = unscaledDeltaTime = 0f;
-			time = unscaledTime = realtimeSinceStartup = timeSinceLevelLoad = 0f;
+			time = unscaledTime = timeSinceLevelLoad = 0f;
 			timeScale = 1f;
 		}
 	}
 
 	// Stands in for the scene data the editor writes into a script's inspector fields: each public or
-	// [SerializeField] field of a Component or GameObject type that is still null gets a blank child object.
+	// [SerializeField] field of a Component or GameObject type that is still null gets a blank child object
+	// carrying that type (or the object above that carries it); arrays and lists of them are left empty.
 	internal static class Inspector
 	{
 		const int MaxDepth = 3;
@@ -244,7 +250,7 @@ namespace UnityEngine
 			for (Type t = c.GetType(); t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (!(f.IsPublic || f.IsDefined(typeof(SerializeField), false)) || f.IsNotSerialized || f.IsInitOnly || f.GetValue(c) != null)
+					if (!(f.IsPublic || f.IsDefined(typeof(SerializeField), false)) || f.IsDefined(typeof(HideInInspector), false) || f.IsNotSerialized || f.IsInitOnly || f.GetValue(c) != null)
 						continue;
 					Type ft = f.FieldType;
 					if (ft.IsArray && IsSceneType(ft.GetElementType()))
@@ -253,6 +259,13 @@ namespace UnityEngine
 						f.SetValue(c, Activator.CreateInstance(ft));
 					else if (IsSceneType(ft) && !ft.IsAbstract && ft != typeof(Component) && ft != typeof(MonoBehaviour) && ft != typeof(Behaviour))
 					{
+						// A reference back to an object above (a panel's manager) points at it, not at a new copy.
+						Component above = ft == typeof(GameObject) || ft == typeof(Transform) || c.transform.m_Parent == null ? null : c.transform.m_Parent.gameObject.GetComponentInParent(ft);
+						if (above != null)
+						{
+							f.SetValue(c, above);
+							continue;
+						}
 						s_Depth++;
 						try
 						{
