@@ -1,5 +1,4 @@
-// Enable (remove the #if/#endif pairs) once the files named build: ProtoBase (needs IOManager), then GameMain.
-#if PROTOBASE_BUILDS
+// Enable the GameMain test (remove its #if/#endif) once GameMain builds.
 using System.Collections.Generic;
 using System.IO;
 using ProtoBuf;
@@ -50,4 +49,3 @@ public class ConfigTests
 	}
 #endif
 }
-#endif
