@@ -11,9 +11,6 @@ namespace UnityEngine
 		public bool orthographic;
 		public float orthographicSize = 5f;
 		public float nearClipPlane = 0.3f;
-		public float farClipPlane = 1000f;
-		public float depth;
-		public int cullingMask = -1;
 		public Rect rect = new Rect(0f, 0f, 1f, 1f);
 
 		// The first enabled camera tagged "MainCamera", as in Unity (null when the scene has none).
@@ -22,7 +19,7 @@ namespace UnityEngine
 			get
 			{
 				foreach (Camera c in FindObjectsOfType<Camera>())
-					if (c.CompareTag("MainCamera"))
+					if (c.gameObject.tag == "MainCamera")
 						return c;
 				return null;
 			}
@@ -73,46 +70,34 @@ namespace UnityEngine
 	public class AnimationClip : Object
 	{
 		public float length;
-		public WrapMode wrapMode;
-	}
-
-	public enum WrapMode
-	{
-		Default = 0,
-		Once = 1,
-		Loop = 2,
-		PingPong = 4,
-		ClampForever = 8
 	}
 
 	public class AnimationState
 	{
-		public string name;
 		public AnimationClip clip;
 		public float time;
-		public float speed = 1f;
-
-		public float length
-		{
-			get { return clip.length; }
-		}
 	}
 
-	// Holds its clips; a played clip counts as playing for its length of game time.
+	// Holds its clip (the scene gives none); a played clip counts as playing for its length of game time.
 	public class Animation : Behaviour
 	{
 		public AnimationClip clip;
 		public bool playAutomatically = true;
-		public WrapMode wrapMode;
-		readonly Dictionary<string, AnimationState> m_States = new Dictionary<string, AnimationState>();
+		AnimationState m_State;
 		float m_PlayingUntil = -1f;
 
 		public AnimationState this[string name]
 		{
 			get
 			{
-				AnimationState s;
-				return m_States.TryGetValue(name, out s) ? s : null;
+				if (GetClip(name) == null)
+					return null;
+				if (m_State == null || m_State.clip != clip)
+				{
+					m_State = new AnimationState();
+					m_State.clip = clip;
+				}
+				return m_State;
 			}
 		}
 
@@ -121,18 +106,9 @@ namespace UnityEngine
 			get { return Time.time < m_PlayingUntil; }
 		}
 
-		public void AddClip(AnimationClip clip, string newName)
-		{
-			AnimationState s = new AnimationState();
-			s.name = newName;
-			s.clip = clip;
-			m_States[newName] = s;
-		}
-
 		public AnimationClip GetClip(string name)
 		{
-			AnimationState s = this[name];
-			return s == null ? null : s.clip;
+			return clip != null && clip.name == name ? clip : null;
 		}
 
 		public bool Play()
@@ -142,20 +118,19 @@ namespace UnityEngine
 
 		public bool Play(string animation)
 		{
-			AnimationState s = this[animation];
-			if (s == null)
+			AnimationClip c = GetClip(animation);
+			if (c == null)
 				return false;
-			s.time = 0f;
-			m_PlayingUntil = Time.time + s.clip.length;
+			m_PlayingUntil = Time.time + c.length;
 			return true;
 		}
 
 		public AnimationState PlayQueued(string animation)
 		{
-			AnimationState s = this[animation];
-			if (s != null)
-				m_PlayingUntil = Math.Max(m_PlayingUntil, Time.time) + s.clip.length;
-			return s;
+			AnimationClip c = GetClip(animation);
+			if (c != null)
+				m_PlayingUntil = Math.Max(m_PlayingUntil, Time.time) + c.length;
+			return this[animation];
 		}
 
 		public void Stop()
@@ -181,11 +156,6 @@ namespace UnityEngine
 		public bool isPlaying
 		{
 			get { return m_Playing && !m_Paused; }
-		}
-
-		public bool isPaused
-		{
-			get { return m_Paused; }
 		}
 
 		public void Play(bool withChildren = true)
@@ -215,9 +185,6 @@ namespace UnityEngine
 	{
 		public AudioClip clip;
 		public float volume = 1f;
-		public float pitch = 1f;
-		public bool loop;
-		public bool mute;
 		bool m_Playing;
 
 		public bool isPlaying
@@ -259,7 +226,6 @@ namespace UnityEngine
 	public class Material : Object
 	{
 		public Shader shader;
-		public Texture mainTexture;
 		public int renderQueue = -1;
 		readonly Dictionary<string, object> m_Properties = new Dictionary<string, object>();
 
@@ -271,7 +237,6 @@ namespace UnityEngine
 		public Material(Material source)
 		{
 			shader = source.shader;
-			mainTexture = source.mainTexture;
 			renderQueue = source.renderQueue;
 			m_Properties = new Dictionary<string, object>(source.m_Properties);
 		}
@@ -284,12 +249,6 @@ namespace UnityEngine
 
 		public void SetFloat(string name, float value) { m_Properties[name] = value; }
 		public void SetColor(string name, Color value) { m_Properties[name] = value; }
-
-		public float GetFloat(string name)
-		{
-			object v;
-			return m_Properties.TryGetValue(name, out v) && v is float ? (float)v : 0f;
-		}
 
 		public Color GetColor(string name)
 		{
@@ -346,13 +305,7 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Vector3 point { get; set; }
-		public float distance { get; set; }
 		public Collider collider { get; set; }
-
-		public Transform transform
-		{
-			get { return collider == null ? null : collider.transform; }
-		}
 	}
 
 	public static class Physics
@@ -376,7 +329,6 @@ namespace UnityEngine
 					best = d;
 					found = true;
 					hitInfo.point = ray.GetPoint(d);
-					hitInfo.distance = d;
 					hitInfo.collider = c;
 				}
 			}

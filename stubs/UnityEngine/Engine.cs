@@ -201,10 +201,7 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float deltaTime { get; private set; }
-		public static float unscaledDeltaTime { get; private set; }
-		public static float fixedDeltaTime = Engine.FrameTime;
 		public static float time { get; private set; }
-		public static float unscaledTime { get; private set; }
 		static readonly System.Diagnostics.Stopwatch s_Clock = System.Diagnostics.Stopwatch.StartNew();
 
 		// Wall-clock time, as in Unity (the code times its web requests out with it); the rest is simulated.
@@ -219,18 +216,15 @@ namespace UnityEngine
 		internal static void Advance()
 		{
 			frameCount++;
-			unscaledDeltaTime = Engine.FrameTime;
 			deltaTime = Engine.FrameTime * timeScale;
 			time += deltaTime;
-			unscaledTime += unscaledDeltaTime;
 			timeSinceLevelLoad += deltaTime;
 		}
 
 		internal static void Reset()
 		{
 			frameCount = 0;
-			deltaTime = unscaledDeltaTime = 0f;
-			time = unscaledTime = timeSinceLevelLoad = 0f;
+			deltaTime = time = timeSinceLevelLoad = 0f;
 			timeScale = 1f;
 		}
 	}

@@ -67,12 +67,6 @@ namespace UnityEngine
 			}
 		}
 
-		public bool active
-		{
-			get { return activeInHierarchy; }
-			set { SetActive(value); }
-		}
-
 		public void SetActive(bool value)
 		{
 			if (m_ActiveSelf == value || m_Destroyed)
@@ -232,20 +226,6 @@ namespace UnityEngine
 			return null;
 		}
 
-		public T[] GetComponentsInParent<T>()
-		{
-			return GetComponentsInParent<T>(false);
-		}
-
-		public T[] GetComponentsInParent<T>(bool includeInactive)
-		{
-			List<T> list = new List<T>();
-			for (Transform t = m_Transform; t != null; t = t.m_Parent)
-				if (includeInactive || t.m_GameObject.activeInHierarchy)
-					Collect(t.m_GameObject, list, false, true);
-			return list.ToArray();
-		}
-
 		public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
 		public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
 		public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
@@ -274,17 +254,6 @@ namespace UnityEngine
 				Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
 		}
 
-		public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-		{
-			bool received = false;
-			for (Transform t = m_Transform; t != null; t = t.m_Parent)
-				foreach (Component c in t.m_GameObject.m_Components.ToArray())
-					if (c is MonoBehaviour && Lifecycle.Send(c, methodName, value))
-						received = true;
-			if (!received && options == SendMessageOptions.RequireReceiver)
-				Debug.LogError("SendMessageUpwards " + methodName + " has no receiver!");
-		}
-
 		// Finds an active object by name, or by path "a/b/c" (a leading "/" means a scene root).
 		public static GameObject Find(string name)
 		{
@@ -306,22 +275,6 @@ namespace UnityEngine
 					return t.m_GameObject;
 			}
 			return null;
-		}
-
-		public static GameObject FindWithTag(string tag)
-		{
-			return FindGameObjectWithTag(tag);
-		}
-
-		public static GameObject FindGameObjectWithTag(string tag)
-		{
-			GameObject[] all = FindGameObjectsWithTag(tag);
-			return all.Length > 0 ? all[0] : null;
-		}
-
-		public static GameObject[] FindGameObjectsWithTag(string tag)
-		{
-			return Engine.s_Objects.FindAll(delegate(GameObject go) { return !go.m_Destroyed && go.m_Tag == tag && go.activeInHierarchy; }).ToArray();
 		}
 
 		internal override void DestroyNow()

@@ -9,25 +9,6 @@ namespace UnityEngine
 	{
 	}
 
-	public abstract class CustomYieldInstruction : IEnumerator
-	{
-		public abstract bool keepWaiting { get; }
-
-		public object Current
-		{
-			get { return null; }
-		}
-
-		public bool MoveNext()
-		{
-			return keepWaiting;
-		}
-
-		public void Reset()
-		{
-		}
-	}
-
 	public sealed class WaitForSeconds : YieldInstruction
 	{
 		internal float m_Seconds;
@@ -40,40 +21,6 @@ namespace UnityEngine
 
 	public sealed class WaitForEndOfFrame : YieldInstruction
 	{
-	}
-
-	public sealed class WaitForFixedUpdate : YieldInstruction
-	{
-	}
-
-	public sealed class WaitUntil : CustomYieldInstruction
-	{
-		readonly Func<bool> m_Predicate;
-
-		public WaitUntil(Func<bool> predicate)
-		{
-			m_Predicate = predicate;
-		}
-
-		public override bool keepWaiting
-		{
-			get { return !m_Predicate(); }
-		}
-	}
-
-	public sealed class WaitWhile : CustomYieldInstruction
-	{
-		readonly Func<bool> m_Predicate;
-
-		public WaitWhile(Func<bool> predicate)
-		{
-			m_Predicate = predicate;
-		}
-
-		public override bool keepWaiting
-		{
-			get { return m_Predicate(); }
-		}
 	}
 
 	// A running coroutine: a stack of enumerators (nested IEnumerators run inside it) and what it waits for.
@@ -118,7 +65,7 @@ namespace UnityEngine
 					continue;
 				}
 				object y = top.Current;
-				if (y is IEnumerator && !(y is CustomYieldInstruction))
+				if (y is IEnumerator)
 				{
 					m_Stack.Push((IEnumerator)y);
 					continue;
@@ -146,8 +93,6 @@ namespace UnityEngine
 				return Time.time >= m_WaitUntil;
 			if (w is Coroutine)
 				return ((Coroutine)w).m_Done;
-			if (w is CustomYieldInstruction)
-				return !((CustomYieldInstruction)w).keepWaiting;
 			if (w is WWW)
 				return ((WWW)w).isDone;
 			if (w is AsyncOperation)
@@ -160,8 +105,6 @@ namespace UnityEngine
 	{
 		internal readonly List<Coroutine> m_Coroutines = new List<Coroutine>();
 		internal readonly List<Engine.Timer> m_Invokes = new List<Engine.Timer>();
-
-		public bool useGUILayout { get; set; }
 
 		public static void print(object message)
 		{

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine: Debug, Application, Screen, SystemInfo, Input, PlayerPrefs, SceneManager
-// and the inspector attributes. The machine answers for the device; Input has no touches and no keys.
+// and the attributes the scripts carry. The machine answers for the device; Input has no touches and no keys.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -12,10 +12,6 @@ namespace UnityEngine
 {
 	public static class Debug
 	{
-		public static bool isDebugBuild
-		{
-			get { return true; }
-		}
 
 		public static void Log(object message) { Engine.Log(Text(message)); }
 		public static void Log(object message, Object context) { Log(message); }
@@ -24,7 +20,6 @@ namespace UnityEngine
 		public static void LogError(object message) { Engine.Log("Error: " + Text(message)); }
 		public static void LogError(object message, Object context) { LogError(message); }
 		public static void LogFormat(string format, params object[] args) { Log(string.Format(format, args)); }
-		public static void LogWarningFormat(string format, params object[] args) { LogWarning(string.Format(format, args)); }
 		public static void LogErrorFormat(string format, params object[] args) { LogError(string.Format(format, args)); }
 		public static void LogException(Exception exception) { Engine.Log("Exception: " + exception); }
 
@@ -65,11 +60,6 @@ namespace UnityEngine
 			get { return true; }
 		}
 
-		public static bool isEditor
-		{
-			get { return false; }
-		}
-
 		public static string persistentDataPath
 		{
 			get
@@ -105,11 +95,6 @@ namespace UnityEngine
 		public static void OpenURL(string url)
 		{
 			Engine.Log("Application.OpenURL: " + url);
-		}
-
-		public static void Quit()
-		{
-			Engine.Log("Application.Quit");
 		}
 	}
 
@@ -162,22 +147,14 @@ namespace UnityEngine
 
 	public struct Touch
 	{
-		public int fingerId { get; set; }
 		public Vector2 position { get; set; }
-		public Vector2 deltaPosition { get; set; }
 		public TouchPhase phase { get; set; }
 	}
 
 	public enum KeyCode
 	{
 		None = 0,
-		Backspace = 8,
-		Tab = 9,
-		Return = 13,
-		Escape = 27,
-		Space = 32,
-		Mouse0 = 323,
-		Mouse1 = 324
+		Escape = 27
 	}
 
 	public static class Input
@@ -198,11 +175,6 @@ namespace UnityEngine
 		}
 
 		public static bool GetKeyDown(KeyCode key) { return false; }
-		public static bool GetKey(KeyCode key) { return false; }
-		public static bool GetKeyUp(KeyCode key) { return false; }
-		public static bool GetMouseButton(int button) { return false; }
-		public static bool GetMouseButtonDown(int button) { return false; }
-		public static bool GetMouseButtonUp(int button) { return false; }
 	}
 
 	// Kept as a JSON file in the persistent data folder; every value is stored with its kind ("s:", "i:", "f:").
@@ -263,18 +235,6 @@ namespace UnityEngine
 			return Values.ContainsKey(key);
 		}
 
-		public static void DeleteKey(string key)
-		{
-			Values.Remove(key);
-			Save();
-		}
-
-		public static void DeleteAll()
-		{
-			Values.Clear();
-			Save();
-		}
-
 		public static void Save()
 		{
 			string json = JsonSerializer.Serialize(Values);
@@ -295,11 +255,8 @@ namespace UnityEngine
 	[AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
 	public class HeaderAttribute : Attribute
 	{
-		public readonly string header;
-
 		public HeaderAttribute(string header)
 		{
-			this.header = header;
 		}
 	}
 
@@ -316,82 +273,6 @@ namespace UnityEngine
 		public RequireComponent(Type requiredComponent)
 		{
 			m_Type0 = requiredComponent;
-		}
-	}
-
-	[AttributeUsage(AttributeTargets.Class)]
-	public sealed class AddComponentMenu : Attribute
-	{
-		public AddComponentMenu(string menuName)
-		{
-		}
-	}
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class RangeAttribute : Attribute
-	{
-		public readonly float min;
-		public readonly float max;
-
-		public RangeAttribute(float min, float max)
-		{
-			this.min = min;
-			this.max = max;
-		}
-	}
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public class TooltipAttribute : Attribute
-	{
-		public readonly string tooltip;
-
-		public TooltipAttribute(string tooltip)
-		{
-			this.tooltip = tooltip;
-		}
-	}
-
-	[AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
-	public sealed class ContextMenu : Attribute
-	{
-		public ContextMenu(string itemName)
-		{
-		}
-	}
-
-	[AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
-	public class SpaceAttribute : Attribute
-	{
-		public SpaceAttribute()
-		{
-		}
-
-		public SpaceAttribute(float height)
-		{
-		}
-	}
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public class TextAreaAttribute : Attribute
-	{
-		public TextAreaAttribute()
-		{
-		}
-
-		public TextAreaAttribute(int minLines, int maxLines)
-		{
-		}
-	}
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class MultilineAttribute : Attribute
-	{
-		public MultilineAttribute()
-		{
-		}
-
-		public MultilineAttribute(int lines)
-		{
 		}
 	}
 }

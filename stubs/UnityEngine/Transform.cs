@@ -5,12 +5,6 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum Space
-	{
-		World,
-		Self
-	}
-
 	public class Transform : Component, IEnumerable
 	{
 		internal Transform m_Parent;
@@ -18,8 +12,6 @@ namespace UnityEngine
 		internal Vector3 m_LocalPosition = Vector3.zero;
 		internal Quaternion m_LocalRotation = Quaternion.identity;
 		internal Vector3 m_LocalScale = Vector3.one;
-
-		public bool hasChanged { get; set; }
 
 		public Transform parent
 		{
@@ -50,7 +42,6 @@ namespace UnityEngine
 				Vector3 ps = p == null ? Vector3.one : p.lossyScale;
 				m_LocalScale = new Vector3(Div(scale.x, ps.x), Div(scale.y, ps.y), Div(scale.z, ps.z));
 			}
-			hasChanged = true;
 			if (!m_Destroyed && !m_GameObject.m_Destroyed)
 				Engine.UpdateActivation(m_GameObject);
 		}
@@ -101,48 +92,6 @@ namespace UnityEngine
 			return t;
 		}
 
-		public Transform FindChild(string name)
-		{
-			return Find(name);
-		}
-
-		public int GetSiblingIndex()
-		{
-			return m_Parent == null ? 0 : m_Parent.m_Children.IndexOf(this);
-		}
-
-		public void SetSiblingIndex(int index)
-		{
-			if (m_Parent == null)
-				return;
-			m_Parent.m_Children.Remove(this);
-			m_Parent.m_Children.Insert(Mathf.Clamp(index, 0, m_Parent.m_Children.Count), this);
-		}
-
-		public void SetAsFirstSibling()
-		{
-			SetSiblingIndex(0);
-		}
-
-		public void SetAsLastSibling()
-		{
-			SetSiblingIndex(int.MaxValue);
-		}
-
-		public bool IsChildOf(Transform p)
-		{
-			for (Transform t = this; t != null; t = t.m_Parent)
-				if (t == p)
-					return true;
-			return false;
-		}
-
-		public void DetachChildren()
-		{
-			foreach (Transform c in m_Children.ToArray())
-				c.SetParent(null, true);
-		}
-
 		public IEnumerator GetEnumerator()
 		{
 			return m_Children.ToArray().GetEnumerator();
@@ -151,19 +100,19 @@ namespace UnityEngine
 		public Vector3 localPosition
 		{
 			get { return m_LocalPosition; }
-			set { m_LocalPosition = value; hasChanged = true; }
+			set { m_LocalPosition = value; }
 		}
 
 		public Quaternion localRotation
 		{
 			get { return m_LocalRotation; }
-			set { m_LocalRotation = value; hasChanged = true; }
+			set { m_LocalRotation = value; }
 		}
 
 		public Vector3 localScale
 		{
 			get { return m_LocalScale; }
-			set { m_LocalScale = value; hasChanged = true; }
+			set { m_LocalScale = value; }
 		}
 
 		public Vector3 localEulerAngles
@@ -195,21 +144,6 @@ namespace UnityEngine
 			get { return m_Parent == null ? m_LocalScale : Vector3.Scale(m_Parent.lossyScale, m_LocalScale); }
 		}
 
-		public Vector3 forward
-		{
-			get { return rotation * Vector3.forward; }
-		}
-
-		public Vector3 right
-		{
-			get { return rotation * Vector3.right; }
-		}
-
-		public Vector3 up
-		{
-			get { return rotation * Vector3.up; }
-		}
-
 		public Vector3 TransformPoint(Vector3 p)
 		{
 			Vector3 v = m_LocalPosition + m_LocalRotation * Vector3.Scale(m_LocalScale, p);
@@ -224,72 +158,14 @@ namespace UnityEngine
 			return new Vector3(Div(v.x, m_LocalScale.x), Div(v.y, m_LocalScale.y), Div(v.z, m_LocalScale.z));
 		}
 
-		public Vector3 TransformDirection(Vector3 d)
-		{
-			return rotation * d;
-		}
-
-		public Vector3 InverseTransformDirection(Vector3 d)
-		{
-			return Quaternion.Inverse(rotation) * d;
-		}
-
-		public void Translate(Vector3 translation)
-		{
-			Translate(translation, Space.Self);
-		}
-
-		public void Translate(Vector3 translation, Space relativeTo)
-		{
-			position = position + (relativeTo == Space.Self ? TransformDirection(translation) : translation);
-		}
-
-		public void Translate(float x, float y, float z)
-		{
-			Translate(new Vector3(x, y, z), Space.Self);
-		}
-
-		public void Rotate(Vector3 eulers)
-		{
-			Rotate(eulers, Space.Self);
-		}
-
-		public void Rotate(Vector3 eulers, Space relativeTo)
-		{
-			Quaternion q = Quaternion.Euler(eulers);
-			if (relativeTo == Space.Self)
-				localRotation = m_LocalRotation * q;
-			else
-				rotation = q * rotation;
-		}
-
-		public void Rotate(float x, float y, float z)
-		{
-			Rotate(new Vector3(x, y, z), Space.Self);
-		}
-
 		public void Rotate(Vector3 axis, float angle)
 		{
-			Rotate(axis, angle, Space.Self);
-		}
-
-		public void Rotate(Vector3 axis, float angle, Space relativeTo)
-		{
-			Quaternion q = Quaternion.AngleAxis(angle, axis);
-			if (relativeTo == Space.Self)
-				localRotation = m_LocalRotation * q;
-			else
-				rotation = q * rotation;
+			localRotation = m_LocalRotation * Quaternion.AngleAxis(angle, axis);
 		}
 
 		public void LookAt(Transform target)
 		{
 			LookAt(target.position, Vector3.up);
-		}
-
-		public void LookAt(Vector3 worldPosition)
-		{
-			LookAt(worldPosition, Vector3.up);
 		}
 
 		public void LookAt(Vector3 worldPosition, Vector3 worldUp)
