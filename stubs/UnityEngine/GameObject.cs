@@ -240,17 +240,15 @@ namespace UnityEngine
 				Debug.LogError("SendMessage " + methodName + " has no receiver!");
 		}
 
-		public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string methodName, object parameter) { BroadcastMessage(methodName, parameter, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string methodName, SendMessageOptions options) { BroadcastMessage(methodName, null, options); }
+		public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null); }
 
-		public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options)
+		public void BroadcastMessage(string methodName, object parameter)
 		{
 			bool received = false;
 			foreach (MonoBehaviour mb in GetComponentsInChildren<MonoBehaviour>())
 				if (Lifecycle.Send(mb, methodName, parameter))
 					received = true;
-			if (!received && options == SendMessageOptions.RequireReceiver)
+			if (!received)
 				Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
 		}
 
@@ -294,9 +292,9 @@ namespace UnityEngine
 				if (i < m_Components.Count && !(m_Components[i] is Transform))
 					m_Components[i].DestroyNow();
 			m_Transform.SetParent(null, false);
+			Engine.s_Objects.Remove(this);
 			m_Transform.m_Destroyed = true;
 			m_Destroyed = true;
-			Engine.s_Objects.Remove(this);
 		}
 	}
 }

@@ -146,26 +146,12 @@ namespace UnityEngine
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
-			Object clone = Clone(original, null, false, null);
-			Transform t = TransformOf(clone);
-			if (t != null)
-			{
-				t.position = position;
-				t.rotation = rotation;
-			}
-			return clone;
+			return Clone(original, null, false, delegate(Transform t) { t.position = position; t.rotation = rotation; });
 		}
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent)
 		{
-			Object clone = Clone(original, parent, true, null);
-			Transform t = TransformOf(clone);
-			if (t != null)
-			{
-				t.position = position;
-				t.rotation = rotation;
-			}
-			return clone;
+			return Clone(original, parent, true, delegate(Transform t) { t.position = position; t.rotation = rotation; });
 		}
 
 		public static Object Instantiate(Object original, Transform parent)
@@ -193,17 +179,9 @@ namespace UnityEngine
 			return (T)Instantiate((Object)original, position, rotation);
 		}
 
-		static Transform TransformOf(Object o)
-		{
-			if (o is GameObject)
-				return ((GameObject)o).transform;
-			if (o is Component)
-				return ((Component)o).transform;
-			return null;
-		}
-
-		// Clones a GameObject tree (or the tree of a component's GameObject) and points references into the clone.
-		static Object Clone(Object original, Transform parent, bool worldStays, object unused)
+		// Clones a GameObject tree (or the tree of a component's GameObject), points references into the clone,
+		// places it, and only then wakes it (Awake/OnEnable) as Unity does.
+		static Object Clone(Object original, Transform parent, bool worldStays, Action<Transform> place)
 		{
 			if (IsNull(original))
 				throw new ArgumentException("The Object you want to instantiate is null.");
@@ -225,6 +203,8 @@ namespace UnityEngine
 					CopyFields(pair.Key, pair.Value, map);
 			if (parent != null)
 				root.transform.SetParent(parent, worldStays);
+			if (place != null)
+				place(root.transform);
 			root.m_ActiveSelf = srcGo.m_ActiveSelf;
 			Engine.UpdateActivation(root);
 			return map[original];
@@ -366,8 +346,6 @@ namespace UnityEngine
 		public void SendMessage(string methodName, SendMessageOptions options) { m_GameObject.SendMessage(methodName, options); }
 		public void BroadcastMessage(string methodName) { m_GameObject.BroadcastMessage(methodName); }
 		public void BroadcastMessage(string methodName, object parameter) { m_GameObject.BroadcastMessage(methodName, parameter); }
-		public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options) { m_GameObject.BroadcastMessage(methodName, parameter, options); }
-		public void BroadcastMessage(string methodName, SendMessageOptions options) { m_GameObject.BroadcastMessage(methodName, options); }
 
 		internal override void DestroyNow()
 		{
@@ -388,8 +366,8 @@ namespace UnityEngine
 				if (mb.m_Awoken)
 					Lifecycle.Call(this, "OnDestroy");
 			}
-			m_Destroyed = true;
 			m_GameObject.m_Components.Remove(this);
+			m_Destroyed = true;
 		}
 	}
 
