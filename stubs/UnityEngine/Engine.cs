@@ -65,9 +65,12 @@ namespace UnityEngine
 			StepCoroutines(false);
 			Call(live, "LateUpdate");
 			StepCoroutines(true);
-			foreach (Object o in s_DestroyQueue.ToArray())
+			while (s_DestroyQueue.Count > 0)
+			{
+				Object o = s_DestroyQueue[0];
+				s_DestroyQueue.RemoveAt(0);
 				o.DestroyNow();
-			s_DestroyQueue.Clear();
+			}
 			if (s_PendingLevel != null)
 				LoadPendingLevel();
 			// Lets the socket and web threads of the game run between frames.
