@@ -429,12 +429,12 @@ namespace UnityEngine
 	// Finds and calls the message methods of a script by reflection, whatever their access, as Unity does.
 	internal static class Lifecycle
 	{
-		static readonly Dictionary<string, MethodInfo> s_Cache = new Dictionary<string, MethodInfo>();
+		static readonly Dictionary<(Type, string, int), MethodInfo> s_Cache = new Dictionary<(Type, string, int), MethodInfo>();
 
 		// The method name() or name(one argument), nearest declaration first; with both, the one taking args arguments.
 		internal static MethodInfo Find(Type type, string name, int args)
 		{
-			string key = type.AssemblyQualifiedName + ":" + name + ":" + args;
+			(Type, string, int) key = (type, name, args);
 			MethodInfo found;
 			if (s_Cache.TryGetValue(key, out found))
 				return found;
