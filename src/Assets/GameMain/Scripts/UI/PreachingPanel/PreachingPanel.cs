@@ -152,6 +152,7 @@ public class PreachingPanel : MonoBehaviour
 	{
 		C_BeliefInfo beliefInfo = GameData.Instance.playerInfo.beliefInfo;
 		beliefInfo.currentBlockIndex = inputGoResult.currentIndex;
+		beliefInfo.beliefPoint = inputGoResult.beliefPoint;
 		beliefInfo.beliefThisRound = inputGoResult.beliefThisRound;
 		beliefInfo.beliefDecreasePt = inputGoResult.beliefDecrease;
 		beliefInfo.beliefAddPct = inputGoResult.beliefAddPct;
