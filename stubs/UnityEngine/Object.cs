@@ -21,13 +21,6 @@ namespace UnityEngine
 			set { m_Name = value; }
 		}
 
-		public HideFlags hideFlags { get; set; }
-
-		public int GetInstanceID()
-		{
-			return m_Id;
-		}
-
 		public override bool Equals(object other)
 		{
 			return this == (other as Object);
@@ -153,26 +146,12 @@ namespace UnityEngine
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
-			Object clone = Clone(original, null, false, null);
-			Transform t = TransformOf(clone);
-			if (t != null)
-			{
-				t.position = position;
-				t.rotation = rotation;
-			}
-			return clone;
+			return Clone(original, null, false, delegate(Transform t) { t.position = position; t.rotation = rotation; });
 		}
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent)
 		{
-			Object clone = Clone(original, parent, true, null);
-			Transform t = TransformOf(clone);
-			if (t != null)
-			{
-				t.position = position;
-				t.rotation = rotation;
-			}
-			return clone;
+			return Clone(original, parent, true, delegate(Transform t) { t.position = position; t.rotation = rotation; });
 		}
 
 		public static Object Instantiate(Object original, Transform parent)
@@ -200,17 +179,9 @@ namespace UnityEngine
 			return (T)Instantiate((Object)original, position, rotation);
 		}
 
-		static Transform TransformOf(Object o)
-		{
-			if (o is GameObject)
-				return ((GameObject)o).transform;
-			if (o is Component)
-				return ((Component)o).transform;
-			return null;
-		}
-
-		// Clones a GameObject tree (or the tree of a component's GameObject) and points references into the clone.
-		static Object Clone(Object original, Transform parent, bool worldStays, object unused)
+		// Clones a GameObject tree (or the tree of a component's GameObject), points references into the clone,
+		// places it, and only then wakes it (Awake/OnEnable) as Unity does.
+		static Object Clone(Object original, Transform parent, bool worldStays, Action<Transform> place)
 		{
 			if (IsNull(original))
 				throw new ArgumentException("The Object you want to instantiate is null.");
@@ -232,6 +203,8 @@ namespace UnityEngine
 					CopyFields(pair.Key, pair.Value, map);
 			if (parent != null)
 				root.transform.SetParent(parent, worldStays);
+			if (place != null)
+				place(root.transform);
 			root.m_ActiveSelf = srcGo.m_ActiveSelf;
 			Engine.UpdateActivation(root);
 			return map[original];
@@ -327,19 +300,6 @@ namespace UnityEngine
 		}
 	}
 
-	public enum HideFlags
-	{
-		None = 0,
-		HideInHierarchy = 1,
-		HideInInspector = 2,
-		DontSaveInEditor = 4,
-		NotEditable = 8,
-		DontSaveInBuild = 16,
-		DontUnloadUnusedAsset = 32,
-		DontSave = 52,
-		HideAndDontSave = 61
-	}
-
 	public enum SendMessageOptions
 	{
 		RequireReceiver,
@@ -366,17 +326,6 @@ namespace UnityEngine
 			set { m_GameObject.name = value; }
 		}
 
-		public string tag
-		{
-			get { return m_GameObject.tag; }
-			set { m_GameObject.tag = value; }
-		}
-
-		public bool CompareTag(string tag)
-		{
-			return m_GameObject.tag == tag;
-		}
-
 		public Component GetComponent(Type type) { return m_GameObject.GetComponent(type); }
 		public Component GetComponent(string type) { return m_GameObject.GetComponent(type); }
 		public T GetComponent<T>() { return m_GameObject.GetComponent<T>(); }
@@ -390,8 +339,6 @@ namespace UnityEngine
 		public Component[] GetComponentsInChildren(Type type, bool includeInactive = false) { return m_GameObject.GetComponentsInChildren(type, includeInactive); }
 		public T GetComponentInParent<T>() { return m_GameObject.GetComponentInParent<T>(); }
 		public Component GetComponentInParent(Type type) { return m_GameObject.GetComponentInParent(type); }
-		public T[] GetComponentsInParent<T>() { return m_GameObject.GetComponentsInParent<T>(); }
-		public T[] GetComponentsInParent<T>(bool includeInactive) { return m_GameObject.GetComponentsInParent<T>(includeInactive); }
 
 		public void SendMessage(string methodName) { m_GameObject.SendMessage(methodName); }
 		public void SendMessage(string methodName, object value) { m_GameObject.SendMessage(methodName, value); }
@@ -399,9 +346,6 @@ namespace UnityEngine
 		public void SendMessage(string methodName, SendMessageOptions options) { m_GameObject.SendMessage(methodName, options); }
 		public void BroadcastMessage(string methodName) { m_GameObject.BroadcastMessage(methodName); }
 		public void BroadcastMessage(string methodName, object parameter) { m_GameObject.BroadcastMessage(methodName, parameter); }
-		public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options) { m_GameObject.BroadcastMessage(methodName, parameter, options); }
-		public void BroadcastMessage(string methodName, SendMessageOptions options) { m_GameObject.BroadcastMessage(methodName, options); }
-		public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { m_GameObject.SendMessageUpwards(methodName, value, options); }
 
 		internal override void DestroyNow()
 		{
@@ -422,8 +366,8 @@ namespace UnityEngine
 				if (mb.m_Awoken)
 					Lifecycle.Call(this, "OnDestroy");
 			}
-			m_Destroyed = true;
 			m_GameObject.m_Components.Remove(this);
+			m_Destroyed = true;
 		}
 	}
 
@@ -485,12 +429,12 @@ namespace UnityEngine
 	// Finds and calls the message methods of a script by reflection, whatever their access, as Unity does.
 	internal static class Lifecycle
 	{
-		static readonly Dictionary<string, MethodInfo> s_Cache = new Dictionary<string, MethodInfo>();
+		static readonly Dictionary<(Type, string, int), MethodInfo> s_Cache = new Dictionary<(Type, string, int), MethodInfo>();
 
 		// The method name() or name(one argument), nearest declaration first; with both, the one taking args arguments.
 		internal static MethodInfo Find(Type type, string name, int args)
 		{
-			string key = type.AssemblyQualifiedName + ":" + name + ":" + args;
+			(Type, string, int) key = (type, name, args);
 			MethodInfo found;
 			if (s_Cache.TryGetValue(key, out found))
 				return found;
