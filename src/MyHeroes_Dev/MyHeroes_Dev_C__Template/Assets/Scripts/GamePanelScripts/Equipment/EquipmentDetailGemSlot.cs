@@ -1,11 +1,10 @@
 using UnityEngine;
 
-// 装备详情中的一个宝石孔: 显示镶嵌的宝石或孔的颜色与可操作状态, 点击交给装备详情处理
+// 装备详情中的一个宝石孔: 显示镶嵌的宝石与可操作状态, 点击交给装备详情处理
 public class EquipmentDetailGemSlot : MonoBehaviour
 {
 	public int gemSlotNo;
 	public UISprite gemSprite;
-	public UISprite slotColorSprite;
 	public GameObject canInsertMark;
 	public GameObject canCompoundMark;
 	public UILabel stateLabel;
@@ -19,7 +18,6 @@ public class EquipmentDetailGemSlot : MonoBehaviour
 		{
 			gemSprite.spriteName = ItemConfigManager.GetItemConfig(gemItemID).icon;
 		}
-		slotColorSprite.spriteName = "GemSlot_" + gemColor;
 	}
 
 	public void ApplyGemSlotState(EquipmentDetailPanel.GemSlotState inputState, int targetGemItemID, double gemEssenceNumNeeded)
