@@ -1,25 +1,7 @@
 using System.Collections.Generic;
 
-// Client structures that the ClientClass part beside this file builds from the item, weapon, retinue,
-// card, talent, arena, secret place and special store messages.
-
-public class C_Item
-{
-	public enum ItemType
-	{
-		CRACK = 2,
-		RETINUE = 7,
-	}
-
-	public int ItemID;
-	public double Num;
-	public int type;
-}
-
-public class C_Items
-{
-	public List<C_Item> Items = new List<C_Item>();
-}
+// Client structures that the ClientClass part beside this file builds from the weapon, retinue,
+// talent, arena, secret place and special store messages.
 
 public class C_WeaponAbility
 {
@@ -354,31 +336,6 @@ public class C_RetinueSkillInfo
 	public int skillID;
 	public int retinueID;
 	public int retinueRank;
-}
-
-public class C_Card
-{
-	public int ItemID;
-	public long InstanceID;
-	public long GlobalID;
-	public int Level;
-	public double Exp;
-	public int AwakeTime;
-	public int HPTrain;
-	public int ATKTrain;
-	public int DEFTrain;
-	public int MIGTrain;
-	public int AGITrain;
-	public long LockEndTime;
-}
-
-public class C_Cards
-{
-	public List<C_Card> Cards = new List<C_Card>();
-	public List<C_Card> CardsInMarket = new List<C_Card>();
-	public long NextCardInstanceID;
-	public int BestCardId;
-	public int CardNumLimit;
 }
 
 public class C_TalentSystem
