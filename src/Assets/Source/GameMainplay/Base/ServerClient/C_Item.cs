@@ -13,6 +13,28 @@ public class C_Item
 	public int ItemID;
 	public double Num;
 	public int type;
+
+	public C_Item()
+	{
+	}
+
+	// An item written as the config tables write one: "type:ID:num".
+	public C_Item(string typeIdNum)
+	{
+		string[] parts = typeIdNum.Split(':');
+		type = int.Parse(parts[0]);
+		ItemID = int.Parse(parts[1]);
+		Num = double.Parse(parts[2]);
+	}
+
+	// An item of the item table; its type comes from the config, as S2C_Build_Item takes it for a message without one.
+	public C_Item(int itemID, double num)
+	{
+		ItemID = itemID;
+		Num = num;
+		ItemConfigManager.ItemConfig config = ItemConfigManager.GetItemConfig(itemID);
+		type = config.ID != -1 ? config.itemType : -1;
+	}
 }
 
 public class C_Items

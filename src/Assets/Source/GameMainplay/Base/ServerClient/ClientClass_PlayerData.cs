@@ -65,6 +65,27 @@ public class C_Weapon
 	public bool canAwake;
 	public bool canRaise;
 
+	// No weapon (what a search that finds none answers).
+	public C_Weapon()
+	{
+		ItemID = -1;
+	}
+
+	// A weapon of the given ID as it is first got (the tips show it so).
+	public C_Weapon(int id)
+	{
+		EquipmentConfigManger.EquipmentConfig config = EquipmentConfigManger.GetEquipmentConfig(id);
+		ItemID = id;
+		LV = 1;
+		rank = 1;
+		raise = 1;
+		gemSlotList = new List<int>() { 0, 0, 0, 0 };
+		gemAbility = new C_WeaponAbility();
+		equipmentType = config.itemType;
+		name = config.name;
+		setInfoList.AddRange(config.equipmentSetInfoList);
+	}
+
 	// Takes over the state of the given weapon (the panels keep such a copy to show before and after).
 	public void Copy(C_Weapon source)
 	{
@@ -188,6 +209,26 @@ public class C_Retinue
 	public long peakBattlePower;
 	public bool canAwake;
 	public bool canRaise;
+
+	// No retinue (what a search that finds none answers).
+	public C_Retinue()
+	{
+		ItemID = -1;
+	}
+
+	// A retinue of the given ID as it is first got (drawn or composed).
+	public C_Retinue(int id)
+	{
+		RetinueConfigManger.RetinueConfig config = RetinueConfigManger.GetRetinueConfig(id);
+		ItemID = id;
+		LV = 1;
+		rank = 1;
+		raise = 1;
+		retinueType = config.heroType;
+		retinueSetInfoList.AddRange(config.retinueSetInfoList);
+		runeAbility = new C_WeaponAbility();
+		godHoodsInfo = new C_GodHoodsInfo();
+	}
 
 	// Takes over the state of the given retinue (the panels keep such a copy to show before and after).
 	public void Copy(C_Retinue source)
