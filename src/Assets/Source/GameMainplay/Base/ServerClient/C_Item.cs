@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 
 // An item (or any other reward: equipment, retinue, crack...) as the screens show it; ClientClass builds
-// it from the item messages.
-public class C_Item
+// it from the item messages. The constructor that reads the item table stands beside ItemConfigManager.
+public partial class C_Item
 {
 	public enum ItemType
 	{
@@ -24,16 +24,7 @@ public class C_Item
 		string[] parts = typeIdNum.Split(':');
 		type = int.Parse(parts[0]);
 		ItemID = int.Parse(parts[1]);
-		Num = double.Parse(parts[2]);
-	}
-
-	// An item of the item table; its type comes from the config, as S2C_Build_Item takes it for a message without one.
-	public C_Item(int itemID, double num)
-	{
-		ItemID = itemID;
-		Num = num;
-		ItemConfigManager.ItemConfig config = ItemConfigManager.GetItemConfig(itemID);
-		type = config.ID != -1 ? config.itemType : -1;
+		Num = int.Parse(parts[2]);
 	}
 }
 
