@@ -263,6 +263,32 @@ public class C_Retinue
 		canRaise = source.canRaise;
 	}
 
+	// Takes over what a retinue change message changed (-1 or null where it leaves a part as it is), as
+	// GameData does for a weapon change.
+	public void ApplyRetinueChange(C_RetinueChange change)
+	{
+		if (change.level != -1)
+		{
+			LV = change.level;
+		}
+		if (change.rank != -1)
+		{
+			rank = change.rank;
+		}
+		if (change.raise != -1)
+		{
+			raise = change.raise;
+		}
+		if (change.retinueAwakeLevel != -1)
+		{
+			awakeLevel = change.retinueAwakeLevel;
+		}
+		if (change.newRuneAbility != null)
+		{
+			runeAbility.CopyFrom(change.newRuneAbility);
+		}
+	}
+
 	public long GetPeakAwakeValue(int type)
 	{
 		return C_Weapon.GetPeakAwakeValue(RetinueConfigManger.GetRetinueConfig(ItemID).awakePowerIDList, awakeLevel, type);
