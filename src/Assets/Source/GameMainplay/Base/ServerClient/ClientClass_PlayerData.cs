@@ -1,25 +1,7 @@
 using System.Collections.Generic;
 
-// Client structures that the ClientClass part beside this file builds from the item, weapon, retinue,
-// card, talent, arena, secret place and special store messages.
-
-public class C_Item
-{
-	public enum ItemType
-	{
-		CRACK = 2,
-		RETINUE = 7,
-	}
-
-	public int ItemID;
-	public double Num;
-	public int type;
-}
-
-public class C_Items
-{
-	public List<C_Item> Items = new List<C_Item>();
-}
+// Client structures that the ClientClass part beside this file builds from the weapon, retinue,
+// talent, arena, secret place and special store messages.
 
 public class C_WeaponAbility
 {
@@ -82,6 +64,27 @@ public class C_Weapon
 	public bool needToShowWarningMark;
 	public bool canAwake;
 	public bool canRaise;
+
+	// No weapon (what a search that finds none answers).
+	public C_Weapon()
+	{
+		ItemID = -1;
+	}
+
+	// A weapon of the given ID as it is first got (the tips show it so).
+	public C_Weapon(int id)
+	{
+		EquipmentConfigManger.EquipmentConfig config = EquipmentConfigManger.GetEquipmentConfig(id);
+		ItemID = id;
+		LV = 1;
+		rank = 1;
+		raise = 1;
+		gemSlotList = new List<int>() { 0, 0, 0, 0 };
+		gemAbility = new C_WeaponAbility();
+		equipmentType = config.itemType;
+		name = config.name;
+		setInfoList.AddRange(config.equipmentSetInfoList);
+	}
 
 	// Takes over the state of the given weapon (the panels keep such a copy to show before and after).
 	public void Copy(C_Weapon source)
@@ -207,6 +210,26 @@ public class C_Retinue
 	public bool canAwake;
 	public bool canRaise;
 
+	// No retinue (what a search that finds none answers).
+	public C_Retinue()
+	{
+		ItemID = -1;
+	}
+
+	// A retinue of the given ID as it is first got (drawn or composed).
+	public C_Retinue(int id)
+	{
+		RetinueConfigManger.RetinueConfig config = RetinueConfigManger.GetRetinueConfig(id);
+		ItemID = id;
+		LV = 1;
+		rank = 1;
+		raise = 1;
+		retinueType = config.heroType;
+		retinueSetInfoList.AddRange(config.retinueSetInfoList);
+		runeAbility = new C_WeaponAbility();
+		godHoodsInfo = new C_GodHoodsInfo();
+	}
+
 	// Takes over the state of the given retinue (the panels keep such a copy to show before and after).
 	public void Copy(C_Retinue source)
 	{
@@ -238,6 +261,32 @@ public class C_Retinue
 		peakBattlePower = source.peakBattlePower;
 		canAwake = source.canAwake;
 		canRaise = source.canRaise;
+	}
+
+	// Takes over what a retinue change message changed (-1 or null where it leaves a part as it is), as
+	// GameData does for a weapon change.
+	public void ApplyRetinueChange(C_RetinueChange change)
+	{
+		if (change.level != -1)
+		{
+			LV = change.level;
+		}
+		if (change.rank != -1)
+		{
+			rank = change.rank;
+		}
+		if (change.raise != -1)
+		{
+			raise = change.raise;
+		}
+		if (change.retinueAwakeLevel != -1)
+		{
+			awakeLevel = change.retinueAwakeLevel;
+		}
+		if (change.newRuneAbility != null)
+		{
+			runeAbility.CopyFrom(change.newRuneAbility);
+		}
 	}
 
 	public long GetPeakAwakeValue(int type)
@@ -354,31 +403,6 @@ public class C_RetinueSkillInfo
 	public int skillID;
 	public int retinueID;
 	public int retinueRank;
-}
-
-public class C_Card
-{
-	public int ItemID;
-	public long InstanceID;
-	public long GlobalID;
-	public int Level;
-	public double Exp;
-	public int AwakeTime;
-	public int HPTrain;
-	public int ATKTrain;
-	public int DEFTrain;
-	public int MIGTrain;
-	public int AGITrain;
-	public long LockEndTime;
-}
-
-public class C_Cards
-{
-	public List<C_Card> Cards = new List<C_Card>();
-	public List<C_Card> CardsInMarket = new List<C_Card>();
-	public long NextCardInstanceID;
-	public int BestCardId;
-	public int CardNumLimit;
 }
 
 public class C_TalentSystem
