@@ -539,7 +539,7 @@ public class C_PlayerInfo {
     /// 获取当前被解锁的天赋页
     /// </summary>
     /// <returns></returns>
-    public C_TalentSystem GetRecentActivatedTalentSystem(bool useHangTalent)
+    public C_TalentSystem GetRecentActivatedTalentSystem(bool useHangTalent = false)
     {
         if (useHangTalent)
         {
