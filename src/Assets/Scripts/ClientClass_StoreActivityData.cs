@@ -171,14 +171,15 @@ public class C_Broadcast
 	}
 
 	// How due the broadcast is at nowMs (GameData shows the most due one): 0 outside its time, once it was
-	// shown PlayNum times or within PlayFrequent seconds of its last showing; else the milliseconds it waits.
+	// shown PlayNum times or within PlayFrequent seconds of its last showing; else how long it has been due
+	// (in milliseconds, plus one).
 	public long GetPlayWeight(long nowMs)
 	{
 		if (nowMs < StartTime || nowMs > EndTime || playedNum >= PlayNum)
 		{
 			return 0;
 		}
-		long due = lastPlayTime + PlayFrequent * 1000L;
+		long due = playedNum == 0 ? StartTime : lastPlayTime + PlayFrequent * 1000L;
 		return nowMs < due ? 0 : nowMs - due + 1;
 	}
 }
