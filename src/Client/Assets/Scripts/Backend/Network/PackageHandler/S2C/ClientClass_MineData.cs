@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 // Client structures that the ClientClass part beside this file (2_398_MineProto.cs) builds from the
-// mine, melt and rebirth messages.
+// mine, melt and rebirth messages, and the item types that the melt result overrides.
 
 public class C_MineInfo
 {
@@ -48,4 +48,12 @@ public class C_RebirthResponse
 	public double gold;
 	public double energy;
 	public double runeMana;
+}
+
+// The item types (C_Item.type) whose numbers a melt result carries apart: the energy crystal and the rune
+// mana, as the item screen (GeneralItem) draws them (CrystalIcon, RuneEnergy).
+public enum itemType
+{
+	energyCrystal = 9,
+	runeMana = 14,
 }
