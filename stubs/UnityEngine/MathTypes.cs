@@ -175,6 +175,13 @@ namespace UnityEngine
 			return Clamp(value, 0f, 1f);
 		}
 
+		public static float MoveTowards(float current, float target, float maxDelta)
+		{
+			if (Math.Abs(target - current) <= maxDelta)
+				return target;
+			return current + Math.Sign(target - current) * maxDelta;
+		}
+
 		public static float Lerp(float a, float b, float t)
 		{
 			return a + (b - a) * Clamp01(t);

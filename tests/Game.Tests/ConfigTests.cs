@@ -1,4 +1,3 @@
-// Enable the GameMain test (remove its #if/#endif) once GameMain builds.
 using System.Collections.Generic;
 using System.IO;
 using ProtoBuf;
@@ -38,7 +37,6 @@ public class ConfigTests
 		Assert.Empty(AptitudeStringConfigManager.aptitudeStringConfigList);
 	}
 
-#if GAMEMAIN_BUILDS
 	[Fact]
 	public void ServerJsonReachesAManager()
 	{
@@ -47,5 +45,4 @@ public class ConfigTests
 		Assert.Equal("altar", MonsterConfigManager.GetAltarConfig(4).name);
 		Assert.Equal(2, MonsterConfigManager.GetAltarConfig(4).buffLevel);
 	}
-#endif
 }

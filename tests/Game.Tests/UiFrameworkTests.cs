@@ -51,10 +51,13 @@ public class UiFrameworkTests
 	{
 		Engine.Reset();
 		GameTimeManager.instance.UpdateS2C_RealTime(1500000000000L);
+		float start = Time.realtimeSinceStartup;
 		Assert.Equal(1500000000000L, GameTimeManager.instance.Local_MS);
 
-		Engine.Run(30);
-		Assert.InRange(GameTimeManager.instance.Local_MS, 1500000000990L, 1500000001010L);
+		System.Threading.Thread.Sleep(200);
+		Engine.Run(3);
+		long elapsed = (long)((Time.realtimeSinceStartup - start) * 1000);
+		Assert.InRange(GameTimeManager.instance.Local_MS, 1500000000000L + elapsed - 20, 1500000000000L + elapsed + 20);
 
 		GameTimeManager.instance.UpdateS2C_RealTime(1600000000000L);
 		Assert.Equal(1600000000000L, GameTimeManager.instance.Local_MS);

@@ -415,8 +415,8 @@ public class EquipmentHUD : MonoBehaviour
                 rightHintForNormal.SetActive(true);
                 rightHintForPeak.SetActive(false);
                 rightHintForHang.SetActive(false);
-                ApplyLeftPlayerBattleInfo(GameData.Instance.playerInfo.playerBattleInfo);
-                ApplyRightDetailInfo(GameData.Instance.playerInfo, GameData.Instance.playerInfo.playerBattleInfo);
+                ApplyLeftPlayerBattleInfo((PlayerBattleInfo)GameData.Instance.playerInfo.playerBattleInfo);
+                ApplyRightDetailInfo(GameData.Instance.playerInfo, (PlayerBattleInfo)GameData.Instance.playerInfo.playerBattleInfo);
                 break;
             case (int)EquipmentSetType.HangUpEquipment:
                 ApplyExtraEquipment(GameData.Instance.playerInfo.equippedWeaponListHangUp);
@@ -431,8 +431,8 @@ public class EquipmentHUD : MonoBehaviour
                 rightHintForPeak.SetActive(false);
                 rightHintForHang.SetActive(true);
                 GameData.Instance.playerInfo.CalculateBattleInfo(true);
-                ApplyLeftPlayerBattleInfo(GameData.Instance.playerInfo.playerBattleInfoHang);
-                ApplyRightDetailInfo(GameData.Instance.playerInfo, GameData.Instance.playerInfo.playerBattleInfoHang);
+                ApplyLeftPlayerBattleInfo((PlayerBattleInfo)GameData.Instance.playerInfo.playerBattleInfoHang);
+                ApplyRightDetailInfo(GameData.Instance.playerInfo, (PlayerBattleInfo)GameData.Instance.playerInfo.playerBattleInfoHang);
                 break;
             case (int)EquipmentSetType.PeakEquipment:
                 ApplyExtraEquipment(GameData.Instance.playerInfo.equippedWeaponListPeak);

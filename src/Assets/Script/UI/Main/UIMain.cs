@@ -2264,7 +2264,7 @@ public class UIMain : MonoBehaviour
         thePopUpPanel.PopUpSingleBtnMessageBox(inputTitle, inputContent);
     }
 
-    public void PopUpMessageBox(string inputTitle, string inputContent, System.Action inputOnConfirm, System.Action inputOnCancel)
+    public void PopUpMessageBox(string inputTitle, string inputContent, System.Action inputOnConfirm, System.Action inputOnCancel = null)
     {
         PopUpMessageBox(inputTitle, inputContent, LSCManager.GetLS(LSInfo.确定), LSCManager.GetLS(LSInfo.取消), inputOnConfirm, inputOnCancel);
     }

@@ -8,6 +8,17 @@ public class SmallLevelSelectStarNumRewardPanel : MonoBehaviour
 
 	public C_BossIroIroInfoOfTargetBigStage infoCache;
 
+	public SmallLevelSelectStarNumRewardPanelBox theFirstBox
+	{
+		get { return boxes[0]; }
+	}
+
+	// 服务器确认领取后, 按更新后的已领取记录刷新宝箱
+	public void OnServerConfirmed(C_BossAchievementGetRewardResponse response)
+	{
+		ApplyInfo(infoCache);
+	}
+
 	public void ApplyInfo(C_BossIroIroInfoOfTargetBigStage inputInfo)
 	{
 		infoCache = inputInfo;

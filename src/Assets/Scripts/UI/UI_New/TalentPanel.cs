@@ -70,7 +70,7 @@ public class TalentPanel : MonoBehaviour
 
 	public UILabel advancedTalentNotUnlockedLabel;
 
-	public void ApplyInfo(C_TalentSystem inputTS, bool needToRepositeScrollView)
+	public void ApplyInfo(C_TalentSystem inputTS, bool needToRepositeScrollView = false)
 	{
 		bool tabDisplaying = FunctionVersionManager.Instance.MultipleTalentSystemAvailable();
 
@@ -387,7 +387,7 @@ public class TalentPanel : MonoBehaviour
 		return finalValue;
 	}
 
-	public void RefreshScreen(bool needToRepositePosition)
+	public void RefreshScreen(bool needToRepositePosition = false)
 	{
 		ApplyInfo(GameData.Instance.playerInfo.GetTargetTalentSystem(RecentSelectingTabNum), needToRepositePosition);
 	}

@@ -23,6 +23,16 @@ public class GeneralGetItemPanel : UIBasePopUpPanel {
 		PlayPopUpAnimation();
 	}
 
+	public void PopUp(C_RewardItem inputItem)
+	{
+		PopUp(inputItem.GetCItemVersion());
+	}
+
+	public void PopUp(List<C_RewardItem> inputItemList)
+	{
+		PopUp(inputItemList.ConvertAll(item => item.GetCItemVersion()));
+	}
+
 	public void RegisterOnCloseAction(Action inputAction)
 	{
 		onCloseAction = inputAction;

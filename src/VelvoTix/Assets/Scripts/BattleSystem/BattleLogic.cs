@@ -1027,7 +1027,7 @@ public class BattleLogic {
 	/// <summary>
 	/// 计算一次点击的伤害值
 	/// </summary>
-	public static BigDecimal CalculateClickDamage(BaseBattleInfo attackerInfo, BaseBattleInfo defenderInfo, out bool isCritical, out bool isParry, float extraDMGMultiplier, float awakePowerMultiStrikeMultiplier) {
+	public static BigDecimal CalculateClickDamage(BaseBattleInfo attackerInfo, BaseBattleInfo defenderInfo, out bool isCritical, out bool isParry, float extraDMGMultiplier, float awakePowerMultiStrikeMultiplier = 1f) {
 		if (defenderInfo.isGoblin) {//只有攻击无相妖精哥布林的时候会跑到这里, 需要特别处理
 			float r = Random.Range (0f, 1f);
 			if (r < 0.2f) {//当哥布林战斗中的暴击判定出现的时候

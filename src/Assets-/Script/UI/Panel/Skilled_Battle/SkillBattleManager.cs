@@ -125,7 +125,7 @@ public class SkillBattleManager : MonoBehaviour
             anim.Play("Attack1");
 
         //减少玩家的拥有时间
-        BattleManager.Instance.skillBattleStopWatch.ReduceTime(skillEnemyInfos[enemyIndex].damageAttack);
+        BattleManager.Instance.skillBattleStopWatch.ReduceTime((double)skillEnemyInfos[enemyIndex].damageAttack);
 
         //销毁 evmyinfos[enemyIndex]
         skillEnemyInfos[enemyIndex] = null;

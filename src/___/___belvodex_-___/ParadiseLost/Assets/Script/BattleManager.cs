@@ -1044,7 +1044,7 @@ public class BattleManager : MonoBehaviour {
         }
     }
 
-    public void OnNormalVersionClick(int clickTimes, bool popUpEffect, float extraDMGMultiplier, bool realClick = true)
+    public void OnNormalVersionClick(int clickTimes, bool popUpEffect, float extraDMGMultiplier = 1.0f, bool realClick = true)
     {
         extraDMGMultiplier *= (float)BuffManager.Instance.CheckBuffDealDMGMultiple();
 
