@@ -249,7 +249,7 @@ namespace GameServer
 			Write(stream, MessageType.S2C_LOGIN_EXTRA, Fill(new EnterGameCharExtraProto(), 0));
 		}
 
-		// Gives every unset string "" and every unset sub-message an (also filled) empty one,
+		// Gives every unset string and byte array an empty one and every unset sub-message an (also filled) empty one,
 		// as the client reads the sub-messages of a fresh player without checking for null.
 		static T Fill<T>(T msg, int depth)
 		{
@@ -259,6 +259,8 @@ namespace GameServer
 					continue;
 				if (p.PropertyType == typeof(string))
 					p.SetValue(msg, "");
+				else if (p.PropertyType == typeof(byte[]))
+					p.SetValue(msg, new byte[0]);
 				else if (depth < 4 && p.PropertyType.GetCustomAttribute<ProtoContractAttribute>() != null)
 					p.SetValue(msg, Fill(Activator.CreateInstance(p.PropertyType), depth + 1));
 			}
