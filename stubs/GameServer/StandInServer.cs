@@ -218,6 +218,12 @@ namespace GameServer
 			player.stamina = GameDefine.FULL_STAMINA;
 			player.TDServerID = ServerId;
 			player.TDPlayerID = player.cid;
+			for (int i = 0; i < 10; i++)
+			{
+				RetinueFormationProto slot = new RetinueFormationProto();	// an empty retinue slot
+				slot.formationId = i;
+				player.retinueFormation.Add(slot);
+			}
 			return player;
 		}
 
