@@ -1,0 +1,104 @@
+// Stands in for the Unity player's scene files: builds the objects of a scene that the game's scripts
+// find by name (as the editor's scenes held them), and loads the scene that Application.LoadLevel names.
+using UnityEngine;
+
+namespace Player
+{
+	public static class Scenes
+	{
+		static bool sSubscribed;
+
+		public static void Load(string name)
+		{
+			if (!sSubscribed)
+			{
+				sSubscribed = true;
+				Engine.SceneLoadRequested += Build;
+			}
+			Engine.LoadedLevelName = name;
+			Build(name);
+		}
+
+		static void Build(string name)
+		{
+			Debug.Log("Scene: " + name);
+			if (name == "StartScene")
+				BuildStartScene();
+			else if (name == "MainScene")
+				new GameObject("UIMain").AddComponent<UIMain>();
+			else if (name == "RestartScene")
+				new GameObject("RestartLogic").AddComponent<RestartLogic>();
+			else if (name.StartsWith("Stage"))
+			{
+				new GameObject("LevelConfig").AddComponent<LevelConfig>();
+				new GameObject("LevelConfigForBoss").AddComponent<LevelConfigForBoss>();
+			}
+		}
+
+		static void BuildStartScene()
+		{
+			// The objects that GameMain keeps over scene loads exist once.
+			if (GameMain.instance == null)
+			{
+				GameObject global = new GameObject("Global");
+				global.AddComponent<GameMain>();
+				global.AddComponent<NetworkSys>();
+				global.AddComponent<NoticeManager>();
+				LoadingManager loading = global.AddComponent<LoadingManager>();
+				loading.loadingBlackScreen.AddComponent<UIPanel>();
+				loading.loadingBlackScreen.SetActive(false);
+			}
+			new GameObject("LowerAPI").AddComponent<GooglePlayReceiver>();
+
+			UIStart start = new GameObject("UIStart").AddComponent<UIStart>();
+			start.loginPartPanel.gameObject.SetActive(false);
+			start.serverPartPanel.gameObject.SetActive(false);
+			start.createCharPanel.gameObject.SetActive(false);
+			start.popUpPanel.gameObject.SetActive(false);
+			start.waitingServerPanel.gameObject.SetActive(false);
+			start.accountPartPanel.gameObject.SetActive(false);
+			start.bindingPartPanel.gameObject.SetActive(false);
+			start.registerPartPanel.gameObject.SetActive(false);
+			start.noticePartPanel.gameObject.SetActive(false);
+			start.changePasswordPanel.gameObject.SetActive(false);
+
+			// The buttons the scene wires to the panels' handlers.
+			LoginPartPanel login = start.loginPartPanel;
+			Button(login.gameObject, "EnterBtn", login.OnEnterBtnClick);
+			Button(login.gameObject, "ServerBtn", login.OnServerBtnClick);
+			Button(login.LoginBtn, null, login.OnLoginBtnClick);
+			CreateCharPanel create = start.createCharPanel;
+			Button(create.gameObject, "StartBtn", create.OnStartBtnClick);
+			Button(create.gameObject, "RandomBtn", create.OnRandomBtnClick);
+			Button(create.MaleBtn.gameObject, null, create.OnMaleBtnClick);
+			Button(create.FemaleBtn.gameObject, null, create.OnFemaleBtnClick);
+			GeneralPopUpPanel popUp = start.popUpPanel;
+			Button(popUp.singleBtnRoot, "ConfirmBtn", popUp.OnConfirmBtnClicked);
+			Button(popUp.twoBtnRoot, "ConfirmBtn", popUp.OnConfirmBtnClicked);
+			Button(popUp.twoBtnRoot, "CancelBtn", popUp.OnCancelBtnClicked);
+			Button(start.serverPartPanel.gameObject, "CloseBtn", start.serverPartPanel.OnCloseBtnClick);
+
+			// The server list's item prefab: a ServerItem with its name label and state sprite.
+			GameObject item = start.serverPartPanel.ServerItemPrefab;
+			item.name = "ServerItem";
+			item.AddComponent<ServerItem>();
+			item.SetActive(false);
+		}
+
+		// A child button (or the object itself where child is null) whose click calls the handler.
+		static GameObject Button(GameObject parent, string child, EventDelegate.Callback handler)
+		{
+			GameObject go = parent;
+			if (child != null)
+			{
+				go = new GameObject(child);
+				go.transform.parent = parent.transform;
+			}
+			UIButton button = go.GetComponent<UIButton>();
+			if (button == null)
+				button = go.AddComponent<UIButton>();
+			button.onClick.Add(new EventDelegate(handler));
+			return go;
+		}
+	}
+}
