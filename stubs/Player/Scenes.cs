@@ -25,7 +25,7 @@ namespace Player
 			if (name == "StartScene")
 				BuildStartScene();
 			else if (name == "MainScene")
-				new GameObject("UIMain").AddComponent<UIMain>();
+				BuildMainScene();
 			else if (name == "RestartScene")
 				new GameObject("RestartLogic").AddComponent<RestartLogic>();
 			else if (name.StartsWith("Stage"))
@@ -47,6 +47,11 @@ namespace Player
 				LoadingManager loading = global.AddComponent<LoadingManager>();
 				loading.loadingBlackScreen.AddComponent<UIPanel>();
 				loading.loadingBlackScreen.SetActive(false);
+				// set by the code when MainScene and a battle load, empty in the scene
+				Object.Destroy(loading.mainSceneGO);
+				loading.mainSceneGO = null;
+				Object.Destroy(loading.battleSceneGO);
+				loading.battleSceneGO = null;
 			}
 			new GameObject("LowerAPI").AddComponent<GooglePlayReceiver>();
 
@@ -83,6 +88,18 @@ namespace Player
 			item.name = "ServerItem";
 			item.AddComponent<ServerItem>();
 			item.SetActive(false);
+		}
+
+		// UIMain, its top bar showing; its panels (the game's own scripts) wait closed until opened.
+		static void BuildMainScene()
+		{
+			UIMain main = new GameObject("UIMain").AddComponent<UIMain>();
+			main.accountBack_Big.AddComponent<UISprite>();
+			main.accountBack_Small.AddComponent<UISprite>();
+			foreach (Transform child in main.transform)
+				foreach (MonoBehaviour script in child.GetComponents<MonoBehaviour>())
+					if (script.GetType().Assembly == typeof(UIMain).Assembly)
+						child.gameObject.SetActive(false);
 		}
 
 		// A child button (or the object itself where child is null) whose click calls the handler.
