@@ -43,6 +43,7 @@ namespace Player
 			string loaded = null;
 			Engine.SceneLoadRequested += delegate(string name) { loaded = name; };
 			Game.Boot(host, port, account);
+			User.WaitForServerList(frames);
 			PrintScreen("StartScene");
 			Console.WriteLine(User.EnterGame(name, frames) ? "entered the game" : "did not reach the game");
 			for (int i = 0; i < frames; i++)

@@ -37,10 +37,13 @@ namespace Player
 
 		static void BuildStartScene()
 		{
-			// The objects that GameMain keeps over scene loads exist once.
+			// The objects that GameMain keeps over scene loads exist once; the device answers LowerAPI among them.
 			if (GameMain.instance == null)
 			{
 				GameObject global = new GameObject("Global");
+				GameObject api = new GameObject("LowerAPI");
+				api.transform.parent = global.transform;
+				api.AddComponent<GooglePlayReceiver>();
 				global.AddComponent<GameMain>();
 				global.AddComponent<NetworkSys>();
 				global.AddComponent<NoticeManager>();
@@ -53,7 +56,6 @@ namespace Player
 				Object.Destroy(loading.battleSceneGO);
 				loading.battleSceneGO = null;
 			}
-			new GameObject("LowerAPI").AddComponent<GooglePlayReceiver>();
 
 			UIStart start = new GameObject("UIStart").AddComponent<UIStart>();
 			start.loginPartPanel.gameObject.SetActive(false);

@@ -38,11 +38,17 @@ namespace Player
 			UICamera.Click(Start.popUpPanel.singleBtnRoot.transform.Find("ConfirmBtn").gameObject);
 		}
 
+		// Runs frames until the start screen shows the server list's default server on the login panel.
+		public static bool WaitForServerList(int maxFrames)
+		{
+			return Engine.RunUntil(delegate { return Start != null && Start.loginPartPanel.gameObject.activeInHierarchy; }, maxFrames);
+		}
+
 		// The way in: picks the first server, signs in, enters, creates the character where there is none;
 		// false where a screen does not come within maxFrames.
 		public static bool EnterGame(string characterName, int maxFrames)
 		{
-			if (!Engine.RunUntil(delegate { return Start != null && Start.loginPartPanel.gameObject.activeInHierarchy; }, maxFrames))
+			if (!WaitForServerList(maxFrames))
 				return false;
 			ChooseServer(0);
 			Enter();
