@@ -12,7 +12,8 @@ using Xunit;
 [Collection("Engine")]
 public class MailPackageChatJobTests
 {
-	const int PotionId = 101;
+	const int PotionId = 9101;
+	const int BoxId = 9102;
 
 	// Boots to MainScene (as StartTests does) with the item table the jobs show names from.
 	static StandInServer Boot()
@@ -21,7 +22,7 @@ public class MailPackageChatJobTests
 		string dir = Path.Combine(Path.GetTempPath(), "job-tests-" + System.Guid.NewGuid().ToString("N"));
 		Player.Tables.Write(dir);
 		using (FileStream file = File.Create(Path.Combine(dir, "Config", "ClientProto", "ItemConfig.bytes")))
-			Serializer.Serialize(file, new List<m.ItemConfig> { new m.ItemConfig { ID = PotionId, Name = "药水", ItemType = 1, GemAttributeBonus = "1:0" } });
+			Serializer.Serialize(file, new List<m.ItemConfig> { Item(PotionId, "药水"), Item(BoxId, "宝箱") });
 		Engine.ResourcesPath = dir;
 		StandInServer server = new StandInServer();
 		server.Start();
@@ -30,14 +31,22 @@ public class MailPackageChatJobTests
 			NameConfigManager.Init();
 		if (LSCManager.ScriptConfigDic.Count == 0)
 			LSCManager.Init();
-		if (ItemConfigManager.GetItemConfig(PotionId).ID != PotionId)
+		if (!ItemConfigManager.itemConfigDic.ContainsKey(PotionId))
 			ItemConfigManager.Init();
 		Assert.True(Player.User.EnterGame("小信", 600));
-		// what MainScene's prefabs carry: the wait mask, the floating lines (shown, not a panel)
-		UIMain.Instance.waitingServerPanel.AddComponent<WaitingServerPanel>();
-		UIMain.Instance.theAttributeChangeManager.propTemplate.AddComponent<AttributeChangeSingleProp>();
-		UIMain.Instance.theAttributeChangeManager.gameObject.SetActive(true);
+		// what MainScene's prefabs carry (where the player's scene does not yet): the wait mask, the floating lines
+		UIMain main = UIMain.Instance;
+		if (main.waitingServerPanel.GetComponent<WaitingServerPanel>() == null)
+			main.waitingServerPanel.AddComponent<WaitingServerPanel>();
+		if (main.theAttributeChangeManager.propTemplate.GetComponent<AttributeChangeSingleProp>() == null)
+			main.theAttributeChangeManager.propTemplate.AddComponent<AttributeChangeSingleProp>();
+		main.theAttributeChangeManager.gameObject.SetActive(true);
 		return server;
+	}
+
+	static m.ItemConfig Item(int id, string name)
+	{
+		return new m.ItemConfig { ID = id, Name = name, ItemType = 5, GemAttributeBonus = "1:0" };
 	}
 
 	// Sends a server message and runs frames until done holds.
@@ -45,6 +54,11 @@ public class MailPackageChatJobTests
 	{
 		server.Send(type, message);
 		Assert.True(Engine.RunUntil(delegate { return done(); }, 300));
+	}
+
+	static VariableValueProto ItemNum(int id, int num)
+	{
+		return new VariableValueProto { id = id, value = num };
 	}
 
 	static RewardProto Potions(int num)
@@ -89,6 +103,50 @@ public class MailPackageChatJobTests
 			Answer(server, MessageType.S2C_MAIL_GOTTEN, new MailGottenProto { mailId = 7, reward = Potions(3) }, delegate { return Player.Game.ScreenText().Contains("药水 x 3"); });
 			Assert.False(main.theMailDetailPanel.claimRewardBtn.activeSelf);
 			Assert.False(main.theMailBoxPanel.oneBtnClaimRewardBtn.activeSelf);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void TheBagShowsTheItemsAndUsingOneUpdatesItsCount()
+	{
+		StandInServer server = Boot();
+		try
+		{
+			UIMain main = UIMain.Instance;
+			// the scene's prefabs: a bag row, the item tips' icon (deeper than the engine's placeholders go)
+			main.thePackagePanel.propTemplate.AddComponent<PackagePanelItemProp>();
+			TipsPanelDetialInfoPanel detail = main.theTipsPanel.theDetailInfoPanel;
+			detail.theGeneralItem = new GameObject("GeneralItem").AddComponent<GeneralItem>();
+			main.theTipsPanel.gameObject.AddComponent<UIPanel>();
+			Answer(server, MessageType.S2C_ITEM_NUM_CHANGE, ItemNum(BoxId, 2), delegate { return GameData.Instance.playerInfo.GetItemNum(BoxId) == 2; });
+
+			GameObject bagBtn = new GameObject("BagBtn");
+			bagBtn.AddComponent<NavBtnClick>().playerSkillBtnNum = 2;
+			UICamera.Click(bagBtn);
+			Assert.True(main.thePackagePanel.gameObject.activeSelf);
+			PackagePanelItemProp box = main.thePackagePanel.customPropList[0].GetComponent<PackagePanelItemProp>();
+			Assert.Equal("宝箱", box.theGeneralItem.nameLabel.text);
+			Assert.Equal("2", box.theGeneralItem.generalItemNumLabel.text);
+
+			UICamera.Click(box.theGeneralItem.gameObject);
+			Assert.Equal("宝箱", detail.nameLabel.text);
+			Assert.True(detail.useBtn.activeSelf);
+			detail.OnUseBtnClicked();
+			ItemUseProto use = StandInServer.Read<ItemUseProto>(server.WaitFor((int)Protocal.C2S_ITEM_USE, 1000));
+			Assert.Equal(BoxId, use.itemId);
+			Assert.Equal(1, use.num);
+
+			server.Send(MessageType.S2C_ITEM_NUM_CHANGE, ItemNum(BoxId, 1));
+			server.Send(MessageType.S2C_ITEM_NUM_CHANGE, ItemNum(PotionId, 3));
+			ItemUseResultProto result = new ItemUseResultProto { useInfo = new IntIntProto { intValue1 = BoxId, intValue2 = 1 } };
+			result.getItems.Add(new IntIntProto { intValue1 = PotionId, intValue2 = 3 });
+			Answer(server, MessageType.S2C_ITEM_USE, result, delegate { return main.thePackagePanel.customPropList.Count == 2; });
+			Assert.Equal("1", main.thePackagePanel.customPropList[0].GetComponent<PackagePanelItemProp>().theGeneralItem.generalItemNumLabel.text);
+			Assert.Contains("药水 x 3", Player.Game.ScreenText());
 		}
 		finally
 		{
