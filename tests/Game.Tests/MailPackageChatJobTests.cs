@@ -14,6 +14,7 @@ public class MailPackageChatJobTests
 {
 	const int PotionId = 9101;
 	const int BoxId = 9102;
+	const int HornId = 50012;	// the world channel's horn, one spent a line
 
 	// Boots to MainScene (as StartTests does) with the item table the jobs show names from.
 	static StandInServer Boot()
@@ -22,7 +23,7 @@ public class MailPackageChatJobTests
 		string dir = Path.Combine(Path.GetTempPath(), "job-tests-" + System.Guid.NewGuid().ToString("N"));
 		Player.Tables.Write(dir);
 		using (FileStream file = File.Create(Path.Combine(dir, "Config", "ClientProto", "ItemConfig.bytes")))
-			Serializer.Serialize(file, new List<m.ItemConfig> { Item(PotionId, "药水"), Item(BoxId, "宝箱") });
+			Serializer.Serialize(file, new List<m.ItemConfig> { Item(PotionId, "药水"), Item(BoxId, "宝箱"), Item(HornId, "喇叭") });
 		Engine.ResourcesPath = dir;
 		StandInServer server = new StandInServer();
 		server.Start();
@@ -152,5 +153,50 @@ public class MailPackageChatJobTests
 		{
 			server.Stop();
 		}
+	}
+
+	[Fact]
+	public void AChatLineFromTheServerShowsAndALineTypedIsSent()
+	{
+		StandInServer server = Boot();
+		try
+		{
+			UIMain main = UIMain.Instance;
+			ChatPanel chat = main.theChatPanel;
+			// the scene's chat panel: a line prefab, its scrolled content, the two channels' alert marks
+			chat.contentTemplate.AddComponent<ChatDetail>();
+			chat.contentPanel.AddComponent<UIPanel>();
+			chat.contentPanel.AddComponent<UIScrollView>();
+			chat.SAMList = new List<SingleAlertMark> { NewMark(chat), NewMark(chat) };
+			Answer(server, MessageType.S2C_ITEM_NUM_CHANGE, ItemNum(HornId, 1), delegate { return GameData.Instance.playerInfo.GetItemNum(HornId) == 1; });
+
+			Answer(server, MessageType.S2C_NEW_CHAT, new ChatProto { tabId = 1, playerName = "小明", content = "大家好", sendTime = 1, playerId = 5 }, delegate { return main.chatAlertMark.gameObject.activeSelf; });
+			Assert.Equal("1", main.chatAlertMark.alertNumLabel.text);
+			GameObject chatBtn = new GameObject("ChatBtn");
+			chatBtn.AddComponent<NavBtnClick>().playerSkillBtnNum = 19;
+			UICamera.Click(chatBtn);
+			Assert.True(chat.gameObject.activeSelf);
+			Assert.EndsWith("小明[-]：大家好", chat.contentPool[0].GetComponent<ChatDetail>().contentLabel.text);
+
+			chat.theInput.value = "你好";
+			chat.OnSendBtnClick();
+			ChatProto sent = StandInServer.Read<ChatProto>(server.WaitFor((int)Protocal.C2S_SENDCHATCONTENT, 1000));
+			Assert.Equal("你好", sent.content);
+			Assert.Equal("小信", sent.playerName);
+			Answer(server, MessageType.S2C_SEND_CHAT, new SendChatResponseProto { result = 0 }, delegate { return chat.contentPool.Count == 2; });
+			Assert.EndsWith("小信[-]：你好", chat.contentPool[1].GetComponent<ChatDetail>().contentLabel.text);
+			Assert.Contains("你好", Player.Game.ScreenText());
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	static SingleAlertMark NewMark(ChatPanel chat)
+	{
+		GameObject mark = new GameObject("AlertMark");
+		mark.transform.parent = chat.transform;
+		return mark.AddComponent<SingleAlertMark>();
 	}
 }
