@@ -193,6 +193,26 @@ public class MailPackageChatJobTests
 		}
 	}
 
+	[Fact]
+	public void ABroadcastFromTheServerScrollsOverTheScreen()
+	{
+		StandInServer server = Boot();
+		try
+		{
+			// the scene's broadcast bar and its line prefab
+			BroadCastManager bar = new GameObject("BroadCastManager").AddComponent<BroadCastManager>();
+			bar.broadCastPropTemplate.AddComponent<BroadCastProp>().pixelLengthPerSecond = 100;
+			bar.broadCastPropTemplate.SetActive(false);
+			long now = GameTimeManager.instance.Local_MS;
+			BroadcastProto news = new BroadcastProto { id = 1, startTime = now - 1000, endTime = now + 600000, playFrequent = 60, playNum = 1, content = "今晚八点世界首领" };
+			Answer(server, MessageType.S2C_BROADCAST_ADD, news, delegate { return Player.Game.ScreenText().Contains("今晚八点世界首领"); });
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
 	static SingleAlertMark NewMark(ChatPanel chat)
 	{
 		GameObject mark = new GameObject("AlertMark");
