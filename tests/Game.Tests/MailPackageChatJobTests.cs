@@ -57,6 +57,14 @@ public class MailPackageChatJobTests
 		Assert.True(Engine.RunUntil(delegate { return done(); }, 300));
 	}
 
+	// A tap on the main screen's button that opens a screen (the scene's NavBtnClick).
+	static void TapNav(int playerSkillBtnNum)
+	{
+		GameObject button = new GameObject("NavBtn");
+		button.AddComponent<NavBtnClick>().playerSkillBtnNum = playerSkillBtnNum;
+		UICamera.Click(button);
+	}
+
 	static VariableValueProto ItemNum(int id, int num)
 	{
 		return new VariableValueProto { id = id, value = num };
@@ -69,6 +77,34 @@ public class MailPackageChatJobTests
 		return reward;
 	}
 
+	static MailBriefProto Mail(long id, string title, MAIL_STATUS_TYPE status, long sendTime, RewardProto reward)
+	{
+		return new MailBriefProto { mailId = id, title = title, senderName = "GM", status = (int)status, sendTime = sendTime, hasReward = reward != null, reward = reward };
+	}
+
+	// Taps the mail button; the server answers the list request with these mails; gives the rows shown.
+	static List<MailBoxMailProp> OpenMailBox(StandInServer server, params MailBriefProto[] mails)
+	{
+		MailBoxMailPropRoot root = UIMain.Instance.theMailBoxPanel.theMailPropRoot;
+		// the scene's prefabs: a mail row, a reward row
+		root.propTemplate.AddComponent<MailBoxMailProp>();
+		UIMain.Instance.theMailDetailPanel.thePropRoot.propTemplate.AddComponent<MailDetailRewardProp>();
+		TapNav(4);
+		Assert.Equal(0, StandInServer.Read<IntValueProto>(server.WaitFor((int)Protocal.C2S_MAIL_GET_LIST, 1000)).value);
+		MailListProto list = new MailListProto();
+		list.mailBriefs.AddRange(mails);
+		Answer(server, MessageType.S2C_MAIL_LIST, list, delegate { return root.customPropList.Count == mails.Length; });
+		return Rows<MailBoxMailProp>(root);
+	}
+
+	static List<T> Rows<T>(UICustomPropRoot root) where T : Component
+	{
+		List<T> rows = new List<T>();
+		foreach (GameObject go in root.customPropList)
+			rows.Add(go.GetComponent<T>());
+		return rows;
+	}
+
 	[Fact]
 	public void TheMailListShowsAMailReadsAndItsRewardIsClaimed()
 	{
@@ -76,19 +112,9 @@ public class MailPackageChatJobTests
 		try
 		{
 			UIMain main = UIMain.Instance;
-			// the scene's prefabs: a mail row, a reward row
-			main.theMailBoxPanel.theMailPropRoot.propTemplate.AddComponent<MailBoxMailProp>();
-			main.theMailDetailPanel.thePropRoot.propTemplate.AddComponent<MailDetailRewardProp>();
-
-			GameObject mailBtn = new GameObject("MailBtn");
-			mailBtn.AddComponent<NavBtnClick>().playerSkillBtnNum = 4;
-			UICamera.Click(mailBtn);
-			Assert.Equal(0, StandInServer.Read<IntValueProto>(server.WaitFor((int)Protocal.C2S_MAIL_GET_LIST, 1000)).value);
-			MailListProto list = new MailListProto();
-			list.mailBriefs.Add(new MailBriefProto { mailId = 7, title = "补偿", senderName = "GM", status = (int)MAIL_STATUS_TYPE.Unread, hasReward = true, reward = Potions(3) });
-			Answer(server, MessageType.S2C_MAIL_LIST, list, delegate { return main.theMailBoxPanel.theMailPropRoot.customPropList.Count == 1; });
+			List<MailBoxMailProp> rows = OpenMailBox(server, Mail(7, "补偿", MAIL_STATUS_TYPE.Unread, 1, Potions(3)));
 			Assert.True(main.theMailBoxPanel.gameObject.activeSelf);
-			MailBoxMailProp row = main.theMailBoxPanel.theMailPropRoot.customPropList[0].GetComponent<MailBoxMailProp>();
+			MailBoxMailProp row = rows[0];
 			Assert.Equal("补偿", row.mailTitleLabel.text);
 			Assert.True(main.theMailBoxPanel.oneBtnClaimRewardBtn.activeSelf);
 
@@ -111,6 +137,42 @@ public class MailPackageChatJobTests
 		}
 	}
 
+	// The server gives the items; the user taps the bag button; gives the rows shown.
+	static List<PackagePanelItemProp> OpenBag(StandInServer server, params VariableValueProto[] items)
+	{
+		UIMain main = UIMain.Instance;
+		// the scene's prefabs: a bag row, the item tips' icon (deeper than the engine's placeholders go), its panel
+		main.thePackagePanel.propTemplate.AddComponent<PackagePanelItemProp>();
+		main.theTipsPanel.theDetailInfoPanel.theGeneralItem = new GameObject("GeneralItem").AddComponent<GeneralItem>();
+		main.theTipsPanel.gameObject.AddComponent<UIPanel>();
+		foreach (VariableValueProto item in items)
+			Answer(server, MessageType.S2C_ITEM_NUM_CHANGE, item, delegate { return GameData.Instance.playerInfo.GetItemNum(item.id) == item.value; });
+		TapNav(2);
+		return Rows<PackagePanelItemProp>(main.thePackagePanel);
+	}
+
+	// Taps the row's item, then the tips' use button; checks the request.
+	static void UseFromTips(StandInServer server, PackagePanelItemProp row)
+	{
+		UICamera.Click(row.theGeneralItem.gameObject);
+		TipsPanelDetialInfoPanel detail = UIMain.Instance.theTipsPanel.theDetailInfoPanel;
+		Assert.True(detail.useBtn.activeSelf);
+		detail.OnUseBtnClicked();
+		ItemUseProto use = StandInServer.Read<ItemUseProto>(server.WaitFor((int)Protocal.C2S_ITEM_USE, 1000));
+		Assert.Equal(row.itemCache.ItemID, use.itemId);
+		Assert.Equal(1, use.num);
+	}
+
+	// The server's answer to a box's use: the used and the gotten counts, then the result with the potions gotten.
+	static void UseAnswer(StandInServer server, VariableValueProto box, VariableValueProto potions)
+	{
+		server.Send(MessageType.S2C_ITEM_NUM_CHANGE, box);
+		server.Send(MessageType.S2C_ITEM_NUM_CHANGE, potions);
+		ItemUseResultProto result = new ItemUseResultProto { useInfo = new IntIntProto { intValue1 = BoxId, intValue2 = 1 } };
+		result.getItems.Add(new IntIntProto { intValue1 = PotionId, intValue2 = 3 });
+		server.Send(MessageType.S2C_ITEM_USE, result);
+	}
+
 	[Fact]
 	public void TheBagShowsTheItemsAndUsingOneUpdatesItsCount()
 	{
@@ -118,36 +180,74 @@ public class MailPackageChatJobTests
 		try
 		{
 			UIMain main = UIMain.Instance;
-			// the scene's prefabs: a bag row, the item tips' icon (deeper than the engine's placeholders go)
-			main.thePackagePanel.propTemplate.AddComponent<PackagePanelItemProp>();
-			TipsPanelDetialInfoPanel detail = main.theTipsPanel.theDetailInfoPanel;
-			detail.theGeneralItem = new GameObject("GeneralItem").AddComponent<GeneralItem>();
-			main.theTipsPanel.gameObject.AddComponent<UIPanel>();
-			Answer(server, MessageType.S2C_ITEM_NUM_CHANGE, ItemNum(BoxId, 2), delegate { return GameData.Instance.playerInfo.GetItemNum(BoxId) == 2; });
-
-			GameObject bagBtn = new GameObject("BagBtn");
-			bagBtn.AddComponent<NavBtnClick>().playerSkillBtnNum = 2;
-			UICamera.Click(bagBtn);
+			List<PackagePanelItemProp> rows = OpenBag(server, ItemNum(BoxId, 2));
 			Assert.True(main.thePackagePanel.gameObject.activeSelf);
-			PackagePanelItemProp box = main.thePackagePanel.customPropList[0].GetComponent<PackagePanelItemProp>();
-			Assert.Equal("宝箱", box.theGeneralItem.nameLabel.text);
-			Assert.Equal("2", box.theGeneralItem.generalItemNumLabel.text);
+			Assert.Equal("宝箱", rows[0].theGeneralItem.nameLabel.text);
+			Assert.Equal("2", rows[0].theGeneralItem.generalItemNumLabel.text);
 
-			UICamera.Click(box.theGeneralItem.gameObject);
-			Assert.Equal("宝箱", detail.nameLabel.text);
-			Assert.True(detail.useBtn.activeSelf);
-			detail.OnUseBtnClicked();
-			ItemUseProto use = StandInServer.Read<ItemUseProto>(server.WaitFor((int)Protocal.C2S_ITEM_USE, 1000));
-			Assert.Equal(BoxId, use.itemId);
-			Assert.Equal(1, use.num);
-
-			server.Send(MessageType.S2C_ITEM_NUM_CHANGE, ItemNum(BoxId, 1));
-			server.Send(MessageType.S2C_ITEM_NUM_CHANGE, ItemNum(PotionId, 3));
-			ItemUseResultProto result = new ItemUseResultProto { useInfo = new IntIntProto { intValue1 = BoxId, intValue2 = 1 } };
-			result.getItems.Add(new IntIntProto { intValue1 = PotionId, intValue2 = 3 });
-			Answer(server, MessageType.S2C_ITEM_USE, result, delegate { return main.thePackagePanel.customPropList.Count == 2; });
-			Assert.Equal("1", main.thePackagePanel.customPropList[0].GetComponent<PackagePanelItemProp>().theGeneralItem.generalItemNumLabel.text);
+			UseFromTips(server, rows[0]);
+			Assert.Equal("宝箱", main.theTipsPanel.theDetailInfoPanel.nameLabel.text);
+			// the server: one box less, three potions (new to the bag), the use's result
+			UseAnswer(server, ItemNum(BoxId, 1), ItemNum(PotionId, 3));
+			Assert.True(Engine.RunUntil(delegate { return main.thePackagePanel.customPropList.Count == 2; }, 300));
+			Assert.Equal("1", Rows<PackagePanelItemProp>(main.thePackagePanel)[0].theGeneralItem.generalItemNumLabel.text);
 			Assert.Contains("药水 x 3", Player.Game.ScreenText());
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	// The mail box: unclaimed mails first, newest first; deleting the read keeps the unread; the claim-all button
+	// shows while an unread mail holds a reward, and once all are claimed gives way to delete-read.
+	[Fact]
+	public void TheMailBoxOrdersItsMailsDeletesTheReadAndClaimsAll()
+	{
+		StandInServer server = Boot();
+		try
+		{
+			MailBoxPanel box = UIMain.Instance.theMailBoxPanel;
+			List<MailBoxMailProp> rows = OpenMailBox(server, Mail(1, "旧信", MAIL_STATUS_TYPE.Readed, 100, null),
+				Mail(2, "已领", MAIL_STATUS_TYPE.Gotten, 300, Potions(1)), Mail(3, "新奖", MAIL_STATUS_TYPE.Unread, 200, Potions(2)));
+			Assert.Equal(new[] { "新奖", "旧信", "已领" }, rows.ConvertAll(delegate(MailBoxMailProp row) { return row.mailTitleLabel.text; }));
+			Assert.True(box.oneBtnClaimRewardBtn.activeSelf);
+			Assert.False(box.oneBtnDeleteMailBtn.activeSelf);
+
+			box.OnDeleteAllReadMailBtnClicked();
+			Assert.NotNull(server.WaitFor((int)Protocal.C2S_MAIL_REMOVE_ALL_READED, 1000));
+			Answer(server, MessageType.S2C_MAIL_REMOVE_ALL_READED, new IntIntProto(), delegate { return box.theMailPropRoot.customPropList.Count == 1; });
+			Assert.Equal("新奖", Rows<MailBoxMailProp>(box.theMailPropRoot)[0].mailTitleLabel.text);
+
+			box.OnOneBtnClaimRewardBtnClicked();
+			Assert.NotNull(server.WaitFor((int)Protocal.C2S_MAIL_ONEKEY_OPEN_MAIL, 1000));
+			OneKeyOpenMaisProto all = new OneKeyOpenMaisProto();
+			all.rewards.Add(new ActivityItemProto { type = 5, id = PotionId, dNum = 2 });
+			Answer(server, MessageType.S2C_MAIL_OPEN_ALL, all, delegate { return Player.Game.ScreenText().Contains("药水 x 2"); });
+			Assert.True(box.oneBtnDeleteMailBtn.activeSelf);
+			Assert.False(box.oneBtnClaimRewardBtn.activeSelf);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	// The bag: where the used item's last one goes and the gotten item already has a row, only those rows refresh.
+	[Fact]
+	public void UsingTheLastItemHidesItsRowAndCountsUpTheGottenOne()
+	{
+		StandInServer server = Boot();
+		try
+		{
+			List<PackagePanelItemProp> rows = OpenBag(server, ItemNum(BoxId, 1), ItemNum(PotionId, 2));
+			PackagePanelItemProp boxRow = rows.Find(delegate(PackagePanelItemProp row) { return row.itemCache.ItemID == BoxId; });
+			PackagePanelItemProp potionRow = rows.Find(delegate(PackagePanelItemProp row) { return row.itemCache.ItemID == PotionId; });
+			UseFromTips(server, boxRow);
+			UseAnswer(server, ItemNum(BoxId, 0), ItemNum(PotionId, 5));
+			Assert.True(Engine.RunUntil(delegate { return !boxRow.gameObject.activeSelf; }, 300));
+			Assert.Equal("5", potionRow.theGeneralItem.generalItemNumLabel.text);
+			Assert.False(UIMain.Instance.theTipsPanel.theDetailInfoPanel.useBtn.activeSelf);
 		}
 		finally
 		{
@@ -172,9 +272,7 @@ public class MailPackageChatJobTests
 
 			Answer(server, MessageType.S2C_NEW_CHAT, new ChatProto { tabId = 1, playerName = "小明", content = "大家好", sendTime = 1, playerId = 5 }, delegate { return main.chatAlertMark.gameObject.activeSelf; });
 			Assert.Equal("1", main.chatAlertMark.alertNumLabel.text);
-			GameObject chatBtn = new GameObject("ChatBtn");
-			chatBtn.AddComponent<NavBtnClick>().playerSkillBtnNum = 19;
-			UICamera.Click(chatBtn);
+			TapNav(19);
 			Assert.True(chat.gameObject.activeSelf);
 			Assert.EndsWith("小明[-]：大家好", chat.contentPool[0].GetComponent<ChatDetail>().contentLabel.text);
 
@@ -211,6 +309,51 @@ public class MailPackageChatJobTests
 		{
 			server.Stop();
 		}
+	}
+
+	// A world chat line costs a horn: without one, 20 diamonds buy it after a confirm, fewer refuse the line;
+	// a line the server refuses shows its error's message.
+	[Fact]
+	public void AChatLineWithoutAHornCostsDiamondsAndARefusalShowsItsMessage()
+	{
+		StandInServer server = Boot();
+		try
+		{
+			UIMain main = UIMain.Instance;
+			ChatPanel chat = main.theChatPanel;
+			chat.theInput.value = "你好";
+			chat.OnSendBtnClick();
+			Assert.Equal(LSCManager.GetLS(LSInfo.您的喇叭和钻石都不够了_不能发言了), main.thePopUpPanel.contentLabel.text);
+
+			Answer(server, MessageType.S2C_HUMAN_DIAMOND_CHANGE, new IntValueProto { value = 20 }, delegate { return GameData.Instance.playerInfo.Diamond == 20; });
+			chat.OnSendBtnClick();
+			Assert.Equal(LSCManager.GetLS(LSInfo.您的喇叭不足_是否使用20钻石购买喇叭并发言), main.thePopUpPanel.contentLabel.text);
+			Assert.Null(server.WaitFor((int)Protocal.C2S_SENDCHATCONTENT, 100));
+			main.thePopUpPanel.OnConfirmBtnClicked();
+			Assert.Equal("你好", StandInServer.Read<ChatProto>(server.WaitFor((int)Protocal.C2S_SENDCHATCONTENT, 1000)).content);
+
+			Answer(server, MessageType.S2C_SEND_CHAT, new SendChatResponseProto { result = 731 }, delegate { return main.thePopUpPanel.gameObject.activeSelf; });
+			Assert.Equal(ErrorCodeConfigManager.GetErrorCode(731), main.thePopUpPanel.contentLabel.text);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	// The broadcast schedule: shown within its time only, again only after its interval, at most its count of times.
+	[Fact]
+	public void ABroadcastShowsWithinItsTimeAfterItsIntervalAndAtMostItsCount()
+	{
+		C_Broadcast news = new C_Broadcast { StartTime = 10000, EndTime = 100000, PlayFrequent = 10, PlayNum = 2 };
+		Assert.Equal(0, news.GetPlayWeight(9999));
+		Assert.Equal(0, news.GetPlayWeight(100001));
+		Assert.True(news.GetPlayWeight(10000) > 0);
+		news.RecoradPlayTime(10000);
+		Assert.Equal(0, news.GetPlayWeight(19999));
+		Assert.True(news.GetPlayWeight(20000) > 0);
+		news.RecoradPlayTime(20000);
+		Assert.Equal(0, news.GetPlayWeight(50000));
 	}
 
 	static SingleAlertMark NewMark(ChatPanel chat)
