@@ -25,6 +25,8 @@ public class MailPackageChatJobTests
 		using (FileStream file = File.Create(Path.Combine(dir, "Config", "ClientProto", "ItemConfig.bytes")))
 			Serializer.Serialize(file, new List<m.ItemConfig> { Item(PotionId, "药水"), Item(BoxId, "宝箱"), Item(HornId, "喇叭") });
 		Engine.ResourcesPath = dir;
+		// the player's data lives a process: start afresh, as the game's restart does
+		GameData.Instance.ResetGameData();
 		StandInServer server = new StandInServer();
 		server.Start();
 		Player.Game.Boot("127.0.0.1", server.WebPort, "jobs");
