@@ -30,8 +30,10 @@ namespace Player
 				new GameObject("RestartLogic").AddComponent<RestartLogic>();
 			else if (name.StartsWith("Stage"))
 			{
+				// a battle map: the level settings LoadingManager finds for each kind of battle
 				new GameObject("LevelConfig").AddComponent<LevelConfig>();
 				new GameObject("LevelConfigForBoss").AddComponent<LevelConfigForBoss>();
+				new GameObject("LevelConfigForSkill").AddComponent<LevelConfigForBoss>();
 			}
 		}
 
