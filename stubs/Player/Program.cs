@@ -13,8 +13,8 @@ namespace Player
 			string host = "127.0.0.1";
 			int port = 0;
 			string account = "player";
-			// the character's name: the game takes CJK characters only, 2 to 8 of them
-			string name = "勇者";
+			// the new character's name (the game takes 2 to 8 CJK characters); without one, the offered random name
+			string name = null;
 			int frames = 600;
 			for (int i = 0; i + 1 < args.Length; i += 2)
 			{

@@ -100,6 +100,7 @@ namespace Player
 			UIMain main = new GameObject("UIMain").AddComponent<UIMain>();
 			main.accountBack_Big.AddComponent<UISprite>();
 			main.accountBack_Small.AddComponent<UISprite>();
+			main.theAttributeChangeManager.propTemplate.AddComponent<AttributeChangeSingleProp>();
 			foreach (Transform child in main.transform)
 				foreach (MonoBehaviour script in child.GetComponents<MonoBehaviour>())
 					if (script.GetType().Assembly == typeof(UIMain).Assembly)

@@ -44,7 +44,8 @@ namespace Player
 			return Engine.RunUntil(delegate { return Start != null && Start.loginPartPanel.gameObject.activeInHierarchy; }, maxFrames);
 		}
 
-		// The way in: picks the first server, signs in, enters, creates the character where there is none;
+		// The way in: picks the first server, signs in, enters, creates the character where there is none
+		// (named characterName, or the offered random name where that is null);
 		// false where a screen does not come within maxFrames.
 		public static bool EnterGame(string characterName, int maxFrames)
 		{
@@ -58,8 +59,13 @@ namespace Player
 			if (!Engine.RunUntil(delegate { return Engine.LoadedLevelName == "MainScene" || Start.createCharPanel.gameObject.activeInHierarchy; }, maxFrames))
 				return false;
 			if (Engine.LoadedLevelName != "MainScene")
+			{
+				// a null name takes the random name the panel offers
+				if (characterName == null)
+					characterName = Start.createCharPanel.NameInput.value;
 				CreateCharacter(characterName);
-			return Engine.RunUntil(delegate { return UIMain.Instance != null && UIMain.Instance.accountNameLabel.text == characterName; }, maxFrames);
+			}
+			return Engine.RunUntil(delegate { return UIMain.Instance != null && UIMain.Instance.accountNameLabel.text != "" && (characterName == null || UIMain.Instance.accountNameLabel.text == characterName); }, maxFrames);
 		}
 	}
 }
