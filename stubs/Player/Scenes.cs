@@ -101,6 +101,8 @@ namespace Player
 			main.accountBack_Big.AddComponent<UISprite>();
 			main.accountBack_Small.AddComponent<UISprite>();
 			main.theAttributeChangeManager.propTemplate.AddComponent<AttributeChangeSingleProp>();
+			main.waitingServerPanel.AddComponent<WaitingServerPanel>();
+			main.waitingServerPanel.SetActive(false);
 			foreach (Transform child in main.transform)
 				foreach (MonoBehaviour script in child.GetComponents<MonoBehaviour>())
 					if (script.GetType().Assembly == typeof(UIMain).Assembly)
