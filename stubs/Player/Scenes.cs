@@ -110,7 +110,7 @@ namespace Player
 		}
 
 		// A child button (or the object itself where child is null) whose click calls the handler.
-		static GameObject Button(GameObject parent, string child, EventDelegate.Callback handler)
+		static void Button(GameObject parent, string child, EventDelegate.Callback handler)
 		{
 			GameObject go = parent;
 			if (child != null)
@@ -122,7 +122,6 @@ namespace Player
 			if (button == null)
 				button = go.AddComponent<UIButton>();
 			button.onClick.Add(new EventDelegate(handler));
-			return go;
 		}
 	}
 }

@@ -33,11 +33,6 @@ namespace Player
 			UICamera.Click(Start.createCharPanel.transform.Find("StartBtn").gameObject);
 		}
 
-		public static void ConfirmPopUp()
-		{
-			UICamera.Click(Start.popUpPanel.singleBtnRoot.transform.Find("ConfirmBtn").gameObject);
-		}
-
 		// Runs frames until the start screen shows the server list's default server on the login panel.
 		public static bool WaitForServerList(int maxFrames)
 		{
