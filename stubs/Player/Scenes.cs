@@ -30,8 +30,10 @@ namespace Player
 				new GameObject("RestartLogic").AddComponent<RestartLogic>();
 			else if (name.StartsWith("Stage"))
 			{
+				// a battle map: the level settings LoadingManager finds for each kind of battle
 				new GameObject("LevelConfig").AddComponent<LevelConfig>();
 				new GameObject("LevelConfigForBoss").AddComponent<LevelConfigForBoss>();
+				new GameObject("LevelConfigForSkill").AddComponent<LevelConfigForBoss>();
 			}
 		}
 
@@ -98,6 +100,9 @@ namespace Player
 			UIMain main = new GameObject("UIMain").AddComponent<UIMain>();
 			main.accountBack_Big.AddComponent<UISprite>();
 			main.accountBack_Small.AddComponent<UISprite>();
+			main.theAttributeChangeManager.propTemplate.AddComponent<AttributeChangeSingleProp>();
+			main.waitingServerPanel.AddComponent<WaitingServerPanel>();
+			main.waitingServerPanel.SetActive(false);
 			foreach (Transform child in main.transform)
 				foreach (MonoBehaviour script in child.GetComponents<MonoBehaviour>())
 					if (script.GetType().Assembly == typeof(UIMain).Assembly)
@@ -105,7 +110,7 @@ namespace Player
 		}
 
 		// A child button (or the object itself where child is null) whose click calls the handler.
-		static GameObject Button(GameObject parent, string child, EventDelegate.Callback handler)
+		static void Button(GameObject parent, string child, EventDelegate.Callback handler)
 		{
 			GameObject go = parent;
 			if (child != null)
@@ -117,7 +122,6 @@ namespace Player
 			if (button == null)
 				button = go.AddComponent<UIButton>();
 			button.onClick.Add(new EventDelegate(handler));
-			return go;
 		}
 	}
 }
