@@ -7,7 +7,7 @@ using ProtoBuf;
 using UnityEngine;
 using Xunit;
 
-// In-game jobs (issue 10): mail, the bag and chat, from MainScene as the start reaches it, through the
+// In-game jobs (issue 10): mail, the bag, chat and broadcasts, from MainScene as the start reaches it, through the
 // socket, NetReceiver, the handlers and the screens.
 [Collection("Engine")]
 public class MailPackageChatJobTests
@@ -37,13 +37,8 @@ public class MailPackageChatJobTests
 		if (!ItemConfigManager.itemConfigDic.ContainsKey(PotionId))
 			ItemConfigManager.Init();
 		Assert.True(Player.User.EnterGame("小信", 600));
-		// what MainScene's prefabs carry (where the player's scene does not yet): the wait mask, the floating lines
-		UIMain main = UIMain.Instance;
-		if (main.waitingServerPanel.GetComponent<WaitingServerPanel>() == null)
-			main.waitingServerPanel.AddComponent<WaitingServerPanel>();
-		if (main.theAttributeChangeManager.propTemplate.GetComponent<AttributeChangeSingleProp>() == null)
-			main.theAttributeChangeManager.propTemplate.AddComponent<AttributeChangeSingleProp>();
-		main.theAttributeChangeManager.gameObject.SetActive(true);
+		// the floating lines show over every panel (the player's scene closes them with the panels)
+		UIMain.Instance.theAttributeChangeManager.gameObject.SetActive(true);
 		return server;
 	}
 
