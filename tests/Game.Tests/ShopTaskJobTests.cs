@@ -40,6 +40,7 @@ public class ShopTaskJobTests : System.IDisposable
 		// the pop-up text shows over every panel (the player's scene closes it with the panels)
 		main.theAttributeChangeManager.gameObject.SetActive(true);
 		main.theDailyTaskListPanel.theDailyTaskPropRoot.propTemplate.AddComponent<DailyTaskProp>();
+		main.theAchievementPanel.theAchievementItemPropRoot.propTemplate.AddComponent<AchievementItemProp>();
 	}
 
 	public void Dispose()
@@ -53,11 +54,17 @@ public class ShopTaskJobTests : System.IDisposable
 			ProtoBuf.Serializer.Serialize(file, rows);
 	}
 
-	T Request<T>(Protocal id)
+	// The request the client sent (running frames until it comes).
+	ProtoMessage Sent(Protocal id)
 	{
 		ProtoMessage msg = null;
 		Assert.True(Engine.RunUntil(delegate { return (msg = server.WaitFor((int)id, 0)) != null; }, 300));
-		return StandInServer.Read<T>(msg);
+		return msg;
+	}
+
+	int SentValue(Protocal id)
+	{
+		return StandInServer.Read<IntValueProto>(Sent(id)).value;
 	}
 
 	static RewardProto Gold(double num)
@@ -80,6 +87,56 @@ public class ShopTaskJobTests : System.IDisposable
 		return props;
 	}
 
+	// A MainScene button (NGUI sends it OnClick) as the scene sets it.
+	static void Tap(int navBtn, int playerSkillBtnNum)
+	{
+		NavBtnClick button = new GameObject("NavBtn").AddComponent<NavBtnClick>();
+		button.navBtn = navBtn;
+		button.playerSkillBtnNum = playerSkillBtnNum;
+		UICamera.Click(button.gameObject);
+	}
+
+	static AchievementItemProto Achievement(int id, string desc, bool achieved, int nextId, bool isRoot)
+	{
+		return new AchievementItemProto { id = id, desc = desc, currentNum = achieved ? 5 : 2, maxNum = 5, achieved = achieved, nextId = nextId, isRoot = isRoot, reward = new RewardProto() };
+	}
+
+	List<AchievementItemProp> Achievements()
+	{
+		List<AchievementItemProp> props = new List<AchievementItemProp>();
+		foreach (GameObject go in UIMain.Instance.theAchievementPanel.theAchievementItemPropRoot.customPropList)
+			props.Add(go.GetComponent<AchievementItemProp>());
+		return props;
+	}
+
+	[Fact]
+	public void AchievementsShowEachSeriesNextStepAndAClaimMovesItOn()
+	{
+		Tap(0, 9);
+		Sent(Protocal.C2S_ACHIEVEMENT_GET_INFO);
+		AchievementSeriesProto series = new AchievementSeriesProto { type = 1 };
+		series.items.Add(Achievement(201, "等级达到10", false, -1, true));
+		series.items.Add(Achievement(102, "通关20关", false, -1, false));
+		series.items.Add(Achievement(101, "通关10关", true, 102, true));
+		AchievementProto info = new AchievementProto();
+		info.series.Add(series);
+		server.Send(MessageType.S2C_ACHIEVEMENT_GET_INFO, info);
+		// one line per series root, the achieved one first with its claim button
+		Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.theAchievementPanel.gameObject.activeInHierarchy && Achievements().Count == 2; }, 300));
+		Assert.Equal("通关10关", Achievements()[0].titleLabel.text);
+		Assert.True(Achievements()[0].claimRewardBtn.activeSelf);
+		Assert.Equal("等级达到10", Achievements()[1].titleLabel.text);
+		Assert.True(Achievements()[1].claimRewardBtn_Gray.activeSelf);
+
+		Achievements()[0].OnClaimRewardBtnClicked();
+		Assert.Equal(101, SentValue(Protocal.C2S_ACHIEVEMENT_GET_REWARD));
+		server.Send(MessageType.S2C_ACHIEVEMENT_GET_REWARD, new AchievementGetRewardProto { result = 0, reward = Gold(100) });
+		// the claimed step gives way to the next one of its series
+		Assert.True(Engine.RunUntil(delegate { return Player.Game.ScreenText().Contains("通关20关"); }, 300));
+		Assert.DoesNotContain("通关10关", Player.Game.ScreenText());
+		Assert.True(Engine.RunUntil(delegate { return Player.Game.ScreenText().Contains("金币 x 100"); }, 100));
+	}
+
 	[Fact]
 	public void DailyTasksArriveAndAClaimedRewardShows()
 	{
@@ -97,7 +154,7 @@ public class ShopTaskJobTests : System.IDisposable
 		Assert.Contains("通关3次", Player.Game.ScreenText());
 
 		claimable.OnClaimRewardBtnClicked();
-		Assert.Equal(2, Request<IntValueProto>(Protocal.C2S_VITALITY_GET_REWARD).value);
+		Assert.Equal(2, SentValue(Protocal.C2S_VITALITY_GET_REWARD));
 		server.Send(MessageType.S2C_VITALITY_GET_REWARD, new VitalityGetRewardProto { result = 0, reward = Gold(500) });
 		// the claimed task goes last, marked done
 		Assert.True(Engine.RunUntil(delegate { return DailyTasks()[1].achievedMark.activeSelf; }, 300));
