@@ -41,6 +41,7 @@ public class ShopTaskJobTests : System.IDisposable
 		main.theAttributeChangeManager.gameObject.SetActive(true);
 		main.theDailyTaskListPanel.theDailyTaskPropRoot.propTemplate.AddComponent<DailyTaskProp>();
 		main.theAchievementPanel.theAchievementItemPropRoot.propTemplate.AddComponent<AchievementItemProp>();
+		main.theSecretShopPanel.theSecretShopItemRoot.propTemplate.AddComponent<SecretShopItemProp>();
 	}
 
 	public void Dispose()
@@ -107,6 +108,51 @@ public class ShopTaskJobTests : System.IDisposable
 		foreach (GameObject go in UIMain.Instance.theAchievementPanel.theAchievementItemPropRoot.customPropList)
 			props.Add(go.GetComponent<AchievementItemProp>());
 		return props;
+	}
+
+	static RefreshItemProto Goods(int id, int cost, bool sold)
+	{
+		return new RefreshItemProto { id = id, itemId = 10, type = 10, num = 1000, costType = 1, cost = cost, isSold = sold };
+	}
+
+	List<SecretShopItemProp> ShopGoods()
+	{
+		List<SecretShopItemProp> props = new List<SecretShopItemProp>();
+		foreach (GameObject go in UIMain.Instance.theSecretShopPanel.theSecretShopItemRoot.customPropList)
+			props.Add(go.GetComponent<SecretShopItemProp>());
+		return props;
+	}
+
+	// The store with 100 diamonds to spend, showing a 50-diamond good and a sold one.
+	void OpenStore()
+	{
+		server.Send(MessageType.S2C_HUMAN_DIAMOND_CHANGE, new IntValueProto { value = 100 });
+		StoreRefreshResponseProto goods = new StoreRefreshResponseProto { result = 0, storeId = 2 };
+		goods.item.Add(Goods(1, 50, false));
+		goods.item.Add(Goods(2, 30, true));
+		server.Send(MessageType.S2C_SECRETSTORE_REFRESH_ITEM, goods);
+		Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.theSecretShopPanel.gameObject.activeInHierarchy && ShopGoods().Count == 2; }, 300));
+	}
+
+	[Fact]
+	public void TheStoreShowsItsGoodsAndABuyUpdatesDiamondsAndTheGoods()
+	{
+		OpenStore();
+		Assert.Equal("100", UIMain.Instance.crystalLabel.text);
+		Assert.Equal("50", ShopGoods()[0].priceLabel.text);
+		Assert.Equal("CrystalIcon", ShopGoods()[0].priceIcon.spriteName);
+		Assert.False(ShopGoods()[0].soldOutMark.activeSelf);
+		Assert.True(ShopGoods()[1].soldOutMark.activeSelf);
+
+		ShopGoods()[0].OnBuyButtonClicked();
+		StoreBuyItemRequestProto buy = StandInServer.Read<StoreBuyItemRequestProto>(Sent(Protocal.C2S_SECRETSTORE_BUY_ITEM));
+		Assert.Equal(2, buy.storeId);
+		Assert.Equal(1, buy.id);
+		server.Send(MessageType.S2C_HUMAN_DIAMOND_CHANGE, new IntValueProto { value = 50 });
+		server.Send(MessageType.S2C_SECRETSTORE_BUY, new StoreBuyItemResponseProto { result = 0, storeId = 2, id = 1 });
+		Assert.True(Engine.RunUntil(delegate { return ShopGoods()[0].soldOutMark.activeSelf; }, 300));
+		Assert.Equal("50", UIMain.Instance.crystalLabel.text);
+		Assert.True(Engine.RunUntil(delegate { return Player.Game.ScreenText().Contains(LSCManager.GetLS(LSInfo.购买成功)); }, 100));
 	}
 
 	[Fact]
