@@ -21,6 +21,7 @@ public class ShopTaskJobTests : System.IDisposable
 		string dir = Path.Combine(Path.GetTempPath(), "shop-task-tests-" + System.Guid.NewGuid().ToString("N"));
 		Player.Tables.Write(dir);
 		Save(dir, "ItemConfig", new List<m.ItemConfig> { new m.ItemConfig { ID = 10, Name = "金币", GemAttributeBonus = "1:0" } });
+		Save(dir, "RechargeConfig", new List<m.RechargeConfig> { new m.RechargeConfig { ID = 10001, Price = 30, Name = "300钻石", Description = "", DescriptionForFirstCharge = "", GetCryStal = 300, Mark = "", ShowInClient = true } });
 		Engine.ResourcesPath = dir;
 		server = new StandInServer();
 		server.Start();
@@ -30,6 +31,11 @@ public class ShopTaskJobTests : System.IDisposable
 			LSCManager.Init();
 		if (!ItemConfigManager.itemConfigDic.ContainsKey(10))
 			ItemConfigManager.Init();
+		if (!RechargeConfigManager.rechargeConfigDic.ContainsKey(10001))
+		{
+			RechargeConfigManager.vipConfigDic.Clear();
+			RechargeConfigManager.Init();
+		}
 		Assert.True(Player.User.EnterGame("小商", 600));
 		UIMain main = UIMain.Instance;
 		// the player's MainScene gains these (branch player); until then the test adds them
@@ -42,6 +48,10 @@ public class ShopTaskJobTests : System.IDisposable
 		main.theDailyTaskListPanel.theDailyTaskPropRoot.propTemplate.AddComponent<DailyTaskProp>();
 		main.theAchievementPanel.theAchievementItemPropRoot.propTemplate.AddComponent<AchievementItemProp>();
 		main.theSecretShopPanel.theSecretShopItemRoot.propTemplate.AddComponent<SecretShopItemProp>();
+		RechargeVIPItemRoot recharge = main.theRechargePanel.theRechargeVIPItemRoot;
+		recharge.vipItemRoot.AddComponent<UIGrid>();
+		recharge.theRechargeVIPItemProp = new GameObject("VIPItem").AddComponent<RechargeVIPItemProp>();
+		recharge.theRechargeVIPItemProp.transform.parent = recharge.transform;
 	}
 
 	public void Dispose()
@@ -108,6 +118,30 @@ public class ShopTaskJobTests : System.IDisposable
 		foreach (GameObject go in UIMain.Instance.theAchievementPanel.theAchievementItemPropRoot.customPropList)
 			props.Add(go.GetComponent<AchievementItemProp>());
 		return props;
+	}
+
+	// A recharge goes to the channel through the device, which answers unpaid: nothing is granted.
+	[Fact]
+	public void ARechargeTheDeviceLeavesUnpaidGrantsNothing()
+	{
+		Tap(20, 0);
+		Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.theRechargePanel.gameObject.activeInHierarchy; }, 100));
+		Transform items = UIMain.Instance.theRechargePanel.theRechargeVIPItemRoot.vipItemRoot.transform;
+		Assert.Equal(1, items.childCount);
+		RechargeVIPItemProp item = items.GetChild(0).GetComponent<RechargeVIPItemProp>();
+		Assert.Equal("300钻石", item.itemNameLabel.text);
+
+		item.BuyDiamondClick();
+		OrderCreateProto order = StandInServer.Read<OrderCreateProto>(Sent(Protocal.C2S_ORDER_CREATE_ORDER));
+		Assert.Equal(10001, order.itemId);
+		Assert.True(UIMain.Instance.waitingServerPanel.activeSelf);
+		server.Send(MessageType.S2C_ORDER_CREATE, new StringValueProto { value = "order-1" });
+		Assert.True(Engine.RunUntil(delegate { return AndroidDevice.Calls.Exists(delegate(string c) { return c.StartsWith("Purchase"); }); }, 300));
+		Engine.Run(20);
+		Assert.False(UIMain.Instance.waitingServerPanel.activeSelf);
+		Assert.Null(server.WaitFor((int)Protocal.C2S_RECEIPT_VALIDATING, 200));
+		Assert.Equal(0, GameData.Instance.playerInfo.Diamond);
+		Assert.Equal("0", UIMain.Instance.crystalLabel.text);
 	}
 
 	static RefreshItemProto Goods(int id, int cost, bool sold)
