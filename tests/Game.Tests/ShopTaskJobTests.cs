@@ -22,6 +22,7 @@ public class ShopTaskJobTests : System.IDisposable
 		Player.Tables.Write(dir);
 		Save(dir, "ItemConfig", new List<m.ItemConfig> { new m.ItemConfig { ID = 10, Name = "金币", GemAttributeBonus = "1:0" } });
 		Save(dir, "RechargeConfig", new List<m.RechargeConfig> { new m.RechargeConfig { ID = 10001, Price = 30, Name = "300钻石", Description = "", DescriptionForFirstCharge = "", GetCryStal = 300, Mark = "", ShowInClient = true } });
+		Save(dir, "ErrorCodeConfig", new List<m.ErrorCodeConfig> { new m.ErrorCodeConfig { ErrorCode = 301, Description = "商品已下架" }, new m.ErrorCodeConfig { ErrorCode = 931, Description = "数据异常" } });
 		Engine.ResourcesPath = dir;
 		server = new StandInServer();
 		server.Start();
@@ -31,6 +32,8 @@ public class ShopTaskJobTests : System.IDisposable
 			LSCManager.Init();
 		if (!ItemConfigManager.itemConfigDic.ContainsKey(10))
 			ItemConfigManager.Init();
+		if (!ErrorCodeConfigManager.errorCodeConfigDic.ContainsKey(301))
+			ErrorCodeConfigManager.Init();
 		if (!RechargeConfigManager.rechargeConfigDic.ContainsKey(10001))
 		{
 			RechargeConfigManager.vipConfigDic.Clear();
@@ -43,6 +46,7 @@ public class ShopTaskJobTests : System.IDisposable
 			main.waitingServerPanel.AddComponent<WaitingServerPanel>();
 		if (main.theAttributeChangeManager.propTemplate.GetComponent<AttributeChangeSingleProp>() == null)
 			main.theAttributeChangeManager.propTemplate.AddComponent<AttributeChangeSingleProp>();
+		main.theVIPHoneyTrapPanel.gameObject.AddComponent<UIPanel>();
 		// the pop-up text shows over every panel (the player's scene closes it with the panels)
 		main.theAttributeChangeManager.gameObject.SetActive(true);
 		main.theDailyTaskListPanel.theDailyTaskPropRoot.propTemplate.AddComponent<DailyTaskProp>();
@@ -157,15 +161,16 @@ public class ShopTaskJobTests : System.IDisposable
 		return props;
 	}
 
-	// The store with 100 diamonds to spend, showing a 50-diamond good and a sold one.
+	// The store with 100 diamonds to spend, showing a 50-diamond good, a sold one and a 500-diamond one.
 	void OpenStore()
 	{
 		server.Send(MessageType.S2C_HUMAN_DIAMOND_CHANGE, new IntValueProto { value = 100 });
 		StoreRefreshResponseProto goods = new StoreRefreshResponseProto { result = 0, storeId = 2 };
 		goods.item.Add(Goods(1, 50, false));
 		goods.item.Add(Goods(2, 30, true));
+		goods.item.Add(Goods(3, 500, false));
 		server.Send(MessageType.S2C_SECRETSTORE_REFRESH_ITEM, goods);
-		Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.theSecretShopPanel.gameObject.activeInHierarchy && ShopGoods().Count == 2; }, 300));
+		Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.theSecretShopPanel.gameObject.activeInHierarchy && ShopGoods().Count == 3; }, 300));
 	}
 
 	[Fact]
@@ -187,6 +192,43 @@ public class ShopTaskJobTests : System.IDisposable
 		Assert.True(Engine.RunUntil(delegate { return ShopGoods()[0].soldOutMark.activeSelf; }, 300));
 		Assert.Equal("50", UIMain.Instance.crystalLabel.text);
 		Assert.True(Engine.RunUntil(delegate { return Player.Game.ScreenText().Contains(LSCManager.GetLS(LSInfo.购买成功)); }, 100));
+	}
+
+	[Fact]
+	public void ABuyTheClientRefusesSendsNothing()
+	{
+		OpenStore();
+		// too dear: the pop-up offers a recharge
+		ShopGoods()[2].OnBuyButtonClicked();
+		Assert.True(UIMain.Instance.theVIPHoneyTrapPanel.gameObject.activeSelf);
+		Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.需要充值_钻石), 400), UIMain.Instance.theVIPHoneyTrapPanel.contentLabel.text);
+		// sold out
+		ShopGoods()[1].OnBuyButtonClicked();
+		Assert.True(Engine.RunUntil(delegate { return Player.Game.ScreenText().Contains(LSCManager.GetLS(LSInfo.该商品已售完)); }, 100));
+		Engine.Run(20);
+		Assert.Null(server.WaitFor((int)Protocal.C2S_SECRETSTORE_BUY_ITEM, 100));
+	}
+
+	[Fact]
+	public void ABuyAnsweredWithAnErrorShowsItsMessageAndLeavesTheGoodOnSale()
+	{
+		OpenStore();
+		GeneralPopUpPanel popUp = UIMain.Instance.thePopUpPanel;
+		// code 800: nothing to show
+		server.Send(MessageType.S2C_SECRETSTORE_BUY, new StoreBuyItemResponseProto { result = 800, storeId = 2, id = 1 });
+		Engine.Run(20);
+		Assert.False(popUp.gameObject.activeSelf);
+		// a warning
+		server.Send(MessageType.S2C_SECRETSTORE_BUY, new StoreBuyItemResponseProto { result = 301, storeId = 2, id = 1 });
+		Assert.True(Engine.RunUntil(delegate { return popUp.gameObject.activeSelf; }, 100));
+		Assert.Equal(LSCManager.GetLS(LSInfo.警告), popUp.titleLabel.text);
+		Assert.Equal(ErrorCodeConfigManager.GetErrorCode(301), popUp.contentLabel.text);
+		Assert.False(ShopGoods()[0].soldOutMark.activeSelf);
+		// 900 and over: a severe error
+		server.Send(MessageType.S2C_SECRETSTORE_BUY, new StoreBuyItemResponseProto { result = 931, storeId = 2, id = 1 });
+		Assert.True(Engine.RunUntil(delegate { return popUp.contentLabel.text == ErrorCodeConfigManager.GetErrorCode(931); }, 100));
+		Assert.Equal(LSCManager.GetLS(LSInfo.严重错误), popUp.titleLabel.text);
+		Assert.Equal(100, GameData.Instance.playerInfo.Diamond);
 	}
 
 	[Fact]
