@@ -124,9 +124,8 @@ public class ShopTaskJobTests : System.IDisposable
 		return props;
 	}
 
-	// A recharge goes to the channel through the device, which answers unpaid: nothing is granted.
-	[Fact]
-	public void ARechargeTheDeviceLeavesUnpaidGrantsNothing()
+	// Opens the recharge screen, buys its good and answers the order: the purchase goes to the device.
+	void BuyTheRechargeGood()
 	{
 		Tap(20, 0);
 		Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.theRechargePanel.gameObject.activeInHierarchy; }, 100));
@@ -136,16 +135,35 @@ public class ShopTaskJobTests : System.IDisposable
 		Assert.Equal("300钻石", item.itemNameLabel.text);
 
 		item.BuyDiamondClick();
-		OrderCreateProto order = StandInServer.Read<OrderCreateProto>(Sent(Protocal.C2S_ORDER_CREATE_ORDER));
-		Assert.Equal(10001, order.itemId);
+		Assert.Equal(10001, StandInServer.Read<OrderCreateProto>(Sent(Protocal.C2S_ORDER_CREATE_ORDER)).itemId);
 		Assert.True(UIMain.Instance.waitingServerPanel.activeSelf);
 		server.Send(MessageType.S2C_ORDER_CREATE, new StringValueProto { value = "order-1" });
-		Assert.True(Engine.RunUntil(delegate { return AndroidDevice.Calls.Exists(delegate(string c) { return c.StartsWith("Purchase"); }); }, 300));
+		Assert.True(Engine.RunUntil(delegate { return AndroidDevice.Calls.Exists(delegate(string c) { return c.StartsWith("Purchase_GP(cz_30_diamond"); }); }, 300));
 		Engine.Run(20);
 		Assert.False(UIMain.Instance.waitingServerPanel.activeSelf);
+	}
+
+	// The device stand-in answers unpaid: nothing goes on to the server and nothing is granted.
+	[Fact]
+	public void ARechargeTheDeviceLeavesUnpaidGrantsNothing()
+	{
+		BuyTheRechargeGood();
 		Assert.Null(server.WaitFor((int)Protocal.C2S_RECEIPT_VALIDATING, 200));
 		Assert.Equal(0, GameData.Instance.playerInfo.Diamond);
 		Assert.Equal("0", UIMain.Instance.crystalLabel.text);
+	}
+
+	// Paid (the device stand-in's test-only receipt), the client only hands the receipt on: the server grants.
+	[Fact]
+	public void APaidRechargeOnlySendsItsReceiptToTheServer()
+	{
+		AndroidDevice.NextPurchaseReceipt = "data{}signature{}key{}order-1{}cz_30_diamond{}10001";
+		BuyTheRechargeGood();
+		ReceiptValidatingProto receipt = StandInServer.Read<ReceiptValidatingProto>(Sent(Protocal.C2S_RECEIPT_VALIDATING));
+		Assert.Equal(2, receipt.type);
+		Assert.Equal("data", receipt.receipt);
+		Assert.Equal("signature", receipt.signature);
+		Assert.Equal(0, GameData.Instance.playerInfo.Diamond);
 	}
 
 	static RefreshItemProto Goods(int id, int cost, bool sold)
