@@ -249,20 +249,37 @@ public class ShopTaskJobTests : System.IDisposable
 		Assert.Equal(100, GameData.Instance.playerInfo.Diamond);
 	}
 
+	// Sends the achievements (as one series) and waits for the lines shown.
+	void SendAchievements(int lines, params AchievementItemProto[] items)
+	{
+		AchievementSeriesProto series = new AchievementSeriesProto { type = 1 };
+		series.items.AddRange(items);
+		AchievementProto info = new AchievementProto();
+		info.series.Add(series);
+		server.Send(MessageType.S2C_ACHIEVEMENT_GET_INFO, info);
+		Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.theAchievementPanel.gameObject.activeInHierarchy && Achievements().Count == lines; }, 300));
+	}
+
+	[Fact]
+	public void ASeriesShowsItsFirstUnclaimedStepAndNothingOnceAllAreClaimed()
+	{
+		AchievementItemProto claimed = Achievement(101, "通关10关", true, 102, true);
+		claimed.gotten = true;
+		AchievementItemProto allClaimed = Achievement(301, "登录7天", true, -1, true);
+		allClaimed.gotten = true;
+		SendAchievements(1, claimed, Achievement(102, "通关20关", false, 103, false), Achievement(103, "通关30关", false, -1, false), allClaimed);
+		Assert.Equal("通关20关", Achievements()[0].titleLabel.text);
+		Assert.Equal("2/5", Achievements()[0].progressLabel.text);
+		Assert.True(Achievements()[0].claimRewardBtn_Gray.activeSelf);
+	}
+
 	[Fact]
 	public void AchievementsShowEachSeriesNextStepAndAClaimMovesItOn()
 	{
 		Tap(0, 9);
 		Sent(Protocal.C2S_ACHIEVEMENT_GET_INFO);
-		AchievementSeriesProto series = new AchievementSeriesProto { type = 1 };
-		series.items.Add(Achievement(201, "等级达到10", false, -1, true));
-		series.items.Add(Achievement(102, "通关20关", false, -1, false));
-		series.items.Add(Achievement(101, "通关10关", true, 102, true));
-		AchievementProto info = new AchievementProto();
-		info.series.Add(series);
-		server.Send(MessageType.S2C_ACHIEVEMENT_GET_INFO, info);
+		SendAchievements(2, Achievement(201, "等级达到10", false, -1, true), Achievement(102, "通关20关", false, -1, false), Achievement(101, "通关10关", true, 102, true));
 		// one line per series root, the achieved one first with its claim button
-		Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.theAchievementPanel.gameObject.activeInHierarchy && Achievements().Count == 2; }, 300));
 		Assert.Equal("通关10关", Achievements()[0].titleLabel.text);
 		Assert.True(Achievements()[0].claimRewardBtn.activeSelf);
 		Assert.Equal("等级达到10", Achievements()[1].titleLabel.text);
