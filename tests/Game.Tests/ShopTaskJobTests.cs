@@ -94,12 +94,28 @@ public class ShopTaskJobTests : System.IDisposable
 		return new VitalityItemProto { id = id, icon = "", desc = desc, currentNum = finished ? 3 : 1, requireNum = 3, unit = "", finish = finished, gotten = gotten, reward = new RewardProto() };
 	}
 
-	List<DailyTaskProp> DailyTasks()
+	// The lines a list shows (the clones of its item prefab).
+	static List<T> Props<T>(UICustomPropRoot root) where T : Component
 	{
-		List<DailyTaskProp> props = new List<DailyTaskProp>();
-		foreach (GameObject go in UIMain.Instance.theDailyTaskListPanel.theDailyTaskPropRoot.customPropList)
-			props.Add(go.GetComponent<DailyTaskProp>());
+		List<T> props = new List<T>();
+		foreach (GameObject go in root.customPropList)
+			props.Add(go.GetComponent<T>());
 		return props;
+	}
+
+	static List<DailyTaskProp> DailyTasks()
+	{
+		return Props<DailyTaskProp>(UIMain.Instance.theDailyTaskListPanel.theDailyTaskPropRoot);
+	}
+
+	static List<AchievementItemProp> Achievements()
+	{
+		return Props<AchievementItemProp>(UIMain.Instance.theAchievementPanel.theAchievementItemPropRoot);
+	}
+
+	static List<SecretShopItemProp> ShopGoods()
+	{
+		return Props<SecretShopItemProp>(UIMain.Instance.theSecretShopPanel.theSecretShopItemRoot);
 	}
 
 	// A MainScene button (NGUI sends it OnClick) as the scene sets it.
@@ -114,14 +130,6 @@ public class ShopTaskJobTests : System.IDisposable
 	static AchievementItemProto Achievement(int id, string desc, bool achieved, int nextId, bool isRoot)
 	{
 		return new AchievementItemProto { id = id, desc = desc, currentNum = achieved ? 5 : 2, maxNum = 5, achieved = achieved, nextId = nextId, isRoot = isRoot, reward = new RewardProto() };
-	}
-
-	List<AchievementItemProp> Achievements()
-	{
-		List<AchievementItemProp> props = new List<AchievementItemProp>();
-		foreach (GameObject go in UIMain.Instance.theAchievementPanel.theAchievementItemPropRoot.customPropList)
-			props.Add(go.GetComponent<AchievementItemProp>());
-		return props;
 	}
 
 	// Opens the recharge screen, buys its good and answers the order: the purchase goes to the device.
@@ -169,14 +177,6 @@ public class ShopTaskJobTests : System.IDisposable
 	static RefreshItemProto Goods(int id, int cost, bool sold)
 	{
 		return new RefreshItemProto { id = id, itemId = 10, type = 10, num = 1000, costType = 1, cost = cost, isSold = sold };
-	}
-
-	List<SecretShopItemProp> ShopGoods()
-	{
-		List<SecretShopItemProp> props = new List<SecretShopItemProp>();
-		foreach (GameObject go in UIMain.Instance.theSecretShopPanel.theSecretShopItemRoot.customPropList)
-			props.Add(go.GetComponent<SecretShopItemProp>());
-		return props;
 	}
 
 	// The store with 100 diamonds to spend, showing a 50-diamond good, a sold one and a 500-diamond one.
