@@ -295,6 +295,18 @@ public class ShopTaskJobTests : System.IDisposable
 	}
 
 	[Fact]
+	public void ALockedDailyTaskListSaysSoAndAsksNothing()
+	{
+		Tap(0, 10);
+		GeneralPopUpPanel popUp = UIMain.Instance.thePopUpPanel;
+		Assert.True(popUp.gameObject.activeSelf);
+		Assert.Equal(LSCManager.GetLS(LSInfo.功能未解锁), popUp.titleLabel.text);
+		Engine.Run(20);
+		Assert.Null(server.WaitFor((int)Protocal.C2S_VITALITY_GET_INFO, 100));
+		Assert.False(UIMain.Instance.theDailyTaskListPanel.gameObject.activeSelf);
+	}
+
+	[Fact]
 	public void DailyTasksArriveAndAClaimedRewardShows()
 	{
 		VitalityProto info = new VitalityProto { result = 0 };
