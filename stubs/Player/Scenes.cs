@@ -107,6 +107,13 @@ namespace Player
 				foreach (MonoBehaviour script in child.GetComponents<MonoBehaviour>())
 					if (script.GetType().Assembly == typeof(UIMain).Assembly)
 						child.gameObject.SetActive(false);
+			// the floating lines always show
+			main.theAttributeChangeManager.gameObject.SetActive(true);
+
+			// the broadcast bar and its line prefab
+			BroadCastManager bar = new GameObject("BroadCastManager").AddComponent<BroadCastManager>();
+			bar.broadCastPropTemplate.AddComponent<BroadCastProp>().pixelLengthPerSecond = 100;
+			bar.broadCastPropTemplate.SetActive(false);
 		}
 
 		// A child button (or the object itself where child is null) whose click calls the handler.

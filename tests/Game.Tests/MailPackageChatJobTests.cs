@@ -37,8 +37,6 @@ public class MailPackageChatJobTests
 		if (!ItemConfigManager.itemConfigDic.ContainsKey(PotionId))
 			ItemConfigManager.Init();
 		Assert.True(Player.User.EnterGame("小信", 600));
-		// the floating lines show over every panel (the player's scene closes them with the panels)
-		UIMain.Instance.theAttributeChangeManager.gameObject.SetActive(true);
 		return server;
 	}
 
@@ -294,10 +292,6 @@ public class MailPackageChatJobTests
 		StandInServer server = Boot();
 		try
 		{
-			// the scene's broadcast bar and its line prefab
-			BroadCastManager bar = new GameObject("BroadCastManager").AddComponent<BroadCastManager>();
-			bar.broadCastPropTemplate.AddComponent<BroadCastProp>().pixelLengthPerSecond = 100;
-			bar.broadCastPropTemplate.SetActive(false);
 			long now = GameTimeManager.instance.Local_MS;
 			BroadcastProto news = new BroadcastProto { id = 1, startTime = now - 1000, endTime = now + 600000, playFrequent = 60, playNum = 1, content = "今晚八点世界首领" };
 			Answer(server, MessageType.S2C_BROADCAST_ADD, news, delegate { return Player.Game.ScreenText().Contains("今晚八点世界首领"); });

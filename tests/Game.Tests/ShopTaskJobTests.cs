@@ -41,14 +41,7 @@ public class ShopTaskJobTests : System.IDisposable
 		}
 		Assert.True(Player.User.EnterGame("小商", 600));
 		UIMain main = UIMain.Instance;
-		// the player's MainScene gains these (branch player); until then the test adds them
-		if (main.waitingServerPanel.GetComponent<WaitingServerPanel>() == null)
-			main.waitingServerPanel.AddComponent<WaitingServerPanel>();
-		if (main.theAttributeChangeManager.propTemplate.GetComponent<AttributeChangeSingleProp>() == null)
-			main.theAttributeChangeManager.propTemplate.AddComponent<AttributeChangeSingleProp>();
 		main.theVIPHoneyTrapPanel.gameObject.AddComponent<UIPanel>();
-		// the pop-up text shows over every panel (the player's scene closes it with the panels)
-		main.theAttributeChangeManager.gameObject.SetActive(true);
 		main.theDailyTaskListPanel.theDailyTaskPropRoot.propTemplate.AddComponent<DailyTaskProp>();
 		main.theAchievementPanel.theAchievementItemPropRoot.propTemplate.AddComponent<AchievementItemProp>();
 		main.theSecretShopPanel.theSecretShopItemRoot.propTemplate.AddComponent<SecretShopItemProp>();
