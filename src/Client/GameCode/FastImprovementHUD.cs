@@ -121,19 +121,9 @@ public class FastImprovementHUD : MonoBehaviour
 		ShowFastImprovementEquipment();
 	}
 
-	public void OnRetinueBtnClicked()
-	{
-		ShowFastImprovementRetinue();
-	}
-
 	public void OnRecentGotBtnClicked()
 	{
 		ShowFastImprovementRecentGot();
-	}
-
-	public void OnCloseBtnClicked()
-	{
-		BattleManager.Instance.ShowPlayerHUD();
 	}
 
 	public void RegisterEquipmentFastImprovementClick(int weaponID, FastImprovementEquipmentProp prop)

@@ -23,9 +23,4 @@ public class RelicPackagePanel : MonoBehaviour
 	{
 		theRelicPackageRoot.SimplyRefreshTargetInstID(targetInstID);
 	}
-
-	public void OnReturnBtnClicked()
-	{
-		UIMain.Instance.ReturnToLastUIState();
-	}
 }

@@ -40,10 +40,4 @@ public class GetEntireEquipOrRetinuePanel : MonoBehaviour
 		getEffectRoot.SetActive(isGot);
 		fragmentMark.SetActive(isFragment);
 	}
-
-	public void OnCloseBtnClicked()
-	{
-		gameObject.SetActive(false);
-		UIMain.Instance.theFxHideFlagManager.Show(4);
-	}
 }

@@ -32,17 +32,6 @@ public class VIPHoneyTrapPanel : UIBasePopUpPanel {
 		PopUp("没有可以更换的乡勇, 是否前往商店招募?", UIState.ShopState);
 	}
 
-	public void OnGoBtnClicked()
-	{
-		PlayCloseAnimation();
-		UIMain.Instance.FadeToUIState(targetState);
-	}
-
-	public void OnCloseBtnClicked()
-	{
-		PlayCloseAnimation();
-	}
-
 	public override void OnCloseAnimationFinished()
 	{
 		gameObject.SetActive(false);

@@ -37,9 +37,4 @@ public class PackagePanel : UICustomPropRoot
 			}
 		}
 	}
-
-	public void OnReturnBtnClicked()
-	{
-		UIMain.Instance.FadeToUIState(UIState.MainState);
-	}
 }

@@ -39,15 +39,4 @@ public class BlackMarketeerPanel : MonoBehaviour
 		captureNumLabel.text = info.captureNum.ToString();
 		refreshNumLabel.text = info.refreshNum.ToString();
 	}
-
-	public void OnRefreshBtnClicked()
-	{
-		GameMain.instance.EnterWaitServerPanel();
-		NetSender.instance.SendRefreshBlackMarket();
-	}
-
-	public void OnReturnBtnClicked()
-	{
-		UIMain.Instance.ReturnToLastUIState();
-	}
 }

@@ -31,11 +31,6 @@ public class RelicDropProp : MonoBehaviour
 		}
 	}
 
-	public void OnRelicItemClicked(int index)
-	{
-		UIMain.Instance.theRelicDetailPopUp.PopUp(relicDropInfoCache[index]);
-	}
-
 	public void Hide()
 	{
 		gameObject.SetActive(false);

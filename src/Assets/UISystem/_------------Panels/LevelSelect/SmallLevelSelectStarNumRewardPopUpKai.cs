@@ -31,11 +31,6 @@ public class SmallLevelSelectStarNumRewardPopUpKai : UIBasePopUpPanel
 		PlayCloseAnimation();
 	}
 
-	public void OnCloseBtnClicked()
-	{
-		PlayCloseAnimation();
-	}
-
 	public override void OnCloseAnimationFinished()
 	{
 		gameObject.SetActive(false);

@@ -38,11 +38,6 @@ public class GeneralGetItemPanel : UIBasePopUpPanel {
 		onCloseAction = inputAction;
 	}
 
-	public void OnCloseBtnClicked()
-	{
-		PlayCloseAnimation();
-	}
-
 	public override void OnCloseAnimationFinished()
 	{
 		gameObject.SetActive(false);

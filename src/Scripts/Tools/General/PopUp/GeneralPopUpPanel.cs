@@ -52,16 +52,6 @@ public class GeneralPopUpPanel : MonoBehaviour {
 		}
 	}
 
-	public void OnCancelBtnClicked()
-	{
-		Action action = onCancel;
-		Close();
-		if (action != null)
-		{
-			action();
-		}
-	}
-
 	public void Close()
 	{
 		onConfirm = null;
