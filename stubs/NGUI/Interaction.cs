@@ -95,11 +95,6 @@ public class UIEventListener : MonoBehaviour
 public class UIEventTrigger : MonoBehaviour
 {
 	public List<EventDelegate> onDragOver = new List<EventDelegate>();
-
-	void OnDragOver()
-	{
-		EventDelegate.Execute(onDragOver);
-	}
 }
 
 public class UIButtonColor : MonoBehaviour

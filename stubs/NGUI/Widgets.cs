@@ -8,8 +8,6 @@ public abstract class UIRect : MonoBehaviour
 	[System.Serializable]
 	public class AnchorPoint
 	{
-		public Transform target;
-		public float relative;
 		public int absolute;
 	}
 

@@ -70,17 +70,6 @@ namespace UnityEngine
 			return default(ReturnType);
 		}
 
-		public void CallStatic(string methodName, params object[] args)
-		{
-			AndroidDevice.Call(m_ClassName, methodName, args);
-		}
-
-		public ReturnType CallStatic<ReturnType>(string methodName, params object[] args)
-		{
-			AndroidDevice.Call(m_ClassName, methodName, args);
-			return default(ReturnType);
-		}
-
 		// UnityPlayer.currentActivity is the device's activity; other fields are logged and read as default.
 		public FieldType GetStatic<FieldType>(string fieldName)
 		{

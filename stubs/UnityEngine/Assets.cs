@@ -18,11 +18,6 @@ namespace UnityEngine
 			m_Bytes = new byte[0];
 		}
 
-		public TextAsset(string text)
-		{
-			m_Bytes = Encoding.UTF8.GetBytes(text);
-		}
-
 		internal TextAsset(string name, byte[] bytes)
 		{
 			this.name = name;
@@ -67,11 +62,6 @@ namespace UnityEngine
 				return LoadText(path);
 			Object o = Load(path);
 			return o != null && systemTypeInstance.IsInstanceOfType(o) ? o : systemTypeInstance == typeof(GameObject) || systemTypeInstance == typeof(Object) ? Placeholder(path) : null;
-		}
-
-		public static T Load<T>(string path) where T : Object
-		{
-			return (T)Load(path, typeof(T));
 		}
 
 		public static AsyncOperation UnloadUnusedAssets()
@@ -136,14 +126,7 @@ namespace UnityEngine
 			get { return m_Done; }
 		}
 
-		public float progress
-		{
-			get { return m_Done ? 1f : 0f; }
-		}
-
 		public int priority { get; set; }
-
-		public bool allowSceneActivation { get; set; }
 
 		internal void Finish()
 		{
@@ -168,11 +151,6 @@ namespace UnityEngine
 		internal List<KeyValuePair<string, string>> fields
 		{
 			get { return m_Fields; }
-		}
-
-		public byte[] data
-		{
-			get { return new FormUrlEncodedContent(m_Fields).ReadAsByteArrayAsync().Result; }
 		}
 	}
 
@@ -209,11 +187,6 @@ namespace UnityEngine
 				m_Error = (e is AggregateException ? e.InnerException : e).Message;
 			}
 			m_Done = true;
-		}
-
-		public string url
-		{
-			get { return m_Url; }
 		}
 
 		public bool isDone

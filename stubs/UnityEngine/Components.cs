@@ -153,11 +153,6 @@ namespace UnityEngine
 		bool m_Playing;
 		bool m_Paused;
 
-		public bool isPlaying
-		{
-			get { return m_Playing && !m_Paused; }
-		}
-
 		public void Play(bool withChildren = true)
 		{
 			m_Playing = true;
@@ -178,7 +173,6 @@ namespace UnityEngine
 
 	public class AudioClip : Object
 	{
-		public float length;
 	}
 
 	public class AudioSource : Behaviour
@@ -187,19 +181,9 @@ namespace UnityEngine
 		public float volume = 1f;
 		bool m_Playing;
 
-		public bool isPlaying
-		{
-			get { return m_Playing; }
-		}
-
 		public void Play()
 		{
 			m_Playing = clip != null;
-		}
-
-		public void Stop()
-		{
-			m_Playing = false;
 		}
 
 		public void PlayOneShot(AudioClip clip)
@@ -217,29 +201,11 @@ namespace UnityEngine
 		}
 	}
 
-	public class Texture : Object
-	{
-		public int width;
-		public int height;
-	}
-
 	public class Material : Object
 	{
 		public Shader shader;
 		public int renderQueue = -1;
 		readonly Dictionary<string, object> m_Properties = new Dictionary<string, object>();
-
-		public Material(Shader shader)
-		{
-			this.shader = shader;
-		}
-
-		public Material(Material source)
-		{
-			shader = source.shader;
-			renderQueue = source.renderQueue;
-			m_Properties = new Dictionary<string, object>(source.m_Properties);
-		}
 
 		public Color color
 		{
@@ -259,15 +225,8 @@ namespace UnityEngine
 
 	public class Renderer : Component
 	{
-		public bool enabled = true;
 		public Material sharedMaterial;
 		public Material[] sharedMaterials = new Material[0];
-
-		public Material material
-		{
-			get { return sharedMaterial; }
-			set { sharedMaterial = value; }
-		}
 	}
 
 	public class SkinnedMeshRenderer : Renderer
@@ -282,7 +241,6 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool enabled = true;
-		public bool isTrigger;
 
 		// The collider's box in world space (axis-aligned; rotation is not taken into account).
 		internal virtual Bounds WorldBounds()

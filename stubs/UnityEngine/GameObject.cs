@@ -27,12 +27,6 @@ namespace UnityEngine
 			m_WasActive = true;
 		}
 
-		public GameObject(string name, params Type[] components) : this(name)
-		{
-			foreach (Type t in components)
-				AddComponent(t);
-		}
-
 		public Transform transform
 		{
 			get { return m_Transform; }
@@ -73,11 +67,6 @@ namespace UnityEngine
 				return;
 			m_ActiveSelf = value;
 			Engine.UpdateActivation(this);
-		}
-
-		public bool CompareTag(string tag)
-		{
-			return m_Tag == tag;
 		}
 
 		public T AddComponent<T>() where T : Component

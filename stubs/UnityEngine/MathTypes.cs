@@ -75,8 +75,6 @@ namespace UnityEngine
 			m_Extents = size * 0.5f;
 		}
 
-		public Vector3 center { get { return m_Center; } set { m_Center = value; } }
-		public Vector3 size { get { return m_Extents * 2f; } set { m_Extents = value * 0.5f; } }
 		public Vector3 min { get { return m_Center - m_Extents; } }
 		public Vector3 max { get { return m_Center + m_Extents; } }
 
@@ -119,42 +117,8 @@ namespace UnityEngine
 		public static float Max(float a, float b) { return a > b ? a : b; }
 		public static int Max(int a, int b) { return a > b ? a : b; }
 
-		public static float Min(params float[] values)
-		{
-			float m = values.Length > 0 ? values[0] : 0f;
-			foreach (float v in values)
-				m = v < m ? v : m;
-			return m;
-		}
-
-		public static int Min(params int[] values)
-		{
-			int m = values.Length > 0 ? values[0] : 0;
-			foreach (int v in values)
-				m = v < m ? v : m;
-			return m;
-		}
-
-		public static float Max(params float[] values)
-		{
-			float m = values.Length > 0 ? values[0] : 0f;
-			foreach (float v in values)
-				m = v > m ? v : m;
-			return m;
-		}
-
-		public static int Max(params int[] values)
-		{
-			int m = values.Length > 0 ? values[0] : 0;
-			foreach (int v in values)
-				m = v > m ? v : m;
-			return m;
-		}
-
 		public static float Pow(float f, float p) { return (float)Math.Pow(f, p); }
 		public static float Exp(float power) { return (float)Math.Exp(power); }
-		public static float Log(float f, float p) { return (float)Math.Log(f, p); }
-		public static float Log(float f) { return (float)Math.Log(f); }
 		public static float Log10(float f) { return (float)Math.Log10(f); }
 		public static float Floor(float f) { return (float)Math.Floor(f); }
 		public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }

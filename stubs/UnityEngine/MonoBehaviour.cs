@@ -116,11 +116,6 @@ namespace UnityEngine
 			return Begin(routine, null);
 		}
 
-		public Coroutine StartCoroutine(string methodName)
-		{
-			return StartCoroutine(methodName, null);
-		}
-
 		public Coroutine StartCoroutine(string methodName, object value)
 		{
 			System.Reflection.MethodInfo m = Lifecycle.Find(GetType(), methodName, value == null ? 0 : 1);
@@ -152,26 +147,6 @@ namespace UnityEngine
 			return co;
 		}
 
-		public void StopCoroutine(IEnumerator routine)
-		{
-			foreach (Coroutine co in m_Coroutines.ToArray())
-				if (co.m_Root == routine)
-					Stop(co);
-		}
-
-		public void StopCoroutine(Coroutine routine)
-		{
-			if (routine != null && m_Coroutines.Contains(routine))
-				Stop(routine);
-		}
-
-		public void StopCoroutine(string methodName)
-		{
-			foreach (Coroutine co in m_Coroutines.ToArray())
-				if (co.m_MethodName == methodName)
-					Stop(co);
-		}
-
 		public void StopAllCoroutines()
 		{
 			foreach (Coroutine co in m_Coroutines.ToArray())
@@ -182,11 +157,6 @@ namespace UnityEngine
 		{
 			co.m_Done = true;
 			m_Coroutines.Remove(co);
-		}
-
-		public void Invoke(string methodName, float time)
-		{
-			InvokeRepeating(methodName, time, -1f);
 		}
 
 		public void InvokeRepeating(string methodName, float time, float repeatRate)
@@ -211,26 +181,6 @@ namespace UnityEngine
 			foreach (Engine.Timer t in m_Invokes)
 				t.cancelled = true;
 			m_Invokes.Clear();
-		}
-
-		public void CancelInvoke(string methodName)
-		{
-			foreach (Engine.Timer t in m_Invokes.ToArray())
-				if (t.name == methodName)
-				{
-					t.cancelled = true;
-					m_Invokes.Remove(t);
-				}
-		}
-
-		public bool IsInvoking()
-		{
-			return m_Invokes.Count > 0;
-		}
-
-		public bool IsInvoking(string methodName)
-		{
-			return m_Invokes.Exists(delegate(Engine.Timer t) { return t.name == methodName; });
 		}
 	}
 }

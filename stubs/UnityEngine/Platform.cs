@@ -14,11 +14,8 @@ namespace UnityEngine
 	{
 
 		public static void Log(object message) { Engine.Log(Text(message)); }
-		public static void Log(object message, Object context) { Log(message); }
 		public static void LogWarning(object message) { Engine.Log("Warning: " + Text(message)); }
-		public static void LogWarning(object message, Object context) { LogWarning(message); }
 		public static void LogError(object message) { Engine.Log("Error: " + Text(message)); }
-		public static void LogError(object message, Object context) { LogError(message); }
 		public static void LogFormat(string format, params object[] args) { Log(string.Format(format, args)); }
 		public static void LogErrorFormat(string format, params object[] args) { LogError(string.Format(format, args)); }
 		public static void LogException(Exception exception) { Engine.Log("Exception: " + exception); }
@@ -31,13 +28,7 @@ namespace UnityEngine
 
 	public enum RuntimePlatform
 	{
-		OSXEditor = 0,
-		OSXPlayer = 1,
-		WindowsPlayer = 2,
-		WindowsEditor = 7,
-		IPhonePlayer = 8,
-		Android = 11,
-		LinuxPlayer = 13
+		Android = 11
 	}
 
 	public enum NetworkReachability
@@ -153,7 +144,6 @@ namespace UnityEngine
 
 	public enum KeyCode
 	{
-		None = 0,
 		Escape = 27
 	}
 
@@ -211,12 +201,9 @@ namespace UnityEngine
 
 		public static void SetString(string key, string value) { Set(key, "s:" + value); }
 		public static void SetInt(string key, int value) { Set(key, "i:" + value); }
-		public static void SetFloat(string key, float value) { Set(key, "f:" + value.ToString("R", System.Globalization.CultureInfo.InvariantCulture)); }
 
-		public static string GetString(string key) { return GetString(key, ""); }
 		public static string GetString(string key, string defaultValue) { return Get(key, "s:") ?? defaultValue; }
 		public static int GetInt(string key) { return GetInt(key, 0); }
-		public static float GetFloat(string key) { return GetFloat(key, 0f); }
 
 		public static int GetInt(string key, int defaultValue)
 		{

@@ -19,11 +19,6 @@ namespace UnityEngine
 			set { SetParent(value, true); }
 		}
 
-		public void SetParent(Transform p)
-		{
-			SetParent(p, true);
-		}
-
 		public void SetParent(Transform p, bool worldPositionStays)
 		{
 			if ((object)p == (object)m_Parent)
@@ -131,12 +126,6 @@ namespace UnityEngine
 		{
 			get { return m_Parent == null ? m_LocalRotation : m_Parent.rotation * m_LocalRotation; }
 			set { localRotation = m_Parent == null ? value : Quaternion.Inverse(m_Parent.rotation) * value; }
-		}
-
-		public Vector3 eulerAngles
-		{
-			get { return rotation.eulerAngles; }
-			set { rotation = Quaternion.Euler(value); }
 		}
 
 		public Vector3 lossyScale
