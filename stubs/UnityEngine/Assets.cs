@@ -56,14 +56,6 @@ namespace UnityEngine
 			return path.StartsWith("Config/") ? null : Placeholder(path);
 		}
 
-		public static Object Load(string path, Type systemTypeInstance)
-		{
-			if (systemTypeInstance == typeof(TextAsset))
-				return LoadText(path);
-			Object o = Load(path);
-			return o != null && systemTypeInstance.IsInstanceOfType(o) ? o : systemTypeInstance == typeof(GameObject) || systemTypeInstance == typeof(Object) ? Placeholder(path) : null;
-		}
-
 		public static AsyncOperation UnloadUnusedAssets()
 		{
 			AsyncOperation op = new AsyncOperation();

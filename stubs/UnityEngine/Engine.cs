@@ -15,9 +15,6 @@ namespace UnityEngine
 		{
 			internal float due;
 			internal Action action;
-			internal bool cancelled;
-			internal bool repeat;
-			internal string name;
 		}
 
 		internal static readonly List<GameObject> s_Objects = new List<GameObject>();
@@ -55,13 +52,11 @@ namespace UnityEngine
 			Call(live, "FixedUpdate");
 			Call(live, "Update");
 			foreach (Timer t in s_Timers.ToArray())
-				if (!t.cancelled && t.due <= Time.time)
+				if (t.due <= Time.time)
 				{
-					if (!t.repeat)
-						s_Timers.Remove(t);
+					s_Timers.Remove(t);
 					t.action();
 				}
-			s_Timers.RemoveAll(delegate(Timer t) { return t.cancelled; });
 			StepCoroutines(false);
 			Call(live, "LateUpdate");
 			StepCoroutines(true);

@@ -136,15 +136,6 @@ namespace UnityEngine
 			return list.ToArray();
 		}
 
-		public Component[] GetComponents(Type type)
-		{
-			List<Component> list = new List<Component>();
-			foreach (Component c in m_Components)
-				if (type.IsInstanceOfType(c))
-					list.Add(c);
-			return list.ToArray();
-		}
-
 		public T GetComponentInChildren<T>()
 		{
 			return GetComponentInChildren<T>(false);
@@ -154,12 +145,6 @@ namespace UnityEngine
 		{
 			T[] all = GetComponentsInChildren<T>(includeInactive);
 			return all.Length > 0 ? all[0] : default(T);
-		}
-
-		public Component GetComponentInChildren(Type type)
-		{
-			Component[] all = GetComponentsInChildren(type, false);
-			return all.Length > 0 ? all[0] : null;
 		}
 
 		public T[] GetComponentsInChildren<T>()
@@ -172,13 +157,6 @@ namespace UnityEngine
 			List<T> list = new List<T>();
 			Collect(this, list, true, includeInactive);
 			return list.ToArray();
-		}
-
-		public Component[] GetComponentsInChildren(Type type, bool includeInactive = false)
-		{
-			List<Component> list = new List<Component>();
-			Collect(this, list, true, includeInactive);
-			return list.FindAll(delegate(Component c) { return type.IsInstanceOfType(c); }).ToArray();
 		}
 
 		static void Collect<T>(GameObject go, List<T> list, bool children, bool includeInactive)
@@ -215,7 +193,6 @@ namespace UnityEngine
 			return null;
 		}
 
-		public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
 		public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
 		public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
 
@@ -227,18 +204,6 @@ namespace UnityEngine
 					received = true;
 			if (!received && options == SendMessageOptions.RequireReceiver)
 				Debug.LogError("SendMessage " + methodName + " has no receiver!");
-		}
-
-		public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null); }
-
-		public void BroadcastMessage(string methodName, object parameter)
-		{
-			bool received = false;
-			foreach (MonoBehaviour mb in GetComponentsInChildren<MonoBehaviour>())
-				if (Lifecycle.Send(mb, methodName, parameter))
-					received = true;
-			if (!received)
-				Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
 		}
 
 		// Finds an active object by name, or by path "a/b/c" (a leading "/" means a scene root).

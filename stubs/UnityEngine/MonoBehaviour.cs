@@ -104,7 +104,6 @@ namespace UnityEngine
 	public class MonoBehaviour : Behaviour
 	{
 		internal readonly List<Coroutine> m_Coroutines = new List<Coroutine>();
-		internal readonly List<Engine.Timer> m_Invokes = new List<Engine.Timer>();
 
 		public static void print(object message)
 		{
@@ -157,30 +156,6 @@ namespace UnityEngine
 		{
 			co.m_Done = true;
 			m_Coroutines.Remove(co);
-		}
-
-		public void InvokeRepeating(string methodName, float time, float repeatRate)
-		{
-			Engine.Timer timer = null;
-			timer = Engine.After(time, delegate
-			{
-				if (repeatRate > 0f)
-					timer.due = Time.time + repeatRate;
-				else
-					m_Invokes.Remove(timer);
-				if (!Lifecycle.Send(this, methodName, null))
-					Debug.LogError("Trying to Invoke method: " + GetType().Name + "." + methodName + " couldn't be called.");
-			});
-			timer.name = methodName;
-			timer.repeat = repeatRate > 0f;
-			m_Invokes.Add(timer);
-		}
-
-		public void CancelInvoke()
-		{
-			foreach (Engine.Timer t in m_Invokes)
-				t.cancelled = true;
-			m_Invokes.Clear();
 		}
 	}
 }

@@ -103,12 +103,6 @@ namespace UnityEngine
 				go.transform.root.gameObject.m_KeepOnLoad = true;
 		}
 
-		public static Object FindObjectOfType(Type type)
-		{
-			Object[] all = FindObjectsOfType(type);
-			return all.Length > 0 ? all[0] : null;
-		}
-
 		public static Object[] FindObjectsOfType(Type type)
 		{
 			List<Object> found = new List<Object>();
@@ -137,11 +131,6 @@ namespace UnityEngine
 		public static Object Instantiate(Object original)
 		{
 			return Clone(original, null, false, null);
-		}
-
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-		{
-			return Clone(original, null, false, delegate(Transform t) { t.position = position; t.rotation = rotation; });
 		}
 
 		public static T Instantiate<T>(T original) where T : Object
@@ -318,7 +307,6 @@ namespace UnityEngine
 			{
 				MonoBehaviour mb = (MonoBehaviour)this;
 				mb.StopAllCoroutines();
-				mb.CancelInvoke();
 				if (mb.m_Awoken)
 					Lifecycle.Call(this, "OnDestroy");
 			}
