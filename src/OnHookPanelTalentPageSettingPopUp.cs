@@ -21,9 +21,28 @@ public class OnHookPanelTalentPageSettingPopUp : UIBasePopUpPanel
 		}
 	}
 
+	public void OnConfirmBtnClicked()
+	{
+		for (int i = 0; i < talentPageToggles.Length; i++)
+		{
+			if (talentPageToggles[i].value && i + 1 != GameData.Instance.playerInfo.hangUpTalentPage)
+			{
+				GameMain.instance.EnterWaitServerPanel();
+				NetSender.instance.SendHangUpTalentPage(i + 1);
+				return;
+			}
+		}
+		PlayCloseAnimation();
+	}
+
 	public void OnServerResponse()
 	{
 		ApplyInfo();
+		PlayCloseAnimation();
+	}
+
+	public void OnCloseBtnClicked()
+	{
 		PlayCloseAnimation();
 	}
 

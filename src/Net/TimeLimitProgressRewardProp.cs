@@ -33,6 +33,18 @@ public class TimeLimitProgressRewardProp : UICustomProp
 		notAchievedBtn.SetActive(!rewardGotten && currentNum < maxNum);
 	}
 
+	public void OnClaimRewardBtnClicked()
+	{
+		if (notAchievedBtn.activeSelf)
+		{
+			UIMain.Instance.PopUpSingelBtnMessageBox(LSCManager.GetLS(LSInfo.不满足条件), LSCManager.GetLS(LSInfo.所以不能领));
+			return;
+		}
+		waitingForServerConfirmed = true;
+		GameMain.instance.EnterWaitServerPanel();
+		sendClaimRequest();
+	}
+
 	public void OnServerConfirmed()
 	{
 		if (waitingForServerConfirmed)

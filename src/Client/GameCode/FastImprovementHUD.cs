@@ -121,9 +121,19 @@ public class FastImprovementHUD : MonoBehaviour
 		ShowFastImprovementEquipment();
 	}
 
+	public void OnRetinueBtnClicked()
+	{
+		ShowFastImprovementRetinue();
+	}
+
 	public void OnRecentGotBtnClicked()
 	{
 		ShowFastImprovementRecentGot();
+	}
+
+	public void OnCloseBtnClicked()
+	{
+		BattleManager.Instance.ShowPlayerHUD();
 	}
 
 	public void RegisterEquipmentFastImprovementClick(int weaponID, FastImprovementEquipmentProp prop)

@@ -91,6 +91,17 @@ public class PlaneBattlePanelVoteDetailPopUp : UIBasePopUpPanel
 		}
 	}
 
+	public void OnVoteBtnClicked()
+	{
+		GameMain.instance.EnterWaitServerPanel();
+		NetSender.instance.SendPlanesVote(planeIDCache);
+	}
+
+	public void OnCloseBtnClicked()
+	{
+		PlayCloseAnimation();
+	}
+
 	public override void OnCloseAnimationFinished()
 	{
 		gameObject.SetActive(false);
@@ -114,6 +125,11 @@ public class PlaneBattlePanelVoteResultPopUp : UIBasePopUpPanel
 		contentLabel.text = content;
 		UIMain.Instance.thePlaneBattlePanel.voteRoot.voteTargetDetailPopUp.Refresh(response);
 		UIMain.Instance.thePlaneBattlePanel.voteRoot.ApplyInfo(response);
+	}
+
+	public void OnCloseBtnClicked()
+	{
+		PlayCloseAnimation();
 	}
 
 	public override void OnCloseAnimationFinished()

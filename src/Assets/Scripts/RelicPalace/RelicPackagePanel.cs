@@ -23,4 +23,9 @@ public class RelicPackagePanel : MonoBehaviour
 	{
 		theRelicPackageRoot.SimplyRefreshTargetInstID(targetInstID);
 	}
+
+	public void OnReturnBtnClicked()
+	{
+		UIMain.Instance.ReturnToLastUIState();
+	}
 }

@@ -112,6 +112,11 @@ public class BattleSimulationPanel : MonoBehaviour
 		ApplyFormation(typeCache == 2 ? GameData.Instance.playerInfo.grandSecretInfo.retinueFormationList : GameData.Instance.playerInfo.arenaInfo.retinueFormationList);
 	}
 
+	public void OnChallengeBtnClicked()
+	{
+		ChallengeBtnClickImpl();
+	}
+
 	public void ChallengeBtnClickImpl()
 	{
 		if (typeCache == 1)
@@ -193,10 +198,21 @@ public class BattleSimulationPanel : MonoBehaviour
 		Destroy(go, 0.9f);
 	}
 
+	public void OnShowHPLabelBtnClicked()
+	{
+		showHPLabel = !showHPLabel;
+	}
+
 	public void OnGetItemRootConfirmBtnClicked()
 	{
 		StopAllCoroutines();
 		getItemRoot.SetActive(false);
+		gameObject.SetActive(false);
+	}
+
+	public void OnCloseBtnClicked()
+	{
+		StopAllCoroutines();
 		gameObject.SetActive(false);
 	}
 }

@@ -79,4 +79,41 @@ public class AlchemyPanel : MonoBehaviour
 		}
 		nextFreeRefreshTimeLabel.text = alchemyInfoCache.nextFreeTime > GameTimeManager.instance.Local_MS ? HelperTools.GetTimeDistance(alchemyInfoCache.nextFreeTime) : LSCManager.GetLS(LSInfo.免费);
 	}
+
+	public void OnSelectEquipmentBtnClicked()
+	{
+		UIMain.Instance.FadeToUIState(UIState.EquipmentListStateForAlchemyPanel);
+	}
+
+	public void OnFormulaClicked(int formulaIndex)
+	{
+		if (weaponCache == null)
+		{
+			OnSelectEquipmentBtnClicked();
+			return;
+		}
+		usingFormulaIndex = formulaIndex;
+		GameMain.instance.EnterWaitServerPanel();
+		NetSender.instance.SendAlchemy(alchemyInfoCache.formulaList[formulaIndex].ID, weaponCache.ItemID);
+	}
+
+	public void OnBreakBtnClicked()
+	{
+		if (weaponCache != null)
+		{
+			GameMain.instance.EnterWaitServerPanel();
+			NetSender.instance.SendAlchemyBreak(weaponCache.ItemID);
+		}
+	}
+
+	public void OnRefreshBtnClicked()
+	{
+		GameMain.instance.EnterWaitServerPanel();
+		NetSender.instance.SendAlchemyRefresh();
+	}
+
+	public void OnReturnBtnClicked()
+	{
+		UIMain.Instance.ReturnToLastUIState();
+	}
 }

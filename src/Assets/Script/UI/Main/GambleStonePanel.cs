@@ -51,4 +51,47 @@ public class GambleStonePanel : MonoBehaviour
 	{
 		ApplyInfo(false);
 	}
+
+	public void OnGambleOnceBtnClicked()
+	{
+		GameMain.instance.EnterWaitServerPanel();
+		NetSender.instance.SendGambleStone(false, false);
+	}
+
+	public void OnGambleTenTimesBtnClicked()
+	{
+		GameMain.instance.EnterWaitServerPanel();
+		NetSender.instance.SendGambleStone(true, false);
+	}
+
+	public void OnOneKeyGambleBtnClicked()
+	{
+		GameMain.instance.EnterWaitServerPanel();
+		NetSender.instance.SendGambleStone(false, true);
+	}
+
+	public void OnSummonCainBtnClicked()
+	{
+		GameMain.instance.EnterWaitServerPanel();
+		NetSender.instance.SendSummonCain();
+	}
+
+	public void OnRefineBtnClicked()
+	{
+		if (HelperTools.CheckFunctionUnlocked(C_FunctionUnlock.GambleStoneRefine))
+		{
+			UIMain.Instance.FadeToUIState(UIState.GambleStoneRefineState);
+		}
+	}
+
+	public void OnMysteryStoneBagBtnClicked()
+	{
+		UIMain.Instance.FadeToUIState(UIState.MysteryStoneBagState);
+		UIMain.Instance.theMysteryStoneBagPanel.ApplyInfo();
+	}
+
+	public void OnReturnBtnClicked()
+	{
+		UIMain.Instance.ReturnToLastUIState();
+	}
 }

@@ -40,4 +40,10 @@ public class GetEntireEquipOrRetinuePanel : MonoBehaviour
 		getEffectRoot.SetActive(isGot);
 		fragmentMark.SetActive(isFragment);
 	}
+
+	public void OnCloseBtnClicked()
+	{
+		gameObject.SetActive(false);
+		UIMain.Instance.theFxHideFlagManager.Show(4);
+	}
 }

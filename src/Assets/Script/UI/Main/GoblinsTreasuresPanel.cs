@@ -24,4 +24,9 @@ public class GoblinsTreasuresPanel : MonoBehaviour
 			UIMain.Instance.PopUpSelfDisappearPopUpPanel(LSCManager.GetLS(LSInfo.挑战次数不足));
 		}
 	}
+
+	public void OnReturnBtnClicked()
+	{
+		UIMain.Instance.ReturnToLastUIState();
+	}
 }

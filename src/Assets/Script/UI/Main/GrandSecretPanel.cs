@@ -25,6 +25,27 @@ public class GrandSecretPanel : MonoBehaviour
 		}
 	}
 
+	public void OnChallengeBtnClicked()
+	{
+		C_GrandSecretInfo info = GameData.Instance.playerInfo.grandSecretInfo;
+		if (info.opponent != null)
+		{
+			UIMain.Instance.theBattleSimulationPanel.PopUp(2, info.retinueFormationList, info.opponent, GameData.Instance.playerInfo.grandSecretChallengeInfo);
+		}
+	}
+
+	public void OnResetBtnClicked()
+	{
+		GameMain.instance.EnterWaitServerPanel();
+		NetSender.instance.SendResetGreateSP();
+	}
+
+	public void OnAutoChallengeBtnClicked()
+	{
+		GameMain.instance.EnterWaitServerPanel();
+		NetSender.instance.SendGSPAutoUp();
+	}
+
 	public void OnGrandSecretBattleResult(C_BattleGreatSPResponse response)
 	{
 		ApplyInfo();
@@ -35,5 +56,10 @@ public class GrandSecretPanel : MonoBehaviour
 	{
 		ApplyInfo();
 		UIMain.Instance.PopUpSelfDisappearPopUpPanel(response.rewardItemList);
+	}
+
+	public void OnReturnBtnClicked()
+	{
+		UIMain.Instance.ReturnToLastUIState();
 	}
 }

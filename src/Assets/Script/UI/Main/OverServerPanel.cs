@@ -20,4 +20,21 @@ public class OverServerPanel : MonoBehaviour
 			}
 		}
 	}
+
+	public void OnPeakArenaBtnClicked()
+	{
+		GameMain.instance.EnterWaitServerPanel();
+		NetSender.instance.SendEnterPeakArena();
+	}
+
+	public void OnPlaneBattleBtnClicked()
+	{
+		GameMain.instance.EnterWaitServerPanel();
+		NetSender.instance.SendPlanesEnter();
+	}
+
+	public void OnReturnBtnClicked()
+	{
+		UIMain.Instance.ReturnToLastUIState();
+	}
 }

@@ -32,6 +32,17 @@ public class VIPHoneyTrapPanel : UIBasePopUpPanel {
 		PopUp("没有可以更换的乡勇, 是否前往商店招募?", UIState.ShopState);
 	}
 
+	public void OnGoBtnClicked()
+	{
+		PlayCloseAnimation();
+		UIMain.Instance.FadeToUIState(targetState);
+	}
+
+	public void OnCloseBtnClicked()
+	{
+		PlayCloseAnimation();
+	}
+
 	public override void OnCloseAnimationFinished()
 	{
 		gameObject.SetActive(false);

@@ -37,4 +37,9 @@ public class PackagePanel : UICustomPropRoot
 			}
 		}
 	}
+
+	public void OnReturnBtnClicked()
+	{
+		UIMain.Instance.FadeToUIState(UIState.MainState);
+	}
 }

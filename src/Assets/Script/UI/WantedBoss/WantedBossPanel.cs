@@ -46,6 +46,35 @@ public class WantedBossPanel : UICustomPropRoot
 		return RechargeConfigManager.GetConsumeConfig(GameData.Instance.playerInfo.wantedInfo.diamondTimes + 1).wantedBossConsume;
 	}
 
+	public void OnRefreshBtnClicked()
+	{
+		GameMain.instance.EnterWaitServerPanel();
+		NetSender.instance.SendRefreshWantedList(0);
+	}
+
+	public void OnDiamondRefreshBtnClicked()
+	{
+		int cost = DiamondRefreshCost();
+		if (GameData.Instance.playerInfo.Diamond < cost)
+		{
+			UIMain.Instance.theVIPHoneyTrapPanel.PopUpDiamondNotEnough(cost - GameData.Instance.playerInfo.Diamond);
+			return;
+		}
+		GameMain.instance.EnterWaitServerPanel();
+		NetSender.instance.SendRefreshWantedList(1);
+	}
+
+	public void OnRankBtnClicked()
+	{
+		GameMain.instance.EnterWaitServerPanel();
+		NetSender.instance.SendRankList(3);
+	}
+
+	public void OnReturnBtnClicked()
+	{
+		UIMain.Instance.FadeToUIState(UIState.MainState);
+	}
+
 	public void ReceiveRefreshWantedList(C_RefreshWanted result)
 	{
 		ApplyBossList();
@@ -124,6 +153,18 @@ public class WantedBossProp : UICustomProp
 		attackBtn.SetActive(!killed);
 		claimBtn.SetActive(killed && inputBoss.isAttack);
 	}
+
+	public void OnAttackBtnClicked()
+	{
+		GameMain.instance.EnterWaitServerPanel();
+		NetSender.instance.SendBeginWantedBoss(bossCache.instanceID, 1, 0);
+	}
+
+	public void OnClaimBtnClicked()
+	{
+		GameMain.instance.EnterWaitServerPanel();
+		NetSender.instance.SendBossOperate(bossCache.instanceID, false);
+	}
 }
 
 // 按总击杀数领取的奖励列表
@@ -166,5 +207,11 @@ public class WantedBossRewardProp : UICustomProp
 		bool got = wantedInfo.alreadyGotList.Contains(inputReward.id);
 		claimedMark.SetActive(got);
 		claimBtn.SetActive(!got && wantedInfo.killNum >= inputReward.killNum);
+	}
+
+	public void OnClaimBtnClicked()
+	{
+		GameMain.instance.EnterWaitServerPanel();
+		NetSender.instance.SendWantedDamageReward(rewardCache.id);
 	}
 }

@@ -39,4 +39,15 @@ public class BlackMarketeerPanel : MonoBehaviour
 		captureNumLabel.text = info.captureNum.ToString();
 		refreshNumLabel.text = info.refreshNum.ToString();
 	}
+
+	public void OnRefreshBtnClicked()
+	{
+		GameMain.instance.EnterWaitServerPanel();
+		NetSender.instance.SendRefreshBlackMarket();
+	}
+
+	public void OnReturnBtnClicked()
+	{
+		UIMain.Instance.ReturnToLastUIState();
+	}
 }

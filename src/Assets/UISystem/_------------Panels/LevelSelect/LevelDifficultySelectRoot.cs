@@ -38,4 +38,14 @@ public class LevelDifficultySelectRoot : MonoBehaviour
 		Init(recentFirstLevelDifficult, recentFirstLevelDifficult + index);
 		UIMain.Instance.theLevelSelectPanel.ShowBigStages(recentOperatingLevelDifficult);
 	}
+
+	public void OnLeftArrowClicked()
+	{
+		Init(recentFirstLevelDifficult - 1, recentOperatingLevelDifficult);
+	}
+
+	public void OnRightArrowClicked()
+	{
+		Init(recentFirstLevelDifficult + 1, recentOperatingLevelDifficult);
+	}
 }

@@ -92,6 +92,11 @@ public class LevelSelectPanel : MonoBehaviour
 		ShowBigStages(theLevelDifficultySelectRoot.RecentOperatingLevelDifficult);
 	}
 
+	public void OnNormalModeBtnClicked()
+	{
+		Init(GameData.Instance.playerInfo.normalStageInfo);
+	}
+
 	// 从D模式战斗回来: 进入D模式并回到离开时的难度
 	public IEnumerator DelayedDModeBtnClicekd()
 	{
@@ -155,5 +160,10 @@ public class LevelSelectPanel : MonoBehaviour
 		{
 			levelItemList[i].RefreshSmallStageVersion();
 		}
+	}
+
+	public void OnReturnBtnClicked()
+	{
+		UIMain.Instance.ReturnToLastUIState();
 	}
 }

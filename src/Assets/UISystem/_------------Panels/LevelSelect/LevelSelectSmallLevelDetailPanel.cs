@@ -101,6 +101,22 @@ public class LevelSelectSmallLevelDetailPanel : UIBasePopUpPanel
 		}
 	}
 
+	public void OnPillageBtnClicked()
+	{
+		if (restChallengeTimes <= 0)
+		{
+			UIMain.Instance.PopUpSelfDisappearPopUpPanel(LSCManager.GetLS(LSInfo.挑战次数不足));
+			return;
+		}
+		GameMain.instance.EnterWaitServerPanel();
+		NetSender.instance.SEND_STAGE_BOSS_CLEAR(smallStageIDCache, rankIDCache, 1);
+	}
+
+	public void OnCloseBtnClicked()
+	{
+		PlayCloseAnimation();
+	}
+
 	public override void OnCloseAnimationFinished()
 	{
 		gameObject.SetActive(false);

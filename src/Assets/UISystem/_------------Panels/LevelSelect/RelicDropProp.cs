@@ -31,6 +31,11 @@ public class RelicDropProp : MonoBehaviour
 		}
 	}
 
+	public void OnRelicItemClicked(int index)
+	{
+		UIMain.Instance.theRelicDetailPopUp.PopUp(relicDropInfoCache[index]);
+	}
+
 	public void Hide()
 	{
 		gameObject.SetActive(false);

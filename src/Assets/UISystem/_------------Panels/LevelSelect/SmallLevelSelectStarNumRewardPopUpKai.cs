@@ -31,6 +31,11 @@ public class SmallLevelSelectStarNumRewardPopUpKai : UIBasePopUpPanel
 		PlayCloseAnimation();
 	}
 
+	public void OnCloseBtnClicked()
+	{
+		PlayCloseAnimation();
+	}
+
 	public override void OnCloseAnimationFinished()
 	{
 		gameObject.SetActive(false);

@@ -38,6 +38,11 @@ public class GeneralGetItemPanel : UIBasePopUpPanel {
 		onCloseAction = inputAction;
 	}
 
+	public void OnCloseBtnClicked()
+	{
+		PlayCloseAnimation();
+	}
+
 	public override void OnCloseAnimationFinished()
 	{
 		gameObject.SetActive(false);

@@ -52,6 +52,16 @@ public class GeneralPopUpPanel : MonoBehaviour {
 		}
 	}
 
+	public void OnCancelBtnClicked()
+	{
+		Action action = onCancel;
+		Close();
+		if (action != null)
+		{
+			action();
+		}
+	}
+
 	public void Close()
 	{
 		onConfirm = null;

@@ -3,6 +3,7 @@ using UnityEngine;
 // 道具详情: 名称, 描述, 拥有数量; 在背包中可使用道具, 可跳转到获取途径; 装备上的秘石可卸下
 public class TipsPanelDetialInfoPanel : MonoBehaviour
 {
+	public TipsPanel theTipsPanel;
 	public GeneralItem theGeneralItem;
 	public UILabel nameLabel;
 	public UILabel descriptionLabel;
@@ -72,5 +73,34 @@ public class TipsPanelDetialInfoPanel : MonoBehaviour
 		itemNumLabel.text = string.Format(LSCManager.GetLS(LSInfo.现有_0_), HelperTools.TranslateDoubleToGString(ownedNum));
 		useBtn.SetActive(ownedNum > 0 && LoadingManager.Instance.RecentSceneType == SCENE_TYPE.MainScene
 			&& UIMain.Instance.RecentUISTate == UIState.PackageState);
+	}
+
+	public void OnUseBtnClicked()
+	{
+		if (!string.IsNullOrEmpty(ItemConfigManager.GetItemConfig(itemCache.ItemID).giftContentString))
+		{
+			UIMain.Instance.theSelectItemGiftPanel.ApplyInfo(itemCache);
+			return;
+		}
+		UIMain.Instance.thePackagePanel.skipNextApplyInfoFromUseItem = true;
+		GameMain.instance.EnterWaitServerPanel();
+		NetSender.instance.SEND_ITEM_USE(itemCache.ItemID, 1, -1);
+	}
+
+	public void OnHowToGetItBtnClicked()
+	{
+		theTipsPanel.OnTipsDetailInfoPanelJumpToHowToGetItBtnClicked(itemCache);
+	}
+
+	public void OnTakeDownBtnClicked()
+	{
+		GameMain.instance.EnterWaitServerPanel();
+		NetSender.instance.SendOperateMysteryStone(mysteryStoneCache.id, (int)OperateMysteryStoneType.卸下当前装备上次神秘石头, weaponCache.ItemID, mysteryStoneSlotIDCache);
+		theTipsPanel.OnTipsDetailInfoPanelCloseBtnClicked();
+	}
+
+	public void OnCloseBtnClicked()
+	{
+		theTipsPanel.OnTipsDetailInfoPanelCloseBtnClicked();
 	}
 }

@@ -7,6 +7,7 @@ public class PreachingPanel : MonoBehaviour
 	public PreachingAreaRoot thePreachingAreaRoot;
 	public PreachingPanelEventPopUp theEventPopUp;
 	public PreachingPanelBuildBigStructurePopUp theBuildStructurePopUp;
+	public PreachingPanelControlledDicePopUp theControlledDicePopUp;
 
 	public GameObject levelUpParticleSystemRoot;
 	public ParticleSystem levelUpParticleSystem;
@@ -80,9 +81,51 @@ public class PreachingPanel : MonoBehaviour
 		ApplyBeliefPt();
 	}
 
+	public void OnRollDiceBtnClicked()
+	{
+		if (GameData.Instance.playerInfo.beliefInfo.diceNum > 0)
+		{
+			GameMain.instance.EnterWaitServerPanel();
+			NetSender.instance.Send_BeliefGo(1, 0);
+		}
+		else
+		{
+			BuyDice(1, RechargeConfigManager.GetConsumeConfig(GameData.Instance.playerInfo.beliefInfo.buyDiceTimes + 1).buyDicePrice);
+		}
+	}
+
+	public void OnControlledDiceBtnClicked()
+	{
+		theControlledDicePopUp.ApplyInfo();
+	}
+
+	public void OnBuyControlledDiceBtnClicked()
+	{
+		BuyDice(2, RechargeConfigManager.GetConsumeConfig(GameData.Instance.playerInfo.beliefInfo.buyControlledDiceTimes + 1).buyControlledDicePrice);
+	}
+
+	void BuyDice(int diceType, int price)
+	{
+		if (GameData.Instance.playerInfo.Diamond >= price)
+		{
+			GameMain.instance.EnterWaitServerPanel();
+			NetSender.instance.SendBeliefBuyDice(diceType);
+		}
+		else
+		{
+			UIMain.Instance.theVIPHoneyTrapPanel.PopUpDiamondNotEnough(price - GameData.Instance.playerInfo.Diamond);
+		}
+	}
+
 	public void OnServerBuyDiceResponse()
 	{
 		UIMain.Instance.PopUpSelfDisappearPopUpPanel(LSCManager.GetLS(LSInfo.购买成功));
+	}
+
+	public void OnTravelBtnClicked()
+	{
+		GameMain.instance.EnterWaitServerPanel();
+		NetSender.instance.SendBeliefTravel(1);
 	}
 
 	public void OnTravelResponse(C_BeliefTravelResult result)
@@ -186,5 +229,10 @@ public class PreachingPanel : MonoBehaviour
 		}
 		stepInBlock.bossId = 0;
 		SolveBeliefGoResponse(stepInBlock);
+	}
+
+	public void OnReturnBtnClicked()
+	{
+		UIMain.Instance.FadeToUIState(UIState.MainState);
 	}
 }

@@ -14,6 +14,18 @@ public class RebornTimesIsNotEnoughPopUp : UIBasePopUpPanel
 		contentLabel.text = string.Format(LSCManager.GetLS(LSInfo.需要转生_次以解锁), rebornTimesNeeded);
 	}
 
+	public void OnStayAtRecentLevelBtnClicked()
+	{
+		onCloseAction = BattleManager.Instance.StayAtRecentLevel;
+		PlayCloseAnimation();
+	}
+
+	public void OnGotoGetRebornStoneBtnClicked()
+	{
+		onCloseAction = BattleManager.Instance.GotoGetRebornStone;
+		PlayCloseAnimation();
+	}
+
 	public override void OnCloseAnimationFinished()
 	{
 		gameObject.SetActive(false);

@@ -37,10 +37,22 @@ public class WantedBossBattlePanel : MonoBehaviour
 		}
 	}
 
+	public void OnShareBtnClicked()
+	{
+		GameMain.instance.EnterWaitServerPanel();
+		NetSender.instance.SendShareWanted(resultCache.instanceID);
+	}
+
 	public void ReceiveBossShare(int result)
 	{
 		resultCache.hasShared = true;
 		shareBtn.SetActive(false);
 		sharedMark.SetActive(true);
+	}
+
+	public void OnConfirmBtnClicked()
+	{
+		gameObject.SetActive(false);
+		LoadingManager.Instance.StartLoadMainScene(FadeToAfterLoadMainScene.WantedBoss);
 	}
 }

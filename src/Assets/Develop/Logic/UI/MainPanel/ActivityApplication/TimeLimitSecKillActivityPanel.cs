@@ -75,6 +75,18 @@ public class TimeLimitSecKillItemProp : UICustomProp
 		buyBtn.SetActive(open && !soldOut);
 	}
 
+	public void OnBuyBtnClicked()
+	{
+		List<int> provideIDList = new List<int>();
+		for (int i = 0; i < itemCache.provide.Count; i++)
+		{
+			provideIDList.Add(itemCache.provide[i].id);
+		}
+		waitingForServerConfirmed = true;
+		GameMain.instance.EnterWaitServerPanel();
+		NetSender.instance.SEND_ACTIVITY_SECKILL(itemCache.id, provideIDList, mainIDCache);
+	}
+
 	public void OnServerConfirmed()
 	{
 		if (waitingForServerConfirmed)

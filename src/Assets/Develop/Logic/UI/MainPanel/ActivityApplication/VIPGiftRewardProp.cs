@@ -35,6 +35,17 @@ public class VIPGiftRewardProp : UICustomProp
 		claimedMark.SetActive(vipEnough && hasGot);
 	}
 
+	public void OnClaimBtnClicked()
+	{
+		GameMain.instance.EnterWaitServerPanel();
+		sendClaimRequest(level);
+	}
+
+	public void OnRechargeBtnClicked()
+	{
+		UIMain.Instance.FadeToUIState(UIState.RechargeState);
+	}
+
 	public void OnServerConfirmed()
 	{
 		claimBtn.SetActive(false);

@@ -33,6 +33,12 @@ public class EquipmentDetailGemCompoundPanel : UIBasePopUpPanel
 		return item;
 	}
 
+	public void OnCompoundBtnClicked()
+	{
+		GameMain.instance.EnterWaitServerPanel();
+		NetSender.instance.Send_DiamondCompose(lesserGemIDCache, essenceCostCache, targetGemIDCache);
+	}
+
 	public void Close()
 	{
 		if (gameObject.activeSelf)

@@ -61,6 +61,18 @@ public class WishPanel : MonoBehaviour
 		theSelectingTargetPanel.CreateEquipmentList();
 	}
 
+	public void OnRankingBtnClicked()
+	{
+		ShowOnly(theRankingPanel.gameObject);
+		theRankingPanel.ApplyInfo();
+	}
+
+	public void OnSoulTransferBtnClicked()
+	{
+		ShiftToSoulTransferPanel();
+		theSoulTransferPanel.Init();
+	}
+
 	public void ShiftToSoulTransferPanel()
 	{
 		ShowOnly(theSoulTransferPanel.gameObject);
@@ -94,6 +106,27 @@ public class WishPanel : MonoBehaviour
 		leftTimesLabel.text = LeftWishTimes().ToString();
 	}
 
+	public void OnWishBtnClicked()
+	{
+		if (theSelectedItem.RecentOperatingCItem == null)
+		{
+			ShiftToSelectingTargetPanel();
+		}
+		else if (LeftWishTimes() <= 0)
+		{
+			UIMain.Instance.theVIPHoneyTrapPanel.PopUpVIPNotEnoughToUseFunction(RechargeConfigManager.GetHigherBuyWishTimesVIPConfigLevel(GameData.Instance.playerInfo.buyWishTimes));
+		}
+		else if (GameData.Instance.playerInfo.Diamond < RecentWishCost())
+		{
+			UIMain.Instance.theVIPHoneyTrapPanel.PopUpDiamondNotEnough(RecentWishCost() - GameData.Instance.playerInfo.Diamond);
+		}
+		else
+		{
+			GameMain.instance.EnterWaitServerPanel();
+			NetSender.instance.SendWishItem(theSelectedItem.RecentOperatingCItem.ItemID);
+		}
+	}
+
 	// 许愿成功: 更新自己与全服的许愿次数, 以及榜单名次
 	public void UpdateList(int itemID, int itemTimes, int itemTotalTimes, List<int> newItemIDList, List<int> newItemRankList)
 	{
@@ -115,6 +148,11 @@ public class WishPanel : MonoBehaviour
 			}
 		}
 		ShiftToSelectedResultPanel();
+	}
+
+	public void OnReturnBtnClicked()
+	{
+		UIMain.Instance.FadeToUIState(UIState.MainState);
 	}
 
 	public void Close()

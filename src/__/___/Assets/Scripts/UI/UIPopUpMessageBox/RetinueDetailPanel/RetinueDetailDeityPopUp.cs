@@ -32,6 +32,11 @@ public class RetinueDetailDeityPopUp : UIBasePopUpPanel
 		ApplyInfo(GameData.Instance.playerInfo.GetRetinue(retinueCache.ItemID));
 	}
 
+	public void OnCloseBtnClicked()
+	{
+		PlayCloseAnimation();
+	}
+
 	public override void OnCloseAnimationFinished()
 	{
 		gameObject.SetActive(false);

@@ -33,6 +33,11 @@ public class RetinueDetailResonancePopUp : UIBasePopUpPanel
 		return "Lv." + inputLevel.ToString() + " " + LSCManager.GetLS(LSInfo.全属性) + "x" + HelperTools.TranslateDoubleToGString(1 + inputAttributePercentageUp);
 	}
 
+	public void OnCloseBtnClicked()
+	{
+		PlayCloseAnimation();
+	}
+
 	public override void OnCloseAnimationFinished()
 	{
 		gameObject.SetActive(false);

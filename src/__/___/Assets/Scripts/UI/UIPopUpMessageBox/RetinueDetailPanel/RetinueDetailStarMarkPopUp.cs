@@ -23,6 +23,11 @@ public class RetinueDetailStarMarkPopUp : UIBasePopUpPanel
 		nextStarMarkEffectLabel.text = RetinueDetailResonancePopUp.AssembleEffectString(nextConfig.starMarkLevel, nextConfig.attributePercentageUp);
 	}
 
+	public void OnCloseBtnClicked()
+	{
+		PlayCloseAnimation();
+	}
+
 	public override void OnCloseAnimationFinished()
 	{
 		gameObject.SetActive(false);
