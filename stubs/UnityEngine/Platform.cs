@@ -201,6 +201,7 @@ namespace UnityEngine
 
 		public static void SetString(string key, string value) { Set(key, "s:" + value); }
 		public static void SetInt(string key, int value) { Set(key, "i:" + value); }
+		public static void SetFloat(string key, float value) { Set(key, "f:" + value.ToString("R", System.Globalization.CultureInfo.InvariantCulture)); }
 
 		public static string GetString(string key, string defaultValue) { return Get(key, "s:") ?? defaultValue; }
 		public static int GetInt(string key) { return GetInt(key, 0); }
