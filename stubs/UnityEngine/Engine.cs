@@ -38,7 +38,7 @@ namespace UnityEngine
 		// Where Debug output goes.
 		public static Action<string> Log = Console.WriteLine;
 
-		// Runs one frame: Start, FixedUpdate, Update, invokes, coroutines, LateUpdate, end of frame, destroys.
+		// Runs one frame: Start, FixedUpdate, Update, timers, coroutines, LateUpdate, end of frame, destroys.
 		public static void Frame()
 		{
 			Time.Advance();
@@ -91,8 +91,6 @@ namespace UnityEngine
 			s_PendingLevel = null;
 			s_PendingLoads.Clear();
 			LoadedLevelName = "";
-			AndroidDevice.Calls.Clear();
-			AndroidDevice.NextPurchaseReceipt = null;
 			Time.Reset();
 		}
 
@@ -124,13 +122,12 @@ namespace UnityEngine
 				}
 		}
 
-		internal static Timer After(float seconds, Action action)
+		internal static void After(float seconds, Action action)
 		{
 			Timer t = new Timer();
 			t.due = Time.time + seconds;
 			t.action = action;
 			s_Timers.Add(t);
-			return t;
 		}
 
 		// Brings the subtree of go up to date with its activeInHierarchy: Awake/OnEnable or OnDisable.
