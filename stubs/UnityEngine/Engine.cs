@@ -78,6 +78,18 @@ namespace UnityEngine
 				Frame();
 		}
 
+		// Runs frames until done() holds (true) or maxFrames have passed (false).
+		public static bool RunUntil(Func<bool> done, int maxFrames)
+		{
+			for (int i = 0; i < maxFrames; i++)
+			{
+				if (done())
+					return true;
+				Frame();
+			}
+			return done();
+		}
+
 		// Destroys every object and clears the scene state (for tests).
 		public static void Reset()
 		{
