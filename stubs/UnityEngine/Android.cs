@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine: AndroidJavaClass/AndroidJavaObject reaching a stand-in device (AndroidDevice).
 // The device's answers arrive as Unity's do: SendMessage to the "LowerAPI" object, on the next frame.
 using System;
+using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -11,13 +12,28 @@ namespace UnityEngine
 		public static string Session = "session";
 		public static string UserType = "0";
 
+		// Test-only: the message that the next purchase answers with as FinishedPurchase (used once).
+		// Left null, a purchase answers unpaid: the cancel callback.
+		public static string NextPurchaseReceipt;
+
+		// Every call the game made on the device, as "Method(arg, arg)".
+		public static readonly List<string> Calls = new List<string>();
+
 		internal static object Call(string className, string method, object[] args)
 		{
+			Calls.Add(method + "(" + string.Join(", ", args) + ")");
 			Engine.Log("AndroidDevice: " + className + "." + method + "(" + string.Join(", ", args) + ")");
 			if (method == "LogIn")
 				Answer("LoginEvent", Account + "|" + Session + "|" + UserType);
 			else if (method.StartsWith("Purchase"))
-				Answer("CannelPurchase", null);
+			{
+				string receipt = NextPurchaseReceipt;
+				NextPurchaseReceipt = null;
+				if (receipt != null)
+					Answer("FinishedPurchase", receipt);
+				else
+					Answer("CannelPurchase", null);
+			}
 			return null;
 		}
 

@@ -150,24 +150,17 @@ namespace UnityEngine
 		public float startSize = 1f;
 		public float startSpeed = 5f;
 		public float startRotation;
-		bool m_Playing;
-		bool m_Paused;
 
 		public void Play(bool withChildren = true)
 		{
-			m_Playing = true;
-			m_Paused = false;
 		}
 
 		public void Stop(bool withChildren = true)
 		{
-			m_Playing = false;
-			m_Paused = false;
 		}
 
 		public void Pause(bool withChildren = true)
 		{
-			m_Paused = true;
 		}
 	}
 
@@ -179,11 +172,9 @@ namespace UnityEngine
 	{
 		public AudioClip clip;
 		public float volume = 1f;
-		bool m_Playing;
 
 		public void Play()
 		{
-			m_Playing = clip != null;
 		}
 
 		public void PlayOneShot(AudioClip clip)

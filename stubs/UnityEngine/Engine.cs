@@ -103,6 +103,8 @@ namespace UnityEngine
 			s_PendingLevel = null;
 			s_PendingLoads.Clear();
 			LoadedLevelName = "";
+			AndroidDevice.Calls.Clear();
+			AndroidDevice.NextPurchaseReceipt = null;
 			Time.Reset();
 		}
 

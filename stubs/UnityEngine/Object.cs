@@ -103,6 +103,17 @@ namespace UnityEngine
 				go.transform.root.gameObject.m_KeepOnLoad = true;
 		}
 
+		public static Object FindObjectOfType(Type type)
+		{
+			Object[] all = FindObjectsOfType(type);
+			return all.Length > 0 ? all[0] : null;
+		}
+
+		public static T FindObjectOfType<T>() where T : Object
+		{
+			return (T)FindObjectOfType(typeof(T));
+		}
+
 		public static Object[] FindObjectsOfType(Type type)
 		{
 			List<Object> found = new List<Object>();
