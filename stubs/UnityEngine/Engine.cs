@@ -15,9 +15,6 @@ namespace UnityEngine
 		{
 			internal float due;
 			internal Action action;
-			internal bool cancelled;
-			internal bool repeat;
-			internal string name;
 		}
 
 		internal static readonly List<GameObject> s_Objects = new List<GameObject>();
@@ -41,7 +38,7 @@ namespace UnityEngine
 		// Where Debug output goes.
 		public static Action<string> Log = Console.WriteLine;
 
-		// Runs one frame: Start, FixedUpdate, Update, invokes, coroutines, LateUpdate, end of frame, destroys.
+		// Runs one frame: Start, FixedUpdate, Update, timers, coroutines, LateUpdate, end of frame, destroys.
 		public static void Frame()
 		{
 			Time.Advance();
@@ -55,13 +52,11 @@ namespace UnityEngine
 			Call(live, "FixedUpdate");
 			Call(live, "Update");
 			foreach (Timer t in s_Timers.ToArray())
-				if (!t.cancelled && t.due <= Time.time)
+				if (t.due <= Time.time)
 				{
-					if (!t.repeat)
-						s_Timers.Remove(t);
+					s_Timers.Remove(t);
 					t.action();
 				}
-			s_Timers.RemoveAll(delegate(Timer t) { return t.cancelled; });
 			StepCoroutines(false);
 			Call(live, "LateUpdate");
 			StepCoroutines(true);
@@ -141,13 +136,12 @@ namespace UnityEngine
 				}
 		}
 
-		internal static Timer After(float seconds, Action action)
+		internal static void After(float seconds, Action action)
 		{
 			Timer t = new Timer();
 			t.due = Time.time + seconds;
 			t.action = action;
 			s_Timers.Add(t);
-			return t;
 		}
 
 		// Brings the subtree of go up to date with its activeInHierarchy: Awake/OnEnable or OnDisable.

@@ -104,7 +104,6 @@ namespace UnityEngine
 	public class MonoBehaviour : Behaviour
 	{
 		internal readonly List<Coroutine> m_Coroutines = new List<Coroutine>();
-		internal readonly List<Engine.Timer> m_Invokes = new List<Engine.Timer>();
 
 		public static void print(object message)
 		{
@@ -114,11 +113,6 @@ namespace UnityEngine
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
 			return Begin(routine, null);
-		}
-
-		public Coroutine StartCoroutine(string methodName)
-		{
-			return StartCoroutine(methodName, null);
 		}
 
 		public Coroutine StartCoroutine(string methodName, object value)
@@ -152,26 +146,6 @@ namespace UnityEngine
 			return co;
 		}
 
-		public void StopCoroutine(IEnumerator routine)
-		{
-			foreach (Coroutine co in m_Coroutines.ToArray())
-				if (co.m_Root == routine)
-					Stop(co);
-		}
-
-		public void StopCoroutine(Coroutine routine)
-		{
-			if (routine != null && m_Coroutines.Contains(routine))
-				Stop(routine);
-		}
-
-		public void StopCoroutine(string methodName)
-		{
-			foreach (Coroutine co in m_Coroutines.ToArray())
-				if (co.m_MethodName == methodName)
-					Stop(co);
-		}
-
 		public void StopAllCoroutines()
 		{
 			foreach (Coroutine co in m_Coroutines.ToArray())
@@ -182,55 +156,6 @@ namespace UnityEngine
 		{
 			co.m_Done = true;
 			m_Coroutines.Remove(co);
-		}
-
-		public void Invoke(string methodName, float time)
-		{
-			InvokeRepeating(methodName, time, -1f);
-		}
-
-		public void InvokeRepeating(string methodName, float time, float repeatRate)
-		{
-			Engine.Timer timer = null;
-			timer = Engine.After(time, delegate
-			{
-				if (repeatRate > 0f)
-					timer.due = Time.time + repeatRate;
-				else
-					m_Invokes.Remove(timer);
-				if (!Lifecycle.Send(this, methodName, null))
-					Debug.LogError("Trying to Invoke method: " + GetType().Name + "." + methodName + " couldn't be called.");
-			});
-			timer.name = methodName;
-			timer.repeat = repeatRate > 0f;
-			m_Invokes.Add(timer);
-		}
-
-		public void CancelInvoke()
-		{
-			foreach (Engine.Timer t in m_Invokes)
-				t.cancelled = true;
-			m_Invokes.Clear();
-		}
-
-		public void CancelInvoke(string methodName)
-		{
-			foreach (Engine.Timer t in m_Invokes.ToArray())
-				if (t.name == methodName)
-				{
-					t.cancelled = true;
-					m_Invokes.Remove(t);
-				}
-		}
-
-		public bool IsInvoking()
-		{
-			return m_Invokes.Count > 0;
-		}
-
-		public bool IsInvoking(string methodName)
-		{
-			return m_Invokes.Exists(delegate(Engine.Timer t) { return t.name == methodName; });
 		}
 	}
 }
