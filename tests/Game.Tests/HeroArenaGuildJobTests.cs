@@ -1,0 +1,121 @@
+using System.Collections.Generic;
+using System.IO;
+using GameServer;
+using lanmetia;
+using ProjectL.Network;
+using ProtoBuf;
+using UnityEngine;
+using Xunit;
+
+// The jobs of heroes and equipment, the arena and the guild (issue 10): from MainScene, the user's taps on the
+// screens send their requests to the server stand-in, its answers come back through NetReceiver to the screens.
+[Collection("Engine")]
+public class HeroArenaGuildJobTests
+{
+	const int GuildError = 310;
+
+	// MainScene with the created player, the tables these jobs read written beside the start's, the server's
+	// error text known, and the features unlocked by the server.
+	static StandInServer Boot(string account, string character, params int[] unlockedFunctions)
+	{
+		Engine.Reset();
+		string dir = Path.Combine(Path.GetTempPath(), "job3-tests-" + System.Guid.NewGuid().ToString("N"));
+		Player.Tables.Write(dir);
+		Save(dir, "GuildRankConfig", new List<m.GuildRankConfig> { new m.GuildRankConfig { GuildLevel = 1, GuildCapacity = 20 }, new m.GuildRankConfig { GuildLevel = 2, GuildCapacity = 25 } });
+		Engine.ResourcesPath = dir;
+		StandInServer server = new StandInServer();
+		server.Start();
+		Player.Game.Boot("127.0.0.1", server.WebPort, account);
+		if (NameConfigManager.MaleName.Count == 0)
+			NameConfigManager.Init();
+		if (LSCManager.ScriptConfigDic.Count == 0)
+			LSCManager.Init();
+		Assert.True(Player.User.EnterGame(character, 600));
+		UIMain.Instance.waitingServerPanel.AddComponent<WaitingServerPanel>();	// as MainScene's panel carries it
+		GuildConfigManager.Init();
+		ErrorCodeConfigManager.ReceiveNewData(new m.ErrorCodeConfig[] { new m.ErrorCodeConfig { ErrorCode = GuildError, Description = "The guild is full" } });
+		FunctionLockChangeProto unlock = new FunctionLockChangeProto();
+		foreach (int id in unlockedFunctions)
+			unlock.functions.Add(new IntBoolProto { intValue = id, boolValue = true });
+		server.Send(MessageType.S2C_FUNCTION_LOCK_CHANGE, unlock);
+		Assert.True(Engine.RunUntil(delegate { return unlockedFunctions.Length == 0 || GameData.Instance.functionUnlock.targetFunctionIDIsUnlocked(unlockedFunctions[0]); }, 300));
+		return server;
+	}
+
+	static void Save<T>(string dir, string table, List<T> rows)
+	{
+		string path = Path.Combine(dir, "Config", "ClientProto");
+		Directory.CreateDirectory(path);
+		using (FileStream file = File.Create(Path.Combine(path, table + ".bytes")))
+		{
+			Serializer.Serialize(file, rows);
+		}
+	}
+
+	// A button of MainScene's bottom bar (NavBtnClick with its number, as the scene sets it).
+	static void TapMainButton(int playerSkillBtnNum)
+	{
+		GameObject go = new GameObject("MainBtn" + playerSkillBtnNum);
+		go.AddComponent<NavBtnClick>().playerSkillBtnNum = playerSkillBtnNum;
+		UICamera.Click(go);
+	}
+
+	static ProjectL.ProtoMessage Sent(StandInServer server, Protocal id)
+	{
+		ProjectL.ProtoMessage msg = server.WaitFor((int)id, 2000);
+		Assert.NotNull(msg);
+		return msg;
+	}
+
+	static bool Shows(string text)
+	{
+		return Engine.RunUntil(delegate { return Player.Game.ScreenText().Contains(text); }, 300);
+	}
+
+	// The guild list's scroll list as the panel's prefab holds it: a clipped vertical panel and the guild prop.
+	static void BuildGuildListPrefab(GuildPanel panel)
+	{
+		GuildPanelExistingGuildPropRoot root = panel.notInGuildRoot.theExistingGuildPropRoot;
+		root.theUIPanel = new GameObject("Scroll").AddComponent<UIPanel>();
+		root.theUIPanel.baseClipRegion = new Vector4(0, 0, 600, 400);
+		root.theUIPanel.gameObject.AddComponent<UIScrollView>().movement = UIScrollView.Movement.Vertical;
+		root.theUIPanel.transform.parent = root.transform;
+		root.propPrefab = new GameObject("GuildProp").AddComponent<GuildPanelExistingGuildProp>();
+		root.propPrefab.transform.parent = root.transform;
+		root.cellWidth = 600;
+		root.cellHeight = 100;
+	}
+
+	[Fact]
+	public void TheGuildListShowsTheServersGuildsAndAnApplicationRefusedShowsTheServersMessage()
+	{
+		StandInServer server = Boot("gina", "小吉", Function_TypeName.公会);
+		try
+		{
+			BuildGuildListPrefab(UIMain.Instance.theGuildPanel);
+			TapMainButton(15);
+			Sent(server, Protocal.C2S_UNION_LIST);
+			UnionListResponseProto list = new UnionListResponseProto();
+			list.unionInfo.Add(new UnionSummaryProto { id = 77, UnionName = "Knights", UnionLevel = 2, num = 3, chairman = "Arthur", recruitment = "" });
+			server.Send(MessageType.S2C_GUILD_GETLIST, list);
+			Assert.True(Shows("Knights"));
+			Assert.Contains("3/25", Player.Game.ScreenText());
+
+			GuildPanelExistingGuildProp prop = null;
+			foreach (GuildPanelExistingGuildProp p in UIMain.Instance.theGuildPanel.GetComponentsInChildren<GuildPanelExistingGuildProp>())
+				if (p.guildeNameLabel.text == "Knights")
+					prop = p;
+			prop.OnApplyGuildBtnClicked();
+			IntIntProto apply = StandInServer.Read<IntIntProto>(Sent(server, Protocal.C2S_UNION_APPLY));
+			Assert.Equal(77, apply.intValue1);
+			Assert.Equal(0, apply.intValue2);
+			server.Send(MessageType.S2C_UNION_APPLY, new UnionApplyResponseProto { result = GuildError, id = 77 });
+			Assert.True(Shows("The guild is full"));
+			Assert.DoesNotContain(77, GameData.Instance.playerInfo.unionInfo.unionApplyIDList);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+}
