@@ -693,10 +693,10 @@ public partial class ClientClass {
                 result.opponentList.Add(S2C_BuildOpponentInfo(proto.opponentList[i]));
             }
             result.arenaBattleInfo = S2C_BuildArenaBattleInfo(proto.battleInfo);
+            result.opponentInfo = S2C_BuildOpponentInfo(proto.enemyOpponent);
         }
         result.gold = proto.gold;
         result.arenaToken = proto.arenatoken;
-        result.opponentInfo = S2C_BuildOpponentInfo(proto.enemyOpponent);
         return result;
     }
 }

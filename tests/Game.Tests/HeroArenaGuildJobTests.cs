@@ -13,6 +13,7 @@ using Xunit;
 public class HeroArenaGuildJobTests
 {
 	const int GuildError = 310;
+	const int ArenaError = 402;
 
 	// MainScene with the created player, the tables these jobs read written beside the start's, the server's
 	// error text known, and the features unlocked by the server.
@@ -33,7 +34,7 @@ public class HeroArenaGuildJobTests
 		Assert.True(Player.User.EnterGame(character, 600));
 		UIMain.Instance.waitingServerPanel.AddComponent<WaitingServerPanel>();	// as MainScene's panel carries it
 		GuildConfigManager.Init();
-		ErrorCodeConfigManager.ReceiveNewData(new m.ErrorCodeConfig[] { new m.ErrorCodeConfig { ErrorCode = GuildError, Description = "The guild is full" } });
+		ErrorCodeConfigManager.ReceiveNewData(new m.ErrorCodeConfig[] { new m.ErrorCodeConfig { ErrorCode = GuildError, Description = "The guild is full" }, new m.ErrorCodeConfig { ErrorCode = ArenaError, Description = "No challenges left" } });
 		FunctionLockChangeProto unlock = new FunctionLockChangeProto();
 		foreach (int id in unlockedFunctions)
 			unlock.functions.Add(new IntBoolProto { intValue = id, boolValue = true });
@@ -58,6 +59,14 @@ public class HeroArenaGuildJobTests
 		GameObject go = new GameObject("MainBtn" + playerSkillBtnNum);
 		go.AddComponent<NavBtnClick>().playerSkillBtnNum = playerSkillBtnNum;
 		UICamera.Click(go);
+	}
+
+	// A part of a panel's prefab that the blank scene holds too deep to have its own parts: a fresh one, filled.
+	static T Part<T>(Component panel, string name) where T : Component
+	{
+		GameObject go = new GameObject(name);
+		go.transform.parent = panel.transform;
+		return go.AddComponent<T>();
 	}
 
 	static ProjectL.ProtoMessage Sent(StandInServer server, Protocal id)
@@ -112,6 +121,50 @@ public class HeroArenaGuildJobTests
 			server.Send(MessageType.S2C_UNION_APPLY, new UnionApplyResponseProto { result = GuildError, id = 77 });
 			Assert.True(Shows("The guild is full"));
 			Assert.DoesNotContain(77, GameData.Instance.playerInfo.unionInfo.unionApplyIDList);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void TheArenaShowsTheOpponentsTheServerSendsAndAChallengeGoesToTheServer()
+	{
+		StandInServer server = Boot("arnie", "小安", 6);
+		try
+		{
+			ArenaRewardConfigManager.arenaRewardConfigDic.Clear();	// no reward table
+			ArenaPanel arena = UIMain.Instance.theArenaPanel;	// the opponent prop and reward list of the panel's prefab
+			arena.palyerInfoTemplate.AddComponent<PlayerArenaDetail>();
+			arena.theArenaRewardDetail.rankingRewardRoot.AddComponent<UIGrid>();
+			ChallengeTimesProto times = new ChallengeTimesProto();	// the day's arena challenges, one used
+			times.challenges.Add(new ChallengeInfoProto { id = 2, totalTimes = 5, battleTimes = 1 });
+			server.Send(MessageType.S2C_TOTALTIMES_RESET, times);
+			Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.arenaChallengeInfo != null; }, 300));
+			new GameObject("ArenaItem").AddComponent<ChallengeItemClick>().challengeItemID = 3;
+			Object.FindObjectOfType<ChallengeItemClick>().ChallengeItemBtnClick();
+			Sent(server, Protocal.C2S_ARENA_GET_CURRENT_OPPONENT);
+			CurrentOpponentResponseProto opponents = new CurrentOpponentResponseProto();
+			opponents.opponentProto.Add(new OpponentProto { id = 501, name = "Rival", rank = 5, isReal = true, battlePowerBig = "" });
+			opponents.opponentProto.Add(new OpponentProto { id = 502, name = "Brute", rank = 3, isReal = true, battlePowerBig = "" });
+			server.Send(MessageType.S2C_CURRENT_OPPONENT, opponents);
+			Assert.True(Shows("Rival"));
+			Assert.Contains("Brute", Player.Game.ScreenText());
+			Assert.Equal("4/5", arena.restChallengeTimesLabel.text);
+			// listed by rank: the better-ranked opponent first
+			PlayerArenaDetail first = arena.playerInfoRoot.transform.Find("PlayerInfo1").GetComponent<PlayerArenaDetail>();
+			Assert.Equal("Brute", first.playerNameLabel.text);
+
+			BattleSimulationPanel battle = UIMain.Instance.theBattleSimulationPanel;
+			battle.leftSide = Part<BattleSimulationSingleSide>(battle, "LeftSide");
+			battle.rightSide = Part<BattleSimulationSingleSide>(battle, "RightSide");
+			first.LookPlayerInfo();
+			Assert.Equal("Brute", battle.opponentNameLabel.text);
+			battle.OnChallengeBtnClicked();
+			Assert.Equal(502, StandInServer.Read<StartArenaRequestProto>(Sent(server, Protocal.C2S_START_ARENA)).opponentId);
+			server.Send(MessageType.S2C_START_ARENA, new StartArenaResponseProto { result = ArenaError });
+			Assert.True(Shows("No challenges left"));
 		}
 		finally
 		{
