@@ -71,9 +71,8 @@ public class HeroArenaGuildJobTests
 
 	static ProjectL.ProtoMessage Sent(StandInServer server, Protocal id)
 	{
-		ProjectL.ProtoMessage msg = server.WaitFor((int)id, 2000);
-		Assert.NotNull(msg);
-		return msg;
+		Assert.True(Engine.RunUntil(delegate { return server.WaitFor((int)id, 5) != null; }, 300));
+		return server.WaitFor((int)id, 0);
 	}
 
 	static bool Shows(string text)
@@ -165,6 +164,50 @@ public class HeroArenaGuildJobTests
 			Assert.Equal(502, StandInServer.Read<StartArenaRequestProto>(Sent(server, Protocal.C2S_START_ARENA)).opponentId);
 			server.Send(MessageType.S2C_START_ARENA, new StartArenaResponseProto { result = ArenaError });
 			Assert.True(Shows("No challenges left"));
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void CreatingAGuildNeedsDiamondsAndANameOfThreeToEightLettersAndTheConfirmedGuildShows()
+	{
+		StandInServer server = Boot("cora", "小可", Function_TypeName.公会);
+		try
+		{
+			GuildPanel panel = UIMain.Instance.theGuildPanel;
+			BuildGuildListPrefab(panel);
+			GuildPanelCreateGuildPopUp create = panel.notInGuildRoot.theCreateGuildPopUp = Part<GuildPanelCreateGuildPopUp>(panel.notInGuildRoot, "CreateGuildPopUp");
+			panel.alreadyInGuildRoot = Part<GuildPanelAlreadyInGuildRoot>(panel, "AlreadyInGuildRoot");
+			UIMain.Instance.theVIPHoneyTrapPanel.gameObject.AddComponent<UIPanel>();
+			TapMainButton(15);
+			Sent(server, Protocal.C2S_UNION_LIST);
+			server.Send(MessageType.S2C_GUILD_GETLIST, new UnionListResponseProto());
+			Assert.True(Engine.RunUntil(delegate { return panel.notInGuildRoot.gameObject.activeInHierarchy; }, 300));
+
+			panel.notInGuildRoot.OnCreateGuildBtnClicked();
+			create.guildNameInput.value = "猫头鹰会";
+			create.OnCreateGuildBtnClicked();	// a new player has no diamonds: 500 are missing
+			Assert.True(Shows(string.Format(LSCManager.GetLS(LSInfo.需要充值_钻石), 500)));
+			server.Send(MessageType.S2C_DIAMOND_CHANGE, new DiamandChangeProto { diamand = 600 });
+			Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.Diamond == 600; }, 300));
+			create.guildNameInput.value = "猫头";
+			create.OnCreateGuildBtnClicked();
+			Assert.True(Shows(LSCManager.GetLS(LSInfo.公会名长度限制在3_8)));
+			create.guildNameInput.value = "猫头鹰会";
+			create.OnCreateGuildBtnClicked();
+			Assert.Equal("猫头鹰会", StandInServer.Read<UnionCreateRequestProto>(Sent(server, Protocal.C2S_UNION_CREATE)).name);
+			lock (server.Received)
+				Assert.Single(server.Received.FindAll(delegate (ProjectL.ProtoMessage m) { return m.Type == (int)Protocal.C2S_UNION_CREATE; }));
+
+			server.Send(MessageType.S2C_UNION_CREATE, new UnionCreateResponseProto { result = 0, id = 88, name = "猫头鹰会" });
+			Sent(server, Protocal.C2S_UNION_DETAIL);
+			server.Send(MessageType.S2C_UNION_DETAIL, new UnionDetailResponseProto { detail = new UnionDetailProto { id = 88, UnionName = "猫头鹰会", UnionLevel = 1, notice = "Hoot" } });
+			Assert.True(Shows("Hoot"));
+			Assert.Equal("猫头鹰会", panel.alreadyInGuildRoot.mainRoot.guildNameLabel.text);
+			Assert.Equal(88, GameData.Instance.playerInfo.unionInfo.unionID);
 		}
 		finally
 		{
