@@ -214,4 +214,42 @@ public class HeroArenaGuildJobTests
 			server.Stop();
 		}
 	}
+
+	[Fact]
+	public void StrengtheningAnEquipmentGoesToTheServerAndItsNewLevelShows()
+	{
+		StandInServer server = Boot("edda", "小艾");
+		try
+		{
+			EquipmentConfigManger.equipmentConfigDic[40001] = new EquipmentConfigManger.EquipmentConfig(new m.EquipmentConfig { ID = 40001, Name = "Sword", SetInfo = "", AwakePowerString = "" });
+			for (int level = 0; level < 10; level++)	// gold for a level: 100 a level below a hundred
+				EquipmentConfigManger.equipmentLevelConfigDic[level] = new EquipmentConfigManger.EquipmentLevelConfig(new m.EquipmentLevelConfig { Level = level, NeedGoldNumMultiplier = 1, NeedGoldNum = 100 * level });
+			RelicConfigManager.relicQRConfigDic[0] = new RelicConfigManager.RelicQRConfig(new m.RelicQRConfig { AttributeMultiplier = 1 });	// no relics: level 0
+			RelicConfigManager.relicSRConfigDic[0] = new RelicConfigManager.RelicSRConfig(new m.RelicSRConfig { AttributeMultiplier = 1 });
+			RelicConfigManager.relicERConfigDic[0] = new RelicConfigManager.RelicERConfig(new m.RelicERConfig { AttributeMultiplier = 1 });
+			if (AptitudeStringConfigManager.aptitudeStringConfigList.Count == 0)
+				AptitudeStringConfigManager.aptitudeStringConfigList.Add(new AptitudeStringConfigManager.AptitudeStringConfig(new m.AptitudeStringConfig { ApptitudeString = "C", AnimationStartColor = "", AnimationEndColor = "" }));
+			server.Send(MessageType.S2C_WEAPON_ADD, new WeaponProto { id = 40001, lv = 0 });
+			Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.Weapons.Weapons.Count > 0; }, 300));
+
+			EquipmentStrengthen panel = UIMain.Instance.theEquipmentStrengthenPanel;	// the shown equipment and its swipe neighbours
+			panel.theDraggableEquipment = Part<EquipmentStrengthenPanelDraggableEquipment>(panel, "DraggableEquipment");
+			panel.theDraggableEquipment.leftChangableEquipment = Part<EquipmentStrengthenPanelDraggableEquipment>(panel, "Left");
+			panel.theDraggableEquipment.rightChangableEquipment = Part<EquipmentStrengthenPanelDraggableEquipment>(panel, "Right");
+			UIMain.Instance.FadeToEquipmentStrengthenPanel(GameData.Instance.playerInfo.GetWeapon(40001));
+			panel.strengthenButton.onClick.Add(new EventDelegate(panel.OnStrengthenBtnClicked));
+			Assert.True(Shows("0/1"));
+			UICamera.Click(panel.strengthenButton.gameObject);
+			WeaponStrengthenRequestProto request = StandInServer.Read<WeaponStrengthenRequestProto>(Sent(server, Protocal.C2S_WEAPON_STRENGTHEN));
+			Assert.Equal(40001, request.weaponId);
+			Assert.Equal(1, request.levelupTime);
+			server.Send(MessageType.S2C_WEAPON_LEVELUP, new WeaponLevelChangeProto { result = 0, weaponId = 40001, level = 1 });
+			Assert.True(Shows("1/1"));
+			Assert.Equal(1, GameData.Instance.playerInfo.GetWeapon(40001).LV);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
 }
