@@ -32,9 +32,16 @@ public class HeroArenaGuildJobTests
 		if (LSCManager.ScriptConfigDic.Count == 0)
 			LSCManager.Init();
 		Assert.True(Player.User.EnterGame(character, 600));
-		UIMain.Instance.waitingServerPanel.AddComponent<WaitingServerPanel>();	// as MainScene's panel carries it
+		UIMain.Instance.waitingServerPanel.AddComponent<WaitingServerPanel>();	// as MainScene's objects carry them
+		UIMain.Instance.theAttributeChangeManager.propTemplate.AddComponent<AttributeChangeSingleProp>();
 		GuildConfigManager.Init();
 		ErrorCodeConfigManager.ReceiveNewData(new m.ErrorCodeConfig[] { new m.ErrorCodeConfig { ErrorCode = GuildError, Description = "The guild is full" }, new m.ErrorCodeConfig { ErrorCode = ArenaError, Description = "No challenges left" } });
+		// the rows the player's battle power and an item's aptitude mark read: no relics (level 0), one aptitude grade
+		RelicConfigManager.relicQRConfigDic[0] = new RelicConfigManager.RelicQRConfig(new m.RelicQRConfig { AttributeMultiplier = 1 });
+		RelicConfigManager.relicSRConfigDic[0] = new RelicConfigManager.RelicSRConfig(new m.RelicSRConfig { AttributeMultiplier = 1 });
+		RelicConfigManager.relicERConfigDic[0] = new RelicConfigManager.RelicERConfig(new m.RelicERConfig { AttributeMultiplier = 1 });
+		if (AptitudeStringConfigManager.aptitudeStringConfigList.Count == 0)
+			AptitudeStringConfigManager.aptitudeStringConfigList.Add(new AptitudeStringConfigManager.AptitudeStringConfig(new m.AptitudeStringConfig { ApptitudeString = "C", AnimationStartColor = "", AnimationEndColor = "" }));
 		FunctionLockChangeProto unlock = new FunctionLockChangeProto();
 		foreach (int id in unlockedFunctions)
 			unlock.functions.Add(new IntBoolProto { intValue = id, boolValue = true });
@@ -224,11 +231,6 @@ public class HeroArenaGuildJobTests
 			EquipmentConfigManger.equipmentConfigDic[40001] = new EquipmentConfigManger.EquipmentConfig(new m.EquipmentConfig { ID = 40001, Name = "Sword", SetInfo = "", AwakePowerString = "" });
 			for (int level = 0; level < 10; level++)	// gold for a level: 100 a level below a hundred
 				EquipmentConfigManger.equipmentLevelConfigDic[level] = new EquipmentConfigManger.EquipmentLevelConfig(new m.EquipmentLevelConfig { Level = level, NeedGoldNumMultiplier = 1, NeedGoldNum = 100 * level });
-			RelicConfigManager.relicQRConfigDic[0] = new RelicConfigManager.RelicQRConfig(new m.RelicQRConfig { AttributeMultiplier = 1 });	// no relics: level 0
-			RelicConfigManager.relicSRConfigDic[0] = new RelicConfigManager.RelicSRConfig(new m.RelicSRConfig { AttributeMultiplier = 1 });
-			RelicConfigManager.relicERConfigDic[0] = new RelicConfigManager.RelicERConfig(new m.RelicERConfig { AttributeMultiplier = 1 });
-			if (AptitudeStringConfigManager.aptitudeStringConfigList.Count == 0)
-				AptitudeStringConfigManager.aptitudeStringConfigList.Add(new AptitudeStringConfigManager.AptitudeStringConfig(new m.AptitudeStringConfig { ApptitudeString = "C", AnimationStartColor = "", AnimationEndColor = "" }));
 			server.Send(MessageType.S2C_WEAPON_ADD, new WeaponProto { id = 40001, lv = 0 });
 			Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.Weapons.Weapons.Count > 0; }, 300));
 
@@ -246,6 +248,31 @@ public class HeroArenaGuildJobTests
 			server.Send(MessageType.S2C_WEAPON_LEVELUP, new WeaponLevelChangeProto { result = 0, weaponId = 40001, level = 1 });
 			Assert.True(Shows("1/1"));
 			Assert.Equal(1, GameData.Instance.playerInfo.GetWeapon(40001).LV);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void TheHeroListShowsTheHeroTheServerGives()
+	{
+		StandInServer server = Boot("hugo", "小胡");
+		try
+		{
+			RetinueConfigManger.retinueConfigDic[30001] = new RetinueConfigManger.RetinueConfig(new m.EntourageConfig { ID = 30001, Name = "Hugo", Prefix = "", SetInfo = "", PeakSetInfo = "", AwakePowerString = "" });
+			RetinueListPanel list = UIMain.Instance.theRetinueListPanel;	// the hero list's scroll list and hero prop, as its prefab holds them
+			list.theRetinuePropRoot.gameObject.SetActive(false);
+			RetinueListPanelRetinuePropRoot root = list.theRetinuePropRoot = Part<RetinueListPanelRetinuePropRoot>(list, "RetinuePropRoot");
+			root.theUIPanel.baseClipRegion = new Vector4(0, 0, 600, 400);
+			root.theUIPanel.clipOffset = new Vector2(0, -200);	// scrolled to the top
+			root.cellWidth = 600;
+			root.cellHeight = 100;
+			root.propPrefab = Part<RetinueListRetinueProp>(list, "RetinueProp").gameObject;
+			TapMainButton(3);
+			server.Send(MessageType.S2C_RETINUE_COMPOSE, new RetinueComposeResponseProto { result = 0, id = 30001 });
+			Assert.True(Shows("Hugo"));
 		}
 		finally
 		{
