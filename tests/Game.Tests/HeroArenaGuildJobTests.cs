@@ -271,8 +271,16 @@ public class HeroArenaGuildJobTests
 			root.cellHeight = 100;
 			root.propPrefab = Part<RetinueListRetinueProp>(list, "RetinueProp").gameObject;
 			TapMainButton(3);
+			Assert.True(list.gameObject.activeInHierarchy);
 			server.Send(MessageType.S2C_RETINUE_COMPOSE, new RetinueComposeResponseProto { result = 0, id = 30001 });
-			Assert.True(Shows("Hugo"));
+			Assert.True(Engine.RunUntil(delegate
+			{
+				foreach (RetinueListRetinueProp prop in root.GetComponentsInChildren<RetinueListRetinueProp>())
+					if (prop.relatedRetinueCache != null && prop.relatedRetinueCache.ItemID == 30001 && prop.retinueNameLabel.text.Contains("Hugo"))
+						return true;
+				return false;
+			}, 300));
+			Assert.Contains("Hugo", Player.Game.ScreenText());
 		}
 		finally
 		{
