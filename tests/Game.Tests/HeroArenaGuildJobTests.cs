@@ -31,6 +31,11 @@ public class HeroArenaGuildJobTests
 			NameConfigManager.Init();
 		if (LSCManager.ScriptConfigDic.Count == 0)
 			LSCManager.Init();
+		// GameMain reads the tables once a process: where another test's GameMain came first, the start's rows these jobs read
+		if (RechargeConfigManager.vipConfigDic.Count == 0)
+			RechargeConfigManager.Init();
+		EquipmentConfigManger.equipmentShinningConfigDic[1] = new EquipmentConfigManger.EquipmentShinningConfig(new m.EquipmentShineConfig { ShinningLevel = 1 });
+		RetinueConfigManger.retinueShinningConfigDic[1] = new RetinueConfigManger.RetinueShinningConfig(new m.EntourageShineConfig { ShinningLevel = 1 });
 		Assert.True(Player.User.EnterGame(character, 600));
 		UIMain.Instance.waitingServerPanel.AddComponent<WaitingServerPanel>();	// as MainScene's objects carry them
 		UIMain.Instance.theAttributeChangeManager.propTemplate.AddComponent<AttributeChangeSingleProp>();
