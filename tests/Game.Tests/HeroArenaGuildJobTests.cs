@@ -153,8 +153,9 @@ public class HeroArenaGuildJobTests
 			times.challenges.Add(new ChallengeInfoProto { id = 2, totalTimes = 5, battleTimes = 1 });
 			server.Send(MessageType.S2C_TOTALTIMES_RESET, times);
 			Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.arenaChallengeInfo != null; }, 300));
-			new GameObject("ArenaItem").AddComponent<ChallengeItemClick>().challengeItemID = 3;
-			Object.FindObjectOfType<ChallengeItemClick>().ChallengeItemBtnClick();
+			ChallengeItemClick arenaItem = new GameObject("ArenaItem").AddComponent<ChallengeItemClick>();	// the challenge screen's arena item
+			arenaItem.challengeItemID = 3;
+			arenaItem.ChallengeItemBtnClick();
 			Sent(server, Protocal.C2S_ARENA_GET_CURRENT_OPPONENT);
 			CurrentOpponentResponseProto opponents = new CurrentOpponentResponseProto();
 			opponents.opponentProto.Add(new OpponentProto { id = 501, name = "Rival", rank = 5, isReal = true, battlePowerBig = "" });
@@ -234,7 +235,7 @@ public class HeroArenaGuildJobTests
 		try
 		{
 			EquipmentConfigManger.equipmentConfigDic[40001] = new EquipmentConfigManger.EquipmentConfig(new m.EquipmentConfig { ID = 40001, Name = "Sword", SetInfo = "", AwakePowerString = "" });
-			for (int level = 0; level < 10; level++)	// gold for a level: 100 a level below a hundred
+			for (int level = 0; level < 10; level++)	// the gold a level costs (the cost lookup needs rows past level 0)
 				EquipmentConfigManger.equipmentLevelConfigDic[level] = new EquipmentConfigManger.EquipmentLevelConfig(new m.EquipmentLevelConfig { Level = level, NeedGoldNumMultiplier = 1, NeedGoldNum = 100 * level });
 			server.Send(MessageType.S2C_WEAPON_ADD, new WeaponProto { id = 40001, lv = 0 });
 			Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.Weapons.Weapons.Count > 0; }, 300));
