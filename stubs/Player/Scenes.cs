@@ -1,5 +1,6 @@
 // Stands in for the Unity player's scene files: builds the objects of a scene that the game's scripts
-// find by name (as the editor's scenes held them), and loads the scene that Application.LoadLevel names.
+// find by name (as the editor's scenes held them), and loads the scene that Application.LoadLevel names;
+// and for the prefabs, which are not written either, gives a prefab's placeholder the scripts it held.
 using UnityEngine;
 
 namespace Player
@@ -14,6 +15,7 @@ namespace Player
 			{
 				sSubscribed = true;
 				Engine.SceneLoadRequested += Build;
+				Engine.PrefabLoaded = BuildPrefab;
 			}
 			Engine.LoadedLevelName = name;
 			Build(name);
@@ -30,11 +32,20 @@ namespace Player
 				new GameObject("RestartLogic").AddComponent<RestartLogic>();
 			else if (name.StartsWith("Stage"))
 			{
-				// a battle map: the level settings LoadingManager finds for each kind of battle
+				// a battle map: its main camera, and the level settings LoadingManager finds for each kind of battle
+				GameObject camera = new GameObject("Main Camera");
+				camera.tag = "MainCamera";
+				camera.AddComponent<Camera>();
 				new GameObject("LevelConfig").AddComponent<LevelConfig>();
 				new GameObject("LevelConfigForBoss").AddComponent<LevelConfigForBoss>();
 				new GameObject("LevelConfigForSkill").AddComponent<LevelConfigForBoss>();
 			}
+		}
+
+		static void BuildPrefab(string path, GameObject prefab)
+		{
+			if (path == "UIPrefab/UI/UIBattle")
+				prefab.AddComponent<BattleManager>();
 		}
 
 		static void BuildStartScene()

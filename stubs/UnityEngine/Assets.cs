@@ -48,6 +48,7 @@ namespace UnityEngine
 	// Load(path) gives a TextAsset for <ResourcesPath>/<path>.bytes|.txt|.json. A path that is no file gives a
 	// blank placeholder prefab (a GameObject named after it) - except where a TextAsset is asked for, and under
 	// "Config/" (the data tables, which the code casts to TextAsset): there it gives null, as Unity does.
+// Engine.PrefabLoaded (set by the player) gives a new placeholder the components the prefab held.
 	public static class Resources
 	{
 		static readonly Dictionary<string, GameObject> s_Placeholders = new Dictionary<string, GameObject>();
@@ -99,8 +100,16 @@ namespace UnityEngine
 			if (s_Placeholders.TryGetValue(path, out go) && go != null)
 				return go;
 			go = new GameObject(Path.GetFileName(path));
-			Engine.s_Objects.Remove(go);
 			s_Placeholders[path] = go;
+			if (Engine.PrefabLoaded != null)
+			{
+				// an asset does not wake: its components are added while it is inactive
+				go.m_ActiveSelf = false;
+				Engine.PrefabLoaded(path, go);
+				go.m_ActiveSelf = true;
+			}
+			foreach (Transform t in go.GetComponentsInChildren<Transform>(true))
+				Engine.s_Objects.Remove(t.gameObject);
 			return go;
 		}
 	}

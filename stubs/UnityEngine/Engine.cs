@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine: the frame loop that the player and the tests drive, Time,
-// activation (Awake/OnEnable/OnDisable), scene loads, and the filling of inspector fields.
+// activation (Awake/OnEnable/OnDisable), scene loads, the filling of inspector fields, and PrefabLoaded:
+// the hook by which the player gives a prefab placeholder (Resources.Load of no file) its components.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -37,6 +38,10 @@ namespace UnityEngine
 		// after the objects of the old scene (less DontDestroyOnLoad ones) are destroyed: the player builds the scene.
 		public static event Action<string> SceneLoadRequested;
 		public static string LoadedLevelName = "";
+
+		// Called when Resources.Load makes the placeholder of a prefab that is no file: the player gives it
+		// the components the prefab held (prefabs, like scenes, are not written as files).
+		public static Action<string, GameObject> PrefabLoaded;
 
 		// Where Debug output goes.
 		public static Action<string> Log = Console.WriteLine;
