@@ -45,7 +45,13 @@ namespace Player
 		static void BuildPrefab(string path, GameObject prefab)
 		{
 			if (path == "UIPrefab/UI/UIBattle")
-				prefab.AddComponent<BattleManager>();
+			{
+				BattleManager battle = prefab.AddComponent<BattleManager>();
+				battle.theAccountInfoHUD.fightBossBtn.gameObject.AddComponent<BoxCollider>();
+				battle.theBattleAreaManager.theNormalVersion.AddComponent<BattleAreaNormalVersion>();
+			}
+			else if (path.StartsWith("CharacterPrefab/"))
+				prefab.AddComponent<Animation>();
 		}
 
 		static void BuildStartScene()

@@ -10,7 +10,7 @@ namespace Player
 	public static class Tables
 	{
 		// Writes the tables under dir/Config/ClientProto: the texts (each LSInfo's text is its own name)
-		// the random-name parts, VIP level 0 (a new player's) the first equipment and retinue shine levels, and the relic resonances' level 0.
+		// the random-name parts, VIP level 0 (a new player's) the first equipment and retinue shine levels, and the relic resonances' level 0 (attributes x1).
 		public static void Write(string dir)
 		{
 			string path = Path.Combine(dir, "Config", "ClientProto");
@@ -26,9 +26,9 @@ namespace Player
 			Save(Path.Combine(path, "VipConfig.bytes"), new List<m.VipConfig> { new m.VipConfig { VipLevel = 0, Description = "VIP0" } });
 			Save(Path.Combine(path, "EquipmentShineConfig.bytes"), new List<m.EquipmentShineConfig> { new m.EquipmentShineConfig { ShinningLevel = 1 } });
 			Save(Path.Combine(path, "EntourageShineConfig.bytes"), new List<m.EntourageShineConfig> { new m.EntourageShineConfig { ShinningLevel = 1 } });
-			Save(Path.Combine(path, "RelicQRConfig.bytes"), new List<m.RelicQRConfig> { new m.RelicQRConfig() });
-			Save(Path.Combine(path, "RelicSRConfig.bytes"), new List<m.RelicSRConfig> { new m.RelicSRConfig() });
-			Save(Path.Combine(path, "RelicERConfig.bytes"), new List<m.RelicERConfig> { new m.RelicERConfig() });
+			Save(Path.Combine(path, "RelicQRConfig.bytes"), new List<m.RelicQRConfig> { new m.RelicQRConfig { AttributeMultiplier = 1 } });
+			Save(Path.Combine(path, "RelicSRConfig.bytes"), new List<m.RelicSRConfig> { new m.RelicSRConfig { AttributeMultiplier = 1 } });
+			Save(Path.Combine(path, "RelicERConfig.bytes"), new List<m.RelicERConfig> { new m.RelicERConfig { AttributeMultiplier = 1 } });
 		}
 
 		static void Save<T>(string file, List<T> rows)
