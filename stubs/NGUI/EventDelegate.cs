@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 
+// Serializable as in NGUI: a prefab's copy (Instantiate) points its target into the copy.
+[System.Serializable]
 public class EventDelegate
 {
 	public delegate void Callback();
@@ -10,6 +12,10 @@ public class EventDelegate
 	Callback mCallback;
 	MonoBehaviour mTarget;
 	string mMethodName;
+
+	public EventDelegate()
+	{
+	}
 
 	public EventDelegate(Callback call)
 	{

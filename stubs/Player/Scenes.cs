@@ -48,7 +48,12 @@ namespace Player
 			{
 				BattleManager battle = prefab.AddComponent<BattleManager>();
 				battle.theAccountInfoHUD.fightBossBtn.gameObject.AddComponent<BoxCollider>();
-				battle.theBattleAreaManager.theNormalVersion.AddComponent<BattleAreaNormalVersion>();
+				// the battle area: its clicking area taps the enemy
+				BattleAreaNormalVersion area = battle.theBattleAreaManager.theNormalVersion.AddComponent<BattleAreaNormalVersion>();
+				GameObject clicking = new GameObject("ClickingArea");
+				clicking.transform.parent = area.transform;
+				clicking.AddComponent<BoxCollider>();
+				clicking.AddComponent<UIButton>().onClick.Add(new EventDelegate(area, "OnClickingAreaClicked"));
 			}
 			else if (path.StartsWith("CharacterPrefab/"))
 				prefab.AddComponent<Animation>();
