@@ -54,6 +54,12 @@ namespace Player
 				clicking.transform.parent = area.transform;
 				clicking.AddComponent<BoxCollider>();
 				clicking.AddComponent<UIButton>().onClick.Add(new EventDelegate(area, "OnClickingAreaClicked"));
+				// the templates of the gold and experience that a defeated enemy gives
+				foreach (GameObject effect in new GameObject[] { battle.theClickDamageEffectManager.getGoldEffectPrefab, battle.theClickDamageEffectManager.getEXPEffectPrefab })
+				{
+					effect.AddComponent<EffectPanelGetItemEffect>();
+					effect.SetActive(false);
+				}
 			}
 			else if (path.StartsWith("CharacterPrefab/"))
 				prefab.AddComponent<Animation>();

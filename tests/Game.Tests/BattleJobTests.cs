@@ -5,65 +5,121 @@ using ProtoBuf;
 using UnityEngine;
 using Xunit;
 
-// The stage battle: from MainScene through a battle to the stage result.
+// The stage battle: from MainScene the stage enter request, the server's stage brief, LoadingManager loading the
+// battle map and the UIBattle prefab (its BattleManager given by the player), taps on the battle area until the
+// enemy falls, the stage result sent to the server and the gold and experience shown; then the damage rule.
 [Collection("Engine")]
 public class BattleJobTests
 {
-	[Fact]
-	public void Probe()
+	static void Save<T>(string dir, string table, T row)
+	{
+		using (FileStream s = File.Create(Path.Combine(dir, "Config", "ClientProto", table + ".bytes")))
+			Serializer.Serialize(s, new List<T> { row });
+	}
+
+	// Boots to MainScene with the tables of small stage 101 (one monster) written beside the start's.
+	static StandInServer EnterMainScene(string account, string name)
 	{
 		Engine.Reset();
 		string dir = Path.Combine(Path.GetTempPath(), "battle-tests-" + System.Guid.NewGuid().ToString("N"));
 		Player.Tables.Write(dir);
-		string cfg = Path.Combine(dir, "Config", "ClientProto");
-		using (FileStream s = File.Create(Path.Combine(cfg, "SmallStageConfig.bytes")))
-			Serializer.Serialize(s, new List<m.SmallStageConfig> { new m.SmallStageConfig { ID = 101, Name = "s1", Terrain = "Stage005", availableEnemyIDList = "1", Progress = 3, MonsterLevel = 1 } });
-		using (FileStream s = File.Create(Path.Combine(cfg, "ProfixConfig.bytes")))
-			Serializer.Serialize(s, new List<m.ProfixConfig> { new m.ProfixConfig { ID = 0, PrefixHPMultiplier = 1, PrefixDamageAttackMultiplier = 1, PrefixCriticalRateMultiplier = 1, PrefixParryRate = 1, AlternativePrefab = "", ExtraSkillID = "" } });
-		using (FileStream s = File.Create(Path.Combine(cfg, "RebornConfig.bytes")))
-			Serializer.Serialize(s, new List<m.RebornConfig> { new m.RebornConfig { RebornTimes = 0, AttributeMultiplier = 1 } });
-		using (FileStream s = File.Create(Path.Combine(cfg, "ExpDecayConfig.bytes")))
-			Serializer.Serialize(s, new List<m.ExpDecayConfig> { new m.ExpDecayConfig { LevelDelta = 0, DecayFactor = 1 } });
-		using (FileStream s = File.Create(Path.Combine(cfg, "MonsterConfig.bytes")))
-			Serializer.Serialize(s, new List<m.MonsterConfig> { new m.MonsterConfig { ID = 1, Name = "Slime", relatedPrefabName = "Slime", leftWeaponPrefabName = "", rightWeaponPrefabName = "", HPMultiplier = 1, DamageMultiplier = 1 } });
+		Save(dir, "SmallStageConfig", new m.SmallStageConfig { ID = 101, Name = "s1", Terrain = "Stage005", availableEnemyIDList = "1" });
+		Save(dir, "MonsterConfig", new m.MonsterConfig { ID = 1, Name = "Slime", relatedPrefabName = "Slime", leftWeaponPrefabName = "", rightWeaponPrefabName = "" });
+		// no prefix: every multiplier 1
+		Save(dir, "ProfixConfig", new m.ProfixConfig { PrefixHPMultiplier = 1, PrefixDamageAttackMultiplier = 1, PrefixCriticalRateMultiplier = 1, PrefixParryRate = 1, AlternativePrefab = "", ExtraSkillID = "" });
+		Save(dir, "RebornConfig", new m.RebornConfig { AttributeMultiplier = 1 });
+		Save(dir, "ExpDecayConfig", new m.ExpDecayConfig { DecayFactor = 1 });
 		Engine.ResourcesPath = dir;
 		StandInServer server = new StandInServer();
 		server.Start();
+		Player.Game.Boot("127.0.0.1", server.WebPort, account);
+		// GameMain reads the tables once a process: where another test's GameMain came first, read these
+		if (LSCManager.ScriptConfigDic.Count == 0)
+			LSCManager.Init();
+		if (StageConfigManager.GetSmallStageConfig(101).terrain == null)
+			StageConfigManager.Init();
+		if (MonsterConfigManager.GetMonsterConfig(1).relatedPrefabName == null)
+			MonsterConfigManager.Init();
+		if (ProfixConfigManager.GetProfixConfig(0).prefixHPMultiplier == 0)
+			ProfixConfigManager.Init();
+		if (!PlayerEXPConfigManager.expDecayConfigDic.ContainsKey(0))
+			PlayerEXPConfigManager.Init();
+		Assert.True(Player.User.EnterGame(name, 600));
+		// the black screen of the way in fades before the user goes on
+		Engine.Run(30);
+		return server;
+	}
+
+	[Fact]
+	public void FromMainSceneThroughAStageBattleToItsResult()
+	{
+		StandInServer server = EnterMainScene("dave", "小战");
 		try
 		{
-			Player.Game.Boot("127.0.0.1", server.WebPort, "carol");
-			if (LSCManager.ScriptConfigDic.Count == 0)
-				LSCManager.Init();
-			if (StageConfigManager.GetSmallStageConfig(101).terrain == null)
-				StageConfigManager.Init();
-			if (ProfixConfigManager.GetProfixConfig(0).prefixHPMultiplier == 0)
-				ProfixConfigManager.Init();
-			if (!PlayerEXPConfigManager.expDecayConfigDic.ContainsKey(0))
-				PlayerEXPConfigManager.Init();
-			if (MonsterConfigManager.GetMonsterConfig(1).relatedPrefabName == null)
-				MonsterConfigManager.Init();
-			Assert.True(Player.User.EnterGame("小战", 600));
-			// the black screen of the way in fades before the user taps
-			Engine.Run(30);
+			// the level select's explore sends the stage enter; the server answers the stage's brief
 			NetSender.instance.SEND_STAGE_ENTER(101, 1);
-			lanmetia.EnterStageProto enter = StandInServer.Read<lanmetia.EnterStageProto>(server.WaitFor((int)ProjectL.Network.Protocal.C2S_STAGE_ENTER, 1000));
+			Assert.Equal(101, StandInServer.Read<lanmetia.EnterStageProto>(server.WaitFor((int)ProjectL.Network.Protocal.C2S_STAGE_ENTER, 1000)).stageId);
 			server.Send(ProjectL.Network.MessageType.S2C_STAGE_BRIEF_STATE, new lanmetia.NormalStageBriefProto { currentStageId = 101, rankid = 1, level = 1, detail = { new lanmetia.NormalStageDetailProto { enemyId = 1, enemyLevel = 1, gold = 10, exp = 5 } } });
 			Assert.True(Engine.RunUntil(delegate { return BattleManager.Instance != null && !BattleManager.Instance.IsPause(); }, 300));
+			Assert.Equal("Stage005", Engine.LoadedLevelName);
+			Assert.Contains("Slime", Player.Game.ScreenText());
+
+			// a new player's tap deals its attack (10) to the level 1 monster (1000 HP)
 			GameObject area = BattleManager.Instance.theBattleAreaManager.theNormalVersion.transform.Find("ClickingArea").gameObject;
 			UICamera.Click(area);
-			System.Console.WriteLine("HP1 " + BattleManager.Instance.enemyBattleInfo.recentHP + " / " + BattleManager.Instance.enemyBattleInfo.HP + " paused " + BattleManager.Instance.IsPause());
+			Assert.Equal(990.0, (double)BattleManager.Instance.enemyBattleInfo.recentHP, 0);
 			for (int i = 0; i < 200 && BattleManager.Instance.enemyBattleInfo.recentHP > 0; i++)
 			{
 				UICamera.Click(area);
 				Engine.Frame();
 			}
-			System.Console.WriteLine("HP2 " + BattleManager.Instance.enemyBattleInfo.recentHP + " / " + BattleManager.Instance.enemyBattleInfo.HP + " paused " + BattleManager.Instance.IsPause());
-			lanmetia.StageProcessProto result = StandInServer.Read<lanmetia.StageProcessProto>(server.WaitFor((int)ProjectL.Network.Protocal.C2S_STAGE_CONTINUE, 3000));
-			System.Console.WriteLine("RESULT " + result.stageId + " " + result.progress + " " + result.battleFlag + " " + result.battleInfo.battleResult);
+			Assert.Equal(0.0, (double)BattleManager.Instance.enemyBattleInfo.recentHP);
+
+			// the defeated monster's gold and experience show, and the stage step goes to the server as won
+			Assert.True(Engine.RunUntil(delegate { return Player.Game.ScreenText().Contains("+10"); }, 90));
+			Assert.True(Engine.RunUntil(delegate { return Player.Game.ScreenText().Contains("+5"); }, 90));
+			lanmetia.StageProcessProto result = StandInServer.Read<lanmetia.StageProcessProto>(server.WaitFor((int)ProjectL.Network.Protocal.C2S_STAGE_CONTINUE, 1000));
+			Assert.Equal(101, result.stageId);
+			Assert.Equal(1, result.progress);
+			Assert.Equal(1, result.battleInfo.battleResult);
 		}
 		finally
 		{
 			server.Stop();
 		}
+	}
+
+	[Fact]
+	public void ACriticalHitAddsTheCriticalDamageAndAParryTakesOffTheParryDamage()
+	{
+		// critical rate far above the parry rate: critical hits (capped at 95%) and no parries
+		BaseBattleInfo attacker = new BaseBattleInfo { damageAttack = 100, criticalRate = 1e9, parryRate = 1, criticalDamage = 50 };
+		BaseBattleInfo defender = new BaseBattleInfo { HP = 1e9, recentHP = 1e9, criticalRate = 1, parryRate = 1, parryDamage = 30 };
+		int critical = 0;
+		for (int i = 0; i < 200; i++)
+		{
+			bool isCritical, isParry;
+			double hp = (double)defender.recentHP;
+			double damage = (double)BattleLogic.CalculateClickDamage(attacker, defender, out isCritical, out isParry, 1f);
+			Assert.False(isParry);
+			Assert.Equal(isCritical ? 150.0 : 100.0, damage);
+			Assert.Equal(hp - damage, (double)defender.recentHP);
+			critical += isCritical ? 1 : 0;
+		}
+		Assert.InRange(critical, 150, 200);
+
+		// parry rate far above the critical rate: parries (capped at 75%) take the parry damage off
+		defender.parryRate = 1e9;
+		attacker.criticalRate = 1;
+		int parried = 0;
+		for (int i = 0; i < 200; i++)
+		{
+			bool isCritical, isParry;
+			double damage = (double)BattleLogic.CalculateClickDamage(attacker, defender, out isCritical, out isParry, 2f);
+			Assert.False(isCritical);
+			Assert.Equal(isParry ? 140.0 : 200.0, damage);
+			parried += isParry ? 1 : 0;
+		}
+		Assert.InRange(parried, 100, 200);
 	}
 }
