@@ -36,7 +36,11 @@ public class BattleJobTests
 		// GameMain reads the tables once a process: where another test's GameMain came first, read these
 		if (LSCManager.ScriptConfigDic.Count == 0)
 			LSCManager.Init();
-		if (StageConfigManager.GetSmallStageConfig(101).terrain == null)
+		if (!RechargeConfigManager.vipConfigDic.ContainsKey(0))
+			RechargeConfigManager.Init();
+		if (!RelicConfigManager.relicQRConfigDic.ContainsKey(0))
+			RelicConfigManager.Init();
+		if (!StageConfigManager.smallStageConfigDic.ContainsKey(101))
 			StageConfigManager.Init();
 		if (MonsterConfigManager.GetMonsterConfig(1).relatedPrefabName == null)
 			MonsterConfigManager.Init();
