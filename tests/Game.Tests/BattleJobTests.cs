@@ -40,6 +40,17 @@ public class BattleJobTests
 			RechargeConfigManager.Init();
 		if (!RelicConfigManager.relicQRConfigDic.ContainsKey(0))
 			RelicConfigManager.Init();
+		// (these two hold a blank level 0 without their table)
+		if (!EquipmentConfigManger.equipmentShinningConfigDic.ContainsKey(1))
+		{
+			EquipmentConfigManger.equipmentShinningConfigDic.Clear();
+			EquipmentConfigManger.Init();
+		}
+		if (!RetinueConfigManger.retinueShinningConfigDic.ContainsKey(1))
+		{
+			RetinueConfigManger.retinueShinningConfigDic.Clear();
+			RetinueConfigManger.Init();
+		}
 		if (!StageConfigManager.smallStageConfigDic.ContainsKey(101))
 			StageConfigManager.Init();
 		if (MonsterConfigManager.GetMonsterConfig(1).relatedPrefabName == null)
@@ -68,10 +79,10 @@ public class BattleJobTests
 			Assert.Equal("Stage005", Engine.LoadedLevelName);
 			Assert.Contains("Slime", Player.Game.ScreenText());
 
-			// a new player's tap deals its attack (10) to the level 1 monster (1000 HP)
+			// a new player's tap deals at least its attack (10; more on a critical hit) to the level 1 monster (1000 HP)
 			GameObject area = BattleManager.Instance.theBattleAreaManager.theNormalVersion.transform.Find("ClickingArea").gameObject;
 			UICamera.Click(area);
-			Assert.Equal(990.0, (double)BattleManager.Instance.enemyBattleInfo.recentHP, 0);
+			Assert.InRange((double)BattleManager.Instance.enemyBattleInfo.recentHP, 0.0, 990.0);
 			for (int i = 0; i < 200 && BattleManager.Instance.enemyBattleInfo.recentHP > 0; i++)
 			{
 				UICamera.Click(area);
