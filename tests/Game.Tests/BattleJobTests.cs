@@ -7,7 +7,8 @@ using Xunit;
 
 // The stage battle: from MainScene the stage enter request, the server's stage brief, LoadingManager loading the
 // battle map and the UIBattle prefab (its BattleManager given by the player), taps on the battle area until the
-// enemy falls, the stage result sent to the server and the gold and experience shown; then the damage rule.
+// enemy falls, the stage result sent to the server and the gold and experience shown; then a stage brief's error
+// and the damage rule.
 [Collection("Engine")]
 public class BattleJobTests
 {
@@ -97,6 +98,27 @@ public class BattleJobTests
 			Assert.Equal(101, result.stageId);
 			Assert.Equal(1, result.progress);
 			Assert.Equal(1, result.battleInfo.battleResult);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void AStageBriefWithAnErrorShowsItsMessageAndLoadsNoBattle()
+	{
+		StandInServer server = EnterMainScene("erin", "小错");
+		try
+		{
+			NetSender.instance.SEND_STAGE_ENTER(101, 1);
+			server.WaitFor((int)ProjectL.Network.Protocal.C2S_STAGE_ENTER, 1000);
+			server.Send(ProjectL.Network.MessageType.S2C_STAGE_BRIEF_STATE, new lanmetia.NormalStageBriefProto { result = 12, currentStageId = 101 });
+			string message = ErrorCodeConfigManager.GetErrorCode(12);
+			Assert.True(Engine.RunUntil(delegate { return Player.Game.ScreenText().Contains(message); }, 100));
+			Engine.Run(100);
+			Assert.Equal("MainScene", Engine.LoadedLevelName);
+			Assert.Contains(LSCManager.GetLS(LSInfo.警告), Player.Game.ScreenText());
 		}
 		finally
 		{
