@@ -48,7 +48,7 @@ namespace UnityEngine
 	// Load(path) gives a TextAsset for <ResourcesPath>/<path>.bytes|.txt|.json. A path that is no file gives a
 	// blank placeholder prefab (a GameObject named after it) - except where a TextAsset is asked for, and under
 	// "Config/" (the data tables, which the code casts to TextAsset): there it gives null, as Unity does.
-// Engine.PrefabLoaded (set by the player) gives a new placeholder the components the prefab held.
+	// Engine.PrefabLoaded (set by the player) gives a new placeholder the components the prefab held.
 	public static class Resources
 	{
 		static readonly Dictionary<string, GameObject> s_Placeholders = new Dictionary<string, GameObject>();
