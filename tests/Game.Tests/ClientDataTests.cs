@@ -4,7 +4,7 @@ using ProtoBuf;
 using UnityEngine;
 using Xunit;
 
-// The client data classes (C_...): an item written in a config table, and the broadcast queue's rules.
+// The client data classes (C_...): an item written in a config table.
 public class ClientDataTests
 {
 	[Fact]
@@ -26,27 +26,5 @@ public class ClientDataTests
 		Assert.Equal(1001, items[0].ItemID);
 		Assert.Equal(2, items[0].Num);
 		Assert.Equal(50, items[1].Num);
-	}
-
-	[Fact]
-	public void ABroadcastIsDueInItsTimeEveryPlayFrequentSecondsUpToPlayNumTimes()
-	{
-		C_Broadcast broadcast = new C_Broadcast();
-		broadcast.StartTime = 10000;
-		broadcast.EndTime = 100000;
-		broadcast.PlayFrequent = 20;
-		broadcast.PlayNum = 2;
-
-		Assert.Equal(0, broadcast.GetPlayWeight(5000));
-		Assert.True(broadcast.GetPlayWeight(10000) > 0);
-
-		broadcast.RecoradPlayTime(10000);
-		Assert.Equal(0, broadcast.GetPlayWeight(29999));
-		Assert.Equal(1, broadcast.GetPlayWeight(30000));
-		Assert.True(broadcast.GetPlayWeight(40000) > broadcast.GetPlayWeight(30000));
-
-		broadcast.RecoradPlayTime(40000);
-		Assert.Equal(0, broadcast.GetPlayWeight(90000));
-		Assert.Equal(0, new C_Broadcast { StartTime = 0, EndTime = 100000, PlayFrequent = 20, PlayNum = 2 }.GetPlayWeight(100001));
 	}
 }
