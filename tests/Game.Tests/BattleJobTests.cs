@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using System.IO;
 using GameServer;
-using ProtoBuf;
 using UnityEngine;
 using Xunit;
 
@@ -12,31 +10,19 @@ using Xunit;
 [Collection("Engine")]
 public class BattleJobTests
 {
-	static void Save<T>(string dir, string table, T row)
-	{
-		using (FileStream s = File.Create(Path.Combine(dir, "Config", "ClientProto", table + ".bytes")))
-			Serializer.Serialize(s, new List<T> { row });
-	}
-
 	// Boots to MainScene with the tables of small stage 101 (one monster) written beside the start's.
 	static StandInServer EnterMainScene(string account, string name)
 	{
 		Engine.Reset();
-		string dir = Path.Combine(Path.GetTempPath(), "battle-tests-" + System.Guid.NewGuid().ToString("N"));
-		Player.Tables.Write(dir);
-		Save(dir, "SmallStageConfig", new m.SmallStageConfig { ID = 101, Name = "s1", Terrain = "Stage005", availableEnemyIDList = "1" });
-		Save(dir, "MonsterConfig", new m.MonsterConfig { ID = 1, Name = "Slime", relatedPrefabName = "Slime", leftWeaponPrefabName = "", rightWeaponPrefabName = "" });
+		string dir = TestGame.NewResources();
+		TestGame.Save(dir, "SmallStageConfig", new List<m.SmallStageConfig> { new m.SmallStageConfig { ID = 101, Name = "s1", Terrain = "Stage005", availableEnemyIDList = "1" } });
+		TestGame.Save(dir, "MonsterConfig", new List<m.MonsterConfig> { new m.MonsterConfig { ID = 1, Name = "Slime", relatedPrefabName = "Slime", leftWeaponPrefabName = "", rightWeaponPrefabName = "" } });
 		// no prefix: every multiplier 1
-		Save(dir, "ProfixConfig", new m.ProfixConfig { PrefixHPMultiplier = 1, PrefixDamageAttackMultiplier = 1, PrefixCriticalRateMultiplier = 1, PrefixParryRate = 1, AlternativePrefab = "", ExtraSkillID = "" });
-		Save(dir, "RebornConfig", new m.RebornConfig { AttributeMultiplier = 1 });
-		Save(dir, "ExpDecayConfig", new m.ExpDecayConfig { DecayFactor = 1 });
-		Engine.ResourcesPath = dir;
-		StandInServer server = new StandInServer();
-		server.Start();
-		Player.Game.Boot("127.0.0.1", server.WebPort, account);
+		TestGame.Save(dir, "ProfixConfig", new List<m.ProfixConfig> { new m.ProfixConfig { PrefixHPMultiplier = 1, PrefixDamageAttackMultiplier = 1, PrefixCriticalRateMultiplier = 1, PrefixParryRate = 1, AlternativePrefab = "", ExtraSkillID = "" } });
+		TestGame.Save(dir, "RebornConfig", new List<m.RebornConfig> { new m.RebornConfig { AttributeMultiplier = 1 } });
+		TestGame.Save(dir, "ExpDecayConfig", new List<m.ExpDecayConfig> { new m.ExpDecayConfig { DecayFactor = 1 } });
+		StandInServer server = TestGame.Start(dir, account);
 		// GameMain reads the tables once a process: where another test's GameMain came first, read these
-		if (LSCManager.ScriptConfigDic.Count == 0)
-			LSCManager.Init();
 		if (!RechargeConfigManager.vipConfigDic.ContainsKey(0))
 			RechargeConfigManager.Init();
 		if (!RelicConfigManager.relicQRConfigDic.ContainsKey(0))

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
-using System.IO;
 using GameServer;
 using lanmetia;
 using ProjectL.Network;
-using ProtoBuf;
 using UnityEngine;
 using Xunit;
 
@@ -20,25 +18,15 @@ public class HeroArenaGuildJobTests
 	static StandInServer Boot(string account, string character, params int[] unlockedFunctions)
 	{
 		Engine.Reset();
-		string dir = Path.Combine(Path.GetTempPath(), "job3-tests-" + System.Guid.NewGuid().ToString("N"));
-		Player.Tables.Write(dir);
-		Save(dir, "GuildRankConfig", new List<m.GuildRankConfig> { new m.GuildRankConfig { GuildLevel = 1, GuildCapacity = 20 }, new m.GuildRankConfig { GuildLevel = 2, GuildCapacity = 25 } });
-		Engine.ResourcesPath = dir;
-		StandInServer server = new StandInServer();
-		server.Start();
-		Player.Game.Boot("127.0.0.1", server.WebPort, account);
-		if (NameConfigManager.MaleName.Count == 0)
-			NameConfigManager.Init();
-		if (LSCManager.ScriptConfigDic.Count == 0)
-			LSCManager.Init();
+		string dir = TestGame.NewResources();
+		TestGame.Save(dir, "GuildRankConfig", new List<m.GuildRankConfig> { new m.GuildRankConfig { GuildLevel = 1, GuildCapacity = 20 }, new m.GuildRankConfig { GuildLevel = 2, GuildCapacity = 25 } });
+		StandInServer server = TestGame.Start(dir, account);
 		// GameMain reads the tables once a process: where another test's GameMain came first, the start's rows these jobs read
 		if (RechargeConfigManager.vipConfigDic.Count == 0)
 			RechargeConfigManager.Init();
 		EquipmentConfigManger.equipmentShinningConfigDic[1] = new EquipmentConfigManger.EquipmentShinningConfig(new m.EquipmentShineConfig { ShinningLevel = 1 });
 		RetinueConfigManger.retinueShinningConfigDic[1] = new RetinueConfigManger.RetinueShinningConfig(new m.EntourageShineConfig { ShinningLevel = 1 });
 		Assert.True(Player.User.EnterGame(character, 600));
-		UIMain.Instance.waitingServerPanel.AddComponent<WaitingServerPanel>();	// as MainScene's objects carry them
-		UIMain.Instance.theAttributeChangeManager.propTemplate.AddComponent<AttributeChangeSingleProp>();
 		GuildConfigManager.Init();
 		ErrorCodeConfigManager.ReceiveNewData(new m.ErrorCodeConfig[] { new m.ErrorCodeConfig { ErrorCode = GuildError, Description = "The guild is full" }, new m.ErrorCodeConfig { ErrorCode = ArenaError, Description = "No challenges left" } });
 		// the rows the player's battle power and an item's aptitude mark read: no relics (level 0), one aptitude grade
@@ -53,16 +41,6 @@ public class HeroArenaGuildJobTests
 		server.Send(MessageType.S2C_FUNCTION_LOCK_CHANGE, unlock);
 		Assert.True(Engine.RunUntil(delegate { return unlockedFunctions.Length == 0 || GameData.Instance.functionUnlock.targetFunctionIDIsUnlocked(unlockedFunctions[0]); }, 300));
 		return server;
-	}
-
-	static void Save<T>(string dir, string table, List<T> rows)
-	{
-		string path = Path.Combine(dir, "Config", "ClientProto");
-		Directory.CreateDirectory(path);
-		using (FileStream file = File.Create(Path.Combine(path, table + ".bytes")))
-		{
-			Serializer.Serialize(file, rows);
-		}
 	}
 
 	// A button of MainScene's bottom bar (NavBtnClick with its number, as the scene sets it).

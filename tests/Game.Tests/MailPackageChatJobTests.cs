@@ -1,9 +1,7 @@
 using System.Collections.Generic;
-using System.IO;
 using GameServer;
 using lanmetia;
 using ProjectL.Network;
-using ProtoBuf;
 using UnityEngine;
 using Xunit;
 
@@ -20,20 +18,11 @@ public class MailPackageChatJobTests
 	static StandInServer Boot()
 	{
 		Engine.Reset();
-		string dir = Path.Combine(Path.GetTempPath(), "job-tests-" + System.Guid.NewGuid().ToString("N"));
-		Player.Tables.Write(dir);
-		using (FileStream file = File.Create(Path.Combine(dir, "Config", "ClientProto", "ItemConfig.bytes")))
-			Serializer.Serialize(file, new List<m.ItemConfig> { Item(PotionId, "药水"), Item(BoxId, "宝箱"), Item(HornId, "喇叭") });
-		Engine.ResourcesPath = dir;
+		string dir = TestGame.NewResources();
+		TestGame.Save(dir, "ItemConfig", new List<m.ItemConfig> { Item(PotionId, "药水"), Item(BoxId, "宝箱"), Item(HornId, "喇叭") });
 		// the player's data lives a process: start afresh, as the game's restart does
 		GameData.Instance.ResetGameData();
-		StandInServer server = new StandInServer();
-		server.Start();
-		Player.Game.Boot("127.0.0.1", server.WebPort, "jobs");
-		if (NameConfigManager.MaleName.Count == 0)
-			NameConfigManager.Init();
-		if (LSCManager.ScriptConfigDic.Count == 0)
-			LSCManager.Init();
+		StandInServer server = TestGame.Start(dir, "jobs");
 		if (!ItemConfigManager.itemConfigDic.ContainsKey(PotionId))
 			ItemConfigManager.Init();
 		Assert.True(Player.User.EnterGame("小信", 600));

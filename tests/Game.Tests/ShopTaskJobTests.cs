@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
 using GameServer;
 using lanmetia;
 using ProjectL;
@@ -18,18 +17,12 @@ public class ShopTaskJobTests : System.IDisposable
 	public ShopTaskJobTests()
 	{
 		Engine.Reset();
-		string dir = Path.Combine(Path.GetTempPath(), "shop-task-tests-" + System.Guid.NewGuid().ToString("N"));
-		Player.Tables.Write(dir);
-		Save(dir, "ItemConfig", new List<m.ItemConfig> { new m.ItemConfig { ID = 10, Name = "金币", GemAttributeBonus = "1:0" } });
-		Save(dir, "RechargeConfig", new List<m.RechargeConfig> { new m.RechargeConfig { ID = 10001, Price = 30, Name = "300钻石", Description = "", DescriptionForFirstCharge = "", GetCryStal = 300, Mark = "", ShowInClient = true } });
-		Save(dir, "ErrorCodeConfig", new List<m.ErrorCodeConfig> { new m.ErrorCodeConfig { ErrorCode = 301, Description = "商品已下架" }, new m.ErrorCodeConfig { ErrorCode = 931, Description = "数据异常" } });
-		Engine.ResourcesPath = dir;
-		server = new StandInServer();
-		server.Start();
-		Player.Game.Boot("127.0.0.1", server.WebPort, "shopper");
+		string dir = TestGame.NewResources();
+		TestGame.Save(dir, "ItemConfig", new List<m.ItemConfig> { new m.ItemConfig { ID = 10, Name = "金币", GemAttributeBonus = "1:0" } });
+		TestGame.Save(dir, "RechargeConfig", new List<m.RechargeConfig> { new m.RechargeConfig { ID = 10001, Price = 30, Name = "300钻石", Description = "", DescriptionForFirstCharge = "", GetCryStal = 300, Mark = "", ShowInClient = true } });
+		TestGame.Save(dir, "ErrorCodeConfig", new List<m.ErrorCodeConfig> { new m.ErrorCodeConfig { ErrorCode = 301, Description = "商品已下架" }, new m.ErrorCodeConfig { ErrorCode = 931, Description = "数据异常" } });
+		server = TestGame.Start(dir, "shopper");
 		// GameMain reads the tables once a process: where another test's GameMain came first, read these
-		if (LSCManager.ScriptConfigDic.Count == 0)
-			LSCManager.Init();
 		if (!ItemConfigManager.itemConfigDic.ContainsKey(10))
 			ItemConfigManager.Init();
 		if (!ErrorCodeConfigManager.errorCodeConfigDic.ContainsKey(301))
@@ -54,12 +47,6 @@ public class ShopTaskJobTests : System.IDisposable
 	public void Dispose()
 	{
 		server.Stop();
-	}
-
-	static void Save<T>(string dir, string table, List<T> rows)
-	{
-		using (FileStream file = File.Create(Path.Combine(dir, "Config", "ClientProto", table + ".bytes")))
-			ProtoBuf.Serializer.Serialize(file, rows);
 	}
 
 	// The request the client sent (running frames until it comes).

@@ -1,4 +1,3 @@
-using System.IO;
 using GameServer;
 using UnityEngine;
 using Xunit;
@@ -11,18 +10,7 @@ public class StartTests
 	static StandInServer Boot(string account)
 	{
 		Engine.Reset();
-		string dir = Path.Combine(Path.GetTempPath(), "start-tests-" + System.Guid.NewGuid().ToString("N"));
-		Player.Tables.Write(dir);
-		Engine.ResourcesPath = dir;
-		StandInServer server = new StandInServer();
-		server.Start();
-		Player.Game.Boot("127.0.0.1", server.WebPort, account);
-		// GameMain reads the tables once a process: where another test's GameMain came first, read the start's own
-		if (NameConfigManager.MaleName.Count == 0)
-			NameConfigManager.Init();
-		if (LSCManager.ScriptConfigDic.Count == 0)
-			LSCManager.Init();
-		return server;
+		return TestGame.Start(TestGame.NewResources(), account);
 	}
 
 	[Fact]
