@@ -35,6 +35,7 @@ public class ActivityJobTests : System.IDisposable
 		signIn.propRoot.transform.parent = signIn.transform;
 		panel.theVIPDailyRewardActivity.propTemplate.AddComponent<VIPGiftRewardProp>();
 		panel.theVIPSingleTimeRewardActivity.propTemplate.AddComponent<VIPGiftRewardProp>();
+		panel.theTimeLimitSecKillActivity.propTemplate.AddComponent<TimeLimitSecKillItemProp>();
 	}
 
 	public void Dispose()
@@ -83,7 +84,7 @@ public class ActivityJobTests : System.IDisposable
 		info.item.Add(low);
 		server.Send(MessageType.S2C_DAILYGIFT_SHOW, info);
 		Assert.True(Engine.RunUntil(delegate { return daily.gameObject.activeInHierarchy && daily.customPropList.Count == 2; }, 300));
-		Assert.Equal("每天领一次", daily.descriptionLabel.text);
+		Assert.Equal("活动说明", daily.descriptionLabel.text);
 		// sorted by level: the player's VIP0 may claim, VIP3 asks for a recharge
 		List<VIPGiftRewardProp> lines = Lines(daily);
 		Assert.Equal("VIP0", lines[0].nameLabel.text);
@@ -109,7 +110,7 @@ public class ActivityJobTests : System.IDisposable
 		UICamera.Click(button.gameObject);
 		Sent(Protocal.C2S_ENTER_ACTIVITY);
 		EnterActivityProto list = new EnterActivityProto();
-		list.activityInfo.Add(new EnterActivityDetailProto { mainId = mainId, activityIcon = "", activityTitle = title, activityRemark = "每天领一次", activityType = (int)type });
+		list.activityInfo.Add(new EnterActivityDetailProto { mainId = mainId, activityIcon = "", activityTitle = title, activityRemark = "活动说明", activityType = (int)type });
 		server.Send(MessageType.S2C_ENTER_ACTIVITY, list);
 		ActivityPropRoot root = UIMain.Instance.theActivityPanel.theActivityPropRoot;
 		Assert.True(Engine.RunUntil(delegate { return root.gameObject.activeInHierarchy && root.customPropList.Count == 2; }, 300));
@@ -138,5 +139,53 @@ public class ActivityJobTests : System.IDisposable
 		Assert.Equal(LSCManager.GetLS(LSInfo.警告), popUp.titleLabel.text);
 		Assert.Equal(ErrorCodeConfigManager.GetErrorCode(301), popUp.contentLabel.text);
 		Assert.False(UIMain.Instance.waitingServerPanel.activeSelf);
+	}
+
+	static ActivitySeckillItemProto Goods(int id, int bought, long opens)
+	{
+		ActivitySeckillItemProto goods = new ActivitySeckillItemProto { id = id, startTime = "", endTime = "", currentNum = bought, maxNum = 3, singleStartTime = opens };
+		goods.target.Add(Gold(1000));
+		goods.provide.Add(Gold(10));
+		return goods;
+	}
+
+	// The sec-kill's goods: one on sale, one sold out, one not yet open; a buy refused, then one granted.
+	[Fact]
+	public void TheSecKillShowsEachGoodsStateAndABuyCountsOnlyOnceTheServerGrantsIt()
+	{
+		OpenActivities(2001, "限时秒杀", ActivityPanel.ActivityType.TimeLimitSecKillActivity).customPropList[1].GetComponent<ActivityProp>().OnBtnClicked();
+		Assert.Equal(2001, StandInServer.Read<IntValueProto>(Sent(Protocal.C2S_ACTIVITY_SECKILL_INFO)).value);
+		ActivitySeckillProto info = new ActivitySeckillProto { mainId = 2001, startTime = "", endTime = "" };
+		info.items.Add(Goods(1, 1, 0));
+		info.items.Add(Goods(2, 3, 0));
+		info.items.Add(Goods(3, 0, long.MaxValue / 2));
+		server.Send(MessageType.S2C_ACTIVITY_SECKILL_INFO, info);
+		TimeLimitSecKillActivityPanel panel = UIMain.Instance.theActivityPanel.theTimeLimitSecKillActivity;
+		Assert.True(Engine.RunUntil(delegate { return panel.gameObject.activeInHierarchy && panel.customPropList.Count == 3; }, 300));
+		Assert.Equal("限时秒杀", panel.titleLabel.text);
+		Assert.Equal("活动说明\n" + LSCManager.GetLS(LSInfo.活动时间_永久), panel.theDescriptionLabel.text);
+		List<TimeLimitSecKillItemProp> goods = new List<TimeLimitSecKillItemProp>();
+		foreach (GameObject go in panel.customPropList)
+			goods.Add(go.GetComponent<TimeLimitSecKillItemProp>());
+		Assert.Equal(LSCManager.GetLS(LSInfo.剩余) + ": 2/3", goods[0].progressLabel.text);
+		Assert.True(goods[0].buyBtn.activeSelf);
+		Assert.True(goods[1].soldOutMark.activeSelf);
+		Assert.False(goods[1].buyBtn.activeSelf);
+		Assert.True(goods[2].notOpenMark.activeSelf);
+		Assert.False(goods[2].buyBtn.activeSelf);
+
+		goods[0].OnBuyBtnClicked();
+		ActivitySeckillBuyRequestProto buy = StandInServer.Read<ActivitySeckillBuyRequestProto>(Sent(Protocal.C2S_ACTIVITY_SECKILL_BUY));
+		Assert.Equal(1, buy.activityId);
+		Assert.Equal(2001, buy.mainId);
+		server.Send(MessageType.S2C_ACTIVITY_SECKILL_BUY, new ActivitySeckillBuyResultProto { result = 301, mainId = 2001, activityId = 1, reward = new RewardProto() });
+		Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.thePopUpPanel.contentLabel.text == ErrorCodeConfigManager.GetErrorCode(301); }, 100));
+		Assert.False(goods[0].waitingForServerConfirmed);
+		Assert.Equal(LSCManager.GetLS(LSInfo.剩余) + ": 2/3", goods[0].progressLabel.text);
+
+		goods[0].OnBuyBtnClicked();
+		Sent(Protocal.C2S_ACTIVITY_SECKILL_BUY);
+		server.Send(MessageType.S2C_ACTIVITY_SECKILL_BUY, new ActivitySeckillBuyResultProto { result = 0, mainId = 2001, activityId = 1, reward = new RewardProto() });
+		Assert.True(Engine.RunUntil(delegate { return goods[0].progressLabel.text == LSCManager.GetLS(LSInfo.剩余) + ": 1/3"; }, 300));
 	}
 }
