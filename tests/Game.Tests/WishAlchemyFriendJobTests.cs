@@ -70,4 +70,28 @@ public class WishAlchemyFriendJobTests
 			server.Stop();
 		}
 	}
+
+	// A refresh the server refuses shows the error's message and keeps the formulas.
+	[Fact]
+	public void ARefusedRefreshShowsTheErrorAndKeepsTheFormulas()
+	{
+		try
+		{
+			AlchemyPanel panel = UIMain.Instance.theAlchemyPanel;
+			panel.formulaLabels = new UILabel[] { new GameObject("F1").AddComponent<UILabel>() };
+			server.Send(MessageType.S2C_ENTER_ALCHEMY, Formulas(2));
+			Assert.True(Engine.RunUntil(delegate { return panel.formulaLabels[0].text.EndsWith("+10"); }, 300));
+			panel.OnRefreshBtnClicked();
+			server.WaitFor((int)Protocal.C2S_ALCHEMY_REFRESH, 1000);
+			server.Send(MessageType.S2C_ALCHEMY_REFRESH, new AlchemyRefreshProto { result = 302 });
+			GeneralPopUpPanel popUp = UIMain.Instance.thePopUpPanel;
+			Assert.True(Engine.RunUntil(delegate { return popUp.gameObject.activeSelf; }, 300));
+			Assert.Equal("钻石不足", popUp.contentLabel.text);
+			Assert.StartsWith("炼金石 x 2", panel.formulaLabels[0].text);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
 }
