@@ -5,7 +5,7 @@ using ProjectL.Network;
 using UnityEngine;
 using Xunit;
 
-// In-game jobs (issue 10): alchemy, from MainScene as the start reaches it, through the socket, NetReceiver, the
+// In-game jobs (issue 10): the wish and alchemy, from MainScene as the start reaches it, through the socket, NetReceiver, the
 // handlers and the screen.
 [Collection("Engine")]
 public class WishAlchemyFriendJobTests
@@ -19,6 +19,9 @@ public class WishAlchemyFriendJobTests
 		Engine.Reset();
 		string dir = TestGame.NewResources();
 		TestGame.Save(dir, "ItemConfig", new List<m.ItemConfig> { new m.ItemConfig { ID = StoneId, Name = "炼金石", ItemType = 5, GemAttributeBonus = "1:0" } });
+		// VIP 0 wishes once a day, VIP 1 twice; the first wish costs 20 diamonds, the second 40
+		TestGame.Save(dir, "VipConfig", new List<m.VipConfig> { new m.VipConfig { VipLevel = 0, WishTimes = 1, Description = "VIP0" }, new m.VipConfig { VipLevel = 1, WishTimes = 2, Description = "VIP1" } });
+		TestGame.Save(dir, "ConsumeConfig", new List<m.ConsumeConfig> { new m.ConsumeConfig { ConsumeTimes = 1, WishConsume = 20 }, new m.ConsumeConfig { ConsumeTimes = 2, WishConsume = 40 } });
 		TestGame.Save(dir, "ErrorCodeConfig", new List<m.ErrorCodeConfig> { new m.ErrorCodeConfig { ErrorCode = 302, Description = "钻石不足" } });
 		GameData.Instance.ResetGameData();
 		server = TestGame.Start(dir, "alchemist");
@@ -26,6 +29,12 @@ public class WishAlchemyFriendJobTests
 			ItemConfigManager.Init();
 		if (!ErrorCodeConfigManager.errorCodeConfigDic.ContainsKey(302))
 			ErrorCodeConfigManager.Init();
+		if (!RechargeConfigManager.vipConfigDic.ContainsKey(1) || !RechargeConfigManager.consumeConfigDic.ContainsKey(2))
+		{
+			RechargeConfigManager.vipConfigDic.Clear();
+			RechargeConfigManager.consumeConfigDic.Clear();
+			RechargeConfigManager.Init();
+		}
 		Assert.True(Player.User.EnterGame("小炼", 600));
 	}
 
@@ -88,6 +97,76 @@ public class WishAlchemyFriendJobTests
 			Assert.True(Engine.RunUntil(delegate { return popUp.gameObject.activeSelf; }, 300));
 			Assert.Equal("钻石不足", popUp.contentLabel.text);
 			Assert.StartsWith("炼金石 x 2", panel.formulaLabels[0].text);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	// The server's wish ranking opens the wish screen with today's cost and wishes left; gives the screen.
+	WishPanel OpenWish(int stoneWishedByMe)
+	{
+		WishRankProto rank = new WishRankProto();
+		rank.detail.Add(new WishRankDetailProto { rank = 3, itemId = StoneId, itemNum = 50, myNum = stoneWishedByMe });
+		WishPanel panel = UIMain.Instance.theWishPanel;
+		// the screen's prefab: the chosen item's icon (deeper than the engine's placeholders go)
+		panel.theSelectedItem.theGeneralItem = new GameObject("GeneralItem").AddComponent<GeneralItem>();
+		server.Send(MessageType.S2C_WISH_RANK, rank);
+		Assert.True(Engine.RunUntil(delegate { return panel.gameObject.activeSelf && panel.costLabel.text != ""; }, 300));
+		return panel;
+	}
+
+	// The wish screen shows the cost; a wish for the chosen item asks the server, whose answer shows the times
+	// wished and the next cost.
+	[Fact]
+	public void AWishForTheChosenItemShowsItAndTheNextCost()
+	{
+		try
+		{
+			WishPanel panel = OpenWish(2);
+			Assert.Equal("20", panel.costLabel.text);
+			Assert.Equal("1", panel.leftTimesLabel.text);
+			// the user chooses the stone (as the target list does)
+			panel.ShiftToSelectedResultPanel(new C_Item { ItemID = StoneId, type = (int)REWARD_ITEM_TYPE.ConsumeItem, Num = 1 });
+			Assert.Equal("2", panel.selectedItemWishedTimesLabel.text);
+			GameData.Instance.playerInfo.Diamond = 100;
+			GameData.Instance.playerInfo.vipLevel = 1;
+
+			panel.OnWishBtnClicked();
+			Assert.Equal(StoneId, StandInServer.Read<IntValueProto>(server.WaitFor((int)Protocal.C2S_WISH_ITEM, 1000)).value);
+			server.Send(MessageType.S2C_WISH_ITEM, new WishResponseProto { result = 0, itemId = StoneId, itemTimes = 3, itemTotalTimes = 51, chargeTimes = 1 });
+			Assert.True(Engine.RunUntil(delegate { return panel.selectedItemWishedTimesLabel.text == "3"; }, 300));
+			Assert.Equal("40", panel.costLabel.text);
+			Assert.Equal("1", panel.leftTimesLabel.text);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	// A wish with none left points to the VIP level that has more; one the diamonds don't cover says how many lack;
+	// neither asks the server.
+	[Fact]
+	public void AWishWithNoneLeftOrTooFewDiamondsOffersRechargeAndSendsNothing()
+	{
+		try
+		{
+			WishPanel panel = OpenWish(0);
+			VIPHoneyTrapPanel trap = UIMain.Instance.theVIPHoneyTrapPanel;
+			trap.gameObject.AddComponent<UIPanel>();
+			panel.ShiftToSelectedResultPanel(new C_Item { ItemID = StoneId, type = (int)REWARD_ITEM_TYPE.ConsumeItem, Num = 1 });
+			GameData.Instance.playerInfo.buyWishTimes = 1;
+			panel.OnWishBtnClicked();
+			Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.需要VIP_), 1), trap.contentLabel.text);
+
+			GameData.Instance.playerInfo.buyWishTimes = 0;
+			GameData.Instance.playerInfo.Diamond = 5;
+			panel.OnWishBtnClicked();
+			Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.需要充值_钻石), 15), trap.contentLabel.text);
+			Engine.Run(10);
+			Assert.DoesNotContain(server.Received, delegate (ProjectL.ProtoMessage m) { return m.Type == (int)Protocal.C2S_WISH_ITEM; });
 		}
 		finally
 		{
