@@ -5,7 +5,7 @@ using ProjectL.Network;
 using UnityEngine;
 using Xunit;
 
-// In-game jobs (issue 10): the wish and alchemy, from MainScene as the start reaches it, through the socket, NetReceiver, the
+// In-game jobs (issue 10): the wish, alchemy and friends, from MainScene as the start reaches it, through the socket, NetReceiver, the
 // handlers and the screen.
 [Collection("Engine")]
 public class WishAlchemyFriendJobTests
@@ -167,6 +167,80 @@ public class WishAlchemyFriendJobTests
 			Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.需要充值_钻石), 15), trap.contentLabel.text);
 			Engine.Run(10);
 			Assert.DoesNotContain(server.Received, delegate (ProjectL.ProtoMessage m) { return m.Type == (int)Protocal.C2S_WISH_ITEM; });
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	// Taps the main screen's friends button; gives the friends screen turned to its tab for asking a player.
+	static FriendPanel OpenFriendsApplyTab()
+	{
+		FriendPanel panel = UIMain.Instance.theFriendPanel;
+		// the screen's prefab: its four tabs
+		panel.ToggleList = new List<UIToggle>();
+		for (int i = 1; i <= 4; i++)
+			panel.ToggleList.Add(new GameObject("item" + i).AddComponent<UIToggle>());
+		// the server's relations gave room for 50 friends
+		GameData.Instance.Relation.friendNumLimit = 50;
+		GameObject button = new GameObject("NavBtn");
+		button.AddComponent<NavBtnClick>().playerSkillBtnNum = 14;
+		UICamera.Click(button);
+		Assert.True(panel.gameObject.activeSelf);
+		// the tab's toggle turns on
+		panel.ToggleList[2].Set(true, false);
+		panel.OnToggleClick(panel.ToggleList[2]);
+		Assert.True(panel.ApplyParent.activeSelf);
+		return panel;
+	}
+
+	// The friends screen shows the player's id; a friend asked for by id goes to the server, and its answer says
+	// the request was sent.
+	[Fact]
+	public void AFriendRequestByIdGoesToTheServerAndItsAnswerShows()
+	{
+		try
+		{
+			FriendPanel panel = OpenFriendsApplyTab();
+			Assert.Equal(GameData.Instance.playerInfo.ID.ToString(), panel.MyID.text);
+			panel.ApplyInput.value = "10086";
+			panel.OnApplyFriendBtnClick();
+			Assert.Equal("10086", StandInServer.Read<StringValueProto>(server.WaitFor((int)Protocal.C2S_SOCIAL_FRIEND_SEND_REQ, 1000)).value);
+			server.Send(MessageType.S2C_SOCIAL_FRIEND_SEND_REQ, new IntValueProto { value = 0 });
+			GeneralPopUpPanel popUp = UIMain.Instance.thePopUpPanel;
+			Assert.True(Engine.RunUntil(delegate { return popUp.gameObject.activeSelf; }, 300));
+			Assert.Equal(LSCManager.GetLS(LSInfo.邀请已发送), popUp.contentLabel.text);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	// A request with no id asks for one, one with the friend list full says so, neither asks the server; one the
+	// server refuses shows the error's message.
+	[Fact]
+	public void AFriendRequestWithoutAnIdOrRefusedShowsWhy()
+	{
+		try
+		{
+			FriendPanel panel = OpenFriendsApplyTab();
+			GeneralPopUpPanel popUp = UIMain.Instance.thePopUpPanel;
+			panel.OnApplyFriendBtnClick();
+			Assert.Equal(LSCManager.GetLS(LSInfo.请输入玩家ID或者玩家名), popUp.contentLabel.text);
+
+			panel.ApplyInput.value = "10086";
+			GameData.Instance.Relation.friendNumLimit = 0;
+			panel.OnApplyFriendBtnClick();
+			Assert.Equal(LSCManager.GetLS(LSInfo.好友数量已达上线_不能添加), popUp.contentLabel.text);
+
+			GameData.Instance.Relation.friendNumLimit = 50;
+			panel.OnApplyFriendBtnClick();
+			server.WaitFor((int)Protocal.C2S_SOCIAL_FRIEND_SEND_REQ, 1000);
+			server.Send(MessageType.S2C_SOCIAL_FRIEND_SEND_REQ, new IntValueProto { value = 302 });
+			Assert.True(Engine.RunUntil(delegate { return popUp.contentLabel.text == "钻石不足"; }, 300));
+			Assert.Single(server.Received.FindAll(delegate (ProjectL.ProtoMessage m) { return m.Type == (int)Protocal.C2S_SOCIAL_FRIEND_SEND_REQ; }));
 		}
 		finally
 		{
