@@ -5,8 +5,8 @@ using ProjectL.Network;
 using UnityEngine;
 using Xunit;
 
-// In-game jobs (issue 10): the wish, alchemy and friends, from MainScene as the start reaches it, through the socket, NetReceiver, the
-// handlers and the screen.
+// In-game jobs (issue 10): the wish, alchemy and friends, from MainScene as the start reaches it, through the
+// socket, NetReceiver, the handlers and the screens.
 [Collection("Engine")]
 public class WishAlchemyFriendJobTests
 {
@@ -44,7 +44,6 @@ public class WishAlchemyFriendJobTests
 		for (int i = 0; i < stones.Length; i++)
 		{
 			AlchemyFormulaProto formula = new AlchemyFormulaProto { id = i + 1, increaseType = 1, increaseNum = 10 * (i + 1) };
-			formula.needItems.Add(new ItemProto { id = StoneId, type = (int)REWARD_ITEM_TYPE.ConsumeItem, num = stones[i] });
 			formula.needItems.Add(new ItemProto { id = StoneId, type = (int)REWARD_ITEM_TYPE.ConsumeItem, num = stones[i] });
 			alchemy.formula.Add(formula);
 		}
