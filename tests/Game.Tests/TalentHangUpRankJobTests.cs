@@ -1,0 +1,66 @@
+using System.Collections.Generic;
+using GameServer;
+using lanmetia;
+using ProjectL;
+using ProjectL.Network;
+using UnityEngine;
+using Xunit;
+
+// In-game jobs after the start: the rank list. Boots to MainScene with the server stand-in, which answers the
+// request the screen sends.
+[Collection("Engine")]
+public class TalentHangUpRankJobTests : System.IDisposable
+{
+	StandInServer server;
+
+	public TalentHangUpRankJobTests()
+	{
+		Engine.Reset();
+		server = TestGame.Start(TestGame.NewResources(), "ranker");
+		Assert.True(Player.User.EnterGame("小榜", 600));
+	}
+
+	public void Dispose()
+	{
+		server.Stop();
+	}
+
+	static RankListResponseDetailProto Line(int rank, int playerId, string name, double crystal)
+	{
+		RankListResponseDetailProto line = new RankListResponseDetailProto { rank = rank, playerId = playerId, playerName = name, item = new RewardProto() };
+		line.item.items.Add(new RewardItemProto { type = (int)REWARD_ITEM_TYPE.Crystal, id = 0, dNum = crystal });
+		return line;
+	}
+
+	// The damage ladder's ranking: the request goes out, the lines show (an empty line, player 0, is dropped),
+	// the player's own line gives the reward labels, and a list without the player shows no reward.
+	[Fact]
+	public void TheRankListShowsTheServersLinesAndThePlayersOwnReward()
+	{
+		DamageLadderPanel ladder = UIMain.Instance.theDamageLadderPanel;
+		LadderRankingDetail detail = ladder.theLadderRankingDetail;
+		detail.playerRankingTemplate.AddComponent<RankingPlayerInfo>();
+		ladder.FadeToLadderRankingState();
+		ProtoMessage sent = null;
+		Assert.True(Engine.RunUntil(delegate { return (sent = server.WaitFor((int)Protocal.C2S_RANKILIST, 0)) != null; }, 300));
+		Assert.Equal(1, StandInServer.Read<RankListRequestProto>(sent).rankType);
+
+		RankListResponseProto list = new RankListResponseProto { rankType = 1, totalNum = 2 };
+		list.detail.Add(Line(1, 777, "高手", 100));
+		list.detail.Add(Line(2, GameData.Instance.playerInfo.ID, "小榜", 50));
+		list.detail.Add(Line(3, 0, "", 0));
+		server.Send(MessageType.S2C_RANKLIST, list);
+		Transform root = detail.playerRankingRoot.transform;
+		Assert.True(Engine.RunUntil(delegate { return root.childCount == 2; }, 300));
+		Assert.False(ladder.theMainRoot.activeSelf);
+		Assert.Equal("高手", root.GetChild(0).GetComponent<RankingPlayerInfo>().playerNameLabel.text);
+		Assert.Equal("2", root.GetChild(1).GetComponent<RankingPlayerInfo>().playerRankingLabel.text);
+		Assert.Equal("50", detail.myCrystalRewardNumLabel.text);
+		Assert.False(UIMain.Instance.waitingServerPanel.activeSelf);
+
+		list.detail.RemoveAt(1);
+		server.Send(MessageType.S2C_RANKLIST, list);
+		Assert.True(Engine.RunUntil(delegate { return detail.myCrystalRewardNumLabel.text == "0"; }, 300));
+		Assert.Equal(1, root.childCount);
+	}
+}
