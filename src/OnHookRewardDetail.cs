@@ -10,15 +10,16 @@ public class OnHookRewardDetail : MonoBehaviour
 
 	public void ApplyInfo()
 	{
-		C_NormalStageHangUpInfo info = GameData.Instance.playerInfo.hangUpInfo;
-		killMonsterNumLabel.text = info.killMonsterNum.ToString();
-		goldLabel.text = HelperTools.TranslateDoubleToGString(info.gold);
-		expLabel.text = HelperTools.TranslateDoubleToGString(info.exp);
 		UpdateInfo();
 	}
 
+	// the server's changes of the hang-up gold, experience and kills go to playerInfo.hangUp*
 	public void UpdateInfo()
 	{
+		C_PlayerInfo player = GameData.Instance.playerInfo;
+		killMonsterNumLabel.text = player.hangUpKilledMonsterNum.ToString();
+		goldLabel.text = HelperTools.TranslateDoubleToGString(player.hangUpGold);
+		expLabel.text = HelperTools.TranslateDoubleToGString(player.hangUpExp);
 		hangUpTimeLabel.text = HelperTools.GetTimeDistance(GameData.Instance.playerInfo.hangUpInfo.lastCalculationTime);
 	}
 }

@@ -6,7 +6,7 @@ using ProjectL.Network;
 using UnityEngine;
 using Xunit;
 
-// In-game jobs after the start: the rank list. Boots to MainScene with the server stand-in, which answers the
+// In-game jobs after the start: the rank list, the hang-up and talents. Each boots to MainScene with the server stand-in, which answers the
 // request the screen sends.
 [Collection("Engine")]
 public class TalentHangUpRankJobTests : System.IDisposable
@@ -62,5 +62,29 @@ public class TalentHangUpRankJobTests : System.IDisposable
 		server.Send(MessageType.S2C_RANKLIST, list);
 		Assert.True(Engine.RunUntil(delegate { return detail.myCrystalRewardNumLabel.text == "0"; }, 300));
 		Assert.Equal(1, root.childCount);
+	}
+
+	// The hang-up screen shows the gold, experience and kills the server sends; taking all sends the request and
+	// the server's answer empties the rewards.
+	[Fact]
+	public void TheHangUpShowsTheServersRewardsAndTakingAllEmptiesThem()
+	{
+		UIMain.Instance.FadeToUIState(UIState.OnHookState);
+		OnHookRewardDetail detail = UIMain.Instance.theOnHookPanel.theOnHookRewardDetail;
+		server.Send(MessageType.S2C_HANGUP_GOLD_CHANGE, new DoubleValueProto { value = 1234 });
+		server.Send(MessageType.S2C_HANGUP_EXP_CHANGE, new DoubleValueProto { value = 56 });
+		server.Send(MessageType.S2C_HANGUP_MONSTER_NUM_CHANGE, new IntValueProto { value = 7 });
+		Assert.True(Engine.RunUntil(delegate { return detail.killMonsterNumLabel.text == "7"; }, 300));
+		Assert.Equal(HelperTools.TranslateDoubleToGString(1234), detail.goldLabel.text);
+		Assert.Equal("56", detail.expLabel.text);
+
+		UIMain.Instance.theOnHookPanel.OnTakeAllBtnClicked();
+		ProtoMessage sent = null;
+		Assert.True(Engine.RunUntil(delegate { return (sent = server.WaitFor((int)Protocal.C2S_HANGUP_RECEIVE, 0)) != null; }, 300));
+		Assert.Equal(1, StandInServer.Read<IntValueProto>(sent).value);
+		server.Send(MessageType.S2C_HANGUP_BAG_RECEIVE, new HangupBagReceiveProto { result = 0, gold = 1234, exp = 56 });
+		Assert.True(Engine.RunUntil(delegate { return detail.goldLabel.text == "0"; }, 300));
+		Assert.Equal("0", detail.killMonsterNumLabel.text);
+		Assert.False(UIMain.Instance.waitingServerPanel.activeSelf);
 	}
 }
