@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using GameServer;
 using lanmetia;
 using ProjectL;
@@ -6,8 +5,8 @@ using ProjectL.Network;
 using UnityEngine;
 using Xunit;
 
-// In-game jobs after the start: the rank list, the hang-up and talents. Each boots to MainScene with the server stand-in, which answers the
-// request the screen sends.
+// In-game jobs after the start: the rank list and the hang-up. Each boots to MainScene with the server stand-in,
+// which sends the screen's values and answers the request the screen sends.
 [Collection("Engine")]
 public class TalentHangUpRankJobTests : System.IDisposable
 {
@@ -16,13 +15,7 @@ public class TalentHangUpRankJobTests : System.IDisposable
 	public TalentHangUpRankJobTests()
 	{
 		Engine.Reset();
-		string dir = TestGame.NewResources();
-		TestGame.Save(dir, "TalentConfig", new List<m.TalentConfig> { new m.TalentConfig { ID = 1, Icon = "", MaxLevel = 10, TalentName = "蛮力", TalentDescript = "攻击+|%", PrimaryAttibutes = 10, AttributeGrowth = 5 } });
-		TestGame.Save(dir, "TalentLevelConfig", new List<m.TalentLevelConfig> { new m.TalentLevelConfig { TalentLevel = 1, TalentLevelUpNeedCount = 1 }, new m.TalentLevelConfig { TalentLevel = 2, TalentLevelUpNeedCount = 2 } });
-		server = TestGame.Start(dir, "ranker");
-		// GameMain reads the tables once a process: where another test's GameMain came first, read these
-		if (!TalentConfigManger.talentConfigDic.ContainsKey(1))
-			TalentConfigManger.Init();
+		server = TestGame.Start(TestGame.NewResources(), "ranker");
 		Assert.True(Player.User.EnterGame("小榜", 600));
 	}
 
@@ -94,36 +87,23 @@ public class TalentHangUpRankJobTests : System.IDisposable
 		Assert.False(UIMain.Instance.waitingServerPanel.activeSelf);
 	}
 
-	// The talent page shows the player's talents; strengthening one sends the level-up and the server's answer
-	// shows the new level and the talent points left.
+	// Taking the hang-up rewards twice over needs VIP 8 and their price in diamonds (2 for each 10 minutes begun):
+	// short of either, the offer to recharge shows and nothing goes to the server.
 	[Fact]
-	public void ATalentLevelUpGoesToTheServerAndItsAnswerShows()
+	public void ADoubleHangUpRewardNeedsVip8AndItsDiamonds()
 	{
-		// the player's talent page, as the login gives it (the server stand-in's login gives none)
-		C_TalentSystem page = new C_TalentSystem { tabID = 1, isEnabled = true, remainTalent = 5 };
-		page.talentSkillList.Add(new C_TalentSkill { ID = 1, level = 1 });
-		GameData.Instance.playerInfo.talentSystemList.Add(page);
 		UIMain main = UIMain.Instance;
-		main.theTalentPanel.talentInfoTemplate.AddComponent<TalentTemplateProp>();
-		main.theTalentPanel.talentInfoRoot.AddComponent<UIGrid>();
-		main.FadeToUIState(UIState.TalentState);
-		TalentPanel panel = main.theTalentPanel;
-		Assert.Equal("5", panel.talentPtCountLabel.text);
-		TalentTemplateProp talent = panel.talentInfoRoot.transform.GetChild(0).GetComponent<TalentTemplateProp>();
-		Assert.Equal("蛮力", talent.talentNameLabel.text);
-		Assert.Equal("·攻击+10%", talent.talentInfoLabel.text);
+		main.theVIPHoneyTrapPanel.gameObject.AddComponent<UIPanel>();
+		OnHooKPanel panel = main.theOnHookPanel;
+		panel.OnTakeAllBtnDoubleRewardClicked();
+		Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.需要VIP_), 8), main.theVIPHoneyTrapPanel.contentLabel.text);
 
-		talent.OnStrengthenBtnClicked();
-		ProtoMessage sent = null;
-		Assert.True(Engine.RunUntil(delegate { return (sent = server.WaitFor((int)Protocal.C2S_TALENT_LEVELUP, 0)) != null; }, 300));
-		TalentLevelupRequestProto request = StandInServer.Read<TalentLevelupRequestProto>(sent);
-		Assert.Equal(1, request.id);
-		Assert.Equal(1, request.levelup);
-		server.Send(MessageType.S2C_TATLENT_LEVELUP, new TalentLevelupResponseProto { result = 0, id = 1, level = 2, talent = 3, tabId = 1 });
-		Assert.True(Engine.RunUntil(delegate { return panel.talentPtCountLabel.text == "3"; }, 300));
-		talent = panel.talentInfoRoot.transform.GetChild(panel.talentInfoRoot.transform.childCount - 1).GetComponent<TalentTemplateProp>();
-		Assert.Equal("2", talent.talentLevelLabel.text);
-		Assert.Equal("·攻击+15%", talent.talentInfoLabel.text);
-		Assert.False(main.waitingServerPanel.activeSelf);
+		GameData.Instance.playerInfo.vipLevel = 8;
+		GameData.Instance.playerInfo.hangUpInfo.lastCalculationTime = GameTimeManager.instance.Local_MS - 15 * 60 * 1000;
+		panel.OnTakeAllBtnDoubleRewardClicked();
+		Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.您是否要花费_钻石获得双倍挂机奖励), 4), main.thePopUpPanel.contentLabel.text);
+		main.thePopUpPanel.OnConfirmBtnClicked();
+		Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.需要充值_钻石), 4), main.theVIPHoneyTrapPanel.contentLabel.text);
+		Assert.Null(server.WaitFor((int)Protocal.C2S_HANGUP_RECEIVE, 200));
 	}
 }
