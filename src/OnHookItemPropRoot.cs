@@ -17,7 +17,7 @@ public class OnHookItemPropRoot : MonoBehaviour
 		}
 		propList.Clear();
 		itemTemplate.gameObject.SetActive(false);
-		List<C_Item> itemList = GameData.Instance.playerInfo.hangUpInfo.itemList;
+		List<C_Item> itemList = GameData.Instance.playerInfo.hangUpPackageItemList;
 		for (int i = 0; itemList != null && i < itemList.Count; i++)
 		{
 			GameObject go = NGUITools.AddChild(theGrid.gameObject, itemTemplate.gameObject);
@@ -31,7 +31,7 @@ public class OnHookItemPropRoot : MonoBehaviour
 
 	public void UpdateItemNum()
 	{
-		List<C_Item> itemList = GameData.Instance.playerInfo.hangUpInfo.itemList;
+		List<C_Item> itemList = GameData.Instance.playerInfo.hangUpPackageItemList;
 		if (itemList == null || itemList.Count != propList.Count)
 		{
 			ApplyInfo();
