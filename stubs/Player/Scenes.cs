@@ -5,7 +5,7 @@ using UnityEngine;
 
 namespace Player
 {
-	public static class Scenes
+	public static partial class Scenes
 	{
 		static bool sSubscribed;
 
@@ -63,7 +63,27 @@ namespace Player
 			}
 			else if (path.StartsWith("CharacterPrefab/"))
 				prefab.AddComponent<Animation>();
+			BuildHeroPrefab(path, prefab);
+			BuildEquipmentPrefab(path, prefab);
+			BuildChallengePrefab(path, prefab);
+			BuildShopActivityPrefab(path, prefab);
+			BuildSocialPrefab(path, prefab);
+			BuildAnimationPrefab(path, prefab);
 		}
+
+		// What each part of the game's screens holds of MainScene and of the prefabs, in a file of its own.
+		static partial void BuildHeroParts(UIMain main);
+		static partial void BuildHeroPrefab(string path, GameObject prefab);
+		static partial void BuildEquipmentParts(UIMain main);
+		static partial void BuildEquipmentPrefab(string path, GameObject prefab);
+		static partial void BuildChallengeParts(UIMain main);
+		static partial void BuildChallengePrefab(string path, GameObject prefab);
+		static partial void BuildShopActivityParts(UIMain main);
+		static partial void BuildShopActivityPrefab(string path, GameObject prefab);
+		static partial void BuildSocialParts(UIMain main);
+		static partial void BuildSocialPrefab(string path, GameObject prefab);
+		static partial void BuildAnimationParts(UIMain main);
+		static partial void BuildAnimationPrefab(string path, GameObject prefab);
 
 		static void BuildStartScene()
 		{
@@ -142,6 +162,52 @@ namespace Player
 			BroadCastManager bar = new GameObject("BroadCastManager").AddComponent<BroadCastManager>();
 			bar.broadCastPropTemplate.AddComponent<BroadCastProp>().pixelLengthPerSecond = 100;
 			bar.broadCastPropTemplate.SetActive(false);
+
+			// the main screen's buttons: one for each screen that NavBtnClick opens (navBtn, playerSkillBtnNum)
+			foreach (int nav in new int[] { 1, 2, 3, 4, 5, 6, 7, 20, 21, 22, 23, 24, 25 })
+				MainButton(main, "NavBtn" + nav).navBtn = nav;
+			for (int skill = -1; skill <= 23; skill++)
+				if (skill != 0)
+					MainButton(main, "SkillBtn" + skill).playerSkillBtnNum = skill;
+			// the challenge screen's items: the ones its ApplyInfo fills in order, then survival and the skill battle
+			ChallengePanel challenge = main.theChallengePanel;
+			int[] items = { 1, 2, 3, 4, 5, 8, 9 };
+			challenge.theChallengeItemList = new ChallengeItemClick[items.Length];
+			for (int i = 0; i < items.Length; i++)
+				challenge.theChallengeItemList[i] = ChallengeItem(Child(challenge.gameObject), items[i]);
+			ChallengeItem(Child(challenge.gameObject), 10);
+			ChallengeItem(challenge.skillBattleChallengeProp, 11);
+
+			BuildHeroParts(main);
+			BuildEquipmentParts(main);
+			BuildChallengeParts(main);
+			BuildShopActivityParts(main);
+			BuildSocialParts(main);
+			BuildAnimationParts(main);
+		}
+
+		static NavBtnClick MainButton(UIMain main, string name)
+		{
+			GameObject go = new GameObject(name);
+			go.transform.parent = main.transform;
+			return go.AddComponent<NavBtnClick>();
+		}
+
+		// A challenge item on go (its name says its number) whose tap calls ChallengeItemBtnClick.
+		static ChallengeItemClick ChallengeItem(GameObject go, int id)
+		{
+			go.name = "ChallengeItem" + id;
+			ChallengeItemClick item = go.AddComponent<ChallengeItemClick>();
+			item.challengeItemID = id;
+			Button(go, null, item.ChallengeItemBtnClick);
+			return item;
+		}
+
+		static GameObject Child(GameObject parent)
+		{
+			GameObject go = new GameObject();
+			go.transform.parent = parent.transform;
+			return go;
 		}
 
 		// A child button (or the object itself where child is null) whose click calls the handler.

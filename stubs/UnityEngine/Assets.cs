@@ -82,6 +82,7 @@ namespace UnityEngine
 			if (s_Placeholders.TryGetValue(path, out go) && go != null)
 				return go;
 			go = new GameObject(Path.GetFileName(path));
+			go.m_Placeholder = true;
 			s_Placeholders[path] = go;
 			if (Engine.PrefabLoaded != null)
 			{

@@ -233,15 +233,16 @@ namespace UnityEngine
 
 	// Stands in for the scene data the editor writes into a script's inspector fields: each public or
 	// [SerializeField] field of a Component or GameObject type that is still null gets a blank child object
-	// carrying that type (or the object above that carries it); arrays and lists of them are left empty.
+	// carrying that type (or the object above that carries it), filled in turn however deep the parts sit;
+	// arrays and lists of them are left empty (the player sizes the ones the code indexes). Such a child, like
+	// a prefab that is no file, its clones and children, is a placeholder: it stands for a part whose layout no
+	// file describes, so a component that code asks of it (GetComponent, GetComponentInChildren) and it lacks
+	// is added then and filled, as the editor would have held it.
 	internal static class Inspector
 	{
-		const int MaxDepth = 3;
-		static int s_Depth;
-
 		internal static void Fill(Component c)
 		{
-			if (s_Depth >= MaxDepth || !(c is MonoBehaviour))
+			if (!(c is MonoBehaviour))
 				return;
 			for (Type t = c.GetType(); t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
@@ -253,33 +254,35 @@ namespace UnityEngine
 						f.SetValue(c, Array.CreateInstance(ft.GetElementType(), 0));
 					else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && IsSceneType(ft.GetGenericArguments()[0]))
 						f.SetValue(c, Activator.CreateInstance(ft));
-					else if (IsSceneType(ft) && !ft.IsAbstract && ft != typeof(Component) && ft != typeof(MonoBehaviour) && ft != typeof(Behaviour))
+					else if (ft == typeof(GameObject) || ft == typeof(Transform) || CanHold(ft))
 					{
 						// A reference back to an object above (a panel's manager) points at it, not at a new copy.
 						Component above = ft == typeof(GameObject) || ft == typeof(Transform) || c.transform.m_Parent == null ? null : c.transform.m_Parent.gameObject.GetComponentInParent(ft);
 						if (above != null)
-						{
 							f.SetValue(c, above);
-							continue;
-						}
-						s_Depth++;
-						try
-						{
-							GameObject child = new GameObject(f.Name);
-							child.transform.SetParent(c.transform, false);
-							if (ft == typeof(GameObject))
-								f.SetValue(c, child);
-							else if (ft == typeof(Transform))
-								f.SetValue(c, child.transform);
-							else
-								f.SetValue(c, child.AddComponent(ft));
-						}
-						finally
-						{
-							s_Depth--;
-						}
+						else
+							f.SetValue(c, Part(c.transform, f.Name, ft));
 					}
 				}
+		}
+
+		// A blank placeholder child of parent carrying type (a GameObject or a Component type), as its value.
+		internal static object Part(Transform parent, string name, Type type)
+		{
+			GameObject child = new GameObject(name);
+			child.m_Placeholder = true;
+			child.transform.SetParent(parent, false);
+			if (type == typeof(GameObject))
+				return child;
+			if (type == typeof(Transform))
+				return child.transform;
+			return child.AddComponent(type);
+		}
+
+		// A concrete component type that a part can carry.
+		internal static bool CanHold(Type t)
+		{
+			return typeof(Component).IsAssignableFrom(t) && !t.IsAbstract && t != typeof(Transform) && t != typeof(Component) && t != typeof(MonoBehaviour) && t != typeof(Behaviour);
 		}
 
 		static bool IsSceneType(Type t)

@@ -12,6 +12,9 @@ namespace UnityEngine
 		internal bool m_ActiveSelf = true;
 		internal bool m_WasActive;	// activeInHierarchy as last seen by Engine.UpdateActivation
 		internal bool m_KeepOnLoad;
+		// A blank placeholder for a scene or prefab part that no file describes (see Inspector): it gives a
+		// component that code asks of it and lacks, as the part held it.
+		internal bool m_Placeholder;
 		Transform m_Transform;
 		string m_Tag = "Untagged";
 
@@ -107,18 +110,28 @@ namespace UnityEngine
 
 		public Component GetComponent(Type type)
 		{
+			return Held(type) ?? AddAsHeld(type);
+		}
+
+		public T GetComponent<T>()
+		{
+			return (T)(object)GetComponent(typeof(T));
+		}
+
+		Component Held(Type type)
+		{
 			foreach (Component c in m_Components)
 				if (type.IsInstanceOfType(c))
 					return c;
 			return null;
 		}
 
-		public T GetComponent<T>()
+		// On a placeholder, the component the part held: added and filled when code first asks for it.
+		Component AddAsHeld(Type type)
 		{
-			foreach (Component c in m_Components)
-				if (c is T)
-					return (T)(object)c;
-			return default(T);
+			if (!m_Placeholder || m_Destroyed || !Inspector.CanHold(type))
+				return null;
+			return AddComponentInternal(type, true);
 		}
 
 		public Component GetComponent(string type)
@@ -143,6 +156,8 @@ namespace UnityEngine
 
 		public T GetComponentInChildren<T>(bool includeInactive)
 		{
+			if (m_Placeholder && GetComponentsInChildren<T>(true).Length == 0)
+				AddAsHeld(typeof(T));
 			T[] all = GetComponentsInChildren<T>(includeInactive);
 			return all.Length > 0 ? all[0] : default(T);
 		}
@@ -173,20 +188,14 @@ namespace UnityEngine
 
 		public T GetComponentInParent<T>()
 		{
-			for (Transform t = m_Transform; t != null; t = t.m_Parent)
-			{
-				T c = t.m_GameObject.GetComponent<T>();
-				if (c != null)
-					return c;
-			}
-			return default(T);
+			return (T)(object)GetComponentInParent(typeof(T));
 		}
 
 		public Component GetComponentInParent(Type type)
 		{
 			for (Transform t = m_Transform; t != null; t = t.m_Parent)
 			{
-				Component c = t.m_GameObject.GetComponent(type);
+				Component c = t.m_GameObject.Held(type);
 				if (c != null)
 					return c;
 			}

@@ -187,6 +187,7 @@ namespace UnityEngine
 			go.m_WasActive = false;
 			go.tag = src.tag;
 			go.layer = src.layer;
+			go.m_Placeholder = src.m_Placeholder;
 			map[src] = go;
 			Transform st = src.transform, dt = go.transform;
 			dt.m_LocalPosition = st.m_LocalPosition;
