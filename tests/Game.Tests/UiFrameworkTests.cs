@@ -11,7 +11,6 @@ public class UiFrameworkTests
 	{
 		Engine.Reset();
 		PlaneBattleEnterBattlePopUpWarriorPropRoot root = new GameObject("Root").AddComponent<PlaneBattleEnterBattlePopUpWarriorPropRoot>();
-		root.propTemplate.AddComponent<UICustomProp>();
 
 		root.ApplyInfo(new List<int>() { 1, 2, 3 });
 		Assert.Equal(3, root.customPropList.Count);
