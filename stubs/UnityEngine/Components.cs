@@ -67,9 +67,27 @@ namespace UnityEngine
 		}
 	}
 
+	// A call that a clip makes at its time: functionName is sent to the animated object (SendMessage), as in Unity.
+	public class AnimationEvent
+	{
+		public float time;
+		public string functionName;
+	}
+
 	public class AnimationClip : Object
 	{
 		public float length;
+		readonly List<AnimationEvent> m_Events = new List<AnimationEvent>();
+
+		public AnimationEvent[] events
+		{
+			get { return m_Events.ToArray(); }
+		}
+
+		public void AddEvent(AnimationEvent evt)
+		{
+			m_Events.Add(evt);
+		}
 	}
 
 	public class AnimationState
@@ -78,13 +96,16 @@ namespace UnityEngine
 		public float time;
 	}
 
-	// Holds its clip (the scene gives none); a played clip counts as playing for its length of game time.
+	// Holds its clip (the scene gives none; the player gives the clips the prefabs held); a played clip counts
+	// as playing for its length of game time, and over those frames sends its events, at their times, to its
+	// object while it stays active (Stop or another Play drops the ones still to come).
 	public class Animation : Behaviour
 	{
 		public AnimationClip clip;
 		public bool playAutomatically = true;
 		AnimationState m_State;
 		float m_PlayingUntil = -1f;
+		int m_Plays;
 
 		public AnimationState this[string name]
 		{
@@ -121,7 +142,9 @@ namespace UnityEngine
 			AnimationClip c = GetClip(animation);
 			if (c == null)
 				return false;
+			m_Plays++;
 			m_PlayingUntil = Time.time + c.length;
+			SendEvents(c, 0f);
 			return true;
 		}
 
@@ -129,12 +152,32 @@ namespace UnityEngine
 		{
 			AnimationClip c = GetClip(animation);
 			if (c != null)
-				m_PlayingUntil = Math.Max(m_PlayingUntil, Time.time) + c.length;
+			{
+				float start = Math.Max(m_PlayingUntil, Time.time);
+				m_PlayingUntil = start + c.length;
+				SendEvents(c, start - Time.time);
+			}
 			return this[animation];
+		}
+
+		// Each event of the clip, delay plus its time from now, unless the clip was stopped or played again.
+		void SendEvents(AnimationClip c, float delay)
+		{
+			int play = m_Plays;
+			foreach (AnimationEvent e in c.events)
+			{
+				string method = e.functionName;
+				Engine.After(delay + e.time, delegate
+				{
+					if (play == m_Plays && isActiveAndEnabled)
+						gameObject.SendMessage(method, SendMessageOptions.RequireReceiver);
+				});
+			}
 		}
 
 		public void Stop()
 		{
+			m_Plays++;
 			m_PlayingUntil = -1f;
 		}
 

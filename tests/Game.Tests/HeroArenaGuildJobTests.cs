@@ -43,20 +43,10 @@ public class HeroArenaGuildJobTests
 		return server;
 	}
 
-	// A button of MainScene's bottom bar (NavBtnClick with its number, as the scene sets it).
-	static void TapMainButton(int playerSkillBtnNum)
+	// A button of MainScene's bottom bar: the scene's SkillBtn<n> or NavBtn<n>.
+	static void TapMainButton(string name)
 	{
-		GameObject go = new GameObject("MainBtn" + playerSkillBtnNum);
-		go.AddComponent<NavBtnClick>().playerSkillBtnNum = playerSkillBtnNum;
-		UICamera.Click(go);
-	}
-
-	// A part of a panel's prefab that the blank scene holds too deep to have its own parts: a fresh one, filled.
-	static T Part<T>(Component panel, string name) where T : Component
-	{
-		GameObject go = new GameObject(name);
-		go.transform.parent = panel.transform;
-		return go.AddComponent<T>();
+		UICamera.Click(UIMain.Instance.transform.Find(name).gameObject);
 	}
 
 	static ProjectL.ProtoMessage Sent(StandInServer server, Protocal id)
@@ -70,28 +60,13 @@ public class HeroArenaGuildJobTests
 		return Engine.RunUntil(delegate { return Player.Game.ScreenText().Contains(text); }, 300);
 	}
 
-	// The guild list's scroll list as the panel's prefab holds it: a clipped vertical panel and the guild prop.
-	static void BuildGuildListPrefab(GuildPanel panel)
-	{
-		GuildPanelExistingGuildPropRoot root = panel.notInGuildRoot.theExistingGuildPropRoot;
-		root.theUIPanel = new GameObject("Scroll").AddComponent<UIPanel>();
-		root.theUIPanel.baseClipRegion = new Vector4(0, 0, 600, 400);
-		root.theUIPanel.gameObject.AddComponent<UIScrollView>().movement = UIScrollView.Movement.Vertical;
-		root.theUIPanel.transform.parent = root.transform;
-		root.propPrefab = new GameObject("GuildProp").AddComponent<GuildPanelExistingGuildProp>();
-		root.propPrefab.transform.parent = root.transform;
-		root.cellWidth = 600;
-		root.cellHeight = 100;
-	}
-
 	[Fact]
 	public void TheGuildListShowsTheServersGuildsAndAnApplicationRefusedShowsTheServersMessage()
 	{
 		StandInServer server = Boot("gina", "小吉", Function_TypeName.公会);
 		try
 		{
-			BuildGuildListPrefab(UIMain.Instance.theGuildPanel);
-			TapMainButton(15);
+			TapMainButton("SkillBtn15");
 			Sent(server, Protocal.C2S_UNION_LIST);
 			UnionListResponseProto list = new UnionListResponseProto();
 			list.unionInfo.Add(new UnionSummaryProto { id = 77, UnionName = "Knights", UnionLevel = 2, num = 3, chairman = "Arthur", recruitment = "" });
@@ -124,16 +99,13 @@ public class HeroArenaGuildJobTests
 		try
 		{
 			ArenaRewardConfigManager.arenaRewardConfigDic.Clear();	// no reward table
-			ArenaPanel arena = UIMain.Instance.theArenaPanel;	// the opponent prop and reward list of the panel's prefab
-			arena.palyerInfoTemplate.AddComponent<PlayerArenaDetail>();
-			arena.theArenaRewardDetail.rankingRewardRoot.AddComponent<UIGrid>();
+			ArenaPanel arena = UIMain.Instance.theArenaPanel;
 			ChallengeTimesProto times = new ChallengeTimesProto();	// the day's arena challenges, one used
 			times.challenges.Add(new ChallengeInfoProto { id = 2, totalTimes = 5, battleTimes = 1 });
 			server.Send(MessageType.S2C_TOTALTIMES_RESET, times);
 			Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.arenaChallengeInfo != null; }, 300));
-			ChallengeItemClick arenaItem = new GameObject("ArenaItem").AddComponent<ChallengeItemClick>();	// the challenge screen's arena item
-			arenaItem.challengeItemID = 3;
-			arenaItem.ChallengeItemBtnClick();
+			TapMainButton("NavBtn5");	// the challenge screen, then its arena item
+			UICamera.Click(UIMain.Instance.theChallengePanel.transform.Find("ChallengeItem3").gameObject);
 			Sent(server, Protocal.C2S_ARENA_GET_CURRENT_OPPONENT);
 			CurrentOpponentResponseProto opponents = new CurrentOpponentResponseProto();
 			opponents.opponentProto.Add(new OpponentProto { id = 501, name = "Rival", rank = 5, isReal = true, battlePowerBig = "" });
@@ -147,8 +119,6 @@ public class HeroArenaGuildJobTests
 			Assert.Equal("Brute", first.playerNameLabel.text);
 
 			BattleSimulationPanel battle = UIMain.Instance.theBattleSimulationPanel;
-			battle.leftSide = Part<BattleSimulationSingleSide>(battle, "LeftSide");
-			battle.rightSide = Part<BattleSimulationSingleSide>(battle, "RightSide");
 			first.LookPlayerInfo();
 			Assert.Equal("Brute", battle.opponentNameLabel.text);
 			battle.OnChallengeBtnClicked();
@@ -169,11 +139,8 @@ public class HeroArenaGuildJobTests
 		try
 		{
 			GuildPanel panel = UIMain.Instance.theGuildPanel;
-			BuildGuildListPrefab(panel);
-			GuildPanelCreateGuildPopUp create = panel.notInGuildRoot.theCreateGuildPopUp = Part<GuildPanelCreateGuildPopUp>(panel.notInGuildRoot, "CreateGuildPopUp");
-			panel.alreadyInGuildRoot = Part<GuildPanelAlreadyInGuildRoot>(panel, "AlreadyInGuildRoot");
-			UIMain.Instance.theVIPHoneyTrapPanel.gameObject.AddComponent<UIPanel>();
-			TapMainButton(15);
+			GuildPanelCreateGuildPopUp create = panel.notInGuildRoot.theCreateGuildPopUp;
+			TapMainButton("SkillBtn15");
 			Sent(server, Protocal.C2S_UNION_LIST);
 			server.Send(MessageType.S2C_GUILD_GETLIST, new UnionListResponseProto());
 			Assert.True(Engine.RunUntil(delegate { return panel.notInGuildRoot.gameObject.activeInHierarchy; }, 300));
@@ -218,14 +185,10 @@ public class HeroArenaGuildJobTests
 			server.Send(MessageType.S2C_WEAPON_ADD, new WeaponProto { id = 40001, lv = 0 });
 			Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.Weapons.Weapons.Count > 0; }, 300));
 
-			EquipmentStrengthen panel = UIMain.Instance.theEquipmentStrengthenPanel;	// the shown equipment and its swipe neighbours
-			panel.theDraggableEquipment = Part<EquipmentStrengthenPanelDraggableEquipment>(panel, "DraggableEquipment");
-			panel.theDraggableEquipment.leftChangableEquipment = Part<EquipmentStrengthenPanelDraggableEquipment>(panel, "Left");
-			panel.theDraggableEquipment.rightChangableEquipment = Part<EquipmentStrengthenPanelDraggableEquipment>(panel, "Right");
+			EquipmentStrengthen panel = UIMain.Instance.theEquipmentStrengthenPanel;
 			UIMain.Instance.FadeToEquipmentStrengthenPanel(GameData.Instance.playerInfo.GetWeapon(40001));
-			panel.strengthenButton.onClick.Add(new EventDelegate(panel.OnStrengthenBtnClicked));
 			Assert.True(Shows("0/1"));
-			UICamera.Click(panel.strengthenButton.gameObject);
+			panel.OnStrengthenBtnClicked();
 			WeaponStrengthenRequestProto request = StandInServer.Read<WeaponStrengthenRequestProto>(Sent(server, Protocal.C2S_WEAPON_STRENGTHEN));
 			Assert.Equal(40001, request.weaponId);
 			Assert.Equal(1, request.levelupTime);
@@ -246,15 +209,9 @@ public class HeroArenaGuildJobTests
 		try
 		{
 			RetinueConfigManger.retinueConfigDic[30001] = new RetinueConfigManger.RetinueConfig(new m.EntourageConfig { ID = 30001, Name = "Hugo", Prefix = "", SetInfo = "", PeakSetInfo = "", AwakePowerString = "" });
-			RetinueListPanel list = UIMain.Instance.theRetinueListPanel;	// the hero list's scroll list and hero prop, as its prefab holds them
-			list.theRetinuePropRoot.gameObject.SetActive(false);
-			RetinueListPanelRetinuePropRoot root = list.theRetinuePropRoot = Part<RetinueListPanelRetinuePropRoot>(list, "RetinuePropRoot");
-			root.theUIPanel.baseClipRegion = new Vector4(0, 0, 600, 400);
-			root.theUIPanel.clipOffset = new Vector2(0, -200);	// scrolled to the top
-			root.cellWidth = 600;
-			root.cellHeight = 100;
-			root.propPrefab = Part<RetinueListRetinueProp>(list, "RetinueProp").gameObject;
-			TapMainButton(3);
+			RetinueListPanel list = UIMain.Instance.theRetinueListPanel;
+			RetinueListPanelRetinuePropRoot root = list.theRetinuePropRoot;
+			TapMainButton("SkillBtn3");
 			Assert.True(list.gameObject.activeInHierarchy);
 			server.Send(MessageType.S2C_RETINUE_COMPOSE, new RetinueComposeResponseProto { result = 0, id = 30001 });
 			Assert.True(Engine.RunUntil(delegate

@@ -1,0 +1,80 @@
+// Stands in for the animation clips that MainScene's parts and the prefabs held (clips, like prefabs, are not
+// written as files): each part whose script waits for a clip's event gets an Animation with its clip, and the
+// clip the events (method names sent to the object at their times) that those scripts receive.
+using UnityEngine;
+
+namespace Player
+{
+	public static partial class Scenes
+	{
+		static partial void BuildAnimationParts(UIMain main)
+		{
+			// the parts the converted job tests of heroes, the arena and the guild used to add (not about animation):
+			// Scenes.Common.cs, called from here since only the declared partials are called
+			BuildCommonParts(main);
+
+			// the floating lines: the next line may start part way through, the line goes at its end
+			FloatingLineClip(main.theAttributeChangeManager.propTemplate);
+
+			// a relic's attribute labels (6: its main attribute and five secondary ones), each growing to its new value
+			RelicDetailPopUp relic = main.theRelicDetailPopUp;
+			relic.attributeAnimationManagers = new NumGrowAnimationManager[6];
+			for (int i = 0; i < relic.attributeAnimationManagers.Length; i++)
+			{
+				GameObject label = Child(relic.gameObject);
+				label.name = "Attribute" + i;
+				relic.attributeAnimationManagers[i] = label.AddComponent<NumGrowAnimationManager>();
+				Clip(label, "NumGrowAnimation", 0.5f, "ChangeLabel", 0.25f, "OnAnimationFinished", 0.5f);
+			}
+
+			// the draws' reward slots fly in one after the other; each tells its root at the end of its flight
+			ShopRewardRoot shop = main.theShopPanel.shopRewardRoot;
+			shop.shopRewardItems = RewardSlots(shop.gameObject, shop.shopRewardItems);
+			TimeLimitAwesomeHeroDrawCardRewardRoot heroDraw = main.theActivityPanel.theTimeLimitAwesomeHeroActivity.theDrawCardRewardRoot;
+			heroDraw.shopRewardItems = RewardSlots(heroDraw.gameObject, heroDraw.shopRewardItems);
+		}
+
+		static partial void BuildAnimationPrefab(string path, GameObject prefab)
+		{
+			// the battle's own floating lines
+			if (path == "UIPrefab/UI/UIBattle")
+				FloatingLineClip(prefab.GetComponent<BattleManager>().theAttributeChangeManager.propTemplate);
+		}
+
+		static void FloatingLineClip(GameObject template)
+		{
+			Clip(template, "AttributeChangeAnimation", 1.5f, "OnNextLine", 0.5f, "OnAnimationFinished", 1.5f);
+		}
+
+		// The reward slots with their clips (11 where the shop's part left none: the single draw's slot 0, the ten draws' 1..10).
+		static ShopRewardItem[] RewardSlots(GameObject root, ShopRewardItem[] items)
+		{
+			if (items.Length == 0)
+			{
+				items = new ShopRewardItem[11];
+				for (int i = 0; i < items.Length; i++)
+					items[i] = Child(root).AddComponent<ShopRewardItem>();
+			}
+			foreach (ShopRewardItem item in items)
+			{
+				item.gameObject.AddComponent<ShopRewardItemAnimationFinished>();
+				Clip(item.gameObject, "ShopRewardItemFly", 1f, "OnAnimationFinished", 1f);
+			}
+			return items;
+		}
+
+		// Gives go an Animation holding one clip of the given length whose events are (method name, time) pairs.
+		static void Clip(GameObject go, string name, float length, params object[] events)
+		{
+			AnimationClip clip = new AnimationClip();
+			clip.name = name;
+			clip.length = length;
+			for (int i = 0; i < events.Length; i += 2)
+				clip.AddEvent(new AnimationEvent { functionName = (string)events[i], time = (float)events[i + 1] });
+			Animation animation = go.GetComponent<Animation>();
+			if (animation == null)
+				animation = go.AddComponent<Animation>();
+			animation.clip = clip;
+		}
+	}
+}
