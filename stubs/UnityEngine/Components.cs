@@ -1,5 +1,7 @@
 // Stand-in for the Unity engine: the built-in components the game touches (Camera, Animation,
 // ParticleSystem, audio, renderers, materials, colliders) as plain state holders; nothing is drawn or heard.
+// Animation plays its clip over frames and sends, at their times, the events the clip carries (method names,
+// by SendMessage to its object, as Unity does); the player gives the clips, as scenes and prefabs held them.
 using System;
 using System.Collections.Generic;
 
