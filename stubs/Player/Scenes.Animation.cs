@@ -27,6 +27,9 @@ namespace Player
 				Clip(label, "NumGrowAnimation", 0.5f, "ChangeLabel", 0.25f, "OnAnimationFinished", 0.5f);
 			}
 
+			// a hero's rank raise: its confirm button waits for the end of the clip
+			Clip(main.theRankRaisePanel.gameObject, "RankRaiseAnimation", 1f, "OnAnimationFinished", 1f);
+
 			// the draws' reward slots fly in one after the other; each tells its root at the end of its flight
 			ShopRewardRoot shop = main.theShopPanel.shopRewardRoot;
 			shop.shopRewardItems = RewardSlots(shop.gameObject, shop.shopRewardItems);
@@ -36,9 +39,17 @@ namespace Player
 
 		static partial void BuildAnimationPrefab(string path, GameObject prefab)
 		{
-			// the battle's own floating lines
 			if (path == "UIPrefab/UI/UIBattle")
-				FloatingLineClip(prefab.GetComponent<BattleManager>().theAttributeChangeManager.propTemplate);
+			{
+				// the battle's own floating lines
+				BattleManager battle = prefab.GetComponent<BattleManager>();
+				FloatingLineClip(battle.theAttributeChangeManager.propTemplate);
+				// the battle result: its rewards show at the end of the first clip, it closes at the end of the second
+				BattleResultPanel result = battle.theBattleResultPanel;
+				Clip(result.gameObject, "BattleResultAnimation", 1.5f, "OnAnimationFinished", 1.5f);
+				result.secondPartAnimation.gameObject.AddComponent<BattleResultPanelSecondAnimationReceiver>();
+				Clip(result.secondPartAnimation.gameObject, "BattleResultSecondAnimation", 1f, "OnAnimationFinished", 1f);
+			}
 		}
 
 		static void FloatingLineClip(GameObject template)
