@@ -68,7 +68,8 @@ namespace Player
 			}
 			foreach (ShopRewardItem item in items)
 			{
-				item.gameObject.AddComponent<ShopRewardItemAnimationFinished>();
+				if (item.GetComponent<ShopRewardItemAnimationFinished>() == null)
+					item.gameObject.AddComponent<ShopRewardItemAnimationFinished>();
 				Clip(item.gameObject, "ShopRewardItemFly", 1f, "OnAnimationFinished", 1f);
 			}
 			return items;
