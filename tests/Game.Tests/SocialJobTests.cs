@@ -1,0 +1,151 @@
+using System.Collections.Generic;
+using GameServer;
+using lanmetia;
+using ProjectL.Network;
+using UnityEngine;
+using Xunit;
+
+// The social jobs (issue 20) from MainScene as the player builds it: the guild one belongs to, its altar, shop and
+// boss, the friends' lists, the chat channels, the player's info and the settings.
+[Collection("Engine")]
+public class SocialJobTests
+{
+	const int GuildId = 77;
+	const int StoneId = 9301;
+
+	StandInServer server;
+
+	// MainScene with the created player, the guild and item tables the screens read, the guild unlocked by the server.
+	public SocialJobTests()
+	{
+		Engine.Reset();
+		string dir = TestGame.NewResources();
+		TestGame.Save(dir, "ItemConfig", new List<m.ItemConfig> { new m.ItemConfig { ID = StoneId, Name = "公会石", ItemType = 5, GemAttributeBonus = "1:0" } });
+		// level 1 holds 20 members, from 0 to 100 experience; level 2 from 100; the altar's five milestones
+		TestGame.Save(dir, "GuildRankConfig", new List<m.GuildRankConfig> {
+			new m.GuildRankConfig { GuildLevel = 1, GuildExp = 0, GuildCapacity = 20, AltarThreshold1 = 10, AltarThreshold2 = 20, AltarThreshold3 = 30, AltarThreshold4 = 40, AltarThreshold5 = 50 },
+			new m.GuildRankConfig { GuildLevel = 2, GuildExp = 100, GuildCapacity = 25, AltarThreshold1 = 10, AltarThreshold2 = 20, AltarThreshold3 = 30, AltarThreshold4 = 40, AltarThreshold5 = 50 },
+			new m.GuildRankConfig { GuildLevel = 3, GuildExp = 300, GuildCapacity = 30, AltarThreshold1 = 10, AltarThreshold2 = 20, AltarThreshold3 = 30, AltarThreshold4 = 40, AltarThreshold5 = 50 } });
+		TestGame.Save(dir, "GuildContributionConfig", new List<m.GuildContributionConfig> {
+			new m.GuildContributionConfig { Type = 1, ProgressAdvance = 5, GuildExpProgress = 5, ContributionGot = 10, Cost = "1:1:1000" },
+			new m.GuildContributionConfig { Type = 2, ProgressAdvance = 10, GuildExpProgress = 10, ContributionGot = 20, Cost = "1:8:20" },
+			new m.GuildContributionConfig { Type = 3, ProgressAdvance = 20, GuildExpProgress = 20, ContributionGot = 50, Cost = "1:8:100" } });
+		GameData.Instance.ResetGameData();
+		server = TestGame.Start(dir, "social");
+		Assert.True(Player.User.EnterGame("小社", 600));
+		// the tables are read once a process: read this test's where another's came first
+		if (!ItemConfigManager.itemConfigDic.ContainsKey(StoneId))
+			ItemConfigManager.Init();
+		GuildConfigManager.guildContributionConfigDic.Clear();
+		GuildConfigManager.Init();
+		FunctionLockChangeProto unlock = new FunctionLockChangeProto();
+		unlock.functions.Add(new IntBoolProto { intValue = Function_TypeName.公会, boolValue = true });
+		Answer(MessageType.S2C_FUNCTION_LOCK_CHANGE, unlock, delegate { return GameData.Instance.functionUnlock.targetFunctionIDIsUnlocked(Function_TypeName.公会); });
+	}
+
+	// Sends a server message and runs frames until done holds.
+	void Answer(int type, object message, System.Func<bool> done)
+	{
+		server.Send(type, message);
+		Assert.True(Engine.RunUntil(delegate { return done(); }, 300));
+	}
+
+	ProjectL.ProtoMessage Sent(Protocal id)
+	{
+		ProjectL.ProtoMessage msg = null;
+		Assert.True(Engine.RunUntil(delegate { return (msg = server.WaitFor((int)id, 5)) != null; }, 300));
+		return msg;
+	}
+
+	static void Tap(string button)
+	{
+		UICamera.Click(UIMain.Instance.transform.Find(button).gameObject);
+	}
+
+	static UnionMemberProto Member(int id, string name, int type)
+	{
+		return new UnionMemberProto { id = id, name = name, type = type, reborns = 2 };
+	}
+
+	// The guild list, an application to guild 77 and its acceptance (the server's word): the player belongs to it.
+	void JoinGuild()
+	{
+		Tap("SkillBtn15");
+		Sent(Protocal.C2S_UNION_LIST);
+		UnionListResponseProto list = new UnionListResponseProto();
+		list.unionInfo.Add(new UnionSummaryProto { id = GuildId, UnionName = "骑士团", UnionLevel = 2, num = 3, chairman = "亚瑟", recruitment = "" });
+		GuildPanel panel = UIMain.Instance.theGuildPanel;
+		Answer(MessageType.S2C_GUILD_GETLIST, list, delegate { return panel.notInGuildRoot.gameObject.activeInHierarchy; });
+		System.Array.Find(panel.notInGuildRoot.GetComponentsInChildren<GuildPanelExistingGuildProp>(), delegate(GuildPanelExistingGuildProp row) { return row.guildeNameLabel.text == "骑士团"; }).OnApplyGuildBtnClicked();
+		Sent(Protocal.C2S_UNION_APPLY);
+		Answer(MessageType.S2C_UNION_APPLY, new UnionApplyResponseProto { result = 0, id = GuildId }, delegate { return GameData.Instance.playerInfo.unionInfo.unionApplyIDList.Contains(GuildId); });
+		Answer(MessageType.S2C_UNION_APPLY_PROCESS, new UnionApplyProcessResponseProto { result = 0, id = GameData.Instance.playerInfo.ID, unionId = GuildId, action = 0 }, delegate { return GameData.Instance.playerInfo.unionInfo.unionID == GuildId; });
+		UIMain.Instance.FadeToUIState(UIState.MainState);
+	}
+
+	// Taps the guild button as a member of type (1 vice master, 2 member); the server's detail opens the guild's main root.
+	GuildPanelAlreadyInGuildRoot OpenGuild(int type)
+	{
+		Tap("SkillBtn15");
+		Sent(Protocal.C2S_UNION_DETAIL);
+		UnionDetailProto detail = new UnionDetailProto { id = GuildId, UnionName = "骑士团", UnionLevel = 2, UnionExp = 150, notice = "周末打首领", recruitment = "欢迎" };
+		detail.members.Add(Member(5, "亚瑟", 0));
+		detail.members.Add(Member(GameData.Instance.playerInfo.ID, "小社", type));
+		detail.requestIds.Add(Member(9, "兰斯", 2));
+		GuildPanelAlreadyInGuildRoot root = UIMain.Instance.theGuildPanel.alreadyInGuildRoot;
+		Answer(MessageType.S2C_UNION_DETAIL, new UnionDetailResponseProto { result = 0, detail = detail }, delegate { return root.mainRoot.gameObject.activeInHierarchy; });
+		return root;
+	}
+
+	// The guild one belongs to: its main root (level, experience, contribution), its members, an applicant accepted,
+	// and leaving it.
+	[Fact]
+	public void TheGuildOneBelongsToShowsItsMembersAcceptsAnApplicantAndIsLeft()
+	{
+		try
+		{
+			JoinGuild();
+			GuildPanelAlreadyInGuildRoot root = OpenGuild(1);
+			Assert.Equal("骑士团", root.mainRoot.guildNameLabel.text);
+			Assert.Equal("Lv.2", root.mainRoot.theGuildLvSlider.guildLvLabel.text);
+			Assert.Equal("50/200", root.mainRoot.theGuildLvSlider.guildExpProgressLabel.text);
+			Assert.Equal("周末打首领", root.mainRoot.annoucementLabel.text);
+			Answer(MessageType.S2C_HUMAN_UNIONGOLD_CHANGE, new IntValueProto { value = 120 }, delegate { return root.mainRoot.contributionLabel.text == "120"; });
+
+			root.mainRoot.OnAffairBtnClicked();
+			GuildPanelAffairRoot affair = root.guildAffairRoot;
+			Assert.True(affair.generalInfoRoot.gameObject.activeInHierarchy);
+			Assert.Equal("2/25", affair.generalInfoRoot.memberNumLabel.text);
+			Assert.Equal("亚瑟", affair.generalInfoRoot.masterNameLabel.text);
+			Assert.True(affair.applicantTabRoot.activeSelf);
+
+			affair.OnUnionMemberTabClicked();
+			List<GameObject> members = affair.unionMemberRoot.theMemberPropRoot.customPropList;
+			Assert.Equal(new[] { "亚瑟", "小社" }, members.ConvertAll(delegate(GameObject go) { return go.GetComponent<GuildPanelUnionMemberProp>().memberNameLabel.text; }));
+			Assert.True(members[0].GetComponent<GuildPanelUnionMemberProp>().impeachBtn.activeSelf);
+
+			affair.OnApplicantTabClicked();
+			GuildPanelApplicantProp applicant = affair.unionApplicantRoot.theApplicantPropRoot.customPropList[0].GetComponent<GuildPanelApplicantProp>();
+			Assert.Equal("兰斯", applicant.applicantNameLabel.text);
+			applicant.OnAgreeBtnClicked();
+			IntIntProto process = StandInServer.Read<IntIntProto>(Sent(Protocal.C2S_UNION_APPLY_PROCESS));
+			Assert.Equal(9, process.intValue1);
+			Assert.Equal(0, process.intValue2);
+			Answer(MessageType.S2C_UNION_APPLY_PROCESS_CHAIRMAN, new UnionApplyProcessResponseProto { result = 0, id = 9, unionId = GuildId, action = 0 }, delegate { return applicant.solvedMark.activeSelf; });
+			Assert.False(applicant.agreeBtn.activeSelf);
+			Assert.Equal(3, GameData.Instance.unionDetailCache.memberList.Count);
+
+			affair.OnGeneraInfoTabClicked();
+			affair.generalInfoRoot.OnQuitBtnClicked();
+			UIMain.Instance.thePopUpPanel.OnConfirmBtnClicked();
+			Sent(Protocal.C2S_UNION_MEMBER_QUIT);
+			Answer(MessageType.S2C_UNION_MEMBER_QUIT, new UnionMemberQuitResponseProto { result = 0, lastQuitTime = 1 }, delegate { return UIMain.Instance.RecentUISTate == UIState.MainState; });
+			Assert.Equal(LSCManager.GetLS(LSInfo.已退出公会_24小时内不能加入新的公会), UIMain.Instance.thePopUpPanel.contentLabel.text);
+			Assert.Equal(-1, GameData.Instance.playerInfo.unionInfo.unionID);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+}
