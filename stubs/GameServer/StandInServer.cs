@@ -25,6 +25,8 @@ namespace GameServer
 		// != 0: the next login is answered with S2C_LOGINERROR carrying this code (then it is cleared).
 		public int LoginErrorCode;
 		public string Notice = "Welcome";
+		// The login's relations (friends, requests received, the friend limit); empty where null.
+		public RelationProto Relation;
 		// What the client(s) sent, in order. Lock it to read.
 		public List<ProtoMessage> Received = new List<ProtoMessage>();
 
@@ -242,7 +244,7 @@ namespace GameServer
 			StringValueProto newConfig = new StringValueProto();
 			newConfig.value = "";
 			Write(stream, MessageType.S2C_LOGIN_NEW_CONFIG, newConfig);
-			Write(stream, MessageType.S2C_LOGIN_RELATION, Fill(new RelationProto(), 0));
+			Write(stream, MessageType.S2C_LOGIN_RELATION, Fill(Relation ?? new RelationProto(), 0));
 			Write(stream, MessageType.S2C_LOGIN_MAILNUM, Fill(new MailNumProto(), 0));
 			Write(stream, MessageType.S2C_LOGIN_INVITATIONNUM, Fill(new InvitationNumProto(), 0));
 			StringValueProto notice = new StringValueProto();

@@ -32,6 +32,11 @@ public class SocialJobTests
 			new m.GuildContributionConfig { Type = 3, ProgressAdvance = 20, GuildExpProgress = 20, ContributionGot = 50, Cost = "1:8:100" } });
 		GameData.Instance.ResetGameData();
 		server = TestGame.Start(dir, "social");
+		// the login's relations: one friend, one request received, room for 50
+		RelationProto relation = new RelationProto { friendNumLimit = 50, friends = new BriefPlayersProto(), beFriendRequests = new BriefPlayersProto() };
+		relation.friends.players.Add(Friend(5, "亚瑟"));
+		relation.beFriendRequests.players.Add(Friend(9, "兰斯"));
+		server.Relation = relation;
 		Assert.True(Player.User.EnterGame("小社", 600));
 		// the tables are read once a process: read this test's where another's came first
 		if (!ItemConfigManager.itemConfigDic.ContainsKey(StoneId))
@@ -60,6 +65,11 @@ public class SocialJobTests
 	static void Tap(string button)
 	{
 		UICamera.Click(UIMain.Instance.transform.Find(button).gameObject);
+	}
+
+	static BriefPlayerProto Friend(int id, string name)
+	{
+		return new BriefPlayerProto { id = id, name = name, level = 30, inGame = true, tid = "", isMale = true };
 	}
 
 	static UnionMemberProto Member(int id, string name, int type)
@@ -142,6 +152,66 @@ public class SocialJobTests
 			Answer(MessageType.S2C_UNION_MEMBER_QUIT, new UnionMemberQuitResponseProto { result = 0, lastQuitTime = 1 }, delegate { return UIMain.Instance.RecentUISTate == UIState.MainState; });
 			Assert.Equal(LSCManager.GetLS(LSInfo.已退出公会_24小时内不能加入新的公会), UIMain.Instance.thePopUpPanel.contentLabel.text);
 			Assert.Equal(-1, GameData.Instance.playerInfo.unionInfo.unionID);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	static T Row<T>(Component list, string name) where T : Component
+	{
+		foreach (T row in list.GetComponentsInChildren<T>())
+			if (row.gameObject.name == name)
+				return row;
+		return null;
+	}
+
+	// The friends' lists: the friends (a friend's info, a friend deleted), the requests received (one accepted), the
+	// recommended players.
+	[Fact]
+	public void TheFriendsListsShowFriendsRequestsAndRecommendedPlayers()
+	{
+		try
+		{
+			Tap("SkillBtn14");
+			FriendPanel panel = UIMain.Instance.theFriendPanel;
+			Assert.True(panel.gameObject.activeSelf);
+			Assert.Equal("1/50", panel.FriendNum.text);
+			Assert.Equal("1", panel.ApplyNumAlert.alertNumLabel.text);
+			FriendItem1 friend = Row<FriendItem1>(panel.itemListChild.transform, "0");
+			Assert.Equal("亚瑟", friend.Name.text);
+			Assert.Equal(LSCManager.GetLS(LSInfo.在线), friend.State.text);
+
+			friend.OnOperateBtnClick();
+			Assert.True(panel.FriendOperate.activeSelf);
+			panel.OnFriendOperateBtn2Click();
+			Assert.Equal(5, StandInServer.Read<IntValueProto>(Sent(Protocal.C2S_SOCIAL_FRIEND_DETAIL)).value);
+			FriendDetailResponseProto detail = new FriendDetailResponseProto { result = 0, detail = new FriendDetailProto { id = 5, name = "亚瑟", level = 30, reborns = 1, battleInfo = new BaseBattleInfoProto() } };
+			Answer(MessageType.S2C_SOCIAL_OTHER_PLAYER_DETAIL, detail, delegate { return UIMain.Instance.theFriendInfoPanelForEquipment.gameObject.activeSelf; });
+			Assert.Equal("亚瑟", UIMain.Instance.theFriendInfoPanelForEquipment.nameLabel.text);
+
+			panel.OnFriendOperateBtn3Click();
+			UIMain.Instance.thePopUpPanel.OnConfirmBtnClicked();
+			Assert.Equal(5, StandInServer.Read<IntValueProto>(Sent(Protocal.C2S_SOCIAL_FRIEND_REMOVE)).value);
+			Answer(MessageType.S2C_SOCIAL_FRIEND_REMOVE, new VariableValueProto { id = 5, value = 0 }, delegate { return friend == null; });
+			Answer(MessageType.S2C_SOCIAL_FRIEND_DELETE, new IntValueProto { value = 5 }, delegate { return panel.FriendNum.text == "0/50"; });
+
+			UICamera.Click(panel.ToggleList[3].gameObject);
+			FriendItem2 request = Row<FriendItem2>(panel.itemListChild.transform, "0");
+			Assert.Equal("兰斯", request.Name.text);
+			request.OnAcceptBtnClick();
+			Assert.Equal(9, StandInServer.Read<IntValueProto>(Sent(Protocal.C2S_SOCIAL_FRIEND_ACCEPT)).value);
+			Answer(MessageType.S2C_SOCIAL_FRIEND_ACCEPT, new VariableValueProto { id = 9, value = 0 }, delegate { return request == null; });
+			Assert.False(panel.ApplyNumAlert.gameObject.activeSelf);
+			Answer(MessageType.S2C_SOCIAL_FRIEND_ADDED, Friend(9, "兰斯"), delegate { return panel.FriendNum.text == "1/50"; });
+
+			UICamera.Click(panel.ToggleList[1].gameObject);
+			Sent(Protocal.C2S_SOCIAL_FRIEND_RECOMMEND_LIST);
+			BriefPlayersProto recommended = new BriefPlayersProto();
+			recommended.players.Add(Friend(12, "高文"));
+			Answer(MessageType.S2C_SOCIAL_FRIEND_RECOMMEND_LIST, recommended, delegate { return Row<FriendItem3>(panel.itemListChild.transform, "0") != null; });
+			Assert.Equal("高文", Row<FriendItem3>(panel.itemListChild.transform, "0").Name.text);
 		}
 		finally
 		{
