@@ -218,4 +218,68 @@ public class SocialJobTests
 			server.Stop();
 		}
 	}
+
+	static string Line(ChatPanel chat, int i)
+	{
+		return chat.contentPool[i].GetComponent<ChatDetail>().contentLabel.text;
+	}
+
+	// The chat channels: the world channel opens with the guild's unread mark; switching clears it and shows the
+	// guild's lines; a world line then marks the world channel.
+	[Fact]
+	public void SwitchingChatChannelsShowsTheirLinesAndEachChannelsUnreadMark()
+	{
+		try
+		{
+			ChatPanel chat = UIMain.Instance.theChatPanel;
+			Answer(MessageType.S2C_NEW_CHAT, new ChatProto { tabId = 1, playerName = "亚瑟", content = "大家好", sendTime = 1, playerId = 5 }, delegate { return GameData.Instance.GetAllUnReadChatNum() == 1; });
+			Answer(MessageType.S2C_NEW_CHAT, new ChatProto { tabId = 2, playerName = "兰斯", content = "集合", sendTime = 2, playerId = 9 }, delegate { return GameData.Instance.GetAllUnReadChatNum() == 2; });
+			Tap("SkillBtn19");
+			Assert.True(chat.gameObject.activeSelf);
+			Assert.EndsWith("亚瑟[-]：大家好", Line(chat, 0));
+			Assert.False(chat.SAMList[0].gameObject.activeSelf);
+			Assert.Equal("1", chat.SAMList[1].alertNumLabel.text);
+			Assert.True(chat.SAMList[1].gameObject.activeSelf);
+
+			chat.GuildChannelClick();
+			Assert.Equal("Tips_Light", chat.channelSpList[1].spriteName);
+			Assert.Equal("Tips", chat.channelSpList[0].spriteName);
+			Assert.False(chat.suonaRoot.activeSelf);
+			Assert.False(chat.SAMList[1].gameObject.activeSelf);
+			Assert.EndsWith("兰斯[-]：集合", Line(chat, 0));
+
+			Answer(MessageType.S2C_NEW_CHAT, new ChatProto { tabId = 1, playerName = "亚瑟", content = "再见", sendTime = 3, playerId = 5 }, delegate { return chat.SAMList[0].gameObject.activeSelf; });
+			Assert.Equal("1", chat.SAMList[0].alertNumLabel.text);
+			chat.WorldChannelClick();
+			Assert.False(chat.SAMList[0].gameObject.activeSelf);
+			Assert.True(chat.suonaRoot.activeSelf);
+			Assert.EndsWith("亚瑟[-]：再见", Line(chat, 1));
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	// The player's info: the portrait's tap pops up the player's data as the server gave it.
+	[Fact]
+	public void ThePlayerInfoPopUpShowsThePlayersData()
+	{
+		try
+		{
+			Answer(MessageType.S2C_DIAMOND_CHANGE, new DiamandChangeProto { diamand = 600 }, delegate { return GameData.Instance.playerInfo.Diamond == 600; });
+			UIMain.Instance.OnPlayerInfoClicked();
+			PlayerInfoPanel info = UIMain.Instance.thePlayerInfoPopUp;
+			Assert.True(info.gameObject.activeSelf);
+			Assert.Equal("小社", info.playerNameLabel.text);
+			Assert.Equal("1", info.playerLevelLabel.text);
+			Assert.Equal("600", info.diamondAmountLabel.text);
+			Assert.Equal(GameDefine.FULL_STAMINA + " / 200", info.SPLabel.text);
+			Assert.Contains("600", Player.Game.ScreenText());
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
 }
