@@ -14,12 +14,13 @@ public class SocialJobTests
 	const int StoneId = 9301;
 
 	StandInServer server;
+	string dir;
 
 	// MainScene with the created player, the guild and item tables the screens read, the guild unlocked by the server.
 	public SocialJobTests()
 	{
 		Engine.Reset();
-		string dir = TestGame.NewResources();
+		dir = TestGame.NewResources();
 		TestGame.Save(dir, "ItemConfig", new List<m.ItemConfig> { new m.ItemConfig { ID = StoneId, Name = "公会石", ItemType = 5, GemAttributeBonus = "1:0" } });
 		// level 1 holds 20 members, from 0 to 100 experience; level 2 from 100; the altar's five milestones
 		TestGame.Save(dir, "GuildRankConfig", new List<m.GuildRankConfig> {
@@ -279,6 +280,41 @@ public class SocialJobTests
 		}
 		finally
 		{
+			server.Stop();
+		}
+	}
+
+	// The settings: music and sound switched off on the option screen are kept in PlayerPrefs and read back at the
+	// next start.
+	[Fact]
+	public void MusicAndSoundSwitchedOffStayOffAtTheNextStart()
+	{
+		string storage = Engine.PersistentDataPath;
+		Engine.PersistentDataPath = System.IO.Path.Combine(dir, "device");	// a fresh install's storage
+		try
+		{
+			Tap("SkillBtn17");
+			OptionPanel option = UIMain.Instance.theOptionPanel;
+			Assert.True(option.musicToggle.value);
+			Assert.True(option.soundToggle.value);
+			UICamera.Click(option.musicToggle.gameObject);
+			UICamera.Click(option.soundToggle.gameObject);
+			Assert.Equal(0f, GameMain.instance.bgmAudioSource.volume);
+			Assert.Equal(0f, NGUITools.soundVolume);
+
+			server.Stop();
+			Engine.Reset();
+			GameData.Instance.ResetGameData();
+			server = TestGame.Start(dir, "social");
+			Assert.True(Player.User.EnterGame("小社", 600));
+			Assert.Equal(0f, GameMain.instance.bgmAudioSource.volume);
+			Tap("SkillBtn17");
+			Assert.False(UIMain.Instance.theOptionPanel.musicToggle.value);
+			Assert.False(UIMain.Instance.theOptionPanel.soundToggle.value);
+		}
+		finally
+		{
+			Engine.PersistentDataPath = storage;
 			server.Stop();
 		}
 	}

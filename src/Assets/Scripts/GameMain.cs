@@ -275,11 +275,11 @@ public class GameMain : MonoBehaviour
 			{
 				AssetBundleMgr.Init();
 			}
-			MusicVolume = PlayerPrefs.GetFloat("MusicVolume", MusicVolume);
-			SEVolume = PlayerPrefs.GetFloat("Sound", SEVolume);
-			ApplyMusicVolume();
-			ApplySEVolume();
 		}
+		MusicVolume = PlayerPrefs.GetFloat("MusicVolume", MusicVolume);
+		SEVolume = PlayerPrefs.GetFloat("Sound", SEVolume);
+		ApplyMusicVolume();
+		ApplySEVolume();
 	}
 
 	public void DisposeNewConfig(string json)
