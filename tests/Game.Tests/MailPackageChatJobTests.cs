@@ -41,12 +41,10 @@ public class MailPackageChatJobTests
 		Assert.True(Engine.RunUntil(delegate { return done(); }, 300));
 	}
 
-	// A tap on the main screen's button that opens a screen (the scene's NavBtnClick).
+	// A tap on the main screen's button that opens a screen (the scene's SkillBtn<n>).
 	static void TapNav(int playerSkillBtnNum)
 	{
-		GameObject button = new GameObject("NavBtn");
-		button.AddComponent<NavBtnClick>().playerSkillBtnNum = playerSkillBtnNum;
-		UICamera.Click(button);
+		UICamera.Click(UIMain.Instance.transform.Find("SkillBtn" + playerSkillBtnNum).gameObject);
 	}
 
 	static VariableValueProto ItemNum(int id, int num)
@@ -70,9 +68,6 @@ public class MailPackageChatJobTests
 	static List<MailBoxMailProp> OpenMailBox(StandInServer server, params MailBriefProto[] mails)
 	{
 		MailBoxMailPropRoot root = UIMain.Instance.theMailBoxPanel.theMailPropRoot;
-		// the scene's prefabs: a mail row, a reward row
-		root.propTemplate.AddComponent<MailBoxMailProp>();
-		UIMain.Instance.theMailDetailPanel.thePropRoot.propTemplate.AddComponent<MailDetailRewardProp>();
 		TapNav(4);
 		Assert.Equal(0, StandInServer.Read<IntValueProto>(server.WaitFor((int)Protocal.C2S_MAIL_GET_LIST, 1000)).value);
 		MailListProto list = new MailListProto();
@@ -125,10 +120,6 @@ public class MailPackageChatJobTests
 	static List<PackagePanelItemProp> OpenBag(StandInServer server, params VariableValueProto[] items)
 	{
 		UIMain main = UIMain.Instance;
-		// the scene's prefabs: a bag row, the item tips' icon (deeper than the engine's placeholders go), its panel
-		main.thePackagePanel.propTemplate.AddComponent<PackagePanelItemProp>();
-		main.theTipsPanel.theDetailInfoPanel.theGeneralItem = new GameObject("GeneralItem").AddComponent<GeneralItem>();
-		main.theTipsPanel.gameObject.AddComponent<UIPanel>();
 		foreach (VariableValueProto item in items)
 			Answer(server, MessageType.S2C_ITEM_NUM_CHANGE, item, delegate { return GameData.Instance.playerInfo.GetItemNum(item.id) == item.value; });
 		TapNav(2);
@@ -247,11 +238,6 @@ public class MailPackageChatJobTests
 		{
 			UIMain main = UIMain.Instance;
 			ChatPanel chat = main.theChatPanel;
-			// the scene's chat panel: a line prefab, its scrolled content, the two channels' alert marks
-			chat.contentTemplate.AddComponent<ChatDetail>();
-			chat.contentPanel.AddComponent<UIPanel>();
-			chat.contentPanel.AddComponent<UIScrollView>();
-			chat.SAMList = new List<SingleAlertMark> { NewMark(chat), NewMark(chat) };
 			Answer(server, MessageType.S2C_ITEM_NUM_CHANGE, ItemNum(HornId, 1), delegate { return GameData.Instance.playerInfo.GetItemNum(HornId) == 1; });
 
 			Answer(server, MessageType.S2C_NEW_CHAT, new ChatProto { tabId = 1, playerName = "小明", content = "大家好", sendTime = 1, playerId = 5 }, delegate { return main.chatAlertMark.gameObject.activeSelf; });
@@ -334,12 +320,5 @@ public class MailPackageChatJobTests
 		Assert.True(news.GetPlayWeight(20000) > 0);
 		news.RecoradPlayTime(20000);
 		Assert.Equal(0, news.GetPlayWeight(50000));
-	}
-
-	static SingleAlertMark NewMark(ChatPanel chat)
-	{
-		GameObject mark = new GameObject("AlertMark");
-		mark.transform.parent = chat.transform;
-		return mark.AddComponent<SingleAlertMark>();
 	}
 }

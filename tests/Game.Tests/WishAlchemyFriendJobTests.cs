@@ -25,6 +25,8 @@ public class WishAlchemyFriendJobTests
 		TestGame.Save(dir, "ErrorCodeConfig", new List<m.ErrorCodeConfig> { new m.ErrorCodeConfig { ErrorCode = 302, Description = "钻石不足" } });
 		GameData.Instance.ResetGameData();
 		server = TestGame.Start(dir, "alchemist");
+		// the login's relations: room for one friend
+		server.Relation = new RelationProto { friendNumLimit = 1 };
 		if (!ItemConfigManager.itemConfigDic.ContainsKey(StoneId))
 			ItemConfigManager.Init();
 		if (!ErrorCodeConfigManager.errorCodeConfigDic.ContainsKey(302))
@@ -57,8 +59,6 @@ public class WishAlchemyFriendJobTests
 		try
 		{
 			AlchemyPanel panel = UIMain.Instance.theAlchemyPanel;
-			// the screen's prefab: three formula labels
-			panel.formulaLabels = new UILabel[] { new GameObject("F1").AddComponent<UILabel>(), new GameObject("F2").AddComponent<UILabel>(), new GameObject("F3").AddComponent<UILabel>() };
 			server.Send(MessageType.S2C_ENTER_ALCHEMY, Formulas(2, 5));
 			Assert.True(Engine.RunUntil(delegate { return panel.gameObject.activeSelf && panel.formulaLabels[1].text.EndsWith("+20"); }, 300));
 			Assert.StartsWith("炼金石 x 2", panel.formulaLabels[0].text);
@@ -86,7 +86,6 @@ public class WishAlchemyFriendJobTests
 		try
 		{
 			AlchemyPanel panel = UIMain.Instance.theAlchemyPanel;
-			panel.formulaLabels = new UILabel[] { new GameObject("F1").AddComponent<UILabel>() };
 			server.Send(MessageType.S2C_ENTER_ALCHEMY, Formulas(2));
 			Assert.True(Engine.RunUntil(delegate { return panel.formulaLabels[0].text.EndsWith("+10"); }, 300));
 			panel.OnRefreshBtnClicked();
@@ -109,8 +108,6 @@ public class WishAlchemyFriendJobTests
 		WishRankProto rank = new WishRankProto();
 		rank.detail.Add(new WishRankDetailProto { rank = 3, itemId = StoneId, itemNum = 50, myNum = stoneWishedByMe });
 		WishPanel panel = UIMain.Instance.theWishPanel;
-		// the screen's prefab: the chosen item's icon (deeper than the engine's placeholders go)
-		panel.theSelectedItem.theGeneralItem = new GameObject("GeneralItem").AddComponent<GeneralItem>();
 		server.Send(MessageType.S2C_WISH_RANK, rank);
 		Assert.True(Engine.RunUntil(delegate { return panel.gameObject.activeSelf && panel.costLabel.text != ""; }, 300));
 		return panel;
@@ -154,7 +151,6 @@ public class WishAlchemyFriendJobTests
 		{
 			WishPanel panel = OpenWish(0);
 			VIPHoneyTrapPanel trap = UIMain.Instance.theVIPHoneyTrapPanel;
-			trap.gameObject.AddComponent<UIPanel>();
 			panel.ShiftToSelectedResultPanel(new C_Item { ItemID = StoneId, type = (int)REWARD_ITEM_TYPE.ConsumeItem, Num = 1 });
 			GameData.Instance.playerInfo.buyWishTimes = 1;
 			panel.OnWishBtnClicked();
@@ -177,19 +173,9 @@ public class WishAlchemyFriendJobTests
 	static FriendPanel OpenFriendsApplyTab()
 	{
 		FriendPanel panel = UIMain.Instance.theFriendPanel;
-		// the screen's prefab: its four tabs
-		panel.ToggleList = new List<UIToggle>();
-		for (int i = 1; i <= 4; i++)
-			panel.ToggleList.Add(new GameObject("item" + i).AddComponent<UIToggle>());
-		// the server's relations gave room for 50 friends
-		GameData.Instance.Relation.friendNumLimit = 50;
-		GameObject button = new GameObject("NavBtn");
-		button.AddComponent<NavBtnClick>().playerSkillBtnNum = 14;
-		UICamera.Click(button);
+		UICamera.Click(UIMain.Instance.transform.Find("SkillBtn14").gameObject);
 		Assert.True(panel.gameObject.activeSelf);
-		// the tab's toggle turns on
-		panel.ToggleList[2].Set(true, false);
-		panel.OnToggleClick(panel.ToggleList[2]);
+		UICamera.Click(panel.ToggleList[2].gameObject);
 		Assert.True(panel.ApplyParent.activeSelf);
 		return panel;
 	}
@@ -217,8 +203,8 @@ public class WishAlchemyFriendJobTests
 		}
 	}
 
-	// A request with no id asks for one, one with the friend list full says so, neither asks the server; one the
-	// server refuses shows the error's message.
+	// A request with no id asks for one, one with the friend list full (a friend added fills the one place) says so,
+	// neither asks the server; one the server refuses shows the error's message.
 	[Fact]
 	public void AFriendRequestWithoutAnIdOrRefusedShowsWhy()
 	{
@@ -230,11 +216,13 @@ public class WishAlchemyFriendJobTests
 			Assert.Equal(LSCManager.GetLS(LSInfo.请输入玩家ID或者玩家名), popUp.contentLabel.text);
 
 			panel.ApplyInput.value = "10086";
-			GameData.Instance.Relation.friendNumLimit = 0;
+			server.Send(MessageType.S2C_SOCIAL_FRIEND_ADDED, new BriefPlayerProto { id = 5, name = "亚瑟", tid = "" });
+			Assert.True(Engine.RunUntil(delegate { return panel.FriendNum.text == "1/1"; }, 300));
 			panel.OnApplyFriendBtnClick();
 			Assert.Equal(LSCManager.GetLS(LSInfo.好友数量已达上线_不能添加), popUp.contentLabel.text);
 
-			GameData.Instance.Relation.friendNumLimit = 50;
+			server.Send(MessageType.S2C_SOCIAL_FRIEND_DELETE, new IntValueProto { value = 5 });
+			Assert.True(Engine.RunUntil(delegate { return panel.FriendNum.text == "0/1"; }, 300));
 			panel.OnApplyFriendBtnClick();
 			server.WaitFor((int)Protocal.C2S_SOCIAL_FRIEND_SEND_REQ, 1000);
 			server.Send(MessageType.S2C_SOCIAL_FRIEND_SEND_REQ, new IntValueProto { value = 302 });
