@@ -318,4 +318,53 @@ public class SocialJobTests
 			server.Stop();
 		}
 	}
+
+	// The guild altar: its progress and milestones as the server counts them; a donation moves them on and spends
+	// the day's donation; a milestone reached gives its reward box.
+	[Fact]
+	public void TheGuildAltarTakesADonationAndItsMilestoneGivesItsReward()
+	{
+		try
+		{
+			JoinGuild();
+			GuildPanelAlreadyInGuildRoot root = OpenGuild(2);
+			GuildPanelAltarRoot altar = root.guildAltarRoot;
+			root.mainRoot.OnAltarBtnClicked();
+			Sent(Protocal.C2S_UNION_DONATE_INFO);
+			UnionDonateInfoResponseProto info = new UnionDonateInfoResponseProto { result = 0, process = 15, hasDonated = false, num = 3 };
+			info.reachedReward.Add(1);
+			Answer(MessageType.S2C_UNION_DONATE_INFO, info, delegate { return altar.gameObject.activeInHierarchy; });
+			Assert.False(root.mainRoot.gameObject.activeSelf);
+			Assert.Equal("15", altar.recentProgressLabel.text);
+			Assert.Equal("3/25", altar.todayDonateLabel.text);
+			Assert.Equal("20", altar.contributionType2CostNumLabel.text);
+			Assert.True(altar.mileStones[0].shinningBox.activeSelf);
+			Assert.True(altar.mileStones[1].closedBox.activeSelf);
+			Assert.True(altar.donateBtns[1].activeSelf);
+
+			altar.OnDonateBtn2Clicked();
+			Assert.Equal(2, StandInServer.Read<UnionDonateRequestProto>(Sent(Protocal.C2S_UNION_DONATE)).manner);
+			UnionDonateResponseProto donated = new UnionDonateResponseProto { result = 0, process = 25, gottenProcess = 10, gottenExp = 10, gottenGold = 20 };
+			donated.reachedReward.AddRange(new[] { 1, 2 });
+			Answer(MessageType.S2C_UNION_DONATE, donated, delegate { return altar.recentProgressLabel.text == "25"; });
+			Assert.Equal("4/25", altar.todayDonateLabel.text);
+			Assert.False(altar.donateBtns[1].activeSelf);
+			Assert.True(altar.alreadyDonatedBtns[1].activeSelf);
+			Assert.True(altar.mileStones[1].shinningBox.activeSelf);
+
+			altar.mileStones[0].OnClick();
+			Assert.Equal(1, StandInServer.Read<IntValueProto>(Sent(Protocal.C2S_UNION_DONATE_GETREWARD)).value);
+			UnionDonateRewardResponseProto reward = new UnionDonateRewardResponseProto { result = 0 };
+			reward.gottenReward.Add(1);
+			reward.item.Add(new RewardItemProto { type = (int)REWARD_ITEM_TYPE.ConsumeItem, id = StoneId, dNum = 2 });
+			Answer(MessageType.S2C_UNION_DONATE_GETREWARD, reward, delegate { return altar.mileStones[0].openBox.activeSelf; });
+			Assert.False(altar.mileStones[0].shinningBox.activeSelf);
+			Assert.True(UIMain.Instance.theGetItemPanelItemListVersion.gameObject.activeSelf);
+			Assert.Contains("公会石", Player.Game.ScreenText());
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
 }
