@@ -367,4 +367,55 @@ public class SocialJobTests
 			server.Stop();
 		}
 	}
+
+	// A guild shop's goods: two stones for 50 union gold, bought once of twice; a second goods for level-3 guilds.
+	static GuildShopItemProto Goods(int id, int guildLevel, int bought)
+	{
+		GuildShopItemProto goods = new GuildShopItemProto { id = id, reward = new ItemProto { type = (int)REWARD_ITEM_TYPE.ConsumeItem, id = StoneId, num = 2 }, buyNum = bought, remainNum = 1 - bought, totalNum = 2, guildLevel = guildLevel };
+		goods.cost.Add(new ItemProto { type = 24, id = 24, num = 50 });
+		return goods;
+	}
+
+	// The guild shop: its goods as the guild's level allows them; a buy with union gold goes to the server, whose
+	// answer shows the union gold left and the goods sold out.
+	[Fact]
+	public void TheGuildShopSellsItsGoodsForUnionGold()
+	{
+		try
+		{
+			JoinGuild();
+			GuildPanelAlreadyInGuildRoot root = OpenGuild(2);
+			Answer(MessageType.S2C_HUMAN_UNIONGOLD_CHANGE, new IntValueProto { value = 120 }, delegate { return root.mainRoot.contributionLabel.text == "120"; });
+			GuildPanelShopRoot shop = root.guildShopRoot;
+			root.mainRoot.OnShopBtnClicked();
+			Assert.Equal(1, StandInServer.Read<IntValueProto>(Sent(Protocal.C2S_GUILD_ENTERSHOP)).value);
+			GuildShopProto goods = new GuildShopProto { type = 1 };
+			goods.items.Add(Goods(4, 3, 0));
+			goods.items.Add(Goods(3, 1, 0));
+			Answer(MessageType.S2C_GUILD_ENTERSHOP, goods, delegate { return shop.thePropRoot.customPropList.Count == 2; });
+			Assert.Equal("120", shop.contributionMumLabel.text);
+			GuildPanelShopRootItemProp stones = shop.thePropRoot.customPropList[0].GetComponent<GuildPanelShopRootItemProp>();
+			GuildPanelShopRootItemProp locked = shop.thePropRoot.customPropList[1].GetComponent<GuildPanelShopRootItemProp>();
+			Assert.Equal("公会石", stones.rewardGeneralItem.nameLabel.text);
+			Assert.True(stones.claimRewardBtn.activeSelf);
+			Assert.True(locked.claimedBtn.activeSelf);
+			Assert.StartsWith("[FF0000]", locked.restCanBuyTimesLabel.text);
+
+			stones.OnBuyBtnClicked();
+			IntIntProto buy = StandInServer.Read<IntIntProto>(Sent(Protocal.C2S_GUILD_BUYITEM));
+			Assert.Equal(1, buy.intValue1);
+			Assert.Equal(3, buy.intValue2);
+			server.Send(MessageType.S2C_HUMAN_UNIONGOLD_CHANGE, new IntValueProto { value = 70 });
+			GuildShopBuyResponseProto bought = new GuildShopBuyResponseProto { result = 0, id = 3, type = 1, reward = new ItemProto { type = (int)REWARD_ITEM_TYPE.ConsumeItem, id = StoneId, num = 2 } };
+			bought.items.Add(Goods(3, 1, 1));
+			bought.items.Add(Goods(4, 3, 0));
+			Answer(MessageType.S2C_GUILD_BUYITEM, bought, delegate { return stones.claimedBtn.activeSelf; });
+			Assert.False(stones.claimRewardBtn.activeSelf);
+			Assert.Equal("70", shop.contributionMumLabel.text);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
 }
