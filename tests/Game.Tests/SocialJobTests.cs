@@ -31,6 +31,8 @@ public class SocialJobTests
 			new m.GuildContributionConfig { Type = 1, ProgressAdvance = 5, GuildExpProgress = 5, ContributionGot = 10, Cost = "1:1:1000" },
 			new m.GuildContributionConfig { Type = 2, ProgressAdvance = 10, GuildExpProgress = 10, ContributionGot = 20, Cost = "1:8:20" },
 			new m.GuildContributionConfig { Type = 3, ProgressAdvance = 20, GuildExpProgress = 20, ContributionGot = 50, Cost = "1:8:100" } });
+		// the guild boss ranking's rewards: 30 contribution for the first, 20 for the second
+		TestGame.Save(dir, "GuildBossRankConfig", new List<m.GuildBossRankConfig> { new m.GuildBossRankConfig { No = 1, Contribution = "1:24:30" }, new m.GuildBossRankConfig { No = 2, Contribution = "1:24:20" } });
 		GameData.Instance.ResetGameData();
 		server = TestGame.Start(dir, "social");
 		// the login's relations: one friend, one request received, room for 50
@@ -412,6 +414,86 @@ public class SocialJobTests
 			Answer(MessageType.S2C_GUILD_BUYITEM, bought, delegate { return stones.claimedBtn.activeSelf; });
 			Assert.False(stones.claimRewardBtn.activeSelf);
 			Assert.Equal("70", shop.contributionMumLabel.text);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	static GuildBossInfoProto Boss(int instId, int status, int points)
+	{
+		return new GuildBossInfoProto { instId = instId, bossId = 600 + instId, status = status, points = points, requiredPoints = 100, needGuildLevel = 3 };
+	}
+
+	// Opens the guild boss root as a member; the server's targets: today's (1), another (2), one not opened (3).
+	GuildPanelBossRoot OpenGuildBoss()
+	{
+		JoinGuild();
+		GuildPanelAlreadyInGuildRoot root = OpenGuild(2);
+		root.mainRoot.OnBossBtnClicked();
+		Assert.Equal(GuildId, StandInServer.Read<IntValueProto>(Sent(Protocal.C2S_UNION_BOSS_INFO)).value);
+		GuildBossListProto bosses = new GuildBossListProto();
+		bosses.bossList.AddRange(new[] { Boss(1, 2, 30), Boss(2, 1, 0), Boss(3, 0, 0) });
+		GuildPanelBossRoot boss = root.guildBossRoot;
+		Answer(MessageType.S2C_UNION_BOSS_INFO, bosses, delegate { return boss.theBossTargetPropRoot.customPropList.Count == 3; });
+		return boss;
+	}
+
+	static GuildPanelBossTargetProp Target(GuildPanelBossRoot boss, int i)
+	{
+		return boss.theBossTargetPropRoot.customPropList[i].GetComponent<GuildPanelBossTargetProp>();
+	}
+
+	// The guild boss: its targets, a target's reward boxes and their preview, the ranking and its rewards, a fight
+	// asked of the server.
+	[Fact]
+	public void TheGuildBossShowsItsTargetsRewardsAndRankingAndAFightGoesToTheServer()
+	{
+		try
+		{
+			GuildPanelBossRoot boss = OpenGuildBoss();
+			Assert.True(boss.mainRoot.activeSelf);
+			Assert.Equal("5/5", boss.todayChallengeTimesLabel.text);
+			GuildPanelBossTargetProp today = Target(boss, 0);
+			Assert.True(today.todayTargetMark.activeSelf);
+			Assert.Equal("30/100", today.progressLabel.text);
+			Assert.True(today.twoBtnRoot.activeSelf);
+			Assert.False(Target(boss, 1).todayTargetMark.activeSelf);
+			Assert.True(Target(boss, 2).notOpendReasonInfo.activeSelf);
+
+			today.OnShowRewardBtnClicked();
+			Assert.Equal(1, StandInServer.Read<IntValueProto>(Sent(Protocal.C2S_GUILDBOSS_REWARDINFO)).value);
+			GuildBossRewardShowProto rewards = new GuildBossRewardShowProto { unionGold = 40 };
+			rewards.showList.Add(new ItemProto { type = (int)REWARD_ITEM_TYPE.ConsumeItem, id = StoneId, num = 3 });
+			rewards.gotRewardList.Add(new GuildBossRewardBoxProto { id = 1, item = new ItemProto { type = (int)REWARD_ITEM_TYPE.ConsumeItem, id = StoneId, num = 3 }, gotPlayerId = 5, gotPlayerName = "亚瑟" });
+			rewards.gotRewardList.Add(new GuildBossRewardBoxProto { id = 2, item = new ItemProto(), gotPlayerName = "" });
+			Answer(MessageType.S2C_GUILDBOSS_REWARDINFO, rewards, delegate { return boss.rewardRoot.gameObject.activeSelf; });
+			Assert.Equal("40", boss.rewardRoot.rewardUnionGoldNumLabel.text);
+			List<GameObject> boxes = boss.rewardRoot.theRewardBoxPropRoot.customPropList;
+			Assert.Equal("亚瑟", boxes[0].GetComponent<GuildPanelBossRootRewardBoxProp>().playerNameLabel.text);
+			Assert.True(boxes[1].GetComponent<GuildPanelBossRootRewardBoxProp>().closedChestMark.activeSelf);
+			boss.rewardRoot.OnPreviewBtnClicked();
+			Assert.True(boss.thePreviewPopUp.gameObject.activeSelf);
+			Assert.Single(boss.thePreviewPopUp.thePropRoot.customPropList);
+			boss.rewardRoot.OnReturnBtnClicked();
+
+			today.OnShowLeaderboardBtnClicked();
+			Assert.Equal(8, StandInServer.Read<RankListRequestProto>(Sent(Protocal.C2S_RANKILIST)).rankType);
+			RankListResponseProto ranking = new RankListResponseProto { rankType = 8, totalNum = 2 };
+			ranking.detail.Add(new RankListResponseDetailProto { rank = 1, playerId = 5, playerName = "亚瑟", item = new RewardProto() });
+			ranking.detail.Add(new RankListResponseDetailProto { rank = 2, playerId = GameData.Instance.playerInfo.ID, playerName = "小社", item = new RewardProto() });
+			Answer(MessageType.S2C_RANKLIST, ranking, delegate { return boss.rankingRoot.gameObject.activeSelf; });
+			Assert.Equal("2", boss.rankingRoot.rankingLabel.text);
+			boss.OnShowRankRewardBtnClicked();
+			Assert.True(boss.rankingRewardRoot.gameObject.activeSelf);
+			Assert.Equal("20", boss.rankingRewardRoot.rewardContributionLabel.text);
+			boss.rankingRewardRoot.OnReturnBtnClicked();
+			boss.rankingRoot.OnReturnBtnClicked();
+
+			today.OnBossFightBtnClicked();
+			UIMain.Instance.thePopUpPanel.OnConfirmBtnClicked();
+			Assert.Equal(1, StandInServer.Read<IntValueProto>(Sent(Protocal.C2S_GUILDBOSS_BEGINBATTLE)).value);
 		}
 		finally
 		{
