@@ -12,6 +12,7 @@ public class SocialJobTests
 {
 	const int GuildId = 77;
 	const int StoneId = 9301;
+	const int Refused = 320;	// a server's error code
 
 	StandInServer server;
 	string dir;
@@ -32,11 +33,12 @@ public class SocialJobTests
 			new m.GuildContributionConfig { Type = 2, ProgressAdvance = 10, GuildExpProgress = 10, ContributionGot = 20, Cost = "1:8:20" },
 			new m.GuildContributionConfig { Type = 3, ProgressAdvance = 20, GuildExpProgress = 20, ContributionGot = 50, Cost = "1:8:100" } });
 		// the guild boss ranking's rewards: 30 contribution for the first, 20 for the second
+		TestGame.Save(dir, "ErrorCodeConfig", new List<m.ErrorCodeConfig> { new m.ErrorCodeConfig { ErrorCode = Refused, Description = "已被拒绝" } });
 		TestGame.Save(dir, "GuildBossRankConfig", new List<m.GuildBossRankConfig> { new m.GuildBossRankConfig { No = 1, Contribution = "1:24:30" }, new m.GuildBossRankConfig { No = 2, Contribution = "1:24:20" } });
 		GameData.Instance.ResetGameData();
 		server = TestGame.Start(dir, "social");
-		// the login's relations: one friend, one request received, room for 50
-		RelationProto relation = new RelationProto { friendNumLimit = 50, friends = new BriefPlayersProto(), beFriendRequests = new BriefPlayersProto() };
+		// the login's relations: one friend, one request received, room for two
+		RelationProto relation = new RelationProto { friendNumLimit = 2, friends = new BriefPlayersProto(), beFriendRequests = new BriefPlayersProto() };
 		relation.friends.players.Add(Friend(5, "亚瑟"));
 		relation.beFriendRequests.players.Add(Friend(9, "兰斯"));
 		server.Relation = relation;
@@ -44,6 +46,8 @@ public class SocialJobTests
 		// the tables are read once a process: read this test's where another's came first
 		if (!ItemConfigManager.itemConfigDic.ContainsKey(StoneId))
 			ItemConfigManager.Init();
+		if (!ErrorCodeConfigManager.errorCodeConfigDic.ContainsKey(Refused))
+			ErrorCodeConfigManager.Init();
 		GuildConfigManager.guildContributionConfigDic.Clear();
 		GuildConfigManager.Init();
 		FunctionLockChangeProto unlock = new FunctionLockChangeProto();
@@ -180,7 +184,7 @@ public class SocialJobTests
 			Tap("SkillBtn14");
 			FriendPanel panel = UIMain.Instance.theFriendPanel;
 			Assert.True(panel.gameObject.activeSelf);
-			Assert.Equal("1/50", panel.FriendNum.text);
+			Assert.Equal("1/2", panel.FriendNum.text);
 			Assert.Equal("1", panel.ApplyNumAlert.alertNumLabel.text);
 			FriendItem1 friend = Row<FriendItem1>(panel.itemListChild.transform, "0");
 			Assert.Equal("亚瑟", friend.Name.text);
@@ -198,7 +202,7 @@ public class SocialJobTests
 			UIMain.Instance.thePopUpPanel.OnConfirmBtnClicked();
 			Assert.Equal(5, StandInServer.Read<IntValueProto>(Sent(Protocal.C2S_SOCIAL_FRIEND_REMOVE)).value);
 			Answer(MessageType.S2C_SOCIAL_FRIEND_REMOVE, new VariableValueProto { id = 5, value = 0 }, delegate { return friend == null; });
-			Answer(MessageType.S2C_SOCIAL_FRIEND_DELETE, new IntValueProto { value = 5 }, delegate { return panel.FriendNum.text == "0/50"; });
+			Answer(MessageType.S2C_SOCIAL_FRIEND_DELETE, new IntValueProto { value = 5 }, delegate { return panel.FriendNum.text == "0/2"; });
 
 			UICamera.Click(panel.ToggleList[3].gameObject);
 			FriendItem2 request = Row<FriendItem2>(panel.itemListChild.transform, "0");
@@ -207,7 +211,7 @@ public class SocialJobTests
 			Assert.Equal(9, StandInServer.Read<IntValueProto>(Sent(Protocal.C2S_SOCIAL_FRIEND_ACCEPT)).value);
 			Answer(MessageType.S2C_SOCIAL_FRIEND_ACCEPT, new VariableValueProto { id = 9, value = 0 }, delegate { return request == null; });
 			Assert.False(panel.ApplyNumAlert.gameObject.activeSelf);
-			Answer(MessageType.S2C_SOCIAL_FRIEND_ADDED, Friend(9, "兰斯"), delegate { return panel.FriendNum.text == "1/50"; });
+			Answer(MessageType.S2C_SOCIAL_FRIEND_ADDED, Friend(9, "兰斯"), delegate { return panel.FriendNum.text == "1/2"; });
 
 			UICamera.Click(panel.ToggleList[1].gameObject);
 			Sent(Protocal.C2S_SOCIAL_FRIEND_RECOMMEND_LIST);
@@ -494,6 +498,91 @@ public class SocialJobTests
 			today.OnBossFightBtnClicked();
 			UIMain.Instance.thePopUpPanel.OnConfirmBtnClicked();
 			Assert.Equal(1, StandInServer.Read<IntValueProto>(Sent(Protocal.C2S_GUILDBOSS_BEGINBATTLE)).value);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	// An applicant's acceptance that the server refuses shows its error and drops the applicant from the list.
+	[Fact]
+	public void AnApplicantsAcceptanceRefusedShowsTheErrorAndDropsTheApplicant()
+	{
+		try
+		{
+			JoinGuild();
+			GuildPanelAlreadyInGuildRoot root = OpenGuild(1);
+			root.mainRoot.OnAffairBtnClicked();
+			GuildPanelAffairRoot affair = root.guildAffairRoot;
+			affair.OnApplicantTabClicked();
+			affair.unionApplicantRoot.theApplicantPropRoot.customPropList[0].GetComponent<GuildPanelApplicantProp>().OnAgreeBtnClicked();
+			Sent(Protocal.C2S_UNION_APPLY_PROCESS);
+			Answer(MessageType.S2C_UNION_APPLY_PROCESS_CHAIRMAN, new UnionApplyProcessResponseProto { result = Refused, id = 9, unionId = GuildId, action = 0 }, delegate { return UIMain.Instance.thePopUpPanel.gameObject.activeSelf; });
+			Assert.Equal(ErrorCodeConfigManager.GetErrorCode(Refused), UIMain.Instance.thePopUpPanel.contentLabel.text);
+			Assert.Empty(affair.unionApplicantRoot.theApplicantPropRoot.customPropList);
+			Assert.Equal(2, GameData.Instance.unionDetailCache.memberList.Count);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	// A friend accepted with the list full, or all requests accepted with too few places left, is refused before the
+	// server is asked; an acceptance the server refuses shows its error.
+	[Fact]
+	public void AcceptingFriendsPastTheLimitIsRefusedAndAServersRefusalShowsItsError()
+	{
+		try
+		{
+			Tap("SkillBtn14");
+			FriendPanel panel = UIMain.Instance.theFriendPanel;
+			GeneralPopUpPanel popUp = UIMain.Instance.thePopUpPanel;
+			UICamera.Click(panel.ToggleList[3].gameObject);
+			panel.OnAcceptAllApplyBtnClick();	// one friend and one request fill the two places
+			Assert.Equal(LSCManager.GetLS(LSInfo.好友剩余名额不足_请逐一添加), popUp.contentLabel.text);
+
+			FriendItem2 request = Row<FriendItem2>(panel.itemListChild.transform, "0");
+			request.OnAcceptBtnClick();
+			Sent(Protocal.C2S_SOCIAL_FRIEND_ACCEPT);
+			Answer(MessageType.S2C_SOCIAL_FRIEND_ACCEPT, new VariableValueProto { id = 9, value = Refused }, delegate { return popUp.contentLabel.text == ErrorCodeConfigManager.GetErrorCode(Refused); });
+			Assert.True(request != null);	// still listed
+
+			Answer(MessageType.S2C_SOCIAL_FRIEND_ADDED, Friend(12, "高文"), delegate { return panel.FriendNum.text == "2/2"; });
+			request.OnAcceptBtnClick();
+			Assert.Equal(LSCManager.GetLS(LSInfo.好友数量已达上线_不能添加), popUp.contentLabel.text);
+			Engine.Run(10);
+			lock (server.Received)
+				Assert.Single(server.Received.FindAll(delegate (ProjectL.ProtoMessage m) { return m.Type == (int)Protocal.C2S_SOCIAL_FRIEND_ACCEPT; }));
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	// A fight against a guild boss not opened or not today's target is refused before the server is asked; a fight
+	// the server refuses shows its error.
+	[Fact]
+	public void AGuildBossFightNotOpenedOrNotTodaysTargetIsRefusedAndAServersRefusalShowsItsError()
+	{
+		try
+		{
+			GuildPanelBossRoot boss = OpenGuildBoss();
+			GeneralPopUpPanel popUp = UIMain.Instance.thePopUpPanel;
+			Target(boss, 2).OnBossFightBtnClicked();
+			Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.公会_级以开启), 3), popUp.contentLabel.text);
+			Target(boss, 1).OnBossFightBtnClicked();
+			Assert.Equal(LSCManager.GetLS(LSInfo.不是今日攻打目标), popUp.contentLabel.text);
+			Engine.Run(10);
+			Assert.Null(server.WaitFor((int)Protocal.C2S_GUILDBOSS_BEGINBATTLE, 0));
+
+			Target(boss, 0).OnBossFightBtnClicked();
+			popUp.OnConfirmBtnClicked();
+			Sent(Protocal.C2S_GUILDBOSS_BEGINBATTLE);
+			Answer(MessageType.S2C_GUILDBOSS_BEGIN, new GuildBossBeginBattleResponseProto { result = Refused, bossInfo = new GuildBossInfoProto() }, delegate { return popUp.contentLabel.text == ErrorCodeConfigManager.GetErrorCode(Refused); });
+			Assert.Equal(UIState.GuildState, UIMain.Instance.RecentUISTate);
 		}
 		finally
 		{
