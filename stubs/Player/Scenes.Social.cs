@@ -1,6 +1,6 @@
-// Stands in for what MainScene's social screens hold (the editor's scene data that no file describes): the
-// friends, chat, alchemy, option and guild panels' tabs, row templates and inspector arrays, sized as the code
-// indexes them, and the values (cell sizes, clip region) their lists lay out by.
+// Stands in for what MainScene's social screens and the friends panel's prefab hold (the editor's scene data that
+// no file describes): the friends, chat, alchemy, option and guild panels' tabs, row templates and inspector
+// arrays, sized as the code indexes them, and the values (cell sizes, clip region) their lists lay out by.
 using UnityEngine;
 
 namespace Player
@@ -9,24 +9,13 @@ namespace Player
 	{
 		static partial void BuildSocialParts(UIMain main)
 		{
-			// friends: one tab a FRIEND_STATE (the toggles named as OnToggleClick reads them), one row template
-			// a list kind: friend, request, recommended, the recommended list's end, the requests' end
-			FriendPanel friends = main.theFriendPanel;
-			for (int i = 1; i <= 4; i++)
-			{
-				UIToggle toggle = Element<UIToggle>(friends, "item" + i);
-				toggle.group = 14;
-				toggle.onChange.Add(new EventDelegate(delegate { friends.OnToggleClick(toggle); }));
-				friends.ToggleList.Add(toggle);
-			}
-			friends.ItemPrefabList.Add(Element<FriendItem1>(friends, "FriendItem").gameObject);
-			friends.ItemPrefabList.Add(Element<FriendItem2>(friends, "ApplyItem").gameObject);
-			friends.ItemPrefabList.Add(Element<FriendItem3>(friends, "RecommendItem").gameObject);
-			friends.ItemPrefabList.Add(Element<Transform>(friends, "RecommendEnd").gameObject);
-			friends.ItemPrefabList.Add(Element<FriendItem5>(friends, "ApplyListEnd").gameObject);
-			foreach (GameObject template in friends.ItemPrefabList)
-				template.SetActive(false);
-			friends.FriendOperate.SetActive(false);
+			// friends: no panel in the scene; UIMain loads it from its prefab when first opened, under its first child,
+			// the container of the panels it loads
+			Object.Destroy(main.theFriendPanel.gameObject);
+			main.theFriendPanel = null;
+			GameObject loadedPanels = Child(main.gameObject);
+			loadedPanels.name = "LoadedPanels";
+			loadedPanels.transform.SetAsFirstSibling();
 
 			// chat: a channel's tab sprite and unread mark each ChatType (world, guild)
 			ChatPanel chat = main.theChatPanel;
@@ -75,6 +64,31 @@ namespace Player
 
 		static partial void BuildSocialPrefab(string path, GameObject prefab)
 		{
+			if (path == "UIPrefab/UI/SmallPanel/FriendPanel")
+				BuildFriendPanel(prefab.AddComponent<UIMainLoadedPanel>().targetPanel.AddComponent<FriendPanel>());
+		}
+
+		// The friends panel's prefab: one tab a FRIEND_STATE (the toggles named as OnToggleClick reads them, each
+		// telling the loaded panel), one row template a list kind: friend, request, recommended, the recommended
+		// list's end, the requests' end.
+		static void BuildFriendPanel(FriendPanel friends)
+		{
+			for (int i = 1; i <= 4; i++)
+			{
+				int tab = i - 1;
+				UIToggle toggle = Element<UIToggle>(friends, "item" + i);
+				toggle.group = 14;
+				toggle.onChange.Add(new EventDelegate(delegate { FriendPanel loaded = UIMain.Instance.theFriendPanel; loaded.OnToggleClick(loaded.ToggleList[tab]); }));
+				friends.ToggleList.Add(toggle);
+			}
+			friends.ItemPrefabList.Add(Element<FriendItem1>(friends, "FriendItem").gameObject);
+			friends.ItemPrefabList.Add(Element<FriendItem2>(friends, "ApplyItem").gameObject);
+			friends.ItemPrefabList.Add(Element<FriendItem3>(friends, "RecommendItem").gameObject);
+			friends.ItemPrefabList.Add(Element<Transform>(friends, "RecommendEnd").gameObject);
+			friends.ItemPrefabList.Add(Element<FriendItem5>(friends, "ApplyListEnd").gameObject);
+			foreach (GameObject template in friends.ItemPrefabList)
+				template.SetActive(false);
+			friends.FriendOperate.SetActive(false);
 		}
 
 		// An element of a panel's inspector array or list: a child of the panel carrying T.

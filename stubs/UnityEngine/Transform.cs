@@ -67,6 +67,12 @@ namespace UnityEngine
 			return m_Children[index];
 		}
 
+		public void SetAsFirstSibling()
+		{
+			if (m_Parent != null && m_Parent.m_Children.Remove(this))
+				m_Parent.m_Children.Insert(0, this);
+		}
+
 		// Finds a descendant by name or by path "a/b/c", active or not.
 		public Transform Find(string name)
 		{

@@ -172,8 +172,8 @@ public class WishAlchemyFriendJobTests
 	// Taps the main screen's friends button; gives the friends screen turned to its tab for asking a player.
 	static FriendPanel OpenFriendsApplyTab()
 	{
-		FriendPanel panel = UIMain.Instance.theFriendPanel;
 		UICamera.Click(UIMain.Instance.transform.Find("SkillBtn14").gameObject);
+		FriendPanel panel = UIMain.Instance.theFriendPanel;
 		Assert.True(panel.gameObject.activeSelf);
 		UICamera.Click(panel.ToggleList[2].gameObject);
 		Assert.True(panel.ApplyParent.activeSelf);
