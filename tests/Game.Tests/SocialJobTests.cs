@@ -97,7 +97,7 @@ public class SocialJobTests
 		Sent(Protocal.C2S_UNION_APPLY);
 		Answer(MessageType.S2C_UNION_APPLY, new UnionApplyResponseProto { result = 0, id = GuildId }, delegate { return GameData.Instance.playerInfo.unionInfo.unionApplyIDList.Contains(GuildId); });
 		Answer(MessageType.S2C_UNION_APPLY_PROCESS, new UnionApplyProcessResponseProto { result = 0, id = GameData.Instance.playerInfo.ID, unionId = GuildId, action = 0 }, delegate { return GameData.Instance.playerInfo.unionInfo.unionID == GuildId; });
-		UIMain.Instance.FadeToUIState(UIState.MainState);
+		Tap("NavBtn1");	// back to the main screen
 	}
 
 	// Taps the guild button as a member of type (1 vice master, 2 member); the server's detail opens the guild's main root.
