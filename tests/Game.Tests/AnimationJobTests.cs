@@ -10,8 +10,8 @@ using Xunit;
 [Collection("Engine")]
 public class AnimationJobTests
 {
-	const int PotionId = 9301;
-	const int GemId = 9302;
+	const int PotionId = 9351;
+	const int GemId = 9352;
 	const int RelicType = 7;
 	const int RelicInstId = 401;
 	const int SpeedAttribute = 3;
@@ -30,6 +30,7 @@ public class AnimationJobTests
 		TestGame.Save(dir, "RelicRandomStatesConfig", new List<m.RelicRandomStatesConfig> { attribute });
 		TestGame.Save(dir, "AptitudeStringConfig", new List<m.AptitudeStringConfig> { new m.AptitudeStringConfig { ApptitudeString = "C", AnimationStartColor = "", AnimationEndColor = "" } });
 		GameData.Instance.ResetGameData();
+		AttributeChangeManager.attributeChangeSingleLineQueue.Clear();	// lines other tests' games left queued
 		StandInServer server = TestGame.Start(dir, account);
 		// GameMain reads the tables once a process: where another test's GameMain came first, read these
 		if (!ItemConfigManager.itemConfigDic.ContainsKey(PotionId))
