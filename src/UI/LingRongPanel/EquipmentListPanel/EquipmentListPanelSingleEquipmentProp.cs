@@ -54,7 +54,7 @@ public class EquipmentListPanelSingleEquipmentProp : ImprovedUICustomProp
 	{
 		if (weaponCache != null)
 		{
-			UIMain.Instance.theEquipmentListPanel.OnSinglePropClicked(weaponCache);
+			thePropRoot.GetComponentInParent<EquipmentListPanel>().OnSinglePropClicked(weaponCache);
 		}
 		else
 		{

@@ -1,0 +1,79 @@
+// Stands in for the equipment screens' parts of MainScene and of their panel prefabs (the equipment lists, the
+// detail, raise, smelt, enchant, gamble stone, refine, mystery cave screens), which no file describes: the
+// concrete scripts a prefab's parts held where the code asks for an abstract one, the arrays the code indexes
+// (sized as the code implies), and the values the editor set (a list's cell size and visible area).
+using UnityEngine;
+
+namespace Player
+{
+	public static partial class Scenes
+	{
+		static partial void BuildEquipmentParts(UIMain main)
+		{
+			// the equipment list, and the one that picks the piece to equip
+			EquipmentList(main.theEquipmentListPanel);
+			EquipmentList(main.theEquipmentListPanelForChangingEquipment);
+			main.theEquipmentListPanelForChangingEquipment.isForChangingEquipment = true;
+
+			// the player's screen: a slot for each equipment type (GameDefine.EQUIPMENT_TYPE_FIRSTWEAPON..SHOULDER)
+			EquipmentHUD hud = main.theLeadingPanel;
+			hud.equipmentSlots = Elements<LeadingPanelEquipmentSlot>(hud, "EquipmentSlot", 10);
+			for (int i = 0; i < hud.equipmentSlots.Length; i++)
+				hud.equipmentSlots[i].equipmentTypeID = i + 1;
+
+			// the equipment detail: a gem slot for each of the four a piece has (EquipmentConfig.gemSlots), and its unequip button
+			EquipmentDetailPanel detail = main.theEquipmentDetailPanel;
+			detail.gemSlots = Elements<EquipmentDetailGemSlot>(detail, "GemSlot", 4);
+			for (int i = 0; i < detail.gemSlots.Length; i++)
+				detail.gemSlots[i].gemSlotNo = i;
+			GameObject unEquip = Child(detail.gameObject);
+			unEquip.name = "UnEquipBtn";
+			unEquip.AddComponent<UIButton>().onClick.Add(new EventDelegate(detail, "UnEquip"));
+		}
+
+		static partial void BuildEquipmentPrefab(string path, GameObject prefab)
+		{
+		}
+
+		static void EquipmentList(EquipmentListPanel panel)
+		{
+			// a tab for each equipment type: all (0), then the ten types (GameDefine.EQUIPMENT_TYPE_FIRSTWEAPON..SHOULDER)
+			panel.theTypeSelectRootKai.propKais = Elements<EquipmentListPanelEquipmentTypeSelectPropKai>(panel.theTypeSelectRootKai, "TypeTab", 11);
+			PropList<EquipmentListPanelSingleEquipmentProp>(panel.theEquipmentPropRoot);
+		}
+
+		// A scrolling list of recycled props (ImprovedUICustomPropRoot): its prop prefab with the concrete prop,
+		// kept outside the list (the list destroys its children when it fills); the props the editor made
+		// (propGroupSize x 4 groups x columnLimit, waiting hidden); the cell size and the visible area.
+		static void PropList<TProp>(ImprovedUICustomPropRoot root) where TProp : ImprovedUICustomProp
+		{
+			GameObject assets = new GameObject("Prefabs");
+			assets.transform.parent = root.transform.parent;
+			assets.SetActive(false);
+			root.propPrefab.transform.parent = assets.transform;
+			root.propPrefab.AddComponent<TProp>();
+			root.cellWidth = 600;
+			root.cellHeight = 100;
+			root.theUIPanel.baseClipRegion = new Vector4(0, 0, 600, 400);
+			root.propObejctArray = Elements<TProp>(root, "Prop", root.propGroupSize * 4 * root.columnLimit);
+			foreach (ImprovedUICustomProp prop in root.propObejctArray)
+			{
+				prop.thePropRoot = root;
+				prop.gameObject.SetActive(false);
+			}
+		}
+
+		// count elements of an inspector array: children of parent, each carrying T.
+		static T[] Elements<T>(Component parent, string name, int count) where T : Component
+		{
+			T[] elements = new T[count];
+			for (int i = 0; i < count; i++)
+			{
+				GameObject go = new GameObject(name + i);
+				go.transform.parent = parent.transform;
+				elements[i] = go.AddComponent<T>();
+			}
+			return elements;
+		}
+	}
+}

@@ -1,0 +1,180 @@
+using System.Collections.Generic;
+using GameServer;
+using lanmetia;
+using ProjectL.Network;
+using UnityEngine;
+using Xunit;
+
+// The equipment's jobs (issue 17): from MainScene as the player builds it, the user's taps on the equipment
+// screens send their requests to the server stand-in, its answers come back through NetReceiver to the screens.
+[Collection("Engine")]
+public class EquipmentJobTests
+{
+	const int Sword = 40001;
+	const int Ring = 40002;
+	const int Axe = 40003;
+
+	StandInServer server;
+
+	// MainScene with the created player and the equipment tables these jobs read, written beside the start's.
+	public EquipmentJobTests()
+	{
+		Engine.Reset();
+		string dir = TestGame.NewResources();
+		TestGame.Save(dir, "EquipmentConfig", new List<m.EquipmentConfig>
+		{
+			new m.EquipmentConfig { ID = Sword, RealID = 1, Name = "Sword", ItemType = 1, CrackID = 41001, SetInfo = "", AwakePowerString = "" },
+			new m.EquipmentConfig { ID = Ring, RealID = 2, Name = "Ring", ItemType = 2, CrackID = 41002, SetInfo = "", AwakePowerString = "" },
+			new m.EquipmentConfig { ID = Axe, RealID = 3, Name = "Axe", ItemType = 1, CrackID = 41003, SetInfo = "", AwakePowerString = "" },
+		});
+		TestGame.Save(dir, "EquipmentRankConfig", new List<m.EquipmentRankConfig>
+		{
+			new m.EquipmentRankConfig { RankID = 1, RarityColorID = 1, suffix = "" },
+			new m.EquipmentRankConfig { RankID = 2, RarityColorID = 2, suffix = "+1" },
+		});
+		TestGame.Save(dir, "AptitudeStringConfig", new List<m.AptitudeStringConfig> { new m.AptitudeStringConfig { ApptitudeString = "C", AnimationStartColor = "", AnimationEndColor = "" } });
+		TestGame.Save(dir, "ExpDecayConfig", new List<m.ExpDecayConfig> { new m.ExpDecayConfig { DecayFactor = 1 } });
+		GameData.Instance.ResetGameData();
+		server = TestGame.Start(dir, "smith");
+		Assert.True(Player.User.EnterGame("小铁", 600));
+		// GameMain reads the tables once a process: where another test's GameMain came first, read these
+		if (!EquipmentConfigManger.equipmentConfigDic.ContainsKey(Ring))
+			ReadEquipmentTables();
+		if (!PlayerEXPConfigManager.expDecayConfigDic.ContainsKey(0))
+			PlayerEXPConfigManager.Init();
+		if (AptitudeStringConfigManager.aptitudeStringConfigList.Count == 0)
+			AptitudeStringConfigManager.Init();
+	}
+
+	static void ReadEquipmentTables()
+	{
+		EquipmentConfigManger.equipmentConfigList.Clear();
+		EquipmentConfigManger.equipmentConfigDic.Clear();
+		EquipmentConfigManger.equipmentLevelConfigDic.Clear();
+		EquipmentConfigManger.equipmentRankConfigDic.Clear();
+		EquipmentConfigManger.equipmentRaiseConfigDic.Clear();
+		EquipmentConfigManger.equipmentEnchantConfigDic.Clear();
+		EquipmentConfigManger.equipmentShinningConfigDic.Clear();
+		EquipmentConfigManger.Init();
+	}
+
+	// A button of MainScene's bottom bar as the player builds it.
+	static void TapSkillButton(int playerSkillBtnNum)
+	{
+		UICamera.Click(UIMain.Instance.transform.Find("SkillBtn" + playerSkillBtnNum).gameObject);
+	}
+
+	static ProjectL.ProtoMessage Sent(StandInServer server, Protocal id)
+	{
+		Assert.True(Engine.RunUntil(delegate { return server.WaitFor((int)id, 5) != null; }, 300));
+		return server.WaitFor((int)id, 0);
+	}
+
+	static bool Shows(string text)
+	{
+		return Engine.RunUntil(delegate { return Player.Game.ScreenText().Contains(text); }, 300);
+	}
+
+	void GiveWeapons(params WeaponProto[] weapons)
+	{
+		foreach (WeaponProto weapon in weapons)
+			server.Send(MessageType.S2C_WEAPON_ADD, weapon);
+		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.Weapons.Weapons.Count == weapons.Length; }, 300));
+	}
+
+	// The pieces the server has put on (its answers to earlier equips), back at the main screen.
+	void Equip(params int[] weaponIds)
+	{
+		foreach (int id in weaponIds)
+			server.Send(MessageType.S2C_WEAPON_EQUIP, new IntValueProto { value = id });
+		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.equippedWeaponList.Count == weaponIds.Length; }, 300));
+		UICamera.Click(UIMain.Instance.transform.Find("NavBtn1").gameObject);
+	}
+
+	// The shown row of the list that holds the weapon.
+	static EquipmentListPanelSingleEquipmentProp Row(EquipmentListPanel list, int weaponId)
+	{
+		foreach (EquipmentListPanelSingleEquipmentProp prop in list.theEquipmentPropRoot.GetComponentsInChildren<EquipmentListPanelSingleEquipmentProp>())
+		{
+			EquipmentListPanelItemPropData data = prop.RelatedPropData as EquipmentListPanelItemPropData;
+			if (data != null && data.targetWeapon != null && data.targetWeapon.ItemID == weaponId)
+				return prop;
+		}
+		return null;
+	}
+
+	// The equipment button opens the list of what the server gave; a type tab keeps that type's pieces; a row opens its detail.
+	[Fact]
+	public void TheEquipmentListShowsTheServersPiecesByTypeAndARowOpensItsDetail()
+	{
+		try
+		{
+			GiveWeapons(new WeaponProto { id = Sword, lv = 3, rank = 1 }, new WeaponProto { id = Ring, lv = 5, rank = 1 });
+			TapSkillButton(1);
+			EquipmentListPanel list = UIMain.Instance.theEquipmentListPanel;
+			Assert.True(Engine.RunUntil(delegate { return Row(list, Sword) != null && Row(list, Ring) != null; }, 300));
+			Assert.Equal("[FFFFFF]Sword", Row(list, Sword).equipmentNameLabel.text);
+			Assert.Equal("5", Row(list, Ring).equipmentLevelLabel.text);
+
+			UICamera.Click(list.theTypeSelectRootKai.propKais[GameDefine.EQUIPMENT_TYPE_RING].gameObject);
+			Assert.True(Engine.RunUntil(delegate { return Row(list, Sword) == null && Row(list, Ring) != null; }, 300));
+
+			UICamera.Click(Row(list, Ring).gameObject);
+			Assert.Equal(UIState.EquipmentDetailState, UIMain.Instance.RecentUISTate);
+			Assert.Equal("5", UIMain.Instance.theEquipmentDetailPanel.equipmentLevelLabel.text);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	// From the player's screen, the weapon slot opens the equipped sword's detail; the arrow shows the next equipped
+	// piece; changing lists the other weapons, a pick equips it; unequip takes it off.
+	[Fact]
+	public void TheEquippedPiecesDetailChangesToAnotherPieceAndUnequips()
+	{
+		try
+		{
+			GiveWeapons(new WeaponProto { id = Sword, lv = 3, rank = 1 }, new WeaponProto { id = Ring, lv = 5, rank = 1 }, new WeaponProto { id = Axe, lv = 7, rank = 1 });
+			Equip(Sword, Ring);
+			UICamera.Click(UIMain.Instance.transform.Find("NavBtn2").gameObject);
+			EquipmentHUD hud = UIMain.Instance.theLeadingPanel;
+			Assert.True(hud.gameObject.activeInHierarchy);
+			UICamera.Click(hud.equipmentSlots[GameDefine.EQUIPMENT_TYPE_FIRSTWEAPON - 1].gameObject);
+			EquipmentDetailPanel detail = UIMain.Instance.theEquipmentDetailPanel;
+			Assert.Equal(UIState.EquipmentDetailState, UIMain.Instance.RecentUISTate);
+			Assert.Equal("3", detail.equipmentLevelLabel.text);
+			Assert.True(detail.changeEquipmentBtn.activeSelf);
+			detail.OnChangeToRightEquipmentBtnClicked();
+			Assert.Equal("5", detail.equipmentLevelLabel.text);
+			detail.OnChangeToLeftEquipmentBtnClicked();
+			Assert.Equal("3", detail.equipmentLevelLabel.text);
+
+			detail.OnChangeEquipmentBtnClicked();
+			EquipmentListPanel change = UIMain.Instance.theEquipmentListPanelForChangingEquipment;
+			Assert.True(Engine.RunUntil(delegate { return Row(change, Axe) != null; }, 300));
+			Assert.Null(Row(change, Ring));
+			UICamera.Click(Row(change, Axe).gameObject);
+			Assert.Equal(Axe, StandInServer.Read<IntValueProto>(Sent(server, Protocal.C2S_WEAPON_EQUIP)).value);
+			server.Send(MessageType.S2C_WEAPON_EQUIP, new IntValueProto { value = Axe });
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.LeadingState; }, 300));
+			Assert.True(GameData.Instance.playerInfo.GetWeapon(Axe).Equipped);
+			Assert.False(GameData.Instance.playerInfo.GetWeapon(Sword).Equipped);
+
+			UICamera.Click(hud.equipmentSlots[GameDefine.EQUIPMENT_TYPE_FIRSTWEAPON - 1].gameObject);
+			Assert.Equal("7", detail.equipmentLevelLabel.text);
+			UICamera.Click(detail.transform.Find("UnEquipBtn").gameObject);
+			Assert.Equal(Axe, StandInServer.Read<IntValueProto>(Sent(server, Protocal.C2S_WEAPON_UNEQUIP)).value);
+			server.Send(MessageType.S2C_WEAPON_UNEQUIP, new IntValueProto { value = Axe });
+			Assert.True(Engine.RunUntil(delegate { return !GameData.Instance.playerInfo.GetWeapon(Axe).Equipped; }, 300));
+			detail.OnReturnBtnClicked();
+			Assert.Equal(UIState.LeadingState, UIMain.Instance.RecentUISTate);
+			Assert.True(hud.equipmentSlots[GameDefine.EQUIPMENT_TYPE_FIRSTWEAPON - 1].greenPlusIcon.activeSelf);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+}
