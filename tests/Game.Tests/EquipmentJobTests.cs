@@ -13,6 +13,9 @@ public class EquipmentJobTests
 	const int Sword = 40001;
 	const int Ring = 40002;
 	const int Axe = 40003;
+	const int RaiseStone = 50001;
+	const int SwordCrack = 41001;
+	const int RedGem = 58101;	// the gem a rank 1 piece's red (colour 1) slot takes
 
 	StandInServer server;
 
@@ -23,14 +26,27 @@ public class EquipmentJobTests
 		string dir = TestGame.NewResources();
 		TestGame.Save(dir, "EquipmentConfig", new List<m.EquipmentConfig>
 		{
-			new m.EquipmentConfig { ID = Sword, RealID = 1, Name = "Sword", ItemType = 1, CrackID = 41001, SetInfo = "", AwakePowerString = "" },
+			new m.EquipmentConfig { ID = Sword, RealID = 1, Name = "Sword", ItemType = 1, CrackID = SwordCrack, GemSlot1 = 1, GemSlot2 = 1, GemSlot3 = 1, GemSlot4 = 1, SetInfo = "", AwakePowerString = "" },
 			new m.EquipmentConfig { ID = Ring, RealID = 2, Name = "Ring", ItemType = 2, CrackID = 41002, SetInfo = "", AwakePowerString = "" },
 			new m.EquipmentConfig { ID = Axe, RealID = 3, Name = "Axe", ItemType = 1, CrackID = 41003, SetInfo = "", AwakePowerString = "" },
 		});
 		TestGame.Save(dir, "EquipmentRankConfig", new List<m.EquipmentRankConfig>
 		{
 			new m.EquipmentRankConfig { RankID = 1, RarityColorID = 1, suffix = "" },
-			new m.EquipmentRankConfig { RankID = 2, RarityColorID = 2, suffix = "+1" },
+			new m.EquipmentRankConfig { RankID = 2, RarityColorID = 2, suffix = "+1", NeedPlayerRebornTimes = 1 },
+		});
+		// a star costs two raise stones and three cracks; the third star needs a reborn
+		TestGame.Save(dir, "EquipmentRaiseConfig", new List<m.EquipmentRaiseConfig>
+		{
+			new m.EquipmentRaiseConfig { RaiseID = 0, RaiseStoneNum = 2, CrackNumNeeded = 3, AttributeMultiplier = 1 },
+			new m.EquipmentRaiseConfig { RaiseID = 1, RaiseStoneNum = 2, CrackNumNeeded = 3, AttributeMultiplier = 1 },
+			new m.EquipmentRaiseConfig { RaiseID = 2, NeedPlayerRebornTimes = 1, AttributeMultiplier = 1 },
+		});
+		TestGame.Save(dir, "ItemConfig", new List<m.ItemConfig>
+		{
+			new m.ItemConfig { ID = SwordCrack, Name = "Sword crack", ItemType = 1, GemAttributeBonus = "1:0" },
+			new m.ItemConfig { ID = RaiseStone, Name = "Raise stone", ItemType = 5, GemAttributeBonus = "1:0" },
+			new m.ItemConfig { ID = RedGem, Name = "Red gem", ItemType = 3, Description = "HP+1", GemAttributeBonus = "1:1" },
 		});
 		TestGame.Save(dir, "AptitudeStringConfig", new List<m.AptitudeStringConfig> { new m.AptitudeStringConfig { ApptitudeString = "C", AnimationStartColor = "", AnimationEndColor = "" } });
 		TestGame.Save(dir, "ExpDecayConfig", new List<m.ExpDecayConfig> { new m.ExpDecayConfig { DecayFactor = 1 } });
@@ -42,6 +58,8 @@ public class EquipmentJobTests
 			ReadEquipmentTables();
 		if (!PlayerEXPConfigManager.expDecayConfigDic.ContainsKey(0))
 			PlayerEXPConfigManager.Init();
+		if (!ItemConfigManager.itemConfigDic.ContainsKey(RedGem))
+			ItemConfigManager.Init();
 		if (AptitudeStringConfigManager.aptitudeStringConfigList.Count == 0)
 			AptitudeStringConfigManager.Init();
 	}
@@ -80,6 +98,32 @@ public class EquipmentJobTests
 		foreach (WeaponProto weapon in weapons)
 			server.Send(MessageType.S2C_WEAPON_ADD, weapon);
 		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.Weapons.Weapons.Count == weapons.Length; }, 300));
+	}
+
+	void GiveItems(params int[] idsAndNums)
+	{
+		for (int i = 0; i < idsAndNums.Length; i += 2)
+			server.Send(MessageType.S2C_ITEM_NUM_CHANGE, new VariableValueProto { id = idsAndNums[i], value = idsAndNums[i + 1] });
+		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.GetItemNum(idsAndNums[idsAndNums.Length - 2]) == idsAndNums[idsAndNums.Length - 1]; }, 300));
+	}
+
+	void Unlock(int function)
+	{
+		FunctionLockChangeProto unlock = new FunctionLockChangeProto();
+		unlock.functions.Add(new IntBoolProto { intValue = function, boolValue = true });
+		server.Send(MessageType.S2C_FUNCTION_LOCK_CHANGE, unlock);
+		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.functionUnlock.targetFunctionIDIsUnlocked(function); }, 300));
+	}
+
+	// The equipment list's row of the weapon, tapped: its detail.
+	EquipmentDetailPanel OpenDetail(int weaponId)
+	{
+		TapSkillButton(1);
+		EquipmentListPanel list = UIMain.Instance.theEquipmentListPanel;
+		Assert.True(Engine.RunUntil(delegate { return Row(list, weaponId) != null; }, 300));
+		UICamera.Click(Row(list, weaponId).gameObject);
+		Assert.Equal(UIState.EquipmentDetailState, UIMain.Instance.RecentUISTate);
+		return UIMain.Instance.theEquipmentDetailPanel;
 	}
 
 	// The pieces the server has put on (its answers to earlier equips), back at the main screen.
@@ -171,6 +215,90 @@ public class EquipmentJobTests
 			detail.OnReturnBtnClicked();
 			Assert.Equal(UIState.LeadingState, UIMain.Instance.RecentUISTate);
 			Assert.True(hud.equipmentSlots[GameDefine.EQUIPMENT_TYPE_FIRSTWEAPON - 1].greenPlusIcon.activeSelf);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	// From the detail: a star raised with stones and cracks, a gem set in a slot, the other slots filled in one go,
+	// then the rank up that the full slots allow; each goes to the server and its answer shows.
+	[Fact]
+	public void RaisingInlayingAndRankingUpAPieceGoToTheServerAndTheirResultsShow()
+	{
+		try
+		{
+			Unlock(C_FunctionUnlock.EquipmentAwake);
+			GiveWeapons(new WeaponProto { id = Sword, lv = 3, rank = 1 });
+			GiveItems(RaiseStone, 5, SwordCrack, 3, RedGem, 1);
+			EquipmentDetailPanel detail = OpenDetail(Sword);
+			detail.OnRaiseupBtnClicked();
+			EquipmentRaisePanel raise = UIMain.Instance.theEquipmentRaisePanel;
+			Assert.Equal(UIState.EquipmentListRaiseEquipmentState, UIMain.Instance.RecentUISTate);
+			Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.可升_星), 1), raise.oneBtnTimesLabel.text);
+			raise.OnRaiseBtnClicked();
+			WeaponRaiseupRequestProto raiseRequest = StandInServer.Read<WeaponRaiseupRequestProto>(Sent(server, Protocal.C2S_WEAPON_RAISEUP));
+			Assert.Equal(Sword, raiseRequest.weaponId);
+			Assert.Equal(1, raiseRequest.raiseupTime);
+			GiveItems(RaiseStone, 3, SwordCrack, 0);
+			server.Send(MessageType.S2C_WEAPON_RAISEUP, new WeaponRaiseChangeProto { result = 0, weaponId = Sword, raise = 1, weaponRaise = 1 });
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.RankRaiseState; }, 300));
+			Assert.Equal(1, GameData.Instance.playerInfo.GetWeapon(Sword).raise);
+
+			detail = OpenDetail(Sword);
+			Assert.True(detail.gemSlots[0].canInsertMark.activeSelf);
+			detail.OnGemSlotClicked(0);
+			Assert.Equal("Red gem", detail.theGemInsertPanel.gemNameLabel.text);
+			detail.theGemInsertPanel.OnInsertBtnClicked();
+			WeaponDimandInlayRequestProto inlay = StandInServer.Read<WeaponDimandInlayRequestProto>(Sent(server, Protocal.C2S_WEAPON_DIAMOND_INLAY));
+			Assert.Equal(1, inlay.inlayNum);
+			Assert.Equal(RedGem, inlay.itemId);
+			GiveItems(RedGem, 3);
+			server.Send(MessageType.S2C_WEAPON_INLAY_CHANGE, new WeaponInlayChangeProto { result = 0, weaponId = Sword, inlayNum = 1, itemId = RedGem });
+			Assert.True(Engine.RunUntil(delegate { return detail.gemSlots[0].gemSprite.gameObject.activeSelf; }, 300));
+			Assert.True(detail.oneBtnInsertBtnGO.activeSelf);
+
+			detail.OnOneBtnInsertBtnClicked();
+			Assert.Equal(Sword, StandInServer.Read<WeaponInlayOneKeyRequestProto>(Sent(server, Protocal.C2S_WEAPON_INLAY_ONEKEY)).weaponId);
+			server.Send(MessageType.S2C_WEAPON_INLAY_ONEKEY, new WeaponInlayOneKeyResponseProto { result = 0, weaponId = Sword, inlay1 = RedGem, inlay2 = RedGem, inlay3 = RedGem, inlay4 = RedGem });
+			Assert.True(Engine.RunUntil(delegate { return detail.rankUpBtnGO.activeSelf; }, 300));
+			Assert.True(detail.gemSlots[3].gemSprite.gameObject.activeSelf);
+
+			detail.OnRankupBtnClicked();
+			WeaponRankupRequestProto rankUp = StandInServer.Read<WeaponRankupRequestProto>(Sent(server, Protocal.C2S_WEAPON_RANKUP));
+			Assert.Equal(Sword, rankUp.weaponId);
+			Assert.Equal(1, rankUp.rankupTime);
+			server.Send(MessageType.S2C_WEAPON_RANKUP, new WeaponRankChangeProto { result = 0, weaponId = Sword, rank = 2 });
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.RankRaiseState; }, 300));
+			Assert.Equal(2, GameData.Instance.playerInfo.GetWeapon(Sword).rank);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	// What the client refuses before asking: a star without the stones offers them for diamonds (two a stone
+	// missing), a rank that needs a reborn the player lacks says so; neither goes to the server.
+	[Fact]
+	public void ARaiseWithoutStonesOffersThemForDiamondsAndARankUpNeedsTheReborns()
+	{
+		try
+		{
+			Unlock(C_FunctionUnlock.EquipmentAwake);
+			GiveWeapons(new WeaponProto { id = Sword, lv = 3, rank = 2 });
+			GiveItems(RaiseStone, 1, SwordCrack, 3);
+			EquipmentDetailPanel detail = OpenDetail(Sword);
+			detail.OnRankupBtnClicked();
+			Assert.True(Shows(string.Format(LSCManager.GetLS(LSInfo.转生次数不足_需要_转才能进阶), 1)));
+
+			detail.OnRaiseupBtnClicked();
+			UIMain.Instance.theEquipmentRaisePanel.OnRaiseBtnClicked();
+			Assert.True(Shows(string.Format(LSCManager.GetLS(LSInfo.您当前拥有的升星石不足_是否要花费_钻石补足), 2)));
+			Engine.Run(10);
+			Assert.Null(server.WaitFor((int)Protocal.C2S_WEAPON_RANKUP, 0));
+			Assert.Null(server.WaitFor((int)Protocal.C2S_WEAPON_RAISEUP, 0));
 		}
 		finally
 		{
