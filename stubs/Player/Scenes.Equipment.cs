@@ -29,6 +29,10 @@ namespace Player
 			GameObject unEquip = Child(detail.gameObject);
 			unEquip.name = "UnEquipBtn";
 			unEquip.AddComponent<UIButton>().onClick.Add(new EventDelegate(detail, "UnEquip"));
+
+			// the smelt: a place for each of the six pieces a smelt takes (CheckedItemRecord's "/6")
+			SmeltItemDetail smelt = main.theSmeltPanel.smeltRoot.theSmeltItemDetail;
+			smelt.theSmeltItemInfo = Elements<SmeltItemInfo>(smelt, "SmeltItem", 6);
 		}
 
 		static partial void BuildEquipmentPrefab(string path, GameObject prefab)

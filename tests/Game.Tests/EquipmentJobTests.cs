@@ -305,4 +305,62 @@ public class EquipmentJobTests
 			server.Stop();
 		}
 	}
+
+	// The smelt button opens the smelt; the gems are put in, the smelt goes to the server with them, and what it gives shows.
+	[Fact]
+	public void SmeltingTheChosenGemsGoesToTheServerAndWhatItGivesShows()
+	{
+		try
+		{
+			Unlock(Function_TypeName.熔炼);
+			GiveItems(RedGem, 4);
+			TapSkillButton(5);
+			Assert.Equal(UIState.SmeltState, UIMain.Instance.RecentUISTate);
+			SmeltDetail smelt = UIMain.Instance.theSmeltPanel.smeltRoot;
+			smelt.AddGem();
+			SmeltItemInfo[] places = smelt.theSmeltItemDetail.theSmeltItemInfo;
+			Assert.Equal("4", places[0].smeltItemCountLabel.text);
+			Assert.True(places[0].smeltItemIcon.gameObject.activeSelf);
+			Assert.True(places[1].smeltPlusIconObj.activeSelf);
+
+			smelt.BeginSmelt();
+			MeltRequestProto request = StandInServer.Read<MeltRequestProto>(Sent(server, Protocal.C2S_MELT_REQUEST));
+			Assert.Equal(RedGem, request.items[0].id);
+			Assert.Equal(4, request.items[0].num);
+			MeltResponseProto answer = new MeltResponseProto { result = 0 };
+			answer.items.Add(new ItemProto { id = RaiseStone, type = 5, num = 2 });
+			server.Send(MessageType.S2C_BlackSmith_Melt, answer);
+			Assert.True(Shows("Raise stone"));
+			Assert.True(places[0].smeltPlusIconObj.activeSelf);
+			Assert.Empty(CheckedItemRecord.checkedItemList);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	// A smelt with nothing put in is refused before asking the server, and cracks of equipment not owned are not put in.
+	[Fact]
+	public void ASmeltNeedsPiecesAndTakesNoCrackOfEquipmentNotOwned()
+	{
+		try
+		{
+			Unlock(Function_TypeName.熔炼);
+			GiveItems(SwordCrack, 5);
+			TapSkillButton(5);
+			SmeltDetail smelt = UIMain.Instance.theSmeltPanel.smeltRoot;
+			smelt.AddEquipmentClip();
+			Assert.True(Shows(LSCManager.GetLS(LSInfo.剩余碎片对应装备或随从您可能会用到_如需分解请手动自行放入)));
+			Assert.Empty(CheckedItemRecord.checkedItemList);
+			smelt.BeginSmelt();
+			Assert.True(Shows(LSCManager.GetLS(LSInfo.请选择需要熔炼的物品)));
+			Engine.Run(10);
+			Assert.Null(server.WaitFor((int)Protocal.C2S_MELT_REQUEST, 0));
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
 }
