@@ -33,6 +33,16 @@ namespace Player
 			// the smelt: a place for each of the six pieces a smelt takes (CheckedItemRecord's "/6")
 			SmeltItemDetail smelt = main.theSmeltPanel.smeltRoot.theSmeltItemDetail;
 			smelt.theSmeltItemInfo = Elements<SmeltItemInfo>(smelt, "SmeltItem", 6);
+
+			// the enchant: its four slots (HelperTools.GetRankNeededForTargetEnchantSlot 1..4), each a tappable, animated prop
+			EnchantPanel enchant = main.theEnchantPanel;
+			enchant.enchantProps = Elements<EnchantPanelEnchantProp>(enchant, "EnchantSlot", 4);
+			for (int i = 0; i < enchant.enchantProps.Length; i++)
+			{
+				enchant.enchantProps[i].slotNo = i + 1;
+				enchant.enchantProps[i].gameObject.AddComponent<BoxCollider>();
+				enchant.enchantProps[i].gameObject.AddComponent<Animation>();
+			}
 		}
 
 		static partial void BuildEquipmentPrefab(string path, GameObject prefab)

@@ -32,8 +32,9 @@ public class EquipmentJobTests
 		});
 		TestGame.Save(dir, "EquipmentRankConfig", new List<m.EquipmentRankConfig>
 		{
-			new m.EquipmentRankConfig { RankID = 1, RarityColorID = 1, suffix = "" },
-			new m.EquipmentRankConfig { RankID = 2, RarityColorID = 2, suffix = "+1", NeedPlayerRebornTimes = 1 },
+			new m.EquipmentRankConfig { RankID = 1, AttributeMultiplier = 1, RarityColorID = 1, suffix = "" },
+			new m.EquipmentRankConfig { RankID = 2, AttributeMultiplier = 1, RarityColorID = 2, suffix = "+1", NeedPlayerRebornTimes = 1 },
+			new m.EquipmentRankConfig { RankID = 4, AttributeMultiplier = 1, RarityColorID = 2, suffix = "+3" },
 		});
 		// a star costs two raise stones and three cracks; the third star needs a reborn
 		TestGame.Save(dir, "EquipmentRaiseConfig", new List<m.EquipmentRaiseConfig>
@@ -49,22 +50,21 @@ public class EquipmentJobTests
 			new m.ItemConfig { ID = RedGem, Name = "Red gem", ItemType = 3, Description = "HP+1", GemAttributeBonus = "1:1" },
 		});
 		TestGame.Save(dir, "AptitudeStringConfig", new List<m.AptitudeStringConfig> { new m.AptitudeStringConfig { ApptitudeString = "C", AnimationStartColor = "", AnimationEndColor = "" } });
+		// the player's screen reads the experience tables, which a reborn multiplier of 1 keeps neutral for the tests after
 		TestGame.Save(dir, "ExpDecayConfig", new List<m.ExpDecayConfig> { new m.ExpDecayConfig { DecayFactor = 1 } });
+		TestGame.Save(dir, "RebornConfig", new List<m.RebornConfig> { new m.RebornConfig { AttributeMultiplier = 1 } });
 		GameData.Instance.ResetGameData();
 		server = TestGame.Start(dir, "smith");
 		Assert.True(Player.User.EnterGame("小铁", 600));
-		// GameMain reads the tables once a process: where another test's GameMain came first, read these
-		if (!EquipmentConfigManger.equipmentConfigDic.ContainsKey(Ring))
-			ReadEquipmentTables();
+		// GameMain reads the tables once a process and other tests put rows of their own: read these afresh
+		ReadEquipmentAndItemTables();
 		if (!PlayerEXPConfigManager.expDecayConfigDic.ContainsKey(0))
 			PlayerEXPConfigManager.Init();
-		if (!ItemConfigManager.itemConfigDic.ContainsKey(RedGem))
-			ItemConfigManager.Init();
 		if (AptitudeStringConfigManager.aptitudeStringConfigList.Count == 0)
 			AptitudeStringConfigManager.Init();
 	}
 
-	static void ReadEquipmentTables()
+	static void ReadEquipmentAndItemTables()
 	{
 		EquipmentConfigManger.equipmentConfigList.Clear();
 		EquipmentConfigManger.equipmentConfigDic.Clear();
@@ -74,6 +74,9 @@ public class EquipmentJobTests
 		EquipmentConfigManger.equipmentEnchantConfigDic.Clear();
 		EquipmentConfigManger.equipmentShinningConfigDic.Clear();
 		EquipmentConfigManger.Init();
+		ItemConfigManager.itemConfigDic.Clear();
+		ItemConfigManager.itemConfigList.Clear();
+		ItemConfigManager.Init();
 	}
 
 	// A button of MainScene's bottom bar as the player builds it.
@@ -82,10 +85,14 @@ public class EquipmentJobTests
 		UICamera.Click(UIMain.Instance.transform.Find("SkillBtn" + playerSkillBtnNum).gameObject);
 	}
 
+	// The request the client sent, taken from what the server received (so the next one of its kind is read next).
 	static ProjectL.ProtoMessage Sent(StandInServer server, Protocal id)
 	{
 		Assert.True(Engine.RunUntil(delegate { return server.WaitFor((int)id, 5) != null; }, 300));
-		return server.WaitFor((int)id, 0);
+		ProjectL.ProtoMessage message = server.WaitFor((int)id, 0);
+		lock (server.Received)
+			server.Received.Remove(message);
+		return message;
 	}
 
 	static bool Shows(string text)
@@ -357,6 +364,96 @@ public class EquipmentJobTests
 			Assert.True(Shows(LSCManager.GetLS(LSInfo.请选择需要熔炼的物品)));
 			Engine.Run(10);
 			Assert.Null(server.WaitFor((int)Protocal.C2S_MELT_REQUEST, 0));
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	// The enchant button opens the enchant; the piece is picked from its list; a slot's change goes to the server,
+	// whose new value shows beside the old until it is accepted.
+	[Fact]
+	public void EnchantingAPiecesSlotShowsTheNewValueAndAcceptingItKeepsIt()
+	{
+		try
+		{
+			Unlock(Function_TypeName.耀凤楼);
+			WeaponProto sword = new WeaponProto { id = Sword, lv = 3, rank = 2 };
+			sword.enchant.Add(new WeaponEnchantProto { id = 1, type = 1, value = 0.1f });
+			GiveWeapons(sword);
+			TapSkillButton(18);
+			EnchantPanel enchant = UIMain.Instance.theEnchantPanel;
+			Assert.Equal(UIState.EnchantState, UIMain.Instance.RecentUISTate);
+			Assert.True(enchant.notYetSelectedAEquipmentRoot.activeSelf);
+			enchant.theSelectedItem.OnGreenPlusBtnClicked();
+			EquipmentListPanel list = UIMain.Instance.theEquipmentListPanel;
+			Assert.True(Engine.RunUntil(delegate { return Row(list, Sword) != null; }, 300));
+			UICamera.Click(Row(list, Sword).gameObject);
+			Assert.Equal(UIState.EnchantState, UIMain.Instance.RecentUISTate);
+			Assert.True(enchant.alreadySelectedEquipmentRoot.activeSelf);
+			Assert.True(enchant.enchantProps[0].highLightGO.activeSelf);
+			Assert.True(enchant.enchantProps[1].lockedMark.activeSelf);	// the second slot needs rank 4
+			string before = enchant.enchantProps[0].descriptionLabel.text;
+
+			enchant.OnChangeBtnClicked();
+			WeaponEnchantRefreshRequestProto change = StandInServer.Read<WeaponEnchantRefreshRequestProto>(Sent(server, Protocal.C2S_WEAPONENCHANT_REFRESH));
+			Assert.Equal(Sword, change.weaponId);
+			Assert.Equal(1, change.id);
+			Assert.Equal(1, change.type);
+			server.Send(MessageType.S2C_WEAPONENCHANT_CHANGE, new WeaponEnchantChangeProto { weaponId = Sword, enchantInfo = new WeaponEnchantProto { id = 1, type = 2, value = 0.3f } });
+			server.Send(MessageType.S2C_WEAPONENCHANT_REFRESH, new WeaponEnchantRefreshProto { result = 0, weaponId = Sword, curEnchant = new WeaponEnchantProto { id = 1, type = 1, value = 0.1f } });
+			Assert.True(Engine.RunUntil(delegate { return enchant.afterChangeRoot.activeSelf; }, 300));
+			Assert.True(enchant.enchantProps[0].ArrowRoot.activeSelf);
+			string offered = enchant.enchantProps[0].newDescriptionLabel.text;
+			Assert.NotEqual(before, offered);
+
+			enchant.OnAcceptChangeBtnClicked();
+			Assert.Equal(2, StandInServer.Read<WeaponEnchantRefreshRequestProto>(Sent(server, Protocal.C2S_WEAPONENCHANT_REFRESH)).type);
+			server.Send(MessageType.S2C_WEAPONENCHANT_CHANGE, new WeaponEnchantChangeProto());
+			server.Send(MessageType.S2C_WEAPONENCHANT_REFRESH, new WeaponEnchantRefreshProto { result = 0, weaponId = Sword, curEnchant = new WeaponEnchantProto { id = 1, type = 2, value = 0.3f } });
+			Assert.True(Engine.RunUntil(delegate { return enchant.notYetChangeRoot.activeSelf; }, 300));
+			Assert.StartsWith(offered, enchant.enchantProps[0].descriptionLabel.text);
+			Assert.Equal(2, GameData.Instance.playerInfo.GetWeapon(Sword).GetEnchantInfo(1).type);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	// The client's own enchant rules: changing all slots of a green piece costs 10 diamonds, refused without them;
+	// while a slot's new value waits, another slot cannot be picked.
+	[Fact]
+	public void ChangingAllEnchantsCostsDiamondsAndAPendingChangeKeepsItsSlot()
+	{
+		try
+		{
+			Unlock(Function_TypeName.耀凤楼);
+			WeaponProto sword = new WeaponProto { id = Sword, lv = 3, rank = 4 };
+			sword.enchant.Add(new WeaponEnchantProto { id = 1, type = 1, value = 0.1f });
+			sword.enchant.Add(new WeaponEnchantProto { id = 2, type = 1, value = 0.1f });
+			GiveWeapons(sword);
+			TapSkillButton(18);
+			EnchantPanel enchant = UIMain.Instance.theEnchantPanel;
+			enchant.theSelectedItem.OnGreenPlusBtnClicked();
+			Assert.True(Engine.RunUntil(delegate { return Row(UIMain.Instance.theEquipmentListPanel, Sword) != null; }, 300));
+			UICamera.Click(Row(UIMain.Instance.theEquipmentListPanel, Sword).gameObject);
+			Assert.Equal("10", enchant.changeAllCostLabel.text);
+			enchant.OnChangeAllBtnClicked();
+			Assert.True(Shows(string.Format(LSCManager.GetLS(LSInfo.需要充值_钻石), 10)));
+
+			enchant.OnChangeBtnClicked();
+			Sent(server, Protocal.C2S_WEAPONENCHANT_REFRESH);
+			server.Send(MessageType.S2C_WEAPONENCHANT_CHANGE, new WeaponEnchantChangeProto { weaponId = Sword, enchantInfo = new WeaponEnchantProto { id = 1, type = 2, value = 0.3f } });
+			server.Send(MessageType.S2C_WEAPONENCHANT_REFRESH, new WeaponEnchantRefreshProto { result = 0, weaponId = Sword, curEnchant = new WeaponEnchantProto { id = 1, type = 1, value = 0.1f } });
+			Assert.True(Engine.RunUntil(delegate { return enchant.afterChangeRoot.activeSelf; }, 300));
+			enchant.SelectSlot(2);
+			Assert.True(Shows(LSCManager.GetLS(LSInfo.请选择替换或保留)));
+			Assert.True(enchant.enchantProps[0].highLightGO.activeSelf);
+			Assert.False(enchant.enchantProps[1].highLightGO.activeSelf);
+			Engine.Run(10);
+			Assert.Null(server.WaitFor((int)Protocal.C2S_WEAPONENCHANT_ALLREFRESH, 0));
 		}
 		finally
 		{
