@@ -43,6 +43,14 @@ namespace Player
 				enchant.enchantProps[i].gameObject.AddComponent<BoxCollider>();
 				enchant.enchantProps[i].gameObject.AddComponent<Animation>();
 			}
+
+			// the refine: the six stones it takes (GambleStoneRefinePanel.maxSlotNum)
+			GambleStoneRefinePanel refine = main.theGambleStoneRefinePanel;
+			refine.mStoneSlots = Elements<MysteryStoneSlotInfo>(refine, "StoneSlot", 6);
+
+			// the mystery cave: its four tools (EnchantingRockCaveExplorationItemProp's tool types 1..4)
+			EnchantingRockCaveExplorationPropRoot tools = main.theEnchantingRockCaveExplorationPanel.theEnchantingRockCaveExplorationPropRoot;
+			tools.mysteryCaveItemTool = Elements<EnchantingRockCaveExplorationItemProp>(tools, "Tool", 4);
 		}
 
 		static partial void BuildEquipmentPrefab(string path, GameObject prefab)
