@@ -16,6 +16,8 @@ public class EquipmentJobTests
 	const int RaiseStone = 50001;
 	const int SwordCrack = 41001;
 	const int RedGem = 58101;	// the gem a rank 1 piece's red (colour 1) slot takes
+	const int BlueStone = 61001;	// a mystery stone of rarity 1
+	const int PurpleStone = 61002;	// and one of rarity 2
 
 	StandInServer server;
 
@@ -47,6 +49,8 @@ public class EquipmentJobTests
 		{
 			new m.ItemConfig { ID = SwordCrack, Name = "Sword crack", ItemType = 1, GemAttributeBonus = "1:0" },
 			new m.ItemConfig { ID = RaiseStone, Name = "Raise stone", ItemType = 5, GemAttributeBonus = "1:0" },
+			new m.ItemConfig { ID = BlueStone, Name = "Blue stone", ItemType = 15, Rarity = 1, GemAttributeBonus = "1:0" },
+			new m.ItemConfig { ID = PurpleStone, Name = "Purple stone", ItemType = 15, Rarity = 2, GemAttributeBonus = "1:0" },
 			new m.ItemConfig { ID = RedGem, Name = "Red gem", ItemType = 3, Description = "HP+1", GemAttributeBonus = "1:1" },
 		});
 		TestGame.Save(dir, "AptitudeStringConfig", new List<m.AptitudeStringConfig> { new m.AptitudeStringConfig { ApptitudeString = "C", AnimationStartColor = "", AnimationEndColor = "" } });
@@ -131,6 +135,27 @@ public class EquipmentJobTests
 		UICamera.Click(Row(list, weaponId).gameObject);
 		Assert.Equal(UIState.EquipmentDetailState, UIMain.Instance.RecentUISTate);
 		return UIMain.Instance.theEquipmentDetailPanel;
+	}
+
+	// The mystery stones the server gives, numbered 1, 2...
+	void GiveStones(int stoneId, int count)
+	{
+		for (int i = 1; i <= count; i++)
+			server.Send(MessageType.S2C_MYSTERYSTONE_CHANGE, new MysteryStoneInfoProto { id = i, stoneId = stoneId, num = 1 });
+		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.mysteryStoneInfoList.Count == count; }, 300));
+	}
+
+	// The gamble stone screen's refine (the gamble stone button, then its refine button).
+	GambleStoneRefinePanel OpenRefine()
+	{
+		Unlock(Function_TypeName.磐石塔);
+		Unlock(C_FunctionUnlock.GambleStoneRefine);
+		TapSkillButton(13);
+		Assert.Equal(UIState.GambleStoneState, UIMain.Instance.RecentUISTate);
+		UIMain.Instance.theGambleStonePanel.OnRefineBtnClicked();
+		Assert.Equal(UIState.GambleStoneRefineState, UIMain.Instance.RecentUISTate);
+		Engine.Run(2);
+		return UIMain.Instance.theGambleStoneRefinePanel;
 	}
 
 	// The pieces the server has put on (its answers to earlier equips), back at the main screen.
@@ -454,6 +479,58 @@ public class EquipmentJobTests
 			Assert.False(enchant.enchantProps[1].highLightGO.activeSelf);
 			Engine.Run(10);
 			Assert.Null(server.WaitFor((int)Protocal.C2S_WEAPONENCHANT_ALLREFRESH, 0));
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	// The refine takes six stones of a rarity in one tap; the compose goes to the server with them, and the stone it
+	// gives replaces them.
+	[Fact]
+	public void RefiningSixStonesGoesToTheServerAndTheStoneItGivesReplacesThem()
+	{
+		try
+		{
+			GiveStones(BlueStone, 6);
+			GambleStoneRefinePanel refine = OpenRefine();
+			Assert.True(refine.mStoneSlots[0].plusGO.activeSelf);
+			refine.OnOneBtnFixAllClicked();
+			foreach (MysteryStoneSlotInfo slot in refine.mStoneSlots)
+				Assert.True(slot.stoneIcon.gameObject.activeSelf);
+			Assert.True(refine.composeLightRoot.activeSelf);
+
+			refine.OnComposeBtnClicked();
+			Assert.Equal(new List<int> { 1, 2, 3, 4, 5, 6 }, StandInServer.Read<IntValuesProto>(Sent(server, Protocal.C2S_COMPOSE_STONE)).values);
+			StoneComposeProto answer = new StoneComposeProto { result = 0 };
+			answer.stoneInfo.Add(new MysteryStoneInfoProto { id = 7, stoneId = PurpleStone, num = 1 });
+			server.Send(MessageType.S2C_COMPOSE_STONE, answer);
+			Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.mysteryStoneInfoList.Count == 1; }, 600));
+			Assert.Equal(PurpleStone, GameData.Instance.playerInfo.mysteryStoneInfoList[0].stoneID);
+			Assert.True(refine.mStoneSlots[0].plusGO.activeSelf);
+			Assert.True(Shows("Purple stone"));
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	// Five stones of a rarity are too few: the one-tap fill says so, and a compose of fewer than six asks nothing.
+	[Fact]
+	public void ARefineNeedsSixStonesOfARarity()
+	{
+		try
+		{
+			GiveStones(BlueStone, 5);
+			GambleStoneRefinePanel refine = OpenRefine();
+			refine.OnOneBtnFixAllClicked();
+			Assert.True(Shows(LSCManager.GetLS(LSInfo.您的秘石不够合成了)));
+			Assert.True(refine.mStoneSlots[0].plusGO.activeSelf);
+			refine.OnComposeBtnClicked();
+			Engine.Run(10);
+			Assert.Null(server.WaitFor((int)Protocal.C2S_COMPOSE_STONE, 0));
 		}
 		finally
 		{
