@@ -51,6 +51,14 @@ namespace Player
 			// the mystery cave: its four tools (EnchantingRockCaveExplorationItemProp's tool types 1..4)
 			EnchantingRockCaveExplorationPropRoot tools = main.theEnchantingRockCaveExplorationPanel.theEnchantingRockCaveExplorationPropRoot;
 			tools.mysteryCaveItemTool = Elements<EnchantingRockCaveExplorationItemProp>(tools, "Tool", 4);
+			// and the marks of its three kinds of exploring (OnSelectConsumeType1..3Click)
+			EnchantingRockCaveExplorationDetail cave = main.theEnchantingRockCaveExplorationPanel.theEnchantingRockCaveExplorationDetail;
+			cave.ExploreTypeSelectMarks = new GameObject[3];
+			for (int i = 0; i < cave.ExploreTypeSelectMarks.Length; i++)
+			{
+				cave.ExploreTypeSelectMarks[i] = Child(cave.gameObject);
+				cave.ExploreTypeSelectMarks[i].name = "ExploreTypeSelectMark" + i;
+			}
 		}
 
 		static partial void BuildEquipmentPrefab(string path, GameObject prefab)

@@ -104,6 +104,18 @@ public class EquipmentJobTests
 		return Engine.RunUntil(delegate { return Player.Game.ScreenText().Contains(text); }, 300);
 	}
 
+	// A floating line says text: shown, or waiting its turn behind the lines before it.
+	static bool Floats(string text)
+	{
+		return Engine.RunUntil(delegate
+		{
+			foreach (AttributeChangeSingleLine line in AttributeChangeManager.attributeChangeSingleLineQueue)
+				if (line.showingString == text)
+					return true;
+			return Player.Game.ScreenText().Contains(text);
+		}, 300);
+	}
+
 	void GiveWeapons(params WeaponProto[] weapons)
 	{
 		foreach (WeaponProto weapon in weapons)
@@ -474,7 +486,7 @@ public class EquipmentJobTests
 			server.Send(MessageType.S2C_WEAPONENCHANT_REFRESH, new WeaponEnchantRefreshProto { result = 0, weaponId = Sword, curEnchant = new WeaponEnchantProto { id = 1, type = 1, value = 0.1f } });
 			Assert.True(Engine.RunUntil(delegate { return enchant.afterChangeRoot.activeSelf; }, 300));
 			enchant.SelectSlot(2);
-			Assert.True(Shows(LSCManager.GetLS(LSInfo.请选择替换或保留)));
+			Assert.True(Floats("[FF0000]" + LSCManager.GetLS(LSInfo.请选择替换或保留)));
 			Assert.True(enchant.enchantProps[0].highLightGO.activeSelf);
 			Assert.False(enchant.enchantProps[1].highLightGO.activeSelf);
 			Engine.Run(10);
@@ -531,6 +543,84 @@ public class EquipmentJobTests
 			refine.OnComposeBtnClicked();
 			Engine.Run(10);
 			Assert.Null(server.WaitFor((int)Protocal.C2S_COMPOSE_STONE, 0));
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	static MysteryCaveResponseProto Explored(int turnRemain, double advanceExp)
+	{
+		MysteryCaveProto cave = new MysteryCaveProto { turnRemain = turnRemain, dayRemain = 49, advanceExp = advanceExp, curLevel = 0 };
+		for (int type = 1; type <= 4; type++)
+			cave.tool.Add(new ToolProto { type = type, level = type == 1 ? 2 : 0 });
+		return new MysteryCaveResponseProto { result = 0, mysteryCaveProto = cave, increaseValue = advanceExp };
+	}
+
+	// The mystery cave button asks the server in; the cave opens; an exploration goes to the server and the turns,
+	// progress and tools it answers show.
+	[Fact]
+	public void ExploringTheMysteryCaveGoesToTheServerAndItsProgressAndToolsShow()
+	{
+		try
+		{
+			Unlock(Function_TypeName.虫洞);
+			TapSkillButton(11);
+			Sent(server, Protocal.C2S_ENTER_MYSTERYCAVE);
+			server.Send(MessageType.S2C_ENTER_MYSTERYCAVE, new IntValuesProto());
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.EnchantingRockCaveExplorationState; }, 300));
+			EnchantingRockCaveExplorationPanel panel = UIMain.Instance.theEnchantingRockCaveExplorationPanel;
+			EnchantingRockCaveExplorationDetail detail = panel.theEnchantingRockCaveExplorationDetail;
+
+			detail.OnBeginExplorationBtnClick();
+			Assert.Equal(1, StandInServer.Read<MysteryCaveRequestProto>(Sent(server, Protocal.C2S_MYSTERYCAVE)).costLevel);
+			server.Send(MessageType.S2C_MYSTERYCAVE, Explored(9, 30));
+			Assert.True(Shows("9/10"));
+			Assert.StartsWith("30/", detail.curLevelExpLabel.text);
+			Assert.True(Floats(LSCManager.GetLS(LSInfo.探索进度) + "+30"));
+			EnchantingRockCaveExplorationItemProp[] tools = panel.theEnchantingRockCaveExplorationPropRoot.mysteryCaveItemTool;
+			Assert.Equal("[ffd995]LV.[-]", tools[0].itemLvLabel.text.Substring(0, 14));
+			Assert.Contains("2", tools[0].itemLvLabel.text.Substring(14));
+			Assert.False(tools[0].toolShadowSprite.gameObject.activeSelf);
+			Assert.True(tools[3].toolShadowSprite.gameObject.activeSelf);	// a tool not yet had
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	// With no turns left and progress made, the treasure must be taken first; none can be taken before exploring;
+	// the stronger kinds of exploring need VIP 5. None of these asks the server.
+	[Fact]
+	public void TheCaveRefusesToExploreBeforeTheTreasureIsTakenAndNeedsVip5ForStrongerKinds()
+	{
+		try
+		{
+			Unlock(Function_TypeName.虫洞);
+			TapSkillButton(11);
+			Sent(server, Protocal.C2S_ENTER_MYSTERYCAVE);
+			server.Send(MessageType.S2C_ENTER_MYSTERYCAVE, new IntValuesProto());
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.EnchantingRockCaveExplorationState; }, 300));
+			EnchantingRockCaveExplorationDetail detail = UIMain.Instance.theEnchantingRockCaveExplorationPanel.theEnchantingRockCaveExplorationDetail;
+			detail.GetRewardItem();
+			Assert.True(Floats(LSCManager.GetLS(LSInfo.请先去探险)));
+			detail.OnSelectConsumeType2Click();
+			Assert.True(detail.ExploreTypeSelectMarks[1].activeSelf);
+			detail.OnBeginExplorationBtnClick();
+			Assert.True(Shows(string.Format(LSCManager.GetLS(LSInfo.需要VIP_), 5)));
+			detail.OnSelectConsumeType1Click();
+			detail.OnBeginExplorationBtnClick();
+			Sent(server, Protocal.C2S_MYSTERYCAVE);
+			server.Send(MessageType.S2C_MYSTERYCAVE, Explored(0, 30));
+			Assert.True(Engine.RunUntil(delegate { return detail.curLevelExpLabel.text.StartsWith("30/"); }, 300));
+			Assert.Equal("0/10", detail.turnRemainLabel.text);
+			detail.OnBeginExplorationBtnClick();
+			Assert.True(Floats(LSCManager.GetLS(LSInfo.请先收获宝物)));
+			Engine.Run(10);
+			Assert.Null(server.WaitFor((int)Protocal.C2S_MYSTERYCAVE, 0));
+			Assert.Null(server.WaitFor((int)Protocal.C2S_GETITEM, 0));
 		}
 		finally
 		{
