@@ -20,6 +20,9 @@ namespace Player
 			hud.equipmentSlots = Elements<LeadingPanelEquipmentSlot>(hud, "EquipmentSlot", 10);
 			for (int i = 0; i < hud.equipmentSlots.Length; i++)
 				hud.equipmentSlots[i].equipmentTypeID = i + 1;
+			// its resonance and star mark popups: a line for each equipment type
+			hud.theEquipmentResonancePopUp.propArray = Elements<EquipmentOrReinueSOrRSlotProp>(hud.theEquipmentResonancePopUp, "TypeLine", 10);
+			hud.theEquipmentStarMarkPopUp.propArray = Elements<EquipmentOrReinueSOrRSlotProp>(hud.theEquipmentStarMarkPopUp, "TypeLine", 10);
 
 			// the equipment detail: a gem slot for each of the four a piece has (EquipmentConfig.gemSlots), and its unequip button
 			EquipmentDetailPanel detail = main.theEquipmentDetailPanel;

@@ -627,4 +627,36 @@ public class EquipmentJobTests
 			server.Stop();
 		}
 	}
+
+	// The player's screen's resonance and star mark show each type's best equipped rank and stars; a type's line
+	// opens its piece, an empty type's line says to equip one.
+	[Fact]
+	public void TheResonanceAndStarMarkShowTheEquippedPiecesRankAndStars()
+	{
+		try
+		{
+			GiveWeapons(new WeaponProto { id = Sword, lv = 3, rank = 2, raise = 3 });
+			Equip(Sword);
+			UICamera.Click(UIMain.Instance.transform.Find("NavBtn2").gameObject);
+			EquipmentHUD hud = UIMain.Instance.theLeadingPanel;
+			hud.OnEquipmentResonanceBtnClicked();
+			EquipmentOrReinueSOrRSlotProp[] ranks = hud.theEquipmentResonancePopUp.propArray;
+			Assert.Equal(HelperTools.TranslateRankIDToAwesomeName(2), ranks[GameDefine.EQUIPMENT_TYPE_FIRSTWEAPON - 1].theValueLabel.text);
+			Assert.Equal("[646464]" + LSCManager.GetLS(LSInfo.未装备), ranks[GameDefine.EQUIPMENT_TYPE_RING - 1].theValueLabel.text);
+			UICamera.Click(ranks[GameDefine.EQUIPMENT_TYPE_RING - 1].gameObject);
+			Assert.True(Shows(LSCManager.GetLS(LSInfo.快去装备吧)));
+
+			hud.OnEquipmentStarMarkBtnClicked();
+			EquipmentStarMarkPopUp stars = hud.theEquipmentStarMarkPopUp;
+			Assert.Equal("x3", stars.propArray[GameDefine.EQUIPMENT_TYPE_FIRSTWEAPON - 1].theValueLabel.text);
+			Assert.Equal("3", stars.totalStarNumLabel.text);
+			UICamera.Click(stars.propArray[GameDefine.EQUIPMENT_TYPE_FIRSTWEAPON - 1].gameObject);
+			Assert.Equal(UIState.EquipmentDetailState, UIMain.Instance.RecentUISTate);
+			Assert.Equal("3", UIMain.Instance.theEquipmentDetailPanel.equipmentLevelLabel.text);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
 }
