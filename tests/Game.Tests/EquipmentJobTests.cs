@@ -28,7 +28,7 @@ public class EquipmentJobTests
 		string dir = TestGame.NewResources();
 		TestGame.Save(dir, "EquipmentConfig", new List<m.EquipmentConfig>
 		{
-			new m.EquipmentConfig { ID = Sword, RealID = 1, Name = "Sword", ItemType = 1, CrackID = SwordCrack, GemSlot1 = 1, GemSlot2 = 1, GemSlot3 = 1, GemSlot4 = 1, SetInfo = "", AwakePowerString = "" },
+			new m.EquipmentConfig { ID = Sword, RealID = 1, Name = "Sword", ItemType = 1, CrackID = SwordCrack, GemSlot1 = 1, GemSlot2 = 1, GemSlot3 = 1, GemSlot4 = 1, SetInfo = "", AwakePowerString = "901;902" },
 			new m.EquipmentConfig { ID = Ring, RealID = 2, Name = "Ring", ItemType = 2, CrackID = 41002, SetInfo = "", AwakePowerString = "" },
 			new m.EquipmentConfig { ID = Axe, RealID = 3, Name = "Axe", ItemType = 1, CrackID = 41003, SetInfo = "", AwakePowerString = "" },
 		});
@@ -38,6 +38,11 @@ public class EquipmentJobTests
 			new m.EquipmentRankConfig { RankID = 2, AttributeMultiplier = 1, RarityColorID = 2, suffix = "+1", NeedPlayerRebornTimes = 1 },
 			new m.EquipmentRankConfig { RankID = 4, AttributeMultiplier = 1, RarityColorID = 2, suffix = "+3" },
 		});
+		// the gold a level costs (the strengthen screen's cost lookup needs rows past level 0)
+		List<m.EquipmentLevelConfig> levels = new List<m.EquipmentLevelConfig>();
+		for (int level = 0; level < 10; level++)
+			levels.Add(new m.EquipmentLevelConfig { Level = level, NeedGoldNumMultiplier = 1, NeedGoldNum = 100 * level });
+		TestGame.Save(dir, "EquipmentLevelConfig", levels);
 		// a star costs two raise stones and three cracks; the third star needs a reborn
 		TestGame.Save(dir, "EquipmentRaiseConfig", new List<m.EquipmentRaiseConfig>
 		{
@@ -53,6 +58,13 @@ public class EquipmentJobTests
 			new m.ItemConfig { ID = PurpleStone, Name = "Purple stone", ItemType = 15, Rarity = 2, GemAttributeBonus = "1:0" },
 			new m.ItemConfig { ID = RedGem, Name = "Red gem", ItemType = 3, Description = "HP+1", GemAttributeBonus = "1:1" },
 		});
+		// the sword's two awake powers; the first awake needs level 1 and five materials
+		TestGame.Save(dir, "AwakePowerConfig", new List<m.AwakePowerConfig>
+		{
+			new m.AwakePowerConfig { AwakeID = 901, AwakePowerName = "Fury", AwakePowerDes = "damage +10%" },
+			new m.AwakePowerConfig { AwakeID = 902, AwakePowerName = "Wrath", AwakePowerDes = "damage +20%" },
+		});
+		TestGame.Save(dir, "AwakeBaseConfig", new List<m.AwakeBaseConfig> { new m.AwakeBaseConfig { AwakeLevel = 1, RankNeeded = 1, LevelNeeded = 1, MaterialAmountNeeded = 5 } });
 		TestGame.Save(dir, "AptitudeStringConfig", new List<m.AptitudeStringConfig> { new m.AptitudeStringConfig { ApptitudeString = "C", AnimationStartColor = "", AnimationEndColor = "" } });
 		// the player's screen reads the experience tables, which a reborn multiplier of 1 keeps neutral for the tests after
 		TestGame.Save(dir, "ExpDecayConfig", new List<m.ExpDecayConfig> { new m.ExpDecayConfig { DecayFactor = 1 } });
@@ -64,6 +76,12 @@ public class EquipmentJobTests
 		ReadEquipmentAndItemTables();
 		if (!PlayerEXPConfigManager.expDecayConfigDic.ContainsKey(0))
 			PlayerEXPConfigManager.Init();
+		if (!AwakePowerConfigManager.awakePowerDic.ContainsKey(901))
+		{
+			AwakePowerConfigManager.awakePowerDic.Clear();
+			AwakePowerConfigManager.awakeBaseDic.Clear();
+			AwakePowerConfigManager.Init();
+		}
 		if (AptitudeStringConfigManager.aptitudeStringConfigList.Count == 0)
 			AptitudeStringConfigManager.Init();
 	}
@@ -653,6 +671,39 @@ public class EquipmentJobTests
 			UICamera.Click(stars.propArray[GameDefine.EQUIPMENT_TYPE_FIRSTWEAPON - 1].gameObject);
 			Assert.Equal(UIState.EquipmentDetailState, UIMain.Instance.RecentUISTate);
 			Assert.Equal("3", UIMain.Instance.theEquipmentDetailPanel.equipmentLevelLabel.text);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	// From a piece's strengthen screen its awake opens with the next power and what it needs; the awake goes to the
+	// server, and after its answer the power after it shows.
+	[Fact]
+	public void AwakingAPieceGoesToTheServerAndItsNextPowerShows()
+	{
+		try
+		{
+			Unlock(C_FunctionUnlock.EquipmentAwake);
+			GiveWeapons(new WeaponProto { id = Sword, lv = 3, rank = 1 });
+			EquipmentDetailPanel detail = OpenDetail(Sword);
+			detail.OnStrengthenBtnClicked();
+			Assert.Equal(UIState.EquipmentListStrengethenEquipmentState, UIMain.Instance.RecentUISTate);
+			UIMain.Instance.theEquipmentStrengthenPanel.OnAwakeClicked();
+			Assert.Equal(UIState.EquipmentAwakeDetailState, UIMain.Instance.RecentUISTate);
+			EquipmentAwakeDetailPanel awake = UIMain.Instance.theEquipmentAwakeDetailPanel;
+			Assert.Contains("Fury", awake.awakeSkillLabel.text);
+			Assert.Equal("5", awake.consumeInfoLabel.text);
+			Assert.Equal("[00FF00]3", awake.retinueLevelBeforeLabel.text);
+
+			awake.OnAwakeBtnClicked();
+			IntIntProto request = StandInServer.Read<IntIntProto>(Sent(server, Protocal.C2S_WEAPONAWAKE));
+			Assert.Equal(Sword, request.intValue1);
+			server.Send(MessageType.S2C_WEAPONAWAKE, new WeaponAwakeChangeProto { result = 0, weaponId = Sword, weaponAwakeLevel = 1 });
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.RankRaiseState; }, 300));
+			Assert.Equal(1, GameData.Instance.playerInfo.GetWeapon(Sword).awakeLevel);
+			Assert.Contains("Wrath", awake.awakeSkillLabel.text);
 		}
 		finally
 		{
