@@ -29,6 +29,9 @@ namespace Player
 			detail.gemSlots = Elements<EquipmentDetailGemSlot>(detail, "GemSlot", 4);
 			for (int i = 0; i < detail.gemSlots.Length; i++)
 				detail.gemSlots[i].gemSlotNo = i;
+			// its two mystery stone slots, numbered as the weapon's inlays 5 and 6 (GameData.Handle_WEAPON_INLAY_CHANGE)
+			detail.mysteryStoneSlot1.mysteryStoneSlotID = 5;
+			detail.mysteryStoneSlot2.mysteryStoneSlotID = 6;
 			GameObject unEquip = Child(detail.gameObject);
 			unEquip.name = "UnEquipBtn";
 			unEquip.AddComponent<UIButton>().onClick.Add(new EventDelegate(detail, "UnEquip"));
@@ -46,6 +49,12 @@ namespace Player
 				enchant.enchantProps[i].gameObject.AddComponent<BoxCollider>();
 				enchant.enchantProps[i].gameObject.AddComponent<Animation>();
 			}
+
+			// the mystery stone bag: its stone prop template (hidden), with a label for each of the four attributes it shows
+			GameObject stoneTemplate = main.theMysteryStoneBagPanel.theMysteryStoneBagStonePropRoot.propTemplate;
+			MysteryStoneBagStoneProp stoneProp = stoneTemplate.AddComponent<MysteryStoneBagStoneProp>();
+			stoneProp.attributeLabels = Elements<UILabel>(stoneProp, "AttributeLabel", 4);
+			stoneTemplate.SetActive(false);
 
 			// the refine: the six stones it takes (GambleStoneRefinePanel.maxSlotNum)
 			GambleStoneRefinePanel refine = main.theGambleStoneRefinePanel;

@@ -710,4 +710,40 @@ public class EquipmentJobTests
 			server.Stop();
 		}
 	}
+
+	// A piece's empty mystery stone slot opens the stone bag; the stone picked there goes to the server for that slot,
+	// and after its answer the detail shows the stone in it.
+	[Fact]
+	public void AMysteryStonePickedFromTheBagIsSetInThePiecesSlot()
+	{
+		try
+		{
+			GiveWeapons(new WeaponProto { id = Sword, lv = 3, rank = 1 });
+			GiveStones(BlueStone, 1);
+			EquipmentDetailPanel detail = OpenDetail(Sword);
+			Assert.True(detail.mysteryStoneSlot1.emptyMark.activeSelf);
+			UICamera.Click(detail.mysteryStoneSlot1.gameObject);
+			Assert.Equal(UIState.MysteryStoneBagState, UIMain.Instance.RecentUISTate);
+			MysteryStoneBagPanel bag = UIMain.Instance.theMysteryStoneBagPanel;
+			Assert.Equal("1/", bag.capacityLabel.text.Substring(0, 2));
+			MysteryStoneBagStoneProp stone = bag.theMysteryStoneBagStonePropRoot.customPropList[0].GetComponent<MysteryStoneBagStoneProp>();
+			Assert.Equal("Blue stone", stone.nameLabel.text);
+
+			UICamera.Click(stone.gameObject);
+			OperationMysteryStoneRequestProto request = StandInServer.Read<OperationMysteryStoneRequestProto>(Sent(server, Protocal.C2S_OPERATION_MYSTERYSTONE));
+			Assert.Equal(1, request.id);
+			Assert.Equal(Sword, request.weaponId);
+			Assert.Equal(5, request.inlayNum);
+			server.Send(MessageType.S2C_WEAPON_INLAY_CHANGE, new WeaponInlayChangeProto { result = 0, weaponId = Sword, inlayNum = 5, itemId = 1 });
+			server.Send(MessageType.S2C_OPERATION_MYSTERYSTONE, new OperationMysteryStoneResponseProto { result = 0, msInfo = new MysteryStoneInfoProto { id = 1, stoneId = BlueStone, num = 1, isInlay = true } });
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.EquipmentDetailState; }, 300));
+			Assert.True(detail.mysteryStoneSlot1.theStoneItem.gameObject.activeSelf);
+			Assert.False(detail.mysteryStoneSlot1.emptyMark.activeSelf);
+			Assert.Equal(1, GameData.Instance.playerInfo.GetWeapon(Sword).mysteryStoneID1);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
 }
