@@ -56,6 +56,12 @@ namespace Player
 			stoneProp.attributeLabels = Elements<UILabel>(stoneProp, "AttributeLabel", 4);
 			stoneTemplate.SetActive(false);
 
+			// the fix soul: the six points of a level (FixSoulLightPathStatus: 6 a level), each with its path and tip
+			FixSoulLightPathStatus path = main.theFixSoulPanel.theFixSoulLightPathStatus;
+			path.talentArray = Elements<FixSoulPointTips>(path, "SoulPoint", 6);
+			path.lightPathIcon = Elements<UISprite>(path, "LightPath", 6);
+			path.tipsLabels = Elements<UILabel>(path, "Tip", 6);
+
 			// the refine: the six stones it takes (GambleStoneRefinePanel.maxSlotNum)
 			GambleStoneRefinePanel refine = main.theGambleStoneRefinePanel;
 			refine.mStoneSlots = Elements<MysteryStoneSlotInfo>(refine, "StoneSlot", 6);

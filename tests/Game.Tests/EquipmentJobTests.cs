@@ -65,6 +65,11 @@ public class EquipmentJobTests
 			new m.AwakePowerConfig { AwakeID = 902, AwakePowerName = "Wrath", AwakePowerDes = "damage +20%" },
 		});
 		TestGame.Save(dir, "AwakeBaseConfig", new List<m.AwakeBaseConfig> { new m.AwakeBaseConfig { AwakeLevel = 1, RankNeeded = 1, LevelNeeded = 1, MaterialAmountNeeded = 5 } });
+		// the fix soul's first level: six points, each lit for five soul pieces, each HP+10
+		List<m.FixSoulConfig> soulPoints = new List<m.FixSoulConfig>();
+		for (int id = 1; id <= 7; id++)
+			soulPoints.Add(new m.FixSoulConfig { ID = id, Lv = 1, ConsumeCrack = 5, AttributeType = 1, AttributeValue = 10 });
+		TestGame.Save(dir, "FixSoulConfig", soulPoints);
 		TestGame.Save(dir, "AptitudeStringConfig", new List<m.AptitudeStringConfig> { new m.AptitudeStringConfig { ApptitudeString = "C", AnimationStartColor = "", AnimationEndColor = "" } });
 		// the player's screen reads the experience tables, which a reborn multiplier of 1 keeps neutral for the tests after
 		TestGame.Save(dir, "ExpDecayConfig", new List<m.ExpDecayConfig> { new m.ExpDecayConfig { DecayFactor = 1 } });
@@ -84,6 +89,13 @@ public class EquipmentJobTests
 		}
 		if (AptitudeStringConfigManager.aptitudeStringConfigList.Count == 0)
 			AptitudeStringConfigManager.Init();
+		if (!FixSoulConfigManager.fixSoulConfigDic.ContainsKey(7))
+		{
+			FixSoulConfigManager.fixSoulConfigDic.Clear();
+			FixSoulConfigManager.fixSoulConfigList.Clear();
+			FixSoulConfigManager.finalBonusBattleInfoList.Clear();
+			FixSoulConfigManager.Init();
+		}
 	}
 
 	static void ReadEquipmentAndItemTables()
@@ -740,6 +752,65 @@ public class EquipmentJobTests
 			Assert.True(detail.mysteryStoneSlot1.theStoneItem.gameObject.activeSelf);
 			Assert.False(detail.mysteryStoneSlot1.emptyMark.activeSelf);
 			Assert.Equal(1, GameData.Instance.playerInfo.GetWeapon(Sword).mysteryStoneID1);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	// The player's fix soul state as the server keeps it (level 1, no point lit), with the soul pieces given.
+	FixSoulPanel OpenFixSoul(int soulPieces)
+	{
+		Unlock(28);
+		server.Send(MessageType.S2C_FIX_SOUL, new FixSoulResponseProto { result = 0, soul = soulPieces, id = 1, soulLevel = 1, soulPoint = 0 });
+		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.fixSoulInfo.soulLevel == 1; }, 300));
+		UICamera.Click(UIMain.Instance.transform.Find("NavBtn2").gameObject);
+		UIMain.Instance.theLeadingPanel.OnFixSoulBtnClick();
+		Assert.Equal(UIState.FixSoulState, UIMain.Instance.RecentUISTate);
+		return UIMain.Instance.theFixSoulPanel;
+	}
+
+	// From the player's screen the fix soul shows the pieces a point costs; lighting it goes to the server and the
+	// lit point shows.
+	[Fact]
+	public void LightingASoulPointGoesToTheServerAndThePointShowsLit()
+	{
+		try
+		{
+			FixSoulPanel panel = OpenFixSoul(10);
+			Assert.Equal("10/5", panel.consumeLightPathLabel.text);
+			Assert.True(panel.lightPatnBtnGo.activeSelf);
+			FixSoulPointTips[] points = panel.theFixSoulLightPathStatus.talentArray;
+			Assert.True(points[0].frontierTalentMark.activeSelf);
+			Assert.StartsWith(FixSoulConfigManager.TransFixSoulType(1) + "+", panel.theFixSoulLightPathStatus.tipsLabels[0].text);
+
+			panel.OnLightSoulClick();
+			Sent(server, Protocal.C2S_FIX_SOUL);
+			server.Send(MessageType.S2C_FIX_SOUL, new FixSoulResponseProto { result = 0, soul = 5, id = 2, soulLevel = 1, soulPoint = 1 });
+			Assert.True(Engine.RunUntil(delegate { return panel.consumeLightPathLabel.text == "5/5"; }, 300));
+			Assert.True(points[0].activatedTalentMark.activeSelf);
+			Assert.True(points[1].frontierTalentMark.activeSelf);
+			Assert.Equal("ActivatedLightPath", panel.theFixSoulLightPathStatus.lightPathIcon[0].spriteName);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	// Too few soul pieces: lighting is refused with the way to get them, and nothing goes to the server.
+	[Fact]
+	public void LightingASoulPointNeedsItsSoulPieces()
+	{
+		try
+		{
+			FixSoulPanel panel = OpenFixSoul(4);
+			Assert.False(panel.lightPatnBtnGo.activeSelf);
+			panel.OnLightSoulClick();
+			Assert.True(Shows(LSCManager.GetLS(LSInfo.您的灵魂碎片不足_首次击败关底BOSS可获得灵魂碎片_是否前往关卡挑战)));
+			Engine.Run(10);
+			Assert.Null(server.WaitFor((int)Protocal.C2S_FIX_SOUL, 0));
 		}
 		finally
 		{
