@@ -817,4 +817,32 @@ public class EquipmentJobTests
 			server.Stop();
 		}
 	}
+
+	// The gamble stone button opens the gamble stone; ten gambles go to the server and the stones they give show.
+	[Fact]
+	public void GamblingTenTimesGoesToTheServerAndTheStonesItGivesShow()
+	{
+		try
+		{
+			Unlock(Function_TypeName.磐石塔);
+			TapSkillButton(13);
+			GambleStonePanel panel = UIMain.Instance.theGambleStonePanel;
+			Assert.Equal(UIState.GambleStoneState, UIMain.Instance.RecentUISTate);
+			Assert.False(panel.resultRoot.activeSelf);
+			panel.OnGambleTenTimesBtnClicked();
+			GambleStoneRequestProto request = StandInServer.Read<GambleStoneRequestProto>(Sent(server, Protocal.C2S_GAMBLESTONE));
+			Assert.True(request.isTenGamble);
+			Assert.False(request.isOnekeyGamble);
+			GambleStoneResponseProto answer = new GambleStoneResponseProto { result = 0 };
+			answer.reward.Add(new GambleStoneRewardProto { ms = new MysteryStoneInfoProto { id = 1, stoneId = BlueStone, num = 1 } });
+			answer.reward.Add(new GambleStoneRewardProto { ms = new MysteryStoneInfoProto { id = 2, stoneId = PurpleStone, num = 1 } });
+			server.Send(MessageType.S2C_GAMBLE_STONE, answer);
+			Assert.True(Engine.RunUntil(delegate { return panel.resultRoot.activeSelf; }, 300));
+			Assert.Equal("Blue stone x 1\nPurple stone x 1\n", panel.resultLabel.text);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
 }
