@@ -845,4 +845,41 @@ public class EquipmentJobTests
 			server.Stop();
 		}
 	}
+
+	// On the player's screen the hang-up set is picked; its empty weapon slot lists the weapons; the pick goes to the
+	// server for that set, and after its answer the set's slot holds it while the general set stays empty.
+	[Fact]
+	public void TheHangUpSetsEmptySlotTakesAPieceForThatSet()
+	{
+		try
+		{
+			Unlock(65);
+			GiveWeapons(new WeaponProto { id = Sword, lv = 3, rank = 1 });
+			UICamera.Click(UIMain.Instance.transform.Find("NavBtn2").gameObject);
+			EquipmentHUD hud = UIMain.Instance.theLeadingPanel;
+			Assert.True(hud.theEquipmentSetPopUpList.gameObject.activeSelf);
+			hud.theEquipmentSetPopUpList.value = LSCManager.GetLS(LSInfo.挂机装备);
+			Assert.Equal(EquipmentHUD.EquipmentSetType.HangUpEquipment, hud.recentSelectingType);
+			Assert.True(hud.dataRootHang.activeSelf);
+			UICamera.Click(hud.equipmentSlots[GameDefine.EQUIPMENT_TYPE_FIRSTWEAPON - 1].gameObject);
+			Assert.Equal(UIState.EquipmentListChangeEquipmentState, UIMain.Instance.RecentUISTate);
+			EquipmentListPanel change = UIMain.Instance.theEquipmentListPanelForChangingEquipment;
+			Assert.True(Engine.RunUntil(delegate { return Row(change, Sword) != null; }, 300));
+			UICamera.Click(Row(change, Sword).gameObject);
+			IntIntProto request = StandInServer.Read<IntIntProto>(Sent(server, Protocal.C2S_WEAPON_EQUIP_EXTRA));
+			Assert.Equal((int)EquipmentHUD.EquipmentSetType.HangUpEquipment, request.intValue1);
+			Assert.Equal(Sword, request.intValue2);
+			server.Send(MessageType.S2C_WEAPON_EQUIP_EXTRA_RESULT, new WeaponEquipExtraResponseProto { result = 0, slotId = 1, weaponId = Sword });
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.LeadingState; }, 300));
+			Assert.Contains(Sword, GameData.Instance.playerInfo.Weapons.EquippedIDsHangUp);
+			Assert.Empty(GameData.Instance.playerInfo.equippedWeaponList);
+			Assert.Equal(EquipmentHUD.EquipmentSetType.HangUpEquipment, hud.recentSelectingType);
+			Assert.False(hud.equipmentSlots[GameDefine.EQUIPMENT_TYPE_FIRSTWEAPON - 1].greenPlusIcon.activeSelf);
+			Assert.Equal(Sword.ToString(), hud.equipmentSlots[GameDefine.EQUIPMENT_TYPE_FIRSTWEAPON - 1].equipmentIcon.spriteName);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
 }
