@@ -489,8 +489,9 @@ public class EquipmentJobTests
 		}
 	}
 
-	// The client's own enchant rules: changing all slots of a green piece costs 10 diamonds, refused without them;
-	// while a slot's new value waits, another slot cannot be picked.
+	// The client's own enchant rules: its list offers only pieces of rank 2 or more (the first slot's rank); changing
+	// all slots of a green piece costs 10 diamonds, refused without them; while a slot's new value waits, another
+	// slot cannot be picked.
 	[Fact]
 	public void ChangingAllEnchantsCostsDiamondsAndAPendingChangeKeepsItsSlot()
 	{
@@ -500,11 +501,12 @@ public class EquipmentJobTests
 			WeaponProto sword = new WeaponProto { id = Sword, lv = 3, rank = 4 };
 			sword.enchant.Add(new WeaponEnchantProto { id = 1, type = 1, value = 0.1f });
 			sword.enchant.Add(new WeaponEnchantProto { id = 2, type = 1, value = 0.1f });
-			GiveWeapons(sword);
+			GiveWeapons(sword, new WeaponProto { id = Axe, lv = 7, rank = 1 });
 			TapSkillButton(18);
 			EnchantPanel enchant = UIMain.Instance.theEnchantPanel;
 			enchant.theSelectedItem.OnGreenPlusBtnClicked();
 			Assert.True(Engine.RunUntil(delegate { return Row(UIMain.Instance.theEquipmentListPanel, Sword) != null; }, 300));
+			Assert.Null(Row(UIMain.Instance.theEquipmentListPanel, Axe));
 			UICamera.Click(Row(UIMain.Instance.theEquipmentListPanel, Sword).gameObject);
 			Assert.Equal("10", enchant.changeAllCostLabel.text);
 			enchant.OnChangeAllBtnClicked();
