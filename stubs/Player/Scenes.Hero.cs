@@ -25,6 +25,8 @@ namespace Player
 			top.highLights = HeroObjects(top, "HighLight", slots);
 			top.alertMarks = HeroElements<SingleAlertMark>(top, "Alert", slots);
 			detail.gemSlots = HeroElements<EntourageDetailGemSlot>(detail, "GemSlot", 4);	// rune slots (RetinueConfig.runeSlots)
+			for (int i = 0; i < detail.gemSlots.Length; i++)
+				detail.gemSlots[i].runeSlotNo = i;
 			detail.retinueSkillSprites = HeroElements<UISprite>(detail, "Skill", 4);	// active skill, three passive
 			detail.retinueSkillLockedMark = HeroObjects(detail, "SkillLocked", 4);	// the same four
 		}

@@ -11,16 +11,22 @@ public class HeroJobTests : System.IDisposable
 {
 	const int Hero = 30001;
 	const int ExpBook = 50004;
+	const int RaiseStone = 50003;
+	const int Rune = 59001;	// the rune of the hero's rune slots at rank 1 (59000 + the slot's number)
 	StandInServer server;
 
 	public HeroJobTests()
 	{
 		Engine.Reset();
 		string dir = TestGame.NewResources();
-		TestGame.Save(dir, "EntourageConfig", new List<m.EntourageConfig> { new m.EntourageConfig { ID = 30001, Name = "Hugo", Prefix = "", SetInfo = "", PeakSetInfo = "", AwakePowerString = "", Aptitude = "A" } });
-		TestGame.Save(dir, "EntourageRankConfig", new List<m.EntourageRankConfig> { new m.EntourageRankConfig { RankID = 1, suffix = "", AttributeMultiplier = 1 }, new m.EntourageRankConfig { RankID = 2, suffix = "", AttributeMultiplier = 2 } });
+		TestGame.Save(dir, "EntourageConfig", new List<m.EntourageConfig> { new m.EntourageConfig { ID = Hero, Name = "Hugo", Prefix = "", SetInfo = "", PeakSetInfo = "", AwakePowerString = "", Aptitude = "A", RuneSlot1 = 1, RuneSlot2 = 1, RuneSlot3 = 1, RuneSlot4 = 1 } });
+		TestGame.Save(dir, "EntourageRankConfig", new List<m.EntourageRankConfig> { new m.EntourageRankConfig { RankID = 1, RarityColorID = 1, suffix = "", AttributeMultiplier = 1 }, new m.EntourageRankConfig { RankID = 2, RarityColorID = 2, suffix = "+1", AttributeMultiplier = 2 } });
 		TestGame.Save(dir, "EntourageExpConfig", new List<m.EntourageExpConfig> { new m.EntourageExpConfig { ExpID = 0, ExpBookCost = 3 } });
-		TestGame.Save(dir, "ItemConfig", new List<m.ItemConfig> { new m.ItemConfig { ID = ExpBook, Name = "Book", ItemType = 1, GemAttributeBonus = "1:0" } });
+		TestGame.Save(dir, "EntourageRaiseConfig", new List<m.EntourageRaiseConfig> { new m.EntourageRaiseConfig { RaiseID = 1, RaiseStoneNum = 2 }, new m.EntourageRaiseConfig { RaiseID = 2, NeedPlayerRebornTimes = 1 } });
+		List<m.ItemConfig> items = new List<m.ItemConfig>();
+		foreach (int item in new int[] { ExpBook, RaiseStone, Rune })
+			items.Add(new m.ItemConfig { ID = item, Name = "Item" + item, Icon = "", ItemType = 1, GemAttributeBonus = "1:0" });
+		TestGame.Save(dir, "ItemConfig", items);
 		TestGame.Save(dir, "AptitudeStringConfig", new List<m.AptitudeStringConfig> { new m.AptitudeStringConfig { ApptitudeString = "A", AnimationStartColor = "", AnimationEndColor = "" } });
 		server = TestGame.Start(dir, "hero");
 		Reload(RetinueConfigManger.Init, RetinueConfigManger.retinueConfigList, RetinueConfigManger.retinueConfigDic, RetinueConfigManger.retinueExpConfigDic, RetinueConfigManger.retinueRankConfigDic, RetinueConfigManger.retinueRaiseConfigDic, RetinueConfigManger.retinueShinningConfigDic);
@@ -57,6 +63,21 @@ public class HeroJobTests : System.IDisposable
 		UICamera.Click(UIMain.Instance.transform.Find(mainButton).gameObject);
 	}
 
+	// The server's message unlocking functions (4 raise, 5 rank up), and its item counts.
+	void Unlock(int function)
+	{
+		FunctionLockChangeProto unlock = new FunctionLockChangeProto();
+		unlock.functions.Add(new IntBoolProto { intValue = function, boolValue = true });
+		server.Send(MessageType.S2C_FUNCTION_LOCK_CHANGE, unlock);
+		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.functionUnlock.targetFunctionIDIsUnlocked(function); }, 300));
+	}
+
+	void Items(int item, int count)
+	{
+		server.Send(MessageType.S2C_ITEM_NUM_CHANGE, new VariableValueProto { id = item, value = count });
+		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.GetItemNum(item) == count; }, 300));
+	}
+
 	// The server gives the hero (a compose), and the user puts it in the first formation slot from the hero
 	// detail (main button 3): the change button opens the hero list, a tap on the hero asks the server.
 	RetinueInBattleRequestProto HeroIntoFormation()
@@ -69,7 +90,7 @@ public class HeroJobTests : System.IDisposable
 		detail.OnChangeEntourageBtnClicked();
 		Assert.Equal(UIState.RetinueListStateForChangingRetinue, UIMain.Instance.RecentUISTate);
 		RetinueListRetinueProp prop = UIMain.Instance.theRetinueListPanel.theRetinuePropRoot.GetComponentInChildren<RetinueListRetinueProp>();
-		Assert.Equal("[FFFFFF]Hugo+0", prop.retinueNameLabel.text);
+		Assert.Equal("[FFFFFF]Hugo", prop.retinueNameLabel.text);
 		UICamera.Click(prop.gameObject);
 		RetinueInBattleRequestProto request = StandInServer.Read<RetinueInBattleRequestProto>(Sent(server, Protocal.C2S_RETINUE_INBATTLE));
 		server.Send(MessageType.S2C_RETINUE_INBATTLE, new RetinueInBattleResponseProto { result = 0, formation = 0, id = Hero, secondFormation = -1 });
@@ -88,7 +109,7 @@ public class HeroJobTests : System.IDisposable
 		EntourageDetailPanel detail = UIMain.Instance.theRetinueDetailPanel;
 		Assert.Equal(UIState.RetinueDetailStateTop, UIMain.Instance.RecentUISTate);
 		Assert.Equal(Hero, GameData.Instance.playerInfo.retinueFormationList[0].retinueID);
-		Assert.Equal("[FFFFFF]Hugo+0", detail.entourageNameLabel.text);
+		Assert.Equal("[FFFFFF]Hugo", detail.entourageNameLabel.text);
 		Assert.Equal("A", detail.theRetinueAptitudeRoot.GetComponentInChildren<UILabel>().text);
 		Assert.True(detail.retinueSkillSprites[0].gameObject.activeSelf);
 		Assert.Contains(LSCManager.GetLS(LSInfo.攻击), detail.retinuePVPAttributeLabel.text);
@@ -102,8 +123,7 @@ public class HeroJobTests : System.IDisposable
 	{
 		HeroIntoFormation();
 		server.Send(MessageType.S2C_HUMAN_EXPERIENCE_CHANGE, new ExperienceChangeProto { lv = 5 });
-		server.Send(MessageType.S2C_ITEM_NUM_CHANGE, new VariableValueProto { id = ExpBook, value = 10 });
-		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.GetItemNum(ExpBook) == 10; }, 300));
+		Items(ExpBook, 10);
 		UIMain.Instance.theRetinueDetailPanel.OnStrengthenBtnClicked();
 		RetinueStrengthenPanel panel = UIMain.Instance.theRetinueStrengthenPanel;
 		Assert.Equal("1/5", panel.beforeLevelLabel.text);
@@ -119,5 +139,126 @@ public class HeroJobTests : System.IDisposable
 		Assert.True(Engine.RunUntil(delegate { return panel.beforeLevelLabel.text == "2/5"; }, 300));
 		Assert.Equal("7", panel.totalEXPBookLabel.text);
 		Assert.False(UIMain.Instance.waitingServerPanel.activeSelf);
+	}
+
+	// Raising a hero's stars: the stones it costs, the request, and the server's answer shows the new star.
+	[Fact]
+	public void RaisingAHeroGoesToTheServerAndItsNewStarShows()
+	{
+		HeroIntoFormation();
+		Unlock(4);
+		Items(RaiseStone, 5);
+		UIMain.Instance.theRetinueDetailPanel.OnRaiseupBtnClicked();
+		RetinueRaisePanel panel = UIMain.Instance.theRetinueRaisePanel;
+		Assert.Equal(UIState.RetinueRaiseState, UIMain.Instance.RecentUISTate);
+		Assert.Equal("5/2", panel.firstIngrediantNumLabel.text);
+		panel.OnRaiseBtnClicked();
+		RetinueStarUpRequestProto request = StandInServer.Read<RetinueStarUpRequestProto>(Sent(server, Protocal.C2S_RETINUE_STARUP));
+		Assert.Equal(Hero, request.id);
+		Assert.Equal(1, request.star);
+		Assert.Equal(1, request.times);
+		server.Send(MessageType.S2C_RETINUE_STARUP, new RetinueStarUpResponseProto { result = 0, id = Hero, star = 1, retinueStar = 2 });
+		Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.RankRaiseState; }, 300));
+		Assert.Equal(2, GameData.Instance.playerInfo.GetRetinue(Hero).raise);
+		Assert.Equal(string.Format("[FF0000]" + LSCManager.GetLS(LSInfo.需要_转), 1), panel.limitOfRebornLabel.text);	// the next star's condition
+		Assert.False(UIMain.Instance.waitingServerPanel.activeSelf);
+	}
+
+	// Ranking a hero up: one tap inlays the runes the player holds, then the rank-up goes to the server and the
+	// answer shows the new rank.
+	[Fact]
+	public void RankingAHeroUpAfterInlayingItsRunesGoesToTheServer()
+	{
+		HeroIntoFormation();
+		Unlock(5);
+		Items(Rune, 4);
+		EntourageDetailPanel detail = UIMain.Instance.theRetinueDetailPanel;
+		detail.ApplyInfo(GameData.Instance.playerInfo.GetRetinue(Hero));
+		Assert.True(detail.oneBtnInsertBtnGO.activeSelf);
+		detail.OnOneBtnInsertBtnClicked();
+		RetinueInlayOneKeyRequestProto inlay = StandInServer.Read<RetinueInlayOneKeyRequestProto>(Sent(server, Protocal.C2S_RETINUE_INLAY_ONEKEY));
+		Assert.Equal(Hero, inlay.id);
+		server.Send(MessageType.S2C_RETINUE_INLAY_ONEKEY, new RetinueInlayOneKeyResponseProto { result = 0, id = Hero, runesHole0 = Rune, runesHole1 = Rune, runesHole2 = Rune, runesHole3 = Rune });
+		Assert.True(Engine.RunUntil(delegate { return detail.rankUpBtnGO.activeSelf; }, 300));
+		Assert.True(detail.gemSlots[3].runeSprite.gameObject.activeSelf);
+		detail.OnRankupBtnClicked();
+		RetinueRankUpRequestProto request = StandInServer.Read<RetinueRankUpRequestProto>(Sent(server, Protocal.C2S_RETINUE_RANKUP));
+		Assert.Equal(Hero, request.id);
+		Assert.Equal(1, request.rank);
+		server.Send(MessageType.S2C_RETINUE_RANKUP, new RetinueRankUpResponseProto { result = 0, id = Hero, rank = 2 });
+		Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.RankRaiseState; }, 300));
+		Assert.Equal("[FFFFFF]Hugo", UIMain.Instance.theRankRaisePanel.theLeftRankRaiseItemDetail.itemNameLabel.text);
+		Assert.Equal("[00FF00]Hugo+1", UIMain.Instance.theRankRaisePanel.theRightRankRaiseItemDetail.itemNameLabel.text);
+		Assert.Equal("[00FF00]Hugo+1", detail.entourageNameLabel.text);
+		Assert.False(UIMain.Instance.waitingServerPanel.activeSelf);
+	}
+
+	// A floating line (shown, or waiting behind the one showing) holds text.
+	static bool Floats(string text)
+	{
+		if (Player.Game.ScreenText().Contains(text))
+			return true;
+		foreach (AttributeChangeSingleLine line in AttributeChangeManager.attributeChangeSingleLineQueue)
+			if (line.showingString.Contains(text))
+				return true;
+		return false;
+	}
+
+	static void AssertNothingSent(StandInServer server, Protocal id)
+	{
+		Engine.Run(10);
+		Assert.Null(server.WaitFor((int)id, 50));
+	}
+
+	// The strengthen screen's refusals before the server: strengthening to the player's level with too few
+	// books, and past the player's level.
+	[Fact]
+	public void AutoStrengthenNeedsBooksAndAHeroBelowThePlayersLevel()
+	{
+		HeroIntoFormation();
+		UIMain.Instance.theRetinueDetailPanel.OnStrengthenBtnClicked();
+		RetinueStrengthenPanel panel = UIMain.Instance.theRetinueStrengthenPanel;
+		panel.OnAutoStrengthenBtnClicked();
+		Assert.True(Floats(LSCManager.GetLS(LSInfo.已经强化到最高等级)));
+		server.Send(MessageType.S2C_HUMAN_EXPERIENCE_CHANGE, new ExperienceChangeProto { lv = 5 });
+		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.Lv == 5; }, 300));
+		panel.RefreshScreen();
+		panel.OnAutoStrengthenBtnClicked();
+		Assert.True(Floats(LSCManager.GetLS(LSInfo.随从经验书不足)));
+		AssertNothingSent(server, Protocal.C2S_RETINUE_LEVELUP);
+	}
+
+	// Raising is offered for diamonds (2 a stone) when the stones are short, and refused before the server where
+	// the next star needs more reborns than the player has.
+	[Fact]
+	public void RaisingNeedsTheFunctionTheStonesAndTheReborns()
+	{
+		HeroIntoFormation();
+		Unlock(4);
+		Items(RaiseStone, 1);
+		UIMain.Instance.theRetinueDetailPanel.OnRaiseupBtnClicked();
+		RetinueRaisePanel panel = UIMain.Instance.theRetinueRaisePanel;
+		panel.OnRaiseBtnClicked();
+		Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.您当前拥有的升星石不足_是否要花费_钻石补足), 2), UIMain.Instance.thePopUpPanel.contentLabel.text);
+		server.Send(MessageType.S2C_RETINUE_STARUP, new RetinueStarUpResponseProto { result = 0, id = Hero, star = 1, retinueStar = 2 });
+		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.GetRetinue(Hero).raise == 2; }, 300));
+		panel.OnRaiseBtnClicked();
+		Assert.Equal(LSCManager.GetLS(LSInfo.主角转生次数不足), UIMain.Instance.thePopUpPanel.contentLabel.text);
+		AssertNothingSent(server, Protocal.C2S_RETINUE_STARUP);
+	}
+
+	// A rank-up is refused before the server while a rune slot is empty.
+	[Fact]
+	public void RankingUpNeedsEveryRuneSlotFilled()
+	{
+		HeroIntoFormation();
+		Unlock(5);
+		EntourageDetailPanel detail = UIMain.Instance.theRetinueDetailPanel;
+		Assert.False(detail.rankUpBtnGO.activeSelf);
+		detail.OnRankupBtnClicked();
+		Assert.Equal(LSCManager.GetLS(LSInfo.请先去镶满好么别闹), UIMain.Instance.thePopUpPanel.contentLabel.text);
+		detail.OnOneBtnInsertBtnClicked();	// no rune to inlay: nothing asked
+		AssertNothingSent(server, Protocal.C2S_RETINUE_RANKUP);
+		Assert.Null(server.WaitFor((int)Protocal.C2S_RETINUE_INLAY_ONEKEY, 0));
 	}
 }
