@@ -224,6 +224,8 @@ namespace GameServer
 				slot.formationId = i;
 				player.retinueFormation.Add(slot);
 			}
+			for (int tab = 1; tab <= 2; tab++)	// the two talent pages, the first in use, no talent yet
+				player.talentSkillSystem.Add(new TalentSystemProto { tabId = tab, isEnabled = tab == 1 });
 			return player;
 		}
 

@@ -29,6 +29,15 @@ namespace Player
 				detail.gemSlots[i].runeSlotNo = i;
 			detail.retinueSkillSprites = HeroElements<UISprite>(detail, "Skill", 4);	// active skill, three passive
 			detail.retinueSkillLockedMark = HeroObjects(detail, "SkillLocked", 4);	// the same four
+
+			// the player's own screen: a slot for each equipment type (GameDefine.EQUIPMENT_TYPE_FIRSTWEAPON..SHOULDER)
+			EquipmentHUD leading = main.theLeadingPanel;
+			leading.equipmentSlots = HeroElements<LeadingPanelEquipmentSlot>(leading, "EquipmentSlot", 10);
+			for (int i = 0; i < leading.equipmentSlots.Length; i++)
+				leading.equipmentSlots[i].equipmentTypeID = GameDefine.EQUIPMENT_TYPE_FIRSTWEAPON + i;
+
+			// reborn: what the player has now and after the reborn
+			main.theRebornPanel.renbornDetailInfo = HeroElements<RebornDetailInfo>(main.theRebornPanel, "RebornDetail", 2);
 		}
 
 		static partial void BuildHeroPrefab(string path, GameObject prefab)

@@ -12,6 +12,7 @@ public class HeroJobTests : System.IDisposable
 	const int Hero = 30001;
 	const int ExpBook = 50004;
 	const int RaiseStone = 50003;
+	const int RebornStone = 50002;
 	const int Rune = 59001;	// the rune of the hero's rune slots at rank 1 (59000 + the slot's number)
 	StandInServer server;
 
@@ -24,19 +25,29 @@ public class HeroJobTests : System.IDisposable
 		TestGame.Save(dir, "EntourageExpConfig", new List<m.EntourageExpConfig> { new m.EntourageExpConfig { ExpID = 0, ExpBookCost = 3 } });
 		TestGame.Save(dir, "EntourageRaiseConfig", new List<m.EntourageRaiseConfig> { new m.EntourageRaiseConfig { RaiseID = 1, RaiseStoneNum = 2 }, new m.EntourageRaiseConfig { RaiseID = 2, NeedPlayerRebornTimes = 1 } });
 		List<m.ItemConfig> items = new List<m.ItemConfig>();
-		foreach (int item in new int[] { ExpBook, RaiseStone, Rune })
+		foreach (int item in new int[] { ExpBook, RaiseStone, RebornStone, Rune })
 			items.Add(new m.ItemConfig { ID = item, Name = "Item" + item, Icon = "", ItemType = 1, GemAttributeBonus = "1:0" });
 		TestGame.Save(dir, "ItemConfig", items);
 		TestGame.Save(dir, "AptitudeStringConfig", new List<m.AptitudeStringConfig> { new m.AptitudeStringConfig { ApptitudeString = "A", AnimationStartColor = "", AnimationEndColor = "" } });
+		TestGame.Save(dir, "ExpConfig", new List<m.ExpConfig> { new m.ExpConfig { Level = 1, NeedExpBase = 100 }, new m.ExpConfig { Level = 5, NeedExpBase = 500 } });
+		TestGame.Save(dir, "ExpDecayConfig", new List<m.ExpDecayConfig> { new m.ExpDecayConfig { LevelDelta = 0, DecayFactor = 1 } });
+		TestGame.Save(dir, "RebornConfig", new List<m.RebornConfig> { new m.RebornConfig { RebornTimes = 0, AttributeMultiplier = 1, NeedRebornStoneNum = 1, TalentPt = 3, FunctionUnlockIcon1 = "", FunctionUnlockIcon2 = "", FunctionUnlockIcon3 = "" }, new m.RebornConfig { RebornTimes = 1, AttributeMultiplier = 2, NeedRebornStoneNum = 2, FunctionUnlockIcon1 = "", FunctionUnlockIcon2 = "", FunctionUnlockIcon3 = "" }, new m.RebornConfig { RebornTimes = 2, FunctionUnlockIcon1 = "", FunctionUnlockIcon2 = "", FunctionUnlockIcon3 = "" }, new m.RebornConfig { RebornTimes = 3, FunctionUnlockIcon1 = "", FunctionUnlockIcon2 = "", FunctionUnlockIcon3 = "" } });
+		TestGame.Save(dir, "VipConfig", new List<m.VipConfig> { new m.VipConfig { VipLevel = 0, Description = "VIP0" }, new m.VipConfig { VipLevel = 1, Description = "VIP1", BuyRebornStoneTimes = 1 } });
+		TestGame.Save(dir, "ConsumeConfig", new List<m.ConsumeConfig> { new m.ConsumeConfig { ConsumeTimes = 1, RebornStoneConsume = 100 } });
+		GameData.Instance.ResetGameData();
 		server = TestGame.Start(dir, "hero");
+		ReloadBattleTables();
 		Reload(RetinueConfigManger.Init, RetinueConfigManger.retinueConfigList, RetinueConfigManger.retinueConfigDic, RetinueConfigManger.retinueExpConfigDic, RetinueConfigManger.retinueRankConfigDic, RetinueConfigManger.retinueRaiseConfigDic, RetinueConfigManger.retinueShinningConfigDic);
 		Reload(ItemConfigManager.Init, ItemConfigManager.itemConfigDic, ItemConfigManager.itemConfigList, ItemConfigManager.accessConfigDic);
+		Reload(PlayerEXPConfigManager.Init, PlayerEXPConfigManager.expConfigDic, PlayerEXPConfigManager.rebornConfigDic, PlayerEXPConfigManager.levelRaiseConfigDic, PlayerEXPConfigManager.expDecayConfigDic);
+		RechargeConfigManager.topVIPLevel = -1;
+		Reload(RechargeConfigManager.Init, RechargeConfigManager.vipConfigDic, RechargeConfigManager.rechargeConfigDic, RechargeConfigManager.monthCardConfigDic, RechargeConfigManager.consumeConfigDic);
 		Reload(AptitudeStringConfigManager.Init, AptitudeStringConfigManager.aptitudeStringConfigList);
 		Assert.True(Player.User.EnterGame("小雄", 600));
 	}
 
 	// GameMain reads the tables once a process: a manager another test's GameMain (or rows) came first in reads ours again.
-	static void Reload(System.Action init, params System.Collections.ICollection[] tables)
+	internal static void Reload(System.Action init, params System.Collections.ICollection[] tables)
 	{
 		foreach (System.Collections.ICollection table in tables)
 			if (table is System.Collections.IDictionary)
@@ -44,6 +55,14 @@ public class HeroJobTests : System.IDisposable
 			else
 				((System.Collections.IList)table).Clear();
 		init();
+	}
+
+	// The start's equipment and relic tables that every battle-power calculation reads (the first shine level,
+	// the relic resonances' level 0), read again where another test's tables came first.
+	internal static void ReloadBattleTables()
+	{
+		Reload(EquipmentConfigManger.Init, EquipmentConfigManger.equipmentConfigList, EquipmentConfigManger.equipmentConfigDic, EquipmentConfigManger.equipmentLevelConfigDic, EquipmentConfigManger.equipmentRankConfigDic, EquipmentConfigManger.equipmentRaiseConfigDic, EquipmentConfigManger.equipmentEnchantConfigDic, EquipmentConfigManger.equipmentShinningConfigDic);
+		Reload(RelicConfigManager.Init, RelicConfigManager.relicConfigDic, RelicConfigManager.relicLevelConfigDic, RelicConfigManager.relicPosConfigDic, RelicConfigManager.relicRandomStateDic, RelicConfigManager.relicQRConfigDic, RelicConfigManager.relicSRConfigDic, RelicConfigManager.relicERConfigDic);
 	}
 
 	public void Dispose()
@@ -260,5 +279,92 @@ public class HeroJobTests : System.IDisposable
 		detail.OnOneBtnInsertBtnClicked();	// no rune to inlay: nothing asked
 		AssertNothingSent(server, Protocal.C2S_RETINUE_RANKUP);
 		Assert.Null(server.WaitFor((int)Protocal.C2S_RETINUE_INLAY_ONEKEY, 0));
+	}
+
+	// The player's own screen (main button 2): level, reborns and attributes; its talent and reborn buttons open
+	// their screens once the server unlocks them.
+	[Fact]
+	public void ThePlayersScreenShowsLevelRebornsAndAttributesAndOpensTalentAndReborn()
+	{
+		Tap("NavBtn2");
+		EquipmentHUD leading = UIMain.Instance.theLeadingPanel;
+		Assert.Equal(UIState.LeadingState, UIMain.Instance.RecentUISTate);
+		Assert.Equal("1", leading.levelNumLabel.text);
+		Assert.Equal("0 " + LSCManager.GetLS(LSInfo.转), leading.rebornTimesLabel.text);
+		Assert.Equal(HelperTools.TranslateBigDecimalToGString(GameData.Instance.playerInfo.playerBattleInfo.HP), leading.vitaNumLabel.text);
+		Assert.NotEqual("", leading.ARLabel.text);
+		Unlock(24);
+		Unlock(25);
+		leading.OnTalentBtnClick();
+		Assert.Equal(UIState.TalentState, UIMain.Instance.RecentUISTate);
+		UIMain.Instance.ReturnToLastUIState();
+		leading.OnRebornBtnClicked();
+		Assert.Equal(UIState.RebornState, UIMain.Instance.RecentUISTate);
+	}
+
+	// While locked, the player's screen's talent and reborn buttons say so and open nothing.
+	[Fact]
+	public void ThePlayersScreenKeepsLockedTalentAndRebornShut()
+	{
+		Tap("NavBtn2");
+		EquipmentHUD leading = UIMain.Instance.theLeadingPanel;
+		leading.OnTalentBtnClick();
+		leading.OnRebornBtnClicked();
+		Assert.Equal(UIState.LeadingState, UIMain.Instance.RecentUISTate);
+		Assert.Contains(LSCManager.GetLS(LSInfo.功能未解锁), Player.Game.ScreenText());
+	}
+
+	// Reborn from the player's screen: what it needs (level 100, its stones) and gives shows, the request goes to
+	// the server, and its answer opens the result screen.
+	[Fact]
+	public void ARebornGoesToTheServerAndTheResultScreenShowsWhatItGave()
+	{
+		Unlock(25);
+		server.Send(MessageType.S2C_HUMAN_EXPERIENCE_CHANGE, new ExperienceChangeProto { lv = 100 });
+		Items(RebornStone, 1);
+		Tap("NavBtn2");
+		UIMain.Instance.theLeadingPanel.OnRebornBtnClicked();
+		RebornPanel panel = UIMain.Instance.theRebornPanel;
+		Assert.Equal("1/1", panel.firstIngrediantNumLabel.text);
+		Assert.Equal("0", panel.renbornDetailInfo[0].rebornTalentCountLabel.text);
+		Assert.Equal("3", panel.renbornDetailInfo[1].rebornTalentCountLabel.text);
+		panel.OnRebornBtnClicked();
+		Assert.Equal(1, StandInServer.Read<IntValueProto>(Sent(server, Protocal.C2S_HUMAN_REBORN)).value);
+		server.Send(MessageType.S2C_HUMAN_REBORN_CHANGE, new RebornsResponseProto { result = 0, reborns = 1, staminaRecover = 10 });
+		Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.RebornResultState; }, 300));
+		RebornResultPanel result = UIMain.Instance.theRebornResultPanel;
+		Assert.Equal("100", result.levelCapFormerLabel.text);
+		Assert.Equal("200", result.levelCapAfterLabel.text);
+		Assert.Equal("3", result.talentPtAfterLabel.text);
+		Assert.Equal(1, GameData.Instance.playerInfo.rebornTimes);
+		Assert.False(UIMain.Instance.waitingServerPanel.activeSelf);
+	}
+
+	// Reborn is refused below level 100; short of stones it offers to buy them, which the VIP level limits:
+	// none at VIP 0 (the offer to reach VIP 1), at VIP 1 the price shows and the purchase goes to the server.
+	[Fact]
+	public void RebornNeedsLevel100AndItsStonesWhosePurchaseTheVipLevelLimits()
+	{
+		Unlock(25);
+		ChallengeTimesProto times = new ChallengeTimesProto();	// the day's reborn stone purchases (10), none used
+		times.challenges.Add(new ChallengeInfoProto { id = 10, battleTimes = 0 });
+		server.Send(MessageType.S2C_TOTALTIMES_RESET, times);
+		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.buyRebornStoneInfo != null; }, 300));
+		UIMain main = UIMain.Instance;
+		main.FadeToRebornPanel();
+		RebornPanel panel = main.theRebornPanel;
+		panel.OnRebornBtnClicked();
+		Assert.Equal(LSCManager.GetLS(LSInfo.快去升级), main.thePopUpPanel.contentLabel.text);
+		server.Send(MessageType.S2C_HUMAN_EXPERIENCE_CHANGE, new ExperienceChangeProto { lv = 100 });
+		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.Lv == 100; }, 300));
+		panel.OnRebornBtnClicked();
+		Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.需要VIP_), 1), main.theVIPHoneyTrapPanel.contentLabel.text);
+		server.Send(MessageType.S2C_VIP_CHANGE, new VipExpChangeProto { vipLevel = 1 });
+		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.vipLevel == 1; }, 300));
+		panel.OnRebornBtnClicked();
+		Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.您确定要花费钻石购买50个转生石吗_今日已购买转生石_次_当前VIP等级剩余购买次数_次), 100, 0, 1), main.thePopUpPanel.contentLabel.text);
+		AssertNothingSent(server, Protocal.C2S_HUMAN_REBORN);
+		main.thePopUpPanel.OnConfirmBtnClicked();
+		Assert.Equal(10, StandInServer.Read<IntValueProto>(Sent(server, Protocal.C2S_BUY_TIMES)).value);
 	}
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using GameServer;
 using lanmetia;
 using ProjectL;
@@ -5,8 +6,8 @@ using ProjectL.Network;
 using UnityEngine;
 using Xunit;
 
-// In-game jobs after the start: the rank list and the hang-up. Each boots to MainScene with the server stand-in,
-// which sends the screen's values and answers the request the screen sends.
+// In-game jobs after the start: the rank list, the hang-up and talents. Each boots to MainScene with the server
+// stand-in, which sends the screen's values and answers the request the screen sends.
 [Collection("Engine")]
 public class TalentHangUpRankJobTests : System.IDisposable
 {
@@ -15,7 +16,18 @@ public class TalentHangUpRankJobTests : System.IDisposable
 	public TalentHangUpRankJobTests()
 	{
 		Engine.Reset();
-		server = TestGame.Start(TestGame.NewResources(), "ranker");
+		string dir = TestGame.NewResources();
+		TestGame.Save(dir, "TalentConfig", new List<m.TalentConfig> { new m.TalentConfig { ID = 1, Icon = "", MaxLevel = 10, TalentName = "蛮力", TalentDescript = "攻击+|%", PrimaryAttibutes = 10, AttributeGrowth = 5 } });
+		TestGame.Save(dir, "TalentLevelConfig", new List<m.TalentLevelConfig> { new m.TalentLevelConfig { TalentLevel = 1, TalentLevelUpNeedCount = 1 }, new m.TalentLevelConfig { TalentLevel = 2, TalentLevelUpNeedCount = 2 } });
+		TestGame.Save(dir, "TalentCreateConfig", new List<m.TalentCreateConfig> { new m.TalentCreateConfig { TalentCount = 0, CreateNeTalentNeedCount = 1 }, new m.TalentCreateConfig { TalentCount = 1, CreateNeTalentNeedCount = 2 } });
+		TestGame.Save(dir, "ExpDecayConfig", new List<m.ExpDecayConfig> { new m.ExpDecayConfig { LevelDelta = 0, DecayFactor = 1 } });
+		GameData.Instance.ResetGameData();
+		server = TestGame.Start(dir, "ranker");
+		// GameMain reads the tables once a process: where another test's GameMain came first, read these again
+		TalentConfigManger.totalTalentConfigNum = 0;
+		HeroJobTests.Reload(TalentConfigManger.Init, TalentConfigManger.talentConfigDic, TalentConfigManger.talentLevelConfigDic, TalentConfigManger.talentLevelUpToNeedHowMuchTalentPtList, TalentConfigManger.talentCreateConfigDic);
+		HeroJobTests.ReloadBattleTables();
+		HeroJobTests.Reload(PlayerEXPConfigManager.Init, PlayerEXPConfigManager.expConfigDic, PlayerEXPConfigManager.rebornConfigDic, PlayerEXPConfigManager.levelRaiseConfigDic, PlayerEXPConfigManager.expDecayConfigDic);	// the player's screen's
 		Assert.True(Player.User.EnterGame("小榜", 600));
 	}
 
@@ -38,7 +50,6 @@ public class TalentHangUpRankJobTests : System.IDisposable
 	{
 		DamageLadderPanel ladder = UIMain.Instance.theDamageLadderPanel;
 		LadderRankingDetail detail = ladder.theLadderRankingDetail;
-		detail.playerRankingTemplate.AddComponent<RankingPlayerInfo>();
 		ladder.FadeToLadderRankingState();
 		ProtoMessage sent = null;
 		Assert.True(Engine.RunUntil(delegate { return (sent = server.WaitFor((int)Protocal.C2S_RANKILIST, 0)) != null; }, 300));
@@ -93,7 +104,6 @@ public class TalentHangUpRankJobTests : System.IDisposable
 	public void ADoubleHangUpRewardNeedsVip8AndItsDiamonds()
 	{
 		UIMain main = UIMain.Instance;
-		main.theVIPHoneyTrapPanel.gameObject.AddComponent<UIPanel>();
 		OnHooKPanel panel = main.theOnHookPanel;
 		panel.OnTakeAllBtnDoubleRewardClicked();
 		Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.需要VIP_), 8), main.theVIPHoneyTrapPanel.contentLabel.text);
@@ -105,5 +115,92 @@ public class TalentHangUpRankJobTests : System.IDisposable
 		main.thePopUpPanel.OnConfirmBtnClicked();
 		Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.需要充值_钻石), 4), main.theVIPHoneyTrapPanel.contentLabel.text);
 		Assert.Null(server.WaitFor((int)Protocal.C2S_HANGUP_RECEIVE, 200));
+	}
+
+	static ProtoMessage Sent(StandInServer server, Protocal id)
+	{
+		ProtoMessage sent = null;
+		Assert.True(Engine.RunUntil(delegate { return (sent = server.WaitFor((int)id, 0)) != null; }, 300));
+		return sent;
+	}
+
+	// The talent page from the player's screen (its talent button, unlocked by the server): the points the server
+	// gives, a new talent and a level-up asked of the server and their answers shown, then the second page put in use.
+	[Fact]
+	public void ATalentLevelUpGoesToTheServerAndItsAnswerShows()
+	{
+		UIMain main = UIMain.Instance;
+		Unlock(24, 56);	// talent, its second page
+		server.Send(MessageType.S2C_TAlENT_CHANGe, new TalentChangeProto { firstTabRemain = 5, humanTalent = 5 });
+		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.GetTargetTalentSystem(1).remainTalent == 5; }, 300));
+		UICamera.Click(main.transform.Find("NavBtn2").gameObject);
+		main.theLeadingPanel.OnTalentBtnClick();
+		Assert.Equal(UIState.TalentState, main.RecentUISTate);
+		TalentPanel panel = main.theTalentPanel;
+		Assert.Equal("5", panel.talentPtCountLabel.text);
+		Assert.Equal("1", panel.talentCostLabel.text);
+
+		panel.OnCreateNewTalentBtnClicked();
+		Sent(server, Protocal.C2S_TALENT_CREATE);
+		server.Send(MessageType.S2C_TALENT_CREATE, new TalentCreateResponseProto { result = 0, id = 1, talent = 4, tabId = 1 });
+		Assert.True(Engine.RunUntil(delegate { return panel.talentPtCountLabel.text == "4"; }, 300));
+		TalentTemplateProp talent = panel.talentInfoRoot.transform.Find("TalentItem1").GetComponent<TalentTemplateProp>();
+		Assert.Equal("蛮力", talent.talentNameLabel.text);
+		Assert.Equal("·攻击+10%", talent.talentInfoLabel.text);
+
+		talent.OnStrengthenBtnClicked();
+		TalentLevelupRequestProto request = StandInServer.Read<TalentLevelupRequestProto>(Sent(server, Protocal.C2S_TALENT_LEVELUP));
+		Assert.Equal(1, request.id);
+		Assert.Equal(1, request.levelup);
+		server.Send(MessageType.S2C_TATLENT_LEVELUP, new TalentLevelupResponseProto { result = 0, id = 1, level = 2, talent = 3, tabId = 1 });
+		Assert.True(Engine.RunUntil(delegate { return panel.talentPtCountLabel.text == "3"; }, 300));
+		talent = panel.talentInfoRoot.transform.Find("TalentItem1").GetComponent<TalentTemplateProp>();
+		Assert.Equal("2", talent.talentLevelLabel.text);
+		Assert.Equal("·攻击+15%", talent.talentInfoLabel.text);
+
+		panel.OnTab2BtnClicked();
+		Assert.Equal("0", panel.talentPtCountLabel.text);
+		panel.OnApplyThisTabBtnClicked();
+		Assert.Equal(2, StandInServer.Read<IntValueProto>(Sent(server, Protocal.C2S_CHANGE_TALENT_TAB)).value);
+		server.Send(MessageType.S2C_CHANGE_TALENT_TAB, new IntIntProto { intValue1 = 0, intValue2 = 2 });
+		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.GetRecentActivatedTalentSystem().tabID == 2; }, 300));
+		Assert.False(main.waitingServerPanel.activeSelf);
+	}
+
+	// A talent is made and strengthened only on the page in use: on the other page the client says so and asks
+	// nothing; the rules' screen stays shut while its function is locked.
+	[Fact]
+	public void TalentsChangeOnlyOnThePageInUseAndTheRulesScreenNeedsItsFunction()
+	{
+		UIMain main = UIMain.Instance;
+		Unlock(56);
+		main.FadeToTalentPanel();
+		TalentPanel panel = main.theTalentPanel;
+		panel.OnTab2BtnClicked();
+		panel.OnCreateNewTalentBtnClicked();
+		Assert.Contains(LSCManager.GetLS(LSInfo.请先启用该页天赋), FloatingLines());
+		panel.OnJumpToRuleBtnClicked();
+		Assert.Equal(UIState.TalentState, main.RecentUISTate);
+		Engine.Run(10);
+		Assert.Null(server.WaitFor((int)Protocal.C2S_TALENT_CREATE, 50));
+	}
+
+	// The server's message unlocking functions.
+	void Unlock(params int[] functions)
+	{
+		FunctionLockChangeProto unlock = new FunctionLockChangeProto();
+		foreach (int function in functions)
+			unlock.functions.Add(new IntBoolProto { intValue = function, boolValue = true });
+		server.Send(MessageType.S2C_FUNCTION_LOCK_CHANGE, unlock);
+		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.functionUnlock.targetFunctionIDIsUnlocked(functions[0]); }, 300));
+	}
+
+	// The floating lines shown and waiting.
+	static string FloatingLines()
+	{
+		string lines = Player.Game.ScreenText();
+		foreach (AttributeChangeSingleLine line in AttributeChangeManager.attributeChangeSingleLineQueue)
+			lines += "\n" + line.showingString;
+		return lines;
 	}
 }
