@@ -13,6 +13,7 @@ public class HeroJobTests : System.IDisposable
 	const int ExpBook = 50004;
 	const int RaiseStone = 50003;
 	const int RebornStone = 50002;
+	const int AwakeStone = 50010;
 	const int Rune = 59001;	// the rune of the hero's rune slots at rank 1 (59000 + the slot's number)
 	StandInServer server;
 
@@ -20,12 +21,12 @@ public class HeroJobTests : System.IDisposable
 	{
 		Engine.Reset();
 		string dir = TestGame.NewResources();
-		TestGame.Save(dir, "EntourageConfig", new List<m.EntourageConfig> { new m.EntourageConfig { ID = Hero, Name = "Hugo", Prefix = "", SetInfo = "", PeakSetInfo = "", AwakePowerString = "", Aptitude = "A", RuneSlot1 = 1, RuneSlot2 = 1, RuneSlot3 = 1, RuneSlot4 = 1 } });
+		TestGame.Save(dir, "EntourageConfig", new List<m.EntourageConfig> { new m.EntourageConfig { ID = Hero, Name = "Hugo", Prefix = "", SetInfo = "", PeakSetInfo = "", AwakePowerString = "1", AwakeConsumeItemID = AwakeStone, Aptitude = "A", RuneSlot1 = 1, RuneSlot2 = 1, RuneSlot3 = 1, RuneSlot4 = 1 } });
 		TestGame.Save(dir, "EntourageRankConfig", new List<m.EntourageRankConfig> { new m.EntourageRankConfig { RankID = 1, RarityColorID = 1, suffix = "", AttributeMultiplier = 1 }, new m.EntourageRankConfig { RankID = 2, RarityColorID = 2, suffix = "+1", AttributeMultiplier = 2 } });
 		TestGame.Save(dir, "EntourageExpConfig", new List<m.EntourageExpConfig> { new m.EntourageExpConfig { ExpID = 0, ExpBookCost = 3 } });
 		TestGame.Save(dir, "EntourageRaiseConfig", new List<m.EntourageRaiseConfig> { new m.EntourageRaiseConfig { RaiseID = 1, RaiseStoneNum = 2 }, new m.EntourageRaiseConfig { RaiseID = 2, NeedPlayerRebornTimes = 1 } });
 		List<m.ItemConfig> items = new List<m.ItemConfig>();
-		foreach (int item in new int[] { ExpBook, RaiseStone, RebornStone, Rune })
+		foreach (int item in new int[] { ExpBook, RaiseStone, RebornStone, AwakeStone, Rune })
 			items.Add(new m.ItemConfig { ID = item, Name = "Item" + item, Icon = "", ItemType = 1, GemAttributeBonus = "1:0" });
 		TestGame.Save(dir, "ItemConfig", items);
 		TestGame.Save(dir, "AptitudeStringConfig", new List<m.AptitudeStringConfig> { new m.AptitudeStringConfig { ApptitudeString = "A", AnimationStartColor = "", AnimationEndColor = "" } });
@@ -34,6 +35,8 @@ public class HeroJobTests : System.IDisposable
 		TestGame.Save(dir, "RebornConfig", new List<m.RebornConfig> { new m.RebornConfig { RebornTimes = 0, AttributeMultiplier = 1, NeedRebornStoneNum = 1, TalentPt = 3, FunctionUnlockIcon1 = "", FunctionUnlockIcon2 = "", FunctionUnlockIcon3 = "" }, new m.RebornConfig { RebornTimes = 1, AttributeMultiplier = 2, NeedRebornStoneNum = 2, FunctionUnlockIcon1 = "", FunctionUnlockIcon2 = "", FunctionUnlockIcon3 = "" }, new m.RebornConfig { RebornTimes = 2, FunctionUnlockIcon1 = "", FunctionUnlockIcon2 = "", FunctionUnlockIcon3 = "" }, new m.RebornConfig { RebornTimes = 3, FunctionUnlockIcon1 = "", FunctionUnlockIcon2 = "", FunctionUnlockIcon3 = "" } });
 		TestGame.Save(dir, "VipConfig", new List<m.VipConfig> { new m.VipConfig { VipLevel = 0, Description = "VIP0" }, new m.VipConfig { VipLevel = 1, Description = "VIP1", BuyRebornStoneTimes = 1 } });
 		TestGame.Save(dir, "ConsumeConfig", new List<m.ConsumeConfig> { new m.ConsumeConfig { ConsumeTimes = 1, RebornStoneConsume = 100 } });
+		TestGame.Save(dir, "AwakePowerConfig", new List<m.AwakePowerConfig> { new m.AwakePowerConfig { AwakeID = 1, AwakePowerName = "Fury", AwakePowerDes = "Rage" } });
+		TestGame.Save(dir, "AwakeBaseConfig", new List<m.AwakeBaseConfig> { new m.AwakeBaseConfig { AwakeLevel = 1, LevelNeeded = 1, RaiseNeeded = 1, RankNeeded = 1, MaterialAmountNeeded = 3 } });
 		GameData.Instance.ResetGameData();
 		server = TestGame.Start(dir, "hero");
 		ReloadBattleTables();
@@ -42,6 +45,7 @@ public class HeroJobTests : System.IDisposable
 		Reload(PlayerEXPConfigManager.Init, PlayerEXPConfigManager.expConfigDic, PlayerEXPConfigManager.rebornConfigDic, PlayerEXPConfigManager.levelRaiseConfigDic, PlayerEXPConfigManager.expDecayConfigDic);
 		RechargeConfigManager.topVIPLevel = -1;
 		Reload(RechargeConfigManager.Init, RechargeConfigManager.vipConfigDic, RechargeConfigManager.rechargeConfigDic, RechargeConfigManager.monthCardConfigDic, RechargeConfigManager.consumeConfigDic);
+		Reload(AwakePowerConfigManager.Init, AwakePowerConfigManager.awakePowerDic, AwakePowerConfigManager.awakeBaseDic);
 		Reload(AptitudeStringConfigManager.Init, AptitudeStringConfigManager.aptitudeStringConfigList);
 		Assert.True(Player.User.EnterGame("小雄", 600));
 	}
@@ -366,5 +370,30 @@ public class HeroJobTests : System.IDisposable
 		AssertNothingSent(server, Protocal.C2S_HUMAN_REBORN);
 		main.thePopUpPanel.OnConfirmBtnClicked();
 		Assert.Equal(10, StandInServer.Read<IntValueProto>(Sent(server, Protocal.C2S_BUY_TIMES)).value);
+	}
+
+	// Awakening from the strengthen screen (its awake button, unlocked by the server): the next awakening's power,
+	// needs and material show; the request goes to the server and its answer shows the new power.
+	[Fact]
+	public void AwakeningAHeroGoesToTheServerAndItsNewPowerShows()
+	{
+		HeroIntoFormation();
+		Unlock(60);
+		Items(AwakeStone, 5);
+		UIMain.Instance.theRetinueDetailPanel.OnStrengthenBtnClicked();
+		UIMain.Instance.theRetinueStrengthenPanel.OnAwakeClicked();
+		AwakeDetailPanel panel = UIMain.Instance.theAwakeDetailPanel;
+		Assert.Equal(UIState.AwakeDetailState, UIMain.Instance.RecentUISTate);
+		Assert.Equal("[FFFFFF][FDD794]【Fury】[-]:Rage", panel.awakeSkillLabel.text);
+		Assert.Equal("3", panel.consumeInfoLabel.text);
+		Assert.Equal("5", panel.ownInfoLabel.text);
+		panel.OnAwakeBtnClicked();
+		IntIntProto request = StandInServer.Read<IntIntProto>(Sent(server, Protocal.C2S_RETINUEAWAKE));
+		Assert.Equal(Hero, request.intValue1);
+		server.Send(MessageType.S2C_RETINUEAWAKE, new RetinueAwakeChangeProto { result = 0, retinueId = Hero, retinueAwakeLevel = 1 });
+		Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.RankRaiseState; }, 300));
+		Assert.Equal(1, GameData.Instance.playerInfo.GetRetinue(Hero).awakeLevel);
+		Assert.Equal("[FFFFFF][FDD794]【Fury】[-]:Rage", UIMain.Instance.theRankRaisePanel.awakeSkillLabel.text);
+		Assert.False(UIMain.Instance.waitingServerPanel.activeSelf);
 	}
 }
