@@ -37,6 +37,8 @@ public class HeroJobTests : System.IDisposable
 		TestGame.Save(dir, "ConsumeConfig", new List<m.ConsumeConfig> { new m.ConsumeConfig { ConsumeTimes = 1, RebornStoneConsume = 100 } });
 		TestGame.Save(dir, "AwakePowerConfig", new List<m.AwakePowerConfig> { new m.AwakePowerConfig { AwakeID = 1, AwakePowerName = "Fury", AwakePowerDes = "Rage" } });
 		TestGame.Save(dir, "AwakeBaseConfig", new List<m.AwakeBaseConfig> { new m.AwakeBaseConfig { AwakeLevel = 1, LevelNeeded = 1, RaiseNeeded = 1, RankNeeded = 1, MaterialAmountNeeded = 3 } });
+		TestGame.Save(dir, "EntourageStarConfig", new List<m.EntourageStarConfig> { new m.EntourageStarConfig { StarMarkLevel = 1, TotalStarNeeded = 1, AttributePercentageUp = 0.1 }, new m.EntourageStarConfig { StarMarkLevel = 2, TotalStarNeeded = 5, AttributePercentageUp = 0.2 } });
+		TestGame.Save(dir, "EntourageResonanceConfig", new List<m.EntourageResonanceConfig> { new m.EntourageResonanceConfig { ResonanceLevel = 1, NeedRetinueNum = 1, RankNeeded = 1, AttributePercentageUp = 0.05 }, new m.EntourageResonanceConfig { ResonanceLevel = 2, NeedRetinueNum = 2, RankNeeded = 2, AttributePercentageUp = 0.1 } });
 		GameData.Instance.ResetGameData();
 		server = TestGame.Start(dir, "hero");
 		ReloadBattleTables();
@@ -46,6 +48,7 @@ public class HeroJobTests : System.IDisposable
 		RechargeConfigManager.topVIPLevel = -1;
 		Reload(RechargeConfigManager.Init, RechargeConfigManager.vipConfigDic, RechargeConfigManager.rechargeConfigDic, RechargeConfigManager.monthCardConfigDic, RechargeConfigManager.consumeConfigDic);
 		Reload(AwakePowerConfigManager.Init, AwakePowerConfigManager.awakePowerDic, AwakePowerConfigManager.awakeBaseDic);
+		Reload(StarMarkAndResonanceConfigManager.Init, StarMarkAndResonanceConfigManager.equipmentStarMarkDic, StarMarkAndResonanceConfigManager.equipmentStarMarkList, StarMarkAndResonanceConfigManager.equipmentResonanceDic, StarMarkAndResonanceConfigManager.equipmentResonanceList, StarMarkAndResonanceConfigManager.retinueStarMarkDic, StarMarkAndResonanceConfigManager.retinueStarMarkList, StarMarkAndResonanceConfigManager.retinueResonanceDic, StarMarkAndResonanceConfigManager.retinueResonanceList);
 		Reload(AptitudeStringConfigManager.Init, AptitudeStringConfigManager.aptitudeStringConfigList);
 		Assert.True(Player.User.EnterGame("小雄", 600));
 	}
@@ -395,5 +398,26 @@ public class HeroJobTests : System.IDisposable
 		Assert.Equal(1, GameData.Instance.playerInfo.GetRetinue(Hero).awakeLevel);
 		Assert.Equal("[FFFFFF][FDD794]【Fury】[-]:Rage", UIMain.Instance.theRankRaisePanel.awakeSkillLabel.text);
 		Assert.False(UIMain.Instance.waitingServerPanel.activeSelf);
+	}
+
+	// The detail's star mark and resonance: the levels the formation's heroes reach (stars, ranks) show, and each
+	// popup shows its level's and the next level's need and effect.
+	[Fact]
+	public void TheStarMarkAndResonancePopUpsShowTheFormationsLevelAndTheNext()
+	{
+		HeroIntoFormation();
+		EntourageDetailPanel detail = UIMain.Instance.theRetinueDetailPanel;
+		Assert.Equal("1", detail.starMarkLevelLabel.text);
+		Assert.Equal("1", detail.resonanceLevelLabel.text);
+		detail.OnRetinueStarMarkBtnClicked();
+		RetinueDetailStarMarkPopUp starMark = detail.theRetinueStarMarkPopUp;
+		Assert.True(starMark.gameObject.activeSelf);
+		Assert.Equal(LSCManager.GetLS(LSInfo.随从总星标) + " 5", starMark.nextStarMarkRequirementLabel.text);
+		Assert.Equal("Lv.2 " + LSCManager.GetLS(LSInfo.全属性) + "x" + HelperTools.TranslateDoubleToGString(1.2), starMark.nextStarMarkEffectLabel.text);
+		detail.OnRetinueResonanceBtnClicked();
+		RetinueDetailResonancePopUp resonance = detail.theRetinueResonancePopUp;
+		Assert.True(resonance.gameObject.activeSelf);
+		Assert.StartsWith("2 x ", resonance.nextResonanceRequirementLabel.text);
+		Assert.Equal("Lv.1 " + LSCManager.GetLS(LSInfo.全属性) + "x" + HelperTools.TranslateDoubleToGString(1.05), resonance.recentResonanceEffectLabel.text);
 	}
 }
