@@ -29,6 +29,9 @@ namespace Player
 				detail.gemSlots[i].runeSlotNo = i;
 			detail.retinueSkillSprites = HeroElements<UISprite>(detail, "Skill", 4);	// active skill, three passive
 			detail.retinueSkillLockedMark = HeroObjects(detail, "SkillLocked", 4);	// the same four
+			// its popups wait hidden until a button opens them
+			foreach (Component popUp in new Component[] { detail.theRetinueStarMarkPopUp, detail.theRetinueResonancePopUp, detail.theDeityPopUp, detail.theRefreshDeityPopUp, detail.theRelicPopUp })
+				popUp.gameObject.SetActive(false);
 
 			// the player's own screen: a slot for each equipment type (GameDefine.EQUIPMENT_TYPE_FIRSTWEAPON..SHOULDER)
 			EquipmentHUD leading = main.theLeadingPanel;

@@ -22,7 +22,7 @@ public class HeroJobTests : System.IDisposable
 		Engine.Reset();
 		string dir = TestGame.NewResources();
 		TestGame.Save(dir, "EntourageConfig", new List<m.EntourageConfig> { new m.EntourageConfig { ID = Hero, Name = "Hugo", Prefix = "", SetInfo = "", PeakSetInfo = "", AwakePowerString = "1", AwakeConsumeItemID = AwakeStone, Aptitude = "A", RuneSlot1 = 1, RuneSlot2 = 1, RuneSlot3 = 1, RuneSlot4 = 1 } });
-		TestGame.Save(dir, "EntourageRankConfig", new List<m.EntourageRankConfig> { new m.EntourageRankConfig { RankID = 1, RarityColorID = 1, suffix = "", AttributeMultiplier = 1 }, new m.EntourageRankConfig { RankID = 2, RarityColorID = 2, suffix = "+1", AttributeMultiplier = 2 } });
+		TestGame.Save(dir, "EntourageRankConfig", new List<m.EntourageRankConfig> { new m.EntourageRankConfig { RankID = 1, RarityColorID = 1, suffix = "", AttributeMultiplier = 1 }, new m.EntourageRankConfig { RankID = 2, RarityColorID = 2, suffix = "+1", AttributeMultiplier = 2 }, new m.EntourageRankConfig { RankID = 22, RarityColorID = 7, suffix = "", AttributeMultiplier = 3 } });
 		TestGame.Save(dir, "EntourageExpConfig", new List<m.EntourageExpConfig> { new m.EntourageExpConfig { ExpID = 0, ExpBookCost = 3 } });
 		TestGame.Save(dir, "EntourageRaiseConfig", new List<m.EntourageRaiseConfig> { new m.EntourageRaiseConfig { RaiseID = 1, RaiseStoneNum = 2 }, new m.EntourageRaiseConfig { RaiseID = 2, NeedPlayerRebornTimes = 1 } });
 		List<m.ItemConfig> items = new List<m.ItemConfig>();
@@ -419,5 +419,26 @@ public class HeroJobTests : System.IDisposable
 		Assert.True(resonance.gameObject.activeSelf);
 		Assert.StartsWith("2 x ", resonance.nextResonanceRequirementLabel.text);
 		Assert.Equal("Lv.1 " + LSCManager.GetLS(LSInfo.全属性) + "x" + HelperTools.TranslateDoubleToGString(1.05), resonance.recentResonanceEffectLabel.text);
+	}
+
+	// The deity popup opens only for a hero of rank 22 or more (else the rank it needs floats): then its sixteen
+	// deity slots and the player's belief points show.
+	[Fact]
+	public void TheDeityPopUpNeedsRank22AndShowsTheSlotsAndBeliefPoints()
+	{
+		HeroIntoFormation();
+		Unlock(54);
+		EntourageDetailPanel detail = UIMain.Instance.theRetinueDetailPanel;
+		detail.OnDeityBtnClicked();
+		Assert.True(Floats(string.Format(LSCManager.GetLS(LSInfo.进阶为_开启), HelperTools.GetRarityChineseName(7))));
+		Assert.False(detail.theDeityPopUp.gameObject.activeSelf);
+		server.Send(MessageType.S2C_BELIEF_BELIEFVALUE_CHANGE, new IntValueProto { value = 40 });
+		server.Send(MessageType.S2C_RETINUE_RANKUP, new RetinueRankUpResponseProto { result = 0, id = Hero, rank = 22 });
+		Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.RankRaiseState; }, 300));
+		UIMain.Instance.ReturnToLastUIState();
+		detail.OnDeityBtnClicked();
+		Assert.True(detail.theDeityPopUp.gameObject.activeSelf);
+		Assert.Equal("40", detail.theDeityPopUp.beliefPtLabel.text);
+		Assert.Equal(16, detail.theDeityPopUp.thePropRoot.GetComponentsInChildren<RetinueDetailDeityPopUpDeityProp>().Length);
 	}
 }
