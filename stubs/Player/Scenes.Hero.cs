@@ -29,6 +29,11 @@ namespace Player
 				detail.gemSlots[i].runeSlotNo = i;
 			detail.retinueSkillSprites = HeroElements<UISprite>(detail, "Skill", 4);	// active skill, three passive
 			detail.retinueSkillLockedMark = HeroObjects(detail, "SkillLocked", 4);	// the same four
+			// its relic slots, one for each relic position (a hero holds up to six relics)
+			RetinueDetailRelicRoot relics = detail.theRetinueDetailRelicRoot;
+			relics.relicSlotList.AddRange(HeroElements<RetinueDetailRelicSlot>(relics, "RelicSlot", 6));
+			// a relic's six attribute lines in its detail popup
+			main.theRelicDetailPopUp.attributeAnimationManagers = HeroElements<NumGrowAnimationManager>(main.theRelicDetailPopUp, "Attribute", 6);
 			// its popups wait hidden until a button opens them
 			foreach (Component popUp in new Component[] { detail.theRetinueStarMarkPopUp, detail.theRetinueResonancePopUp, detail.theDeityPopUp, detail.theRefreshDeityPopUp, detail.theRelicPopUp })
 				popUp.gameObject.SetActive(false);

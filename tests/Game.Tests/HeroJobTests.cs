@@ -39,10 +39,10 @@ public class HeroJobTests : System.IDisposable
 		TestGame.Save(dir, "AwakeBaseConfig", new List<m.AwakeBaseConfig> { new m.AwakeBaseConfig { AwakeLevel = 1, LevelNeeded = 1, RaiseNeeded = 1, RankNeeded = 1, MaterialAmountNeeded = 3 } });
 		TestGame.Save(dir, "EntourageStarConfig", new List<m.EntourageStarConfig> { new m.EntourageStarConfig { StarMarkLevel = 1, TotalStarNeeded = 1, AttributePercentageUp = 0.1 }, new m.EntourageStarConfig { StarMarkLevel = 2, TotalStarNeeded = 5, AttributePercentageUp = 0.2 } });
 		TestGame.Save(dir, "EntourageResonanceConfig", new List<m.EntourageResonanceConfig> { new m.EntourageResonanceConfig { ResonanceLevel = 1, NeedRetinueNum = 1, RankNeeded = 1, AttributePercentageUp = 0.05 }, new m.EntourageResonanceConfig { ResonanceLevel = 2, NeedRetinueNum = 2, RankNeeded = 2, AttributePercentageUp = 0.1 } });
+		TestGame.Save(dir, "RelicTypeConfig", new List<m.RelicTypeConfig> { new m.RelicTypeConfig { ID = 1, Name = "Crown", Icon = "", Set2EffectDesc = "", Set4EffectDesc = "" } });
 		GameData.Instance.ResetGameData();
 		server = TestGame.Start(dir, "hero");
 		ReloadBattleTables();
-		Reload(RetinueConfigManger.Init, RetinueConfigManger.retinueConfigList, RetinueConfigManger.retinueConfigDic, RetinueConfigManger.retinueExpConfigDic, RetinueConfigManger.retinueRankConfigDic, RetinueConfigManger.retinueRaiseConfigDic, RetinueConfigManger.retinueShinningConfigDic);
 		Reload(ItemConfigManager.Init, ItemConfigManager.itemConfigDic, ItemConfigManager.itemConfigList, ItemConfigManager.accessConfigDic);
 		Reload(PlayerEXPConfigManager.Init, PlayerEXPConfigManager.expConfigDic, PlayerEXPConfigManager.rebornConfigDic, PlayerEXPConfigManager.levelRaiseConfigDic, PlayerEXPConfigManager.expDecayConfigDic);
 		RechargeConfigManager.topVIPLevel = -1;
@@ -64,11 +64,12 @@ public class HeroJobTests : System.IDisposable
 		init();
 	}
 
-	// The start's equipment and relic tables that every battle-power calculation reads (the first shine level,
-	// the relic resonances' level 0), read again where another test's tables came first.
+	// The start's equipment, hero and relic tables that every battle-power calculation reads (the first shine
+	// levels, the relic resonances' level 0), with a test's own rows, read again where another test's came first.
 	internal static void ReloadBattleTables()
 	{
 		Reload(EquipmentConfigManger.Init, EquipmentConfigManger.equipmentConfigList, EquipmentConfigManger.equipmentConfigDic, EquipmentConfigManger.equipmentLevelConfigDic, EquipmentConfigManger.equipmentRankConfigDic, EquipmentConfigManger.equipmentRaiseConfigDic, EquipmentConfigManger.equipmentEnchantConfigDic, EquipmentConfigManger.equipmentShinningConfigDic);
+		Reload(RetinueConfigManger.Init, RetinueConfigManger.retinueConfigList, RetinueConfigManger.retinueConfigDic, RetinueConfigManger.retinueExpConfigDic, RetinueConfigManger.retinueRankConfigDic, RetinueConfigManger.retinueRaiseConfigDic, RetinueConfigManger.retinueShinningConfigDic);
 		Reload(RelicConfigManager.Init, RelicConfigManager.relicConfigDic, RelicConfigManager.relicLevelConfigDic, RelicConfigManager.relicPosConfigDic, RelicConfigManager.relicRandomStateDic, RelicConfigManager.relicQRConfigDic, RelicConfigManager.relicSRConfigDic, RelicConfigManager.relicERConfigDic);
 	}
 
@@ -440,5 +441,48 @@ public class HeroJobTests : System.IDisposable
 		Assert.True(detail.theDeityPopUp.gameObject.activeSelf);
 		Assert.Equal("40", detail.theDeityPopUp.beliefPtLabel.text);
 		Assert.Equal(16, detail.theDeityPopUp.thePropRoot.GetComponentsInChildren<RetinueDetailDeityPopUpDeityProp>().Length);
+	}
+
+	// Relics: the relic palace (main button 25) lists the relics the server gives; from the hero detail, an empty
+	// relic slot opens the relic package for its position, a relic's equip button asks the server to inlay it and
+	// the answer shows it in the slot; the one-key take-off asks to take it off again.
+	[Fact]
+	public void ARelicFromThePackageGoesIntoTheHerosSlotThroughTheServer()
+	{
+		HeroIntoFormation();
+		Unlock(Function_TypeName.上古遗迹);
+		RelicChangeProto change = new RelicChangeProto { type = 0 };
+		change.relics.Add(new RelicProto { instId = 7, type = 1, position = 1, rank = 1, lv = 1 });
+		server.Send(MessageType.S2C_RELIC_CHANGE, change);
+		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.relicPackageList.Count == 1; }, 300));
+		Tap("NavBtn25");
+		Assert.Equal(UIState.RelicPalaceState, UIMain.Instance.RecentUISTate);
+		RelicPalacePanel palace = UIMain.Instance.theRelicPalacePanel;
+		palace.OnRelicPackageBtnClicked();
+		Assert.Single(palace.theRelicPackageRoot.theRelicPackagePropRoot.GetComponentsInChildren<RelicPackageProp>());
+
+		Tap("NavBtn3");
+		EntourageDetailPanel detail = UIMain.Instance.theRetinueDetailPanel;
+		detail.OnShiftToRelicBtnClicked();
+		RetinueDetailRelicSlot slot = detail.theRetinueDetailRelicRoot.relicSlotList[0];
+		UICamera.Click(slot.gameObject);
+		Assert.Equal(UIState.RelicPackageState, UIMain.Instance.RecentUISTate);
+		RelicPackageProp relic = UIMain.Instance.theRelicPackagePanel.theRelicPackageRoot.theRelicPackagePropRoot.GetComponentInChildren<RelicPackageProp>();
+		Assert.Equal(7, relic.relicCache.instID);
+		UICamera.Click(relic.gameObject);
+		UIMain.Instance.theRelicDetailPopUp.OnRelicEquipBtnClicked();
+		RelicInlayProto inlay = StandInServer.Read<RelicInlayProto>(Sent(server, Protocal.C2S_RELIC_INLAY));
+		Assert.Equal(7, inlay.instId);
+		Assert.Equal(Hero, inlay.retinueId);
+		Assert.Equal(1, inlay.slotId);
+		server.Send(MessageType.S2C_RELIC_INLAY, new RelicInlayResultProto { result = 0, inlayProto = inlay });
+		Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.RetinueDetailStateTop && slot.relicCache != null; }, 300));
+		Assert.False(slot.plusMark.activeSelf);
+		lock (server.Received)
+			server.Received.Clear();
+		detail.OnOneBtnTakeDownRelicBtnClicked();
+		inlay = StandInServer.Read<RelicInlayProto>(Sent(server, Protocal.C2S_RELIC_INLAY));
+		Assert.Equal(0, inlay.instId);
+		Assert.Equal(1, inlay.slotId);
 	}
 }

@@ -226,6 +226,7 @@ public class C_Retinue
 		raise = 1;
 		retinueType = config.heroType;
 		retinueSetInfoList.AddRange(config.retinueSetInfoList);
+		relicList.AddRange(new int[6]);	// six empty relic slots, as a retinue from the login has
 		runeAbility = new C_WeaponAbility();
 		godHoodsInfo = new C_GodHoodsInfo();
 	}
