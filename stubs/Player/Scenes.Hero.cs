@@ -35,7 +35,7 @@ namespace Player
 			// a relic's six attribute lines in its detail popup
 			main.theRelicDetailPopUp.attributeAnimationManagers = HeroElements<NumGrowAnimationManager>(main.theRelicDetailPopUp, "Attribute", 6);
 			// its popups wait hidden until a button opens them
-			foreach (Component popUp in new Component[] { detail.theRetinueStarMarkPopUp, detail.theRetinueResonancePopUp, detail.theDeityPopUp, detail.theRefreshDeityPopUp, detail.theRelicPopUp })
+			foreach (Component popUp in new Component[] { detail.theRetinueStarMarkPopUp, detail.theRetinueResonancePopUp, detail.theDeityPopUp, detail.theRefreshDeityPopUp, detail.theRelicPopUp, detail.theRetinueRuneInsertPanel })
 				popUp.gameObject.SetActive(false);
 
 			// the player's own screen: a slot for each equipment type (GameDefine.EQUIPMENT_TYPE_FIRSTWEAPON..SHOULDER)

@@ -199,8 +199,8 @@ public class HeroJobTests : System.IDisposable
 		HeroIntoFormation();
 		Unlock(5);
 		Items(Rune, 4);
+		Tap("NavBtn3");
 		EntourageDetailPanel detail = UIMain.Instance.theRetinueDetailPanel;
-		detail.ApplyInfo(GameData.Instance.playerInfo.GetRetinue(Hero));
 		Assert.True(detail.oneBtnInsertBtnGO.activeSelf);
 		detail.OnOneBtnInsertBtnClicked();
 		RetinueInlayOneKeyRequestProto inlay = StandInServer.Read<RetinueInlayOneKeyRequestProto>(Sent(server, Protocal.C2S_RETINUE_INLAY_ONEKEY));
@@ -484,5 +484,38 @@ public class HeroJobTests : System.IDisposable
 		inlay = StandInServer.Read<RelicInlayProto>(Sent(server, Protocal.C2S_RELIC_INLAY));
 		Assert.Equal(0, inlay.instId);
 		Assert.Equal(1, inlay.slotId);
+	}
+
+	// A rune slot of the hero detail: with the slot's rune held, a tap shows it and its insert button asks the
+	// server to inlay it; without one, a tap offers to make it from rune mana, and the server's made rune is then
+	// asked into the slot.
+	[Fact]
+	public void ARuneSlotInlaysAHeldRuneOrMakesOneThroughTheServer()
+	{
+		HeroIntoFormation();
+		Items(Rune, 1);
+		Tap("NavBtn3");
+		EntourageDetailPanel detail = UIMain.Instance.theRetinueDetailPanel;
+		UICamera.Click(detail.gemSlots[0].gameObject);
+		Assert.True(detail.theRetinueRuneInsertPanel.gameObject.activeSelf);
+		Assert.Equal("Item" + Rune, detail.theRetinueRuneInsertPanel.runeNameLabel.text);
+		detail.theRetinueRuneInsertPanel.OnInsertBtnClicked();
+		RetinueRunesInlayRequestProto inlay = StandInServer.Read<RetinueRunesInlayRequestProto>(Sent(server, Protocal.C2S_RETINUE_RUNESINLY));
+		Assert.Equal(0, inlay.runesHole);
+		Assert.Equal(Rune, inlay.runesId);
+		server.Send(MessageType.S2C_ITEM_NUM_CHANGE, new VariableValueProto { id = Rune, value = 0 });
+		server.Send(MessageType.S2C_RETINUE_RUNESINLAY, new RetinueRunesInlayResponseProto { result = 0, id = Hero, runesHole = 0, runesId = Rune });
+		Assert.True(Engine.RunUntil(delegate { return detail.gemSlots[0].runeSprite.gameObject.activeSelf; }, 300));
+
+		lock (server.Received)
+			server.Received.Clear();
+		UICamera.Click(detail.gemSlots[1].gameObject);
+		UIMain.Instance.thePopUpPanel.OnConfirmBtnClicked();
+		RuleComposeProto compose = StandInServer.Read<RuleComposeProto>(Sent(server, Protocal.C2S_RULE_COMPOSE));
+		Assert.Equal(Rune, compose.ruleId);
+		server.Send(MessageType.S2C_RUNE_COMPOSE, new RuleComposeResultProto { result = 0, ruleId = Rune, num = 1 });
+		inlay = StandInServer.Read<RetinueRunesInlayRequestProto>(Sent(server, Protocal.C2S_RETINUE_RUNESINLY));
+		Assert.Equal(1, inlay.runesHole);
+		Assert.Equal(Rune, inlay.runesId);
 	}
 }

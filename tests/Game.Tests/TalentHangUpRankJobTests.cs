@@ -125,7 +125,8 @@ public class TalentHangUpRankJobTests : System.IDisposable
 	}
 
 	// The talent page from the player's screen (its talent button, unlocked by the server): the points the server
-	// gives, a new talent and a level-up asked of the server and their answers shown, then the second page put in use.
+	// gives, a new talent and a level-up asked of the server and their answers shown, the second page put in use,
+	// then the rules' screen.
 	[Fact]
 	public void ATalentLevelUpGoesToTheServerAndItsAnswerShows()
 	{
@@ -165,6 +166,9 @@ public class TalentHangUpRankJobTests : System.IDisposable
 		server.Send(MessageType.S2C_CHANGE_TALENT_TAB, new IntIntProto { intValue1 = 0, intValue2 = 2 });
 		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.GetRecentActivatedTalentSystem().tabID == 2; }, 300));
 		Assert.False(main.waitingServerPanel.activeSelf);
+		Unlock(49);	// the rules' screen, reached from the talent page
+		panel.OnJumpToRuleBtnClicked();
+		Assert.Equal(UIState.RuleState, main.RecentUISTate);
 	}
 
 	// A talent is made and strengthened only on the page in use: on the other page the client says so and asks
