@@ -445,7 +445,8 @@ public class HeroJobTests : System.IDisposable
 
 	// Relics: the relic palace (main button 25) lists the relics the server gives; from the hero detail, an empty
 	// relic slot opens the relic package for its position, a relic's equip button asks the server to inlay it and
-	// the answer shows it in the slot; the one-key take-off asks to take it off again.
+	// the answer shows it in the slot; the relic resonance popup shows its effect; the one-key take-off asks to
+	// take the relic off again.
 	[Fact]
 	public void ARelicFromThePackageGoesIntoTheHerosSlotThroughTheServer()
 	{
@@ -478,6 +479,9 @@ public class HeroJobTests : System.IDisposable
 		server.Send(MessageType.S2C_RELIC_INLAY, new RelicInlayResultProto { result = 0, inlayProto = inlay });
 		Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.RetinueDetailStateTop && slot.relicCache != null; }, 300));
 		Assert.False(slot.plusMark.activeSelf);
+		detail.OnRelicResonanceBtnClicked();	// the relic resonances' effect (level 0 of each: all attributes x1)
+		Assert.True(detail.theRelicPopUp.gameObject.activeSelf);
+		Assert.Equal(LSCManager.GetLS(LSInfo.全属性) + "x1.00", detail.theRelicPopUp.totalEffectLabel.text);
 		lock (server.Received)
 			server.Received.Clear();
 		detail.OnOneBtnTakeDownRelicBtnClicked();
