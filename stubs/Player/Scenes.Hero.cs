@@ -1,6 +1,6 @@
 // Stands in for the hero screens' parts of MainScene and of their panel prefabs (the hero list, the hero detail
-// with its formation bar and rune slots, strengthen, raise, talent, reborn, the player's own screen), which no
-// file describes: the concrete scripts a prefab's parts held where the code asks for an abstract one, the arrays
+// with its formation bar, rune and relic slots and popups, the relic detail, talent, reborn, the player's own
+// screen), which no file describes: the concrete scripts a prefab's parts held where the code asks for an abstract one, the arrays
 // the code indexes (sized as the code implies), and the values the editor set (a list's cell size and visible area).
 using UnityEngine;
 
@@ -44,12 +44,13 @@ namespace Player
 			for (int i = 0; i < leading.equipmentSlots.Length; i++)
 				leading.equipmentSlots[i].equipmentTypeID = GameDefine.EQUIPMENT_TYPE_FIRSTWEAPON + i;
 
+			// talent: its two pages' tabs and their selected marks
+			TalentPanel talent = main.theTalentPanel;
+			talent.talentSystemTabs = HeroObjects(talent, "Tab", 2);
+			talent.selectedTabSprites = HeroObjects(talent, "SelectedTab", 2);
+
 			// reborn: what the player has now and after the reborn
 			main.theRebornPanel.renbornDetailInfo = HeroElements<RebornDetailInfo>(main.theRebornPanel, "RebornDetail", 2);
-		}
-
-		static partial void BuildHeroPrefab(string path, GameObject prefab)
-		{
 		}
 
 		// A scrolling list of recycled props (ImprovedUICustomPropRoot): its prop prefab with the concrete prop,
