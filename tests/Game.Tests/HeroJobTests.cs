@@ -6,6 +6,9 @@ using ProjectL.Network;
 using UnityEngine;
 using Xunit;
 
+// The jobs of the heroes and of the player's own screen (issue 16): from MainScene as the player builds it, the
+// user's taps send their requests to the server stand-in, whose answers reach the screens through NetReceiver.
+// Each test writes the tables it reads and reads them again where another test's came first.
 [Collection("Engine")]
 public class HeroJobTests : System.IDisposable
 {
@@ -90,7 +93,8 @@ public class HeroJobTests : System.IDisposable
 		UICamera.Click(UIMain.Instance.transform.Find(mainButton).gameObject);
 	}
 
-	// The server's message unlocking functions (4 raise, 5 rank up), and its item counts.
+	// The server's message unlocking a function (4 raise, 5 rank up, 24 talent, 25 reborn, 54 deity, 60 awake),
+	// and its item counts.
 	void Unlock(int function)
 	{
 		FunctionLockChangeProto unlock = new FunctionLockChangeProto();
