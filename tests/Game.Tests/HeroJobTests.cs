@@ -262,7 +262,7 @@ public class HeroJobTests : System.IDisposable
 	// Raising is offered for diamonds (2 a stone) when the stones are short, and refused before the server where
 	// the next star needs more reborns than the player has.
 	[Fact]
-	public void RaisingNeedsTheFunctionTheStonesAndTheReborns()
+	public void RaisingNeedsItsStonesAndTheReborns()
 	{
 		HeroIntoFormation();
 		Unlock(4);
