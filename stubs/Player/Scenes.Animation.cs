@@ -9,10 +9,6 @@ namespace Player
 	{
 		static partial void BuildAnimationParts(UIMain main)
 		{
-			// the parts the converted job tests of heroes, the arena and the guild used to add (not about animation):
-			// Scenes.Common.cs, called from here since only the declared partials are called
-			BuildCommonParts(main);
-
 			// the floating lines: the next line may start part way through, the line goes at its end
 			FloatingLineClip(main.theAttributeChangeManager.propTemplate);
 
