@@ -26,16 +26,6 @@ public class ActivityJobTests : System.IDisposable
 		if (!ErrorCodeConfigManager.errorCodeConfigDic.ContainsKey(301))
 			ErrorCodeConfigManager.Init();
 		Assert.True(Player.User.EnterGame("礼包", 600));
-		ActivityPanel panel = UIMain.Instance.theActivityPanel;
-		panel.theActivityPropRoot.propTemplate.AddComponent<ActivityProp>();
-		// the sign-in the panel opens first lies one level deeper than the scene fills
-		SignInPropRoot signIn = panel.theSignInPanel.thePropRoot;
-		signIn.propTemplate = new GameObject("SignInItem");
-		signIn.propRoot = new GameObject("SignInItems");
-		signIn.propRoot.transform.parent = signIn.transform;
-		panel.theVIPDailyRewardActivity.propTemplate.AddComponent<VIPGiftRewardProp>();
-		panel.theVIPSingleTimeRewardActivity.propTemplate.AddComponent<VIPGiftRewardProp>();
-		panel.theTimeLimitSecKillActivity.propTemplate.AddComponent<TimeLimitSecKillItemProp>();
 	}
 
 	public void Dispose()
@@ -105,9 +95,7 @@ public class ActivityJobTests : System.IDisposable
 	// Opens the activity list (the main screen's button) holding the server's one activity besides the sign-in.
 	ActivityPropRoot OpenActivities(int mainId, string title, ActivityPanel.ActivityType type)
 	{
-		NavBtnClick button = new GameObject("NavBtn").AddComponent<NavBtnClick>();
-		button.playerSkillBtnNum = 6;
-		UICamera.Click(button.gameObject);
+		UICamera.Click(UIMain.Instance.transform.Find("SkillBtn6").gameObject);
 		Sent(Protocal.C2S_ENTER_ACTIVITY);
 		EnterActivityProto list = new EnterActivityProto();
 		list.activityInfo.Add(new EnterActivityDetailProto { mainId = mainId, activityIcon = "", activityTitle = title, activityRemark = "活动说明", activityType = (int)type });

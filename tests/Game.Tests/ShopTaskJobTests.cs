@@ -13,7 +13,7 @@ public class ShopTaskJobTests : System.IDisposable
 {
 	StandInServer server;
 
-	// Boots to MainScene as the start does; the scene's list item prefabs carry their scripts.
+	// Boots to MainScene as the start does.
 	public ShopTaskJobTests()
 	{
 		Engine.Reset();
@@ -33,15 +33,6 @@ public class ShopTaskJobTests : System.IDisposable
 			RechargeConfigManager.Init();
 		}
 		Assert.True(Player.User.EnterGame("小商", 600));
-		UIMain main = UIMain.Instance;
-		main.theVIPHoneyTrapPanel.gameObject.AddComponent<UIPanel>();
-		main.theDailyTaskListPanel.theDailyTaskPropRoot.propTemplate.AddComponent<DailyTaskProp>();
-		main.theAchievementPanel.theAchievementItemPropRoot.propTemplate.AddComponent<AchievementItemProp>();
-		main.theSecretShopPanel.theSecretShopItemRoot.propTemplate.AddComponent<SecretShopItemProp>();
-		RechargeVIPItemRoot recharge = main.theRechargePanel.theRechargeVIPItemRoot;
-		recharge.vipItemRoot.AddComponent<UIGrid>();
-		recharge.theRechargeVIPItemProp = new GameObject("VIPItem").AddComponent<RechargeVIPItemProp>();
-		recharge.theRechargeVIPItemProp.transform.parent = recharge.transform;
 	}
 
 	public void Dispose()
@@ -98,13 +89,10 @@ public class ShopTaskJobTests : System.IDisposable
 		return Props<SecretShopItemProp>(UIMain.Instance.theSecretShopPanel.theSecretShopItemRoot);
 	}
 
-	// A MainScene button (NGUI sends it OnClick) as the scene sets it.
-	static void Tap(int navBtn, int playerSkillBtnNum)
+	// A tap on one of MainScene's buttons (NavBtn<n>, SkillBtn<n>).
+	static void Tap(string button)
 	{
-		NavBtnClick button = new GameObject("NavBtn").AddComponent<NavBtnClick>();
-		button.navBtn = navBtn;
-		button.playerSkillBtnNum = playerSkillBtnNum;
-		UICamera.Click(button.gameObject);
+		UICamera.Click(UIMain.Instance.transform.Find(button).gameObject);
 	}
 
 	static AchievementItemProto Achievement(int id, string desc, bool achieved, int nextId, bool isRoot)
@@ -115,7 +103,7 @@ public class ShopTaskJobTests : System.IDisposable
 	// Opens the recharge screen, buys its good and answers the order: the purchase goes to the device.
 	void BuyTheRechargeGood()
 	{
-		Tap(20, 0);
+		Tap("NavBtn20");
 		Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.theRechargePanel.gameObject.activeInHierarchy; }, 100));
 		Transform items = UIMain.Instance.theRechargePanel.theRechargeVIPItemRoot.vipItemRoot.transform;
 		Assert.Equal(1, items.childCount);
@@ -256,7 +244,7 @@ public class ShopTaskJobTests : System.IDisposable
 	[Fact]
 	public void AchievementsShowEachSeriesNextStepAndAClaimMovesItOn()
 	{
-		Tap(0, 9);
+		Tap("SkillBtn9");
 		Sent(Protocal.C2S_ACHIEVEMENT_GET_INFO);
 		SendAchievements(2, Achievement(201, "等级达到10", false, -1, true), Achievement(102, "通关20关", false, -1, false), Achievement(101, "通关10关", true, 102, true));
 		// one line per series root, the achieved one first with its claim button
@@ -277,7 +265,7 @@ public class ShopTaskJobTests : System.IDisposable
 	[Fact]
 	public void ALockedDailyTaskListSaysSoAndAsksNothing()
 	{
-		Tap(0, 10);
+		Tap("SkillBtn10");
 		GeneralPopUpPanel popUp = UIMain.Instance.thePopUpPanel;
 		Assert.True(popUp.gameObject.activeSelf);
 		Assert.Equal(LSCManager.GetLS(LSInfo.功能未解锁), popUp.titleLabel.text);
