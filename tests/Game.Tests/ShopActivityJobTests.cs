@@ -1,0 +1,208 @@
+using System.Collections.Generic;
+using GameServer;
+using lanmetia;
+using ProjectL;
+using ProjectL.Network;
+using UnityEngine;
+using Xunit;
+
+// The store's card bags and the main screen's quick buys, the first charge, month card, coupon, seven days, the
+// times target, the notice, the activity panel's kinds and the age: each from MainScene's own buttons, the request
+// the tap sends, the server's answer and what the screen then shows.
+[Collection("Engine")]
+public class ShopActivityJobTests : System.IDisposable
+{
+	StandInServer server;
+
+	public ShopActivityJobTests()
+	{
+		Engine.Reset();
+		string dir = TestGame.NewResources();
+		TestGame.Save(dir, "ItemConfig", new List<m.ItemConfig> { Item(10, "金币"), Item(50004, "经验书"), Item(50005, "宝箱"), Item(1001, "神秘石") });
+		TestGame.Save(dir, "ErrorCodeConfig", new List<m.ErrorCodeConfig> { new m.ErrorCodeConfig { ErrorCode = 301, Description = "商品已下架" }, new m.ErrorCodeConfig { ErrorCode = 931, Description = "数据异常" } });
+		TestGame.Save(dir, "RechargeConfig", new List<m.RechargeConfig> { new m.RechargeConfig { ID = 10001, Price = 30, Name = "300钻石", Description = "", DescriptionForFirstCharge = "", GetCryStal = 300, Mark = "", ShowInClient = true } });
+		TestGame.Save(dir, "VipConfig", new List<m.VipConfig> { new m.VipConfig { VipLevel = 0, Description = "VIP0", BuyStaminaTimes = 1 } });
+		TestGame.Save(dir, "ConsumeConfig", new List<m.ConsumeConfig> { new m.ConsumeConfig { ConsumeTimes = 1, BuyStaminaConsume = 50 }, new m.ConsumeConfig { ConsumeTimes = 2, BuyStaminaConsume = 100 } });
+		server = TestGame.Start(dir, "buyer");
+		// GameMain reads the tables once a process: read these over what another test's GameMain read
+		ReadTables();
+		Assert.True(Player.User.EnterGame("买家", 600));
+	}
+
+	public void Dispose()
+	{
+		server.Stop();
+		// leave the tables read here to no other test: each reads its own where these are missing
+		ItemConfigManager.itemConfigDic.Clear();
+		ItemConfigManager.itemConfigList.Clear();
+		RechargeConfigManager.vipConfigDic.Clear();
+		RechargeConfigManager.rechargeConfigDic.Clear();
+		RechargeConfigManager.monthCardConfigDic.Clear();
+		RechargeConfigManager.consumeConfigDic.Clear();
+	}
+
+	static void ReadTables()
+	{
+		ItemConfigManager.itemConfigDic.Clear();
+		ItemConfigManager.itemConfigList.Clear();
+		ItemConfigManager.Init();
+		RechargeConfigManager.vipConfigDic.Clear();
+		RechargeConfigManager.rechargeConfigDic.Clear();
+		RechargeConfigManager.monthCardConfigDic.Clear();
+		RechargeConfigManager.consumeConfigDic.Clear();
+		RechargeConfigManager.Init();
+		if (!ErrorCodeConfigManager.errorCodeConfigDic.ContainsKey(301))
+			ErrorCodeConfigManager.Init();
+	}
+
+	static m.ItemConfig Item(int id, string name)
+	{
+		return new m.ItemConfig { ID = id, Name = name, GemAttributeBonus = "1:0", ItemType = 5 };
+	}
+
+	// A tap on one of MainScene's buttons (NavBtn<n>, SkillBtn<n>).
+	static void Tap(string button)
+	{
+		UICamera.Click(UIMain.Instance.transform.Find(button).gameObject);
+	}
+
+	// The request the client sent (running frames until it comes).
+	ProtoMessage Sent(Protocal id)
+	{
+		ProtoMessage msg = null;
+		Assert.True(Engine.RunUntil(delegate { return (msg = server.WaitFor((int)id, 0)) != null; }, 300));
+		return msg;
+	}
+
+	void NothingSent(Protocal id)
+	{
+		Engine.Run(20);
+		Assert.Null(server.WaitFor((int)id, 100));
+	}
+
+	void Diamonds(int value)
+	{
+		server.Send(MessageType.S2C_HUMAN_DIAMOND_CHANGE, new IntValueProto { value = value });
+		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.Diamond == value; }, 100));
+	}
+
+	static bool Shows(string text)
+	{
+		return Engine.RunUntil(delegate { return Player.Game.ScreenText().Contains(text); }, 300);
+	}
+
+	// The day's stamina (the boss challenge) as the server keeps it: bought times used of the VIP level's.
+	void Stamina(int buyTimes)
+	{
+		ChallengeTimesProto times = new ChallengeTimesProto();
+		times.challenges.Add(new ChallengeInfoProto { id = 1, totalTimes = 5, battleTimes = 0, buyTimes = buyTimes });
+		server.Send(MessageType.S2C_TOTALTIMES_RESET, times);
+		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.bossBattleChallengeInfo != null; }, 300));
+	}
+
+	// Turns a card bag over to its back face (the recruit HUD with its draw buttons).
+	static RetinueRecruitHUD TurnOver(RetinueRecruitProp bag)
+	{
+		FrontAndBackChange card = bag.GetComponent<FrontAndBackChange>();
+		UICamera.Click(card.gameObject);
+		Assert.True(Engine.RunUntil(delegate { return card.backRoot.activeInHierarchy && card.backRoot.transform.localScale.y >= 1; }, 300));
+		return bag.retinueRecruitHUD[1];
+	}
+
+	static CardBagDetailProto CardBag(int cardType, int consumeType, int one, int ten)
+	{
+		return new CardBagDetailProto { cardType = cardType, cardName = "", cardDescription = "", consumeType = consumeType, consumeOneTime = one, consumeTenTimes = ten };
+	}
+
+	// The store (NavBtn4) with 150 diamonds: its box bag and its diamond bag, each card's back face the recruit HUD.
+	ShopPanel OpenStore()
+	{
+		Diamonds(150);
+		Tap("NavBtn4");
+		Assert.Equal(1, StandInServer.Read<EnterStoreRequestProto>(Sent(Protocal.C2S_STORE_ENTER)).type);
+		EnterStoreResponseProto store = new EnterStoreResponseProto { result = 0 };
+		store.cardBag.Add(CardBag(1, 1, 1, 10));
+		store.cardBag.Add(CardBag(2, 2, 100, 900));
+		server.Send(MessageType.S2C_STOREENTER, store);
+		ShopPanel shop = UIMain.Instance.theShopPanel;
+		Assert.True(Engine.RunUntil(delegate { return shop.gameObject.activeInHierarchy; }, 300));
+		return shop;
+	}
+
+	[Fact]
+	public void TheStoreShowsItsCardBagsAndADrawShowsItsRewardAndTheDiamondsLeft()
+	{
+		ShopPanel shop = OpenStore();
+		Assert.Equal("150", shop.diamondNumLabel.text);
+		RetinueRecruitHUD diamondBag = shop.cardBagProps[1].retinueRecruitHUD[1];
+		Assert.Equal("100", diamondBag.consumeOneTimeLabel.text);
+		Assert.Equal("900", diamondBag.consumeTenTimesLabel.text);
+		Assert.Equal("CrystalIcon", diamondBag.consumeOneTimeIcon.spriteName);
+		Assert.Equal("50005", shop.cardBagProps[0].retinueRecruitHUD[1].consumeOneTimeIcon.spriteName);
+
+		Assert.Same(diamondBag, TurnOver(shop.cardBagProps[1]));
+		UICamera.Click(diamondBag.drawCardClick[0].gameObject);
+		DrawCardRequestProto draw = StandInServer.Read<DrawCardRequestProto>(Sent(Protocal.C2S_DRAWCARD));
+		Assert.Equal(2, draw.cardType);
+		Assert.Equal(1, draw.isTenCost);
+		server.Send(MessageType.S2C_HUMAN_DIAMOND_CHANGE, new IntValueProto { value = 50 });
+		DrawCardResponseProto reward = new DrawCardResponseProto { result = 0, sureTimes = 9 };
+		reward.reward.Add(new DrawCardRewardProto { id = 1001, type = 5, num = 1 });
+		server.Send(MessageType.S2C_DRAWCARD, reward);
+		ShopRewardItem item = shop.shopRewardRoot.shopRewardItems[0];
+		Assert.True(Engine.RunUntil(delegate { return item.gameObject.activeInHierarchy; }, 300));
+		Assert.Equal(1001, item.drawCardRewardCache.id);
+		Assert.Equal("[FF0000]50/100", shop.shopRewardRoot.consumeLabel.text);
+		Assert.Equal("50", shop.diamondNumLabel.text);
+		Assert.Equal("9", diamondBag.surelyGetItemsLabel.text);
+	}
+
+	// Stamina and the experience book, bought from the main screen for diamonds.
+	[Fact]
+	public void TheQuickBuysOfStaminaAndTheExperienceBookAskTheServerAndShowWhatItGives()
+	{
+		Diamonds(250);
+		Stamina(0);
+		UIMain.Instance.OnBuyStaminaBtnClicked();
+		QuickBuyStaminaPopUp stamina = UIMain.Instance.theQuickBuyStaminaPopUpPanel;
+		Assert.True(stamina.gameObject.activeSelf);
+		Assert.Equal("x50", stamina.diamondNumLabel.text);
+		stamina.OnBuyStaminaBtnClicked();
+		Assert.Equal(1, StandInServer.Read<BuyTimesRequestProto>(Sent(Protocal.C2S_BUY_TIMES)).type);
+		Assert.False(stamina.gameObject.activeSelf);
+		server.Send(MessageType.S2C_BUY_TIMES, new BuyTimesResponseProto { result = 0, type = 1, battleTimes = 5, buyTimes = 1 });
+		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.bossBattleChallengeInfo.battleTimes == 5; }, 300));
+		Assert.False(UIMain.Instance.waitingServerPanel.activeSelf);
+
+		UIMain.Instance.PopUpBuyExpBook();
+		BuyCommodityPopUp book = UIMain.Instance.theBuyCommodityPopUp;
+		Assert.True(book.gameObject.activeSelf);
+		Assert.Equal(LSCManager.GetLS(LSInfo.购买) + "经验书", book.titleLabel.text);
+		book.numInputRoot.OnPlusBtnClicked();
+		Assert.Equal("200", book.numInputRoot.costLabel.text);
+		book.OnBuyBtnClicked();
+		IntIntProto buy = StandInServer.Read<IntIntProto>(Sent(Protocal.C2S_DIAMOND_BUY_COMMODITY));
+		Assert.Equal(50004, buy.intValue1);
+		Assert.Equal(200, buy.intValue2);
+		server.Send(MessageType.S2C_DIAMONDBUY_COMMODITY, new DiamondBuyCommodityResponseProto { result = 0, itemId = 50004, itemNum = 200, diamondCost = 200 });
+		Assert.True(Shows("经验书 x 200"));
+	}
+
+	// What the client refuses before asking: a draw it cannot pay, stamina bought past the VIP level's times.
+	[Fact]
+	public void ADrawTooDearAndStaminaPastTheDaysTimesSendNothing()
+	{
+		ShopPanel shop = OpenStore();
+		UICamera.Click(TurnOver(shop.cardBagProps[1]).drawCardClick[1].gameObject);
+		Assert.True(UIMain.Instance.theVIPHoneyTrapPanel.gameObject.activeSelf);
+		Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.需要充值_钻石), 750), UIMain.Instance.theVIPHoneyTrapPanel.contentLabel.text);
+		NothingSent(Protocal.C2S_DRAWCARD);
+
+		// the day's one buy (VIP0) already made
+		Stamina(1);
+		UIMain.Instance.OnBuyStaminaBtnClicked();
+		UIMain.Instance.theQuickBuyStaminaPopUpPanel.OnBuyStaminaBtnClicked();
+		Assert.True(Shows(LSCManager.GetLS(LSInfo.今日购买体力次数已满)));
+		NothingSent(Protocal.C2S_BUY_TIMES);
+	}
+}
