@@ -22,6 +22,7 @@ public class ShopActivityJobTests : System.IDisposable
 		TestGame.Save(dir, "ErrorCodeConfig", new List<m.ErrorCodeConfig> { new m.ErrorCodeConfig { ErrorCode = 301, Description = "商品已下架" }, new m.ErrorCodeConfig { ErrorCode = 931, Description = "数据异常" } });
 		TestGame.Save(dir, "RechargeConfig", new List<m.RechargeConfig> { new m.RechargeConfig { ID = 10001, Price = 30, Name = "300钻石", Description = "", DescriptionForFirstCharge = "", GetCryStal = 300, Mark = "", ShowInClient = true } });
 		TestGame.Save(dir, "VipConfig", new List<m.VipConfig> { new m.VipConfig { VipLevel = 0, Description = "VIP0", BuyStaminaTimes = 1 } });
+		TestGame.Save(dir, "MonthCardConfig", new List<m.MonthCardConfig> { new m.MonthCardConfig { ID = 1, Remark = "月卡", Price = 150, RewardRightNow = 300, DailyReward = 100, GetDays = 30 } });
 		TestGame.Save(dir, "ConsumeConfig", new List<m.ConsumeConfig> { new m.ConsumeConfig { ConsumeTimes = 1, BuyStaminaConsume = 50 }, new m.ConsumeConfig { ConsumeTimes = 2, BuyStaminaConsume = 100 } });
 		server = TestGame.Start(dir, "buyer");
 		// GameMain reads the tables once a process: read these over what another test's GameMain read
@@ -204,5 +205,50 @@ public class ShopActivityJobTests : System.IDisposable
 		UIMain.Instance.theQuickBuyStaminaPopUpPanel.OnBuyStaminaBtnClicked();
 		Assert.True(Shows(LSCManager.GetLS(LSInfo.今日购买体力次数已满)));
 		NothingSent(Protocal.C2S_BUY_TIMES);
+	}
+
+	// The first charge (NavBtn21): not due until the server grants a recharge, then claimed once.
+	[Fact]
+	public void TheFirstChargeRewardIsClaimedOnceTheServerSaysARechargeWasGranted()
+	{
+		FirstChargeRewardPanel first = UIMain.Instance.theFirstChargeRewardPanel;
+		Tap("NavBtn21");
+		Assert.True(first.gameObject.activeInHierarchy);
+		Assert.True(first.cannotClaimRewardRoot.activeSelf);
+		Assert.False(first.canClaimRewardRoot.activeSelf);
+		first.OnCloseBtnClicked();
+		Assert.True(Engine.RunUntil(delegate { return !first.gameObject.activeInHierarchy; }, 300));
+
+		server.Send(MessageType.S2C_BUY_DIAMOND, new BuyDiamandResponseProto { result = 0, amount = 30, diamandGet = 300, isFirst = true });
+		Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.firstChargeShinningBtn.activeSelf; }, 300));
+		Assert.False(UIMain.Instance.firstChargeBtn.activeSelf);
+		Tap("NavBtn21");
+		Assert.True(first.canClaimRewardRoot.activeSelf);
+		first.OnClaimRewardBtnClicked();
+		Sent(Protocal.C2S_FIRSTRECHARGE_REWARD);
+		FirstRewardProto reward = new FirstRewardProto { result = 0 };
+		reward.rewardItem.Add(new ItemProto { id = 1001, type = 5, num = 3 });
+		server.Send(MessageType.S2C_FIRSTRECHARGE_REWARD, reward);
+		Assert.True(Engine.RunUntil(delegate { return first.claimedRoot.activeSelf; }, 300));
+		Assert.False(first.canClaimRewardRoot.activeSelf);
+		Assert.False(UIMain.Instance.firstChargeShinningBtn.activeSelf);
+		Assert.True(Shows("神秘石"));
+	}
+
+	// The recharge screen's month card (NavBtn20): its buy goes to the device, which answers unpaid.
+	[Fact]
+	public void AMonthCardBuyGoesToTheDeviceWhichLeavesItUnpaid()
+	{
+		Tap("NavBtn20");
+		RechargeVIPItemRoot items = UIMain.Instance.theRechargePanel.theRechargeVIPItemRoot;
+		Assert.True(Engine.RunUntil(delegate { return items.theMonthCardInfo.gameObject.activeInHierarchy; }, 100));
+		items.theMonthCardInfo.BuyMonthCardClick();
+		Assert.Equal(20001, StandInServer.Read<OrderCreateProto>(Sent(Protocal.C2S_ORDER_CREATE_ORDER)).itemId);
+		server.Send(MessageType.S2C_ORDER_CREATE, new StringValueProto { value = "order-2" });
+		Assert.True(Engine.RunUntil(delegate { return AndroidDevice.Calls.Exists(delegate(string c) { return c.StartsWith("Purchase_GP(cz_150_card"); }); }, 300));
+		Engine.Run(20);
+		Assert.False(UIMain.Instance.waitingServerPanel.activeSelf);
+		Assert.Null(server.WaitFor((int)Protocal.C2S_RECEIPT_VALIDATING, 200));
+		Assert.Equal(0, GameData.Instance.playerInfo.Diamond);
 	}
 }
