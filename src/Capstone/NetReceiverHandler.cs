@@ -461,7 +461,9 @@ public partial class NetReceiverHandler
         GameMain.instance.LeaveWaitServerPanel();
         if (couponReward.Result == 0)
         {
-            if (UIMain.Instance.theActivityPanel.theCouponActivity != null)
+            if (UIMain.Instance.RecentUISTate == UIState.CouponState)
+                UIMain.Instance.theCouponPanel.OnServerConfirmed(couponReward);
+            else if (UIMain.Instance.theActivityPanel.theCouponActivity != null)
                 UIMain.Instance.theActivityPanel.theCouponActivity.OnServerConfirmed(couponReward);
         }
         else

@@ -75,10 +75,13 @@ public class ShopActivityJobTests : System.IDisposable
 		return msg;
 	}
 
-	void NothingSent(Protocal id)
+	// No (further) request of this id beyond the ones already sent.
+	void NothingSent(Protocal id, int already = 0)
 	{
 		Engine.Run(20);
-		Assert.Null(server.WaitFor((int)id, 100));
+		System.Threading.Thread.Sleep(100);
+		lock (server.Received)
+			Assert.Equal(already, server.Received.FindAll(delegate(ProtoMessage m) { return m.Type == (int)id; }).Count);
 	}
 
 	void Diamonds(int value)
@@ -250,5 +253,51 @@ public class ShopActivityJobTests : System.IDisposable
 		Assert.False(UIMain.Instance.waitingServerPanel.activeSelf);
 		Assert.Null(server.WaitFor((int)Protocal.C2S_RECEIPT_VALIDATING, 200));
 		Assert.Equal(0, GameData.Instance.playerInfo.Diamond);
+	}
+
+	static RewardProto Gold(double num)
+	{
+		RewardProto reward = new RewardProto();
+		reward.items.Add(new RewardItemProto { type = (int)REWARD_ITEM_TYPE.Gold, id = 10, dNum = num });
+		return reward;
+	}
+
+	// The coupon (NavBtn23): a code goes to the server, its rewards show and the code is cleared.
+	[Fact]
+	public void ACouponCodeGoesToTheServerAndItsRewardShows()
+	{
+		Tap("NavBtn23");
+		CouponPanel coupon = UIMain.Instance.theCouponPanel;
+		Assert.True(coupon.gameObject.activeInHierarchy);
+		coupon.couponCodeInput.value = "GIFT2024";
+		coupon.OnClaimRewardBtnClicked();
+		Assert.Equal("GIFT2024", StandInServer.Read<StringValueProto>(Sent(Protocal.C2S_COUPON_GET_REWARD)).value);
+		server.Send(MessageType.S2C_COUPON_REWARD, new CouponRewardProto { result = 0, reward = Gold(888) });
+		Assert.True(Shows("金币 x 888"));
+		Assert.Equal("", coupon.couponCodeInput.value);
+	}
+
+	// A code too short, a second try within five seconds, and the server's refusal each say so.
+	[Fact]
+	public void ACouponTheClientOrTheServerRefusesSaysWhy()
+	{
+		Tap("NavBtn23");
+		CouponPanel coupon = UIMain.Instance.theCouponPanel;
+		GeneralPopUpPanel popUp = UIMain.Instance.thePopUpPanel;
+		coupon.couponCodeInput.value = "";
+		coupon.OnClaimRewardBtnClicked();
+		Assert.Equal(LSCManager.GetLS(LSInfo.兑换码错误), popUp.contentLabel.text);
+		NothingSent(Protocal.C2S_COUPON_GET_REWARD);
+
+		coupon.couponCodeInput.value = "USED2024";
+		coupon.OnClaimRewardBtnClicked();
+		Sent(Protocal.C2S_COUPON_GET_REWARD);
+		server.Send(MessageType.S2C_COUPON_REWARD, new CouponRewardProto { result = 301, reward = new RewardProto() });
+		Assert.True(Engine.RunUntil(delegate { return popUp.contentLabel.text == ErrorCodeConfigManager.GetErrorCode(301); }, 300));
+		Assert.Equal(LSCManager.GetLS(LSInfo.警告), popUp.titleLabel.text);
+
+		coupon.OnClaimRewardBtnClicked();
+		Assert.Equal(LSCManager.GetLS(LSInfo.服务器繁忙_请稍后再兑换), popUp.contentLabel.text);
+		NothingSent(Protocal.C2S_COUPON_GET_REWARD, 1);
 	}
 }
