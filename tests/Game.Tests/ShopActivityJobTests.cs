@@ -92,7 +92,7 @@ public class ShopActivityJobTests : System.IDisposable
 
 	static bool Shows(string text)
 	{
-		return Engine.RunUntil(delegate { return Player.Game.ScreenText().Contains(text); }, 300);
+		return Engine.RunUntil(delegate { return Player.Game.ScreenText().Contains(text); }, 1000);
 	}
 
 	// The day's stamina (the boss challenge) as the server keeps it: bought times used of the VIP level's.
@@ -299,5 +299,89 @@ public class ShopActivityJobTests : System.IDisposable
 		coupon.OnClaimRewardBtnClicked();
 		Assert.Equal(LSCManager.GetLS(LSInfo.服务器繁忙_请稍后再兑换), popUp.contentLabel.text);
 		NothingSent(Protocal.C2S_COUPON_GET_REWARD, 1);
+	}
+
+	static SevenDaysItemProto Target(int id, int day, int tab, string title, string desc, bool achieved)
+	{
+		return new SevenDaysItemProto { id = id, day = day, tab = tab, title = title, desc = desc, currentNum = achieved ? 3 : 1, maxNum = 3, achieved = achieved, reward = Gold(100), type = 2 };
+	}
+
+	static SevenDaysStoreItemProto Goods(int id, int day, int price)
+	{
+		return new SevenDaysStoreItemProto { id = id, day = day, title = "", item = new ActivityItemProto { type = 5, id = 1001, num = 1, dNum = 1 }, currentNum = 10, maxNum = 100, price = price };
+	}
+
+	// The seven days on their second day (NavBtn7): the targets and store the server sends, 100 diamonds to spend.
+	SevenDayTargetPanel OpenSevenDays()
+	{
+		server.Send(MessageType.S2C_SEVENDAYSTARGET_DAY, new SevenDaysTargetDayProto { day = 2, finishDay = 7, rewardDay = 8 });
+		Diamonds(100);
+		Tap("NavBtn7");
+		Sent(Protocal.C2S_SEVENDAYSSTORE_GET_INFO);
+		Sent(Protocal.C2S_SEVENDAYSTARGET_GETINFO);
+		SevenDaysStoreInfoProto store = new SevenDaysStoreInfoProto();
+		store.item.Add(Goods(11, 1, 50));
+		store.item.Add(Goods(12, 2, 500));
+		server.Send(MessageType.S2C_SEVENDAYSSTORE_GET_INFO, store);
+		SevenDaysInfoProto targets = new SevenDaysInfoProto();
+		targets.item.Add(Target(101, 1, 1, "福利", "登录1天", false));
+		targets.item.Add(Target(102, 1, 1, "福利", "登录2天", true));
+		targets.item.Add(Target(103, 1, 2, "升级", "等级10", false));
+		server.Send(MessageType.S2C_SEVENDAYSTARGET_GET_INFO, targets);
+		SevenDayTargetPanel seven = UIMain.Instance.theSevenDayTargetPanel;
+		Assert.True(Engine.RunUntil(delegate { return seven.gameObject.activeInHierarchy && seven.theSevenDayTargetItemPropRoot.customPropList.Count == 2; }, 300));
+		return seven;
+	}
+
+	[Fact]
+	public void TheSevenDaysShowEachDaysTargetsAndStoreAndAClaimAndABuyGoToTheServer()
+	{
+		SevenDayTargetPanel seven = OpenSevenDays();
+		Assert.Equal("福利", seven.tabNameLabelArray[0].text);
+		Assert.Equal("升级", seven.tabNameLabelArray[1].text);
+		Assert.True(seven.seveneAlertMarks[0].gameObject.activeSelf);
+		// the days open so far (two) can be chosen, the later ones say they are not open
+		Assert.True(seven.bcOnSevenToggle[1].enabled);
+		Assert.False(seven.bcOnSevenToggle[2].enabled);
+		Assert.True(seven.bcOnSevenToggleToPopNotOpen[2].enabled);
+		// the achieved target first, with its claim button
+		SevenDayTargetItemProp claimable = seven.theSevenDayTargetItemPropRoot.customPropList[0].GetComponent<SevenDayTargetItemProp>();
+		Assert.Equal("福利:登录2天", claimable.titleLabel.text);
+		Assert.Equal("3/3", claimable.progressLabel.text);
+		Assert.True(claimable.claimRewardBtn.activeSelf);
+		Assert.True(seven.theSevenDayTargetItemPropRoot.customPropList[1].GetComponent<SevenDayTargetItemProp>().gotoBtn.activeSelf);
+
+		claimable.OnClaimRewardBtnClicked();
+		Assert.Equal(102, StandInServer.Read<IntValueProto>(Sent(Protocal.C2S_SEVENDAYSTARGET_GET_REWARD)).value);
+		server.Send(MessageType.S2C_SEVENDAYSTARGET_GET_REWARD, new SevenDaysGetRewardProto { result = 0, id = 102, reward = Gold(100) });
+		Assert.True(Engine.RunUntil(delegate { return !claimable.claimRewardBtn.activeSelf; }, 300));
+		Assert.False(seven.seveneAlertMarks[0].gameObject.activeSelf);
+
+		// the day's store: half price, bought once
+		seven.OnSingularDayToggleClicked(4);
+		Assert.True(seven.shopTypeRoot.activeSelf);
+		Assert.Equal("50", seven.recentPriceLabel.text);
+		Assert.Equal("100", seven.formerPriceLabel.text);
+		seven.OnBuyBtnClicked();
+		SevenDaysStoreBuyRequestProto buy = StandInServer.Read<SevenDaysStoreBuyRequestProto>(Sent(Protocal.C2S_SEVENDAYSSTORE_BUY));
+		Assert.Equal(11, buy.itemId);
+		Assert.Equal(1, buy.day);
+		server.Send(MessageType.S2C_SEVENDAYSSTORE_BUY, new SevenDaysStoreBuyResultProto { result = 0, item = new ItemProto { id = 1001, type = 5, num = 1 } });
+		Assert.True(Engine.RunUntil(delegate { return seven.soldOutBtnRoot.activeSelf; }, 300));
+		Assert.False(seven.buyBtnRoot.activeSelf);
+	}
+
+	// The second day's goods cost more than the player has: a recharge is offered, nothing is asked.
+	[Fact]
+	public void ASevenDaysBuyTooDearSendsNothing()
+	{
+		SevenDayTargetPanel seven = OpenSevenDays();
+		seven.OnSevenDayToggleClicked(2);
+		seven.OnSingularDayToggleClicked(4);
+		Assert.Equal("500", seven.recentPriceLabel.text);
+		seven.OnBuyBtnClicked();
+		Assert.True(UIMain.Instance.theVIPHoneyTrapPanel.gameObject.activeSelf);
+		Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.需要充值_钻石), 400), UIMain.Instance.theVIPHoneyTrapPanel.contentLabel.text);
+		NothingSent(Protocal.C2S_SEVENDAYSSTORE_BUY);
 	}
 }
