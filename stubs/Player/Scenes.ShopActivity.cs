@@ -42,6 +42,8 @@ namespace Player
 			// the age: an alert mark a tab (epic, personal, server targets and the description)
 			AgePanel age = main.theAgePanel;
 			age.fourAlertMarks = ShopActivityParts<SingleAlertMark>(age.gameObject, "TabAlertMark", 4);
+			// and its tabs' toggles, which switch the panel's state
+			ShopActivityParts<AgePanelToggleRoot>(age.gameObject, "ToggleRoot", 1);
 
 			// the new cube: its seven digits (the number it draws), each spinning in a scroll column of its own
 			// over its ten numbers

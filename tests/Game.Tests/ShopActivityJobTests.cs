@@ -384,4 +384,43 @@ public class ShopActivityJobTests : System.IDisposable
 		Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.需要充值_钻石), 400), UIMain.Instance.theVIPHoneyTrapPanel.contentLabel.text);
 		NothingSent(Protocal.C2S_SEVENDAYSSTORE_BUY);
 	}
+
+	static TimesTargetItemProto AgeTarget(int id, string desc, bool achieved)
+	{
+		return new TimesTargetItemProto { id = id, desc = desc, type = 1, maxNum = 10, currentNum = achieved ? 10 : 4, achieved = achieved, reward = Gold(200), peakName = "", maxNumBig = "", currentNumBig = "" };
+	}
+
+	// The age's times target (NavBtn24): the age the server names, its personal targets, one claimed.
+	[Fact]
+	public void TheTimesTargetShowsTheAgesTargetsAndAClaimMarksItsLine()
+	{
+		server.Send(MessageType.S2C_TIMESTARGET_ID, new TimesInfoProto { id = 3, name = "青铜时代", tab = "", desc = "青铜时代说明", leftDay = 5 });
+		Tap("NavBtn24");
+		Sent(Protocal.C2S_TIMESTARGET_GET_INFO);
+		TimesTargetInfoProto info = new TimesTargetInfoProto();
+		info.personalItem.Add(AgeTarget(1, "击杀10个首领", false));
+		info.personalItem.Add(AgeTarget(2, "通关10关", true));
+		server.Send(MessageType.S2C_TIMESTARGET_GET_INFO, info);
+		AgePanel age = UIMain.Instance.theAgePanel;
+		Assert.True(Engine.RunUntil(delegate { return age.gameObject.activeInHierarchy; }, 300));
+		Assert.Equal("Age3Top", age.ageTitleSprite.spriteName);
+		Assert.False(age.ageUnknownTitle.activeSelf);
+		Assert.Equal("青铜时代说明", age.descriptionLabel.text);
+
+		age.GetComponentInChildren<AgePanelToggleRoot>().OnSelfTargetToggleClicked(true);
+		Assert.True(age.listTypeRoot.activeSelf);
+		AgePanelTargetProp first = age.theListTargetPropRoot.customPropList[0].GetComponent<AgePanelTargetProp>();
+		Assert.Equal("通关10关", first.titleLabel.text);
+		Assert.Equal("10/10", first.progressLabel.text);
+		Assert.True(first.claimRewardBtn.activeSelf);
+		Assert.True(age.theListTargetPropRoot.customPropList[1].GetComponent<AgePanelTargetProp>().cannotClaimRewardMark.activeSelf);
+
+		first.OnClaimRewardBtnClicked();
+		IntIntProto claim = StandInServer.Read<IntIntProto>(Sent(Protocal.C2S_TIMESTARGET_GET_REWARD));
+		Assert.Equal(2, claim.intValue1);
+		Assert.Equal(2, claim.intValue2);
+		server.Send(MessageType.S2C_TIMESTARGET_GET_REWARD, new TimesGetRewardProto { result = 0, type = 2, id = 2, reward = Gold(200) });
+		Assert.True(Engine.RunUntil(delegate { return first.alreadyClaimedMark.activeSelf; }, 300));
+		Assert.False(first.claimRewardBtn.activeSelf);
+	}
 }
