@@ -423,4 +423,19 @@ public class ShopActivityJobTests : System.IDisposable
 		Assert.True(Engine.RunUntil(delegate { return first.alreadyClaimedMark.activeSelf; }, 300));
 		Assert.False(first.claimRewardBtn.activeSelf);
 	}
+
+	// The notice (NavBtn22): the server's text shown, its line breaks kept; closed again.
+	[Fact]
+	public void TheNoticeShowsTheServersText()
+	{
+		Tap("NavBtn22");
+		Sent(Protocal.C2S_GET_NOTICE);
+		server.Send(MessageType.S2C_NOTICE, new StringValueProto { value = "停服维护\\n今晚十点" });
+		NoticePanel notice = UIMain.Instance.theNoticePanel;
+		Assert.True(Engine.RunUntil(delegate { return notice.NoticeLabel.text == "停服维护\n今晚十点"; }, 300));
+		Assert.True(notice.gameObject.activeInHierarchy);
+		Assert.False(UIMain.Instance.waitingServerPanel.activeSelf);
+		notice.OnCloseBtnClick();
+		Assert.True(Engine.RunUntil(delegate { return !notice.gameObject.activeSelf; }, 300));
+	}
 }
