@@ -438,4 +438,157 @@ public class ShopActivityJobTests : System.IDisposable
 		notice.OnCloseBtnClick();
 		Assert.True(Engine.RunUntil(delegate { return !notice.gameObject.activeSelf; }, 300));
 	}
+
+	// The activity list (SkillBtn6) holding the server's one activity beside the sign-in; that activity tapped,
+	// its detail asked of the server by its main id.
+	void OpenActivity(int mainId, string title, ActivityPanel.ActivityType type, Protocal infoRequest)
+	{
+		Tap("SkillBtn6");
+		Sent(Protocal.C2S_ENTER_ACTIVITY);
+		EnterActivityProto list = new EnterActivityProto();
+		list.activityInfo.Add(new EnterActivityDetailProto { mainId = mainId, activityIcon = "", activityTitle = title, activityRemark = "活动说明", activityType = (int)type });
+		server.Send(MessageType.S2C_ENTER_ACTIVITY, list);
+		ActivityPropRoot root = UIMain.Instance.theActivityPanel.theActivityPropRoot;
+		Assert.True(Engine.RunUntil(delegate { return root.gameObject.activeInHierarchy && root.customPropList.Count == 2; }, 300));
+		root.customPropList[1].GetComponent<ActivityProp>().OnBtnClicked();
+		Assert.Equal(mainId, StandInServer.Read<IntValueProto>(Sent(infoRequest)).value);
+	}
+
+	static ActivityItemProto GoldItem(int num)
+	{
+		return new ActivityItemProto { type = (int)REWARD_ITEM_TYPE.Gold, id = 10, num = num, dNum = num };
+	}
+
+	static List<T> Lines<T>(UICustomPropRoot root) where T : Component
+	{
+		List<T> lines = new List<T>();
+		foreach (GameObject go in root.customPropList)
+			lines.Add(go.GetComponent<T>());
+		return lines;
+	}
+
+	// A claim's request: the activity's main id and the line's id.
+	void Claimed(Protocal request, int mainId, int id)
+	{
+		ActivityIntValueProto claim = StandInServer.Read<ActivityIntValueProto>(Sent(request));
+		Assert.Equal(mainId, claim.mainId);
+		Assert.Equal(id, claim.singleId);
+	}
+
+	[Fact]
+	public void TheAccumulatedLogInShowsItsDaysAndAClaimMarksTheDayClaimed()
+	{
+		OpenActivity(3001, "累计登录", ActivityPanel.ActivityType.AccumulatedLogInActivity, Protocal.C2S_ACTIVITY_LOGIN_INFO);
+		ActivityLoginProto info = new ActivityLoginProto { mainId = 3001 };
+		ActivityLoginItemProto day3 = new ActivityLoginItemProto { id = 2, startTime = "", endTime = "", currentNum = 1, maxNum = 3 };
+		day3.reward.Add(GoldItem(300));
+		ActivityLoginItemProto day1 = new ActivityLoginItemProto { id = 1, startTime = "", endTime = "", currentNum = 1, maxNum = 1 };
+		day1.reward.Add(GoldItem(100));
+		info.items.Add(day3);
+		info.items.Add(day1);
+		server.Send(MessageType.S2C_ACTIVITY_LOGIN_INFO, info);
+		AccumulatedLogInActivityPanel panel = UIMain.Instance.theActivityPanel.theAccumulatedLogInActivityPanel;
+		Assert.True(Engine.RunUntil(delegate { return panel.gameObject.activeInHierarchy && panel.thePropRoot.customPropList.Count == 2; }, 300));
+		Assert.Equal("累计登录", panel.titleLabel.text);
+		Assert.Equal("活动说明\n" + LSCManager.GetLS(LSInfo.活动时间_永久), panel.thePropRoot.theDescriptionLabel.text);
+		List<AccumulatedLogInItemProp> days = Lines<AccumulatedLogInItemProp>(panel.thePropRoot);
+		Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.累计登录_天), 1), days[0].loginDayCountLabel.text);
+		Assert.Equal("1/1", days[0].progressLabel.text);
+		Assert.True(days[0].claimRewardBtn.activeSelf);
+		Assert.Equal("1/3", days[1].progressLabel.text);
+		Assert.True(days[1].notAchievedBtn.activeSelf);
+
+		days[0].OnClaimRewardBtnClicked();
+		Claimed(Protocal.C2S_ACTIVITY_LOGIN_GET_REWARD, 3001, 1);
+		server.Send(MessageType.S2C_ACTIVITY_LOGIN_GET_REWARD, new ActivityLoginGetRewardResultProto { result = 0, reward = Gold(100), mainId = 3001, activityId = 1 });
+		Assert.True(Engine.RunUntil(delegate { return !days[0].claimRewardBtn.activeSelf; }, 300));
+		Assert.False(UIMain.Instance.waitingServerPanel.activeSelf);
+	}
+
+	[Fact]
+	public void TheReachLevelShowsItsLevelsAndAClaimMarksTheLevelClaimed()
+	{
+		OpenActivity(3002, "冲级", ActivityPanel.ActivityType.TimeLimitReachLevelActivity, Protocal.C2S_ACTIVITY_UPGRADE_INFO);
+		ActivityUpgradeProto info = new ActivityUpgradeProto { mainId = 3002 };
+		info.items.Add(new ActivityUpgradeItemProto { id = 1, startTime = "", endTime = "", currentNum = 1, maxNum = 1 });
+		info.items.Add(new ActivityUpgradeItemProto { id = 2, startTime = "", endTime = "", currentNum = 1, maxNum = 10 });
+		server.Send(MessageType.S2C_ACTIVITY_UPGRADE_INFO, info);
+		TimeLimitReachLevelActivityPanel panel = UIMain.Instance.theActivityPanel.theTimeLimitReachLevelActivityPanel;
+		Assert.True(Engine.RunUntil(delegate { return panel.gameObject.activeInHierarchy && panel.thePropRoot.customPropList.Count == 2; }, 300));
+		Assert.Equal("冲级", panel.titleLabel.text);
+		List<TimeLimitProgressRewardProp> levels = Lines<TimeLimitProgressRewardProp>(panel.thePropRoot);
+		Assert.Equal("1/1", levels[0].progressLabel.text);
+		Assert.True(levels[0].claimRewardBtn.activeSelf);
+		Assert.True(levels[1].notAchievedBtn.activeSelf);
+
+		levels[0].OnClaimRewardBtnClicked();
+		Claimed(Protocal.C2S_ACTIVITY_UPGRADE_GET_REWARD, 3002, 1);
+		server.Send(MessageType.S2C_ACTIVITY_UPGRADE_GET_REWARD, new ActivityUpgradeGetRewardResultProto { result = 0, reward = Gold(100), mainId = 3002, activityId = 1 });
+		Assert.True(Engine.RunUntil(delegate { return levels[0].claimedMark.activeSelf; }, 300));
+		Assert.False(levels[0].claimRewardBtn.activeSelf);
+	}
+
+	[Fact]
+	public void TheRechargeActivityShowsItsTiersAndAClaimMarksTheTierClaimed()
+	{
+		OpenActivity(3003, "累计充值", ActivityPanel.ActivityType.TimeLimitRechargeActivity, Protocal.C2S_ACTIVITY_RECHARGE_INFO);
+		ActivityRechargeProto info = new ActivityRechargeProto { mainId = 3003 };
+		info.items.Add(new ActivityRechargeItemProto { id = 1, startTime = "2026-12-01", endTime = "2026-12-31", currentNum = 300, maxNum = 300 });
+		server.Send(MessageType.S2C_ACTIVITY_RECHARGE_INFO, info);
+		TimeLimitRechargeActivityPanel panel = UIMain.Instance.theActivityPanel.theTimeLimitRechargeActivityPanel;
+		Assert.True(Engine.RunUntil(delegate { return panel.gameObject.activeInHierarchy && panel.customPropList.Count == 1; }, 300));
+		Assert.Equal("累计充值", panel.titleLabel.text);
+		Assert.Equal("活动说明\n" + string.Format(LSCManager.GetLS(LSInfo.活动时间_0____1_), "2026-12-01", "2026-12-31"), panel.theDescriptionLabel.text);
+		TimeLimitProgressRewardProp tier = Lines<TimeLimitProgressRewardProp>(panel)[0];
+		Assert.Equal("300/300", tier.progressLabel.text);
+
+		tier.OnClaimRewardBtnClicked();
+		Claimed(Protocal.C2S_ACTIVITY_RECHARGE_GET_REWARD, 3003, 1);
+		server.Send(MessageType.S2C_ACTIVITY_RECHARGE_GET_REWARD, new ActivityRechargeGetRewardResultProto { result = 0, reward = Gold(100), mainId = 3003, activityId = 1 });
+		Assert.True(Engine.RunUntil(delegate { return tier.claimedMark.activeSelf; }, 300));
+	}
+
+	[Fact]
+	public void TheConsumeActivityShowsItsTiersAndAClaimMarksTheTierClaimed()
+	{
+		OpenActivity(3004, "累计消费", ActivityPanel.ActivityType.TimeLimitConsumeActivity, Protocal.C2S_ACTIVITY_SPEND_INFO);
+		ActivitySpendProto info = new ActivitySpendProto { mainId = 3004 };
+		info.items.Add(new ActivitySpendItemProto { id = 1, startTime = "", endTime = "", currentNum = 500, maxNum = 200 });
+		server.Send(MessageType.S2C_ACTIVITY_SPEND_INFO, info);
+		TimeLimitConsumeActivityPanel panel = UIMain.Instance.theActivityPanel.theTimeLimitConsumeActivityPanel;
+		Assert.True(Engine.RunUntil(delegate { return panel.gameObject.activeInHierarchy && panel.thePropRoot.customPropList.Count == 1; }, 300));
+		Assert.Equal("累计消费", panel.titleLabel.text);
+		TimeLimitConsumeItemProp tier = Lines<TimeLimitConsumeItemProp>(panel.thePropRoot)[0];
+		Assert.True(tier.claimRewardBtn.activeSelf);
+
+		tier.OnClaimRewardBtnClicked();
+		Claimed(Protocal.C2S_ACTIVITY_SPEND_GET_REWARD, 3004, 1);
+		server.Send(MessageType.S2C_ACTIVITY_SPEND_GET_REWARD, new ActivitySpendGetRewardResultProto { result = 0, reward = Gold(100), mainId = 3004, activityId = 1 });
+		Assert.True(Engine.RunUntil(delegate { return !tier.claimRewardBtn.activeSelf; }, 300));
+	}
+
+	// A line not yet reached refuses its claim before asking; a claim the server refuses shows its error.
+	[Fact]
+	public void AClaimNotYetReachedOrRefusedByTheServerSaysSo()
+	{
+		OpenActivity(3002, "冲级", ActivityPanel.ActivityType.TimeLimitReachLevelActivity, Protocal.C2S_ACTIVITY_UPGRADE_INFO);
+		ActivityUpgradeProto info = new ActivityUpgradeProto { mainId = 3002 };
+		info.items.Add(new ActivityUpgradeItemProto { id = 1, startTime = "", endTime = "", currentNum = 10, maxNum = 10 });
+		info.items.Add(new ActivityUpgradeItemProto { id = 2, startTime = "", endTime = "", currentNum = 1, maxNum = 20 });
+		server.Send(MessageType.S2C_ACTIVITY_UPGRADE_INFO, info);
+		TimeLimitReachLevelActivityPanel panel = UIMain.Instance.theActivityPanel.theTimeLimitReachLevelActivityPanel;
+		Assert.True(Engine.RunUntil(delegate { return panel.gameObject.activeInHierarchy && panel.thePropRoot.customPropList.Count == 2; }, 300));
+		List<TimeLimitProgressRewardProp> levels = Lines<TimeLimitProgressRewardProp>(panel.thePropRoot);
+		GeneralPopUpPanel popUp = UIMain.Instance.thePopUpPanel;
+		levels[1].OnClaimRewardBtnClicked();
+		Assert.Equal(LSCManager.GetLS(LSInfo.所以不能领), popUp.contentLabel.text);
+		NothingSent(Protocal.C2S_ACTIVITY_UPGRADE_GET_REWARD);
+
+		levels[0].OnClaimRewardBtnClicked();
+		Sent(Protocal.C2S_ACTIVITY_UPGRADE_GET_REWARD);
+		server.Send(MessageType.S2C_ACTIVITY_UPGRADE_GET_REWARD, new ActivityUpgradeGetRewardResultProto { result = 301, reward = new RewardProto(), mainId = 3002, activityId = 1 });
+		Assert.True(Engine.RunUntil(delegate { return popUp.contentLabel.text == ErrorCodeConfigManager.GetErrorCode(301); }, 300));
+		Assert.True(levels[0].claimRewardBtn.activeSelf);
+		Assert.False(levels[0].claimedMark.activeSelf);
+	}
 }
