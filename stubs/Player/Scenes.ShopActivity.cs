@@ -45,6 +45,11 @@ namespace Player
 			// and its tabs' toggles, which switch the panel's state
 			ShopActivityParts<AgePanelToggleRoot>(age.gameObject, "ToggleRoot", 1);
 
+			// the exchange's line: the goods it gives and the (up to two) goods it takes, with the count held of each taken
+			TimeLimitExchangeItemProp exchange = main.theActivityPanel.theTimeLimitExchangeActivity.thePropRoot.propTemplate.AddComponent<TimeLimitExchangeItemProp>();
+			exchange.rewardGeneralItems = ShopActivityParts<GeneralItem>(exchange.gameObject, "ExchangeItem", 3);
+			exchange.exchangeItemCountLabel = ShopActivityParts<TimeLimitExchangeActivityExchangeItemCount>(exchange.gameObject, "ExchangeItemCount", 2);
+
 			// the new cube: its seven digits (the number it draws), each spinning in a scroll column of its own
 			// over its ten numbers
 			NewCubeActivityPanel cube = main.theActivityPanel.theNewCubeActivity;

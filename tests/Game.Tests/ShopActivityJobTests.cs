@@ -591,4 +591,58 @@ public class ShopActivityJobTests : System.IDisposable
 		Assert.True(levels[0].claimRewardBtn.activeSelf);
 		Assert.False(levels[0].claimedMark.activeSelf);
 	}
+
+	// The exchange with 100 diamonds: 10 gold for 50 diamonds (twice), and a good that takes 500.
+	TimeLimitExchangeActivityPanel OpenExchange()
+	{
+		Diamonds(100);
+		OpenActivity(3005, "限时兑换", ActivityPanel.ActivityType.TimeLimitExchangeActivity, Protocal.C2S_ACTIVITY_EXCHANGE_INFO);
+		ActivityExchangeProto info = new ActivityExchangeProto { mainId = 3005, startTime = "", endTime = "" };
+		foreach (int cost in new int[] { 50, 500 })
+		{
+			ActivityExchangeItemProto line = new ActivityExchangeItemProto { id = cost, startTime = "", endTime = "", currentNum = 0, maxNum = 2 };
+			line.target.Add(GoldItem(10));
+			line.provide.Add(new ActivityItemProto { type = 9, id = 12, num = cost, dNum = cost });
+			info.items.Add(line);
+		}
+		server.Send(MessageType.S2C_ACTIVITY_EXCHANGE_INFO, info);
+		TimeLimitExchangeActivityPanel panel = UIMain.Instance.theActivityPanel.theTimeLimitExchangeActivity;
+		Assert.True(Engine.RunUntil(delegate { return panel.gameObject.activeInHierarchy && panel.thePropRoot.customPropList.Count == 2; }, 300));
+		return panel;
+	}
+
+	// The exchange's lines, in the order of their ids: the 50-diamond one, the 500-diamond one.
+	static TimeLimitExchangeItemProp ExchangeLine(TimeLimitExchangeActivityPanel panel, int id)
+	{
+		return Lines<TimeLimitExchangeItemProp>(panel.thePropRoot)[id == 50 ? 0 : 1];
+	}
+
+	[Fact]
+	public void TheExchangeShowsWhatEachLineTakesAndAnExchangeCountsOnceTheServerGrantsIt()
+	{
+		TimeLimitExchangeActivityPanel panel = OpenExchange();
+		Assert.Equal("限时兑换", panel.titleLabel.text);
+		TimeLimitExchangeItemProp line = ExchangeLine(panel, 50);
+		Assert.Equal("[ffd995]" + LSCManager.GetLS(LSInfo.剩余) + ": [-]2/2", line.progressLabel.text);
+		Assert.True(line.claimRewardBtn.activeSelf);
+		Assert.True(ExchangeLine(panel, 500).notAchievedBtn.activeSelf);
+
+		line.OnClaimRewardBtnClicked();
+		ActivityExchangeExchangeRequestProto exchange = StandInServer.Read<ActivityExchangeExchangeRequestProto>(Sent(Protocal.C2S_ACTIVITY_EXCHANGE_EXCHANGE));
+		Assert.Equal(50, exchange.activityId);
+		Assert.Equal(3005, exchange.mainId);
+		server.Send(MessageType.S2C_HUMAN_DIAMOND_CHANGE, new IntValueProto { value = 50 });
+		server.Send(MessageType.S2C_ACTIVITY_EXCHANGE_EXCHANGE, new ActivityExchangeExchangeResultProto { result = 0, reward = Gold(10), mainId = 3005, activityId = 50 });
+		Assert.True(Engine.RunUntil(delegate { return line.progressLabel.text.EndsWith("1/2"); }, 300));
+	}
+
+	// An exchange of goods the player lacks is refused before asking.
+	[Fact]
+	public void AnExchangeWithoutWhatItTakesSendsNothing()
+	{
+		TimeLimitExchangeActivityPanel panel = OpenExchange();
+		ExchangeLine(panel, 500).OnClaimRewardBtnClicked();
+		Assert.Equal(LSCManager.GetLS(LSInfo.兑换次数已用完), UIMain.Instance.thePopUpPanel.contentLabel.text);
+		NothingSent(Protocal.C2S_ACTIVITY_EXCHANGE_EXCHANGE);
+	}
 }
