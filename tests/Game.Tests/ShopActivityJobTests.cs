@@ -645,4 +645,44 @@ public class ShopActivityJobTests : System.IDisposable
 		Assert.Equal(LSCManager.GetLS(LSInfo.兑换次数已用完), UIMain.Instance.thePopUpPanel.contentLabel.text);
 		NothingSent(Protocal.C2S_ACTIVITY_EXCHANGE_EXCHANGE);
 	}
+
+	static ContSignDetailProto SignDay(int day, int gotten)
+	{
+		ContSignDetailProto detail = new ContSignDetailProto { day = day, viplevel = 0, isGotten = gotten };
+		detail.reward.Add(new RewardItemProto { type = (int)REWARD_ITEM_TYPE.Gold, id = 10, dNum = 100 * day });
+		return detail;
+	}
+
+	// The sign-in the activity list opens first: signed in one day till yesterday, today's sign-in claimed.
+	[Fact]
+	public void TheSignInShowsItsDaysAndTodaysSignInIsClaimed()
+	{
+		int today = (int)((GameTimeManager.instance.Local_MS + GameTimeManager.Jetlag) / GameTimeManager.One_Day);
+		ContSignProto sign = new ContSignProto { signMonth = 12, signNum = 1, lastSignDay = today - 1 };
+		sign.detail.Add(SignDay(1, 1));
+		sign.detail.Add(SignDay(2, 0));
+		sign.detail.Add(SignDay(3, 0));
+		server.Send(MessageType.S2C_CONTSIGN, sign);
+		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.ContSign.contSignDetailList.Count == 3; }, 300));
+		Tap("SkillBtn6");
+		Sent(Protocal.C2S_ENTER_ACTIVITY);
+		server.Send(MessageType.S2C_ENTER_ACTIVITY, new EnterActivityProto());
+		SignInPropRoot days = UIMain.Instance.theActivityPanel.theSignInPanel.thePropRoot;
+		Assert.True(Engine.RunUntil(delegate { return days.gameObject.activeInHierarchy && days.customPropList.Count == 3; }, 300));
+		List<SignInItemProp> lines = Lines<SignInItemProp>(days);
+		// not yet claimed first: today's (the second day) may be claimed, the third not yet
+		Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.第_天), 2), lines[0].titleLabel.text);
+		Assert.True(lines[0].claimRewardBtn.activeSelf);
+		Assert.True(lines[1].notAchievedBtn.activeSelf);
+		Assert.False(lines[2].claimRewardBtn.activeSelf);
+		Assert.False(lines[2].notAchievedBtn.activeSelf);
+
+		lines[0].OnClaimRewardBtnClicked();
+		Assert.Equal(2, StandInServer.Read<IntValueProto>(Sent(Protocal.C2S_CONTSIGN_SIGN)).value);
+		ContSignResponseProto signed = new ContSignResponseProto { result = 0, lastSignDay = today, signNum = 2, isGotten = 1 };
+		server.Send(MessageType.S2C_CONTSIGN_SIGN, signed);
+		Assert.True(Engine.RunUntil(delegate { return !lines[0].claimRewardBtn.activeSelf; }, 300));
+		Assert.False(lines[0].notAchievedBtn.activeSelf);
+		Assert.Equal(2, GameData.Instance.playerInfo.ContSign.signNum);
+	}
 }
