@@ -685,4 +685,61 @@ public class ShopActivityJobTests : System.IDisposable
 		Assert.False(lines[0].notAchievedBtn.activeSelf);
 		Assert.Equal(2, GameData.Instance.playerInfo.ContSign.signNum);
 	}
+
+	[Fact]
+	public void TheSingleChargeShowsItsTiersAndAClaimMarksTheTierClaimed()
+	{
+		OpenActivity(3006, "单笔充值", ActivityPanel.ActivityType.SingleCharge, Protocal.C2S_ACTIVITY_ONCECHARGE_INFO);
+		ActivityOnceRechargeProto info = new ActivityOnceRechargeProto { mainId = 3006 };
+		info.items.Add(new ActivityOnceRechargeItemProto { id = 1, startTime = "", endTime = "", currentNum = 1, maxNum = 1, needRchargeNum = 300 });
+		info.items.Add(new ActivityOnceRechargeItemProto { id = 2, startTime = "", endTime = "", currentNum = 0, maxNum = 1, needRchargeNum = 600 });
+		server.Send(MessageType.S2C_ACTIVITY_ONCERECHARGE_INFO, info);
+		TimeLimitSingleChargeActivityPanel panel = UIMain.Instance.theActivityPanel.theTimeLimitSingleChargePanel;
+		Assert.True(Engine.RunUntil(delegate { return panel.gameObject.activeInHierarchy && panel.customPropList.Count == 2; }, 300));
+		Assert.Equal("单笔充值", panel.titleLabel.text);
+		List<TimeLimitProgressRewardProp> tiers = Lines<TimeLimitProgressRewardProp>(panel);
+		Assert.True(tiers[0].claimRewardBtn.activeSelf);
+		Assert.True(tiers[1].notAchievedBtn.activeSelf);
+
+		tiers[0].OnClaimRewardBtnClicked();
+		Claimed(Protocal.C2S_ACTIVITY_ONCECHARGE_DRAW, 3006, 1);
+		server.Send(MessageType.S2C_ACTIVITY_ONCERECHARGE_GETREWARD, new ActivityOnceRechargeGetRewardResultProto { result = 0, reward = Gold(100), mainId = 3006, activityId = 1 });
+		Assert.True(Engine.RunUntil(delegate { return tiers[0].claimedMark.activeSelf; }, 300));
+	}
+
+	static ActivityFoundationProto Foundation(bool bought)
+	{
+		ActivityFoundationProto info = new ActivityFoundationProto { result = 0, mainId = 3007, isBuy = bought };
+		info.items.Add(new ActivityUpgradeItemProto { id = 1, startTime = "", endTime = "", currentNum = 5, maxNum = 5 });
+		return info;
+	}
+
+	// The foundation: its reward claimed only once bought; bought, then claimed.
+	[Fact]
+	public void TheFoundationIsBoughtThenItsRewardClaimed()
+	{
+		OpenActivity(3007, "成长基金", ActivityPanel.ActivityType.FoundationActivity, Protocal.C2S_ACTIVITY_GET_FOUND_INFO);
+		server.Send(MessageType.S2C_ACTIVITY_GET_FOUNDATION_INFO, Foundation(false));
+		FoundationActivityPanel panel = UIMain.Instance.theActivityPanel.theFoundationActivityPanel;
+		Assert.True(Engine.RunUntil(delegate { return panel.gameObject.activeInHierarchy && panel.activityRoot.customPropList.Count == 1; }, 300));
+		Assert.Equal("成长基金", panel.titleLabel.text);
+		Assert.True(panel.Purchase.activeSelf);
+		FoundationActivityProp level = panel.activityRoot.customPropList[0].GetComponent<FoundationActivityProp>();
+		Assert.Equal("5/5", level.reincarnationLabel.text);
+		// not bought: the claim asks nothing
+		level.OnClaimRewardBtnClicke();
+		NothingSent(Protocal.C2S_ACTIVITY_FOUNDATION_GET_REWARD);
+
+		panel.OnBuyFoundationBtnClicked();
+		Assert.Equal(3007, StandInServer.Read<IntValueProto>(Sent(Protocal.C2S_ACTIVITY_FOUNDATION_BUY)).value);
+		server.Send(MessageType.S2C_ACTIVITY_FOUNDATION_BUY, Foundation(true));
+		Assert.True(Engine.RunUntil(delegate { return panel.NotPurchase.activeSelf; }, 300));
+		Assert.False(panel.Purchase.activeSelf);
+		level = panel.activityRoot.customPropList[0].GetComponent<FoundationActivityProp>();
+		level.OnClaimRewardBtnClicke();
+		Claimed(Protocal.C2S_ACTIVITY_FOUNDATION_GET_REWARD, 3007, 1);
+		server.Send(MessageType.S2C_ACTIVITY_FOUNDATION_GET_REWARD, new ActivityUpgradeGetRewardResultProto { result = 0, reward = Gold(100), mainId = 3007, activityId = 1 });
+		Assert.True(Engine.RunUntil(delegate { return !level.claimRewardBtn.activeSelf; }, 300));
+		Assert.True(level.notclaimRewardBtn.activeSelf);
+	}
 }
