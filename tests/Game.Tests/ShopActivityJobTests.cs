@@ -40,6 +40,7 @@ public class ShopActivityJobTests : System.IDisposable
 		RechargeConfigManager.rechargeConfigDic.Clear();
 		RechargeConfigManager.monthCardConfigDic.Clear();
 		RechargeConfigManager.consumeConfigDic.Clear();
+		RechargeConfigManager.topVIPLevel = -1;
 	}
 
 	static void ReadTables()
@@ -51,6 +52,7 @@ public class ShopActivityJobTests : System.IDisposable
 		RechargeConfigManager.rechargeConfigDic.Clear();
 		RechargeConfigManager.monthCardConfigDic.Clear();
 		RechargeConfigManager.consumeConfigDic.Clear();
+		RechargeConfigManager.topVIPLevel = -1;
 		RechargeConfigManager.Init();
 		if (!ErrorCodeConfigManager.errorCodeConfigDic.ContainsKey(301))
 			ErrorCodeConfigManager.Init();
