@@ -443,7 +443,7 @@ public class ShopActivityJobTests : System.IDisposable
 
 	// The activity list (SkillBtn6) holding the server's one activity beside the sign-in; that activity tapped,
 	// its detail asked of the server by its main id.
-	void OpenActivity(int mainId, string title, ActivityPanel.ActivityType type, Protocal infoRequest)
+	void OpenActivity(int mainId, string title, ActivityPanel.ActivityType type, Protocal? infoRequest)
 	{
 		Tap("SkillBtn6");
 		Sent(Protocal.C2S_ENTER_ACTIVITY);
@@ -453,7 +453,8 @@ public class ShopActivityJobTests : System.IDisposable
 		ActivityPropRoot root = UIMain.Instance.theActivityPanel.theActivityPropRoot;
 		Assert.True(Engine.RunUntil(delegate { return root.gameObject.activeInHierarchy && root.customPropList.Count == 2; }, 300));
 		root.customPropList[1].GetComponent<ActivityProp>().OnBtnClicked();
-		Assert.Equal(mainId, StandInServer.Read<IntValueProto>(Sent(infoRequest)).value);
+		if (infoRequest != null)
+			Assert.Equal(mainId, StandInServer.Read<IntValueProto>(Sent(infoRequest.Value)).value);
 	}
 
 	static ActivityItemProto GoldItem(int num)
@@ -743,5 +744,30 @@ public class ShopActivityJobTests : System.IDisposable
 		server.Send(MessageType.S2C_ACTIVITY_FOUNDATION_GET_REWARD, new ActivityUpgradeGetRewardResultProto { result = 0, reward = Gold(100), mainId = 3007, activityId = 1 });
 		Assert.True(Engine.RunUntil(delegate { return !level.claimRewardBtn.activeSelf; }, 300));
 		Assert.True(level.notclaimRewardBtn.activeSelf);
+	}
+
+	[Fact]
+	public void TheAnnouncementShowsTheServersText()
+	{
+		OpenActivity(3008, "公测活动", ActivityPanel.ActivityType.TimeLimitAnnouncementActivity, Protocal.C2S_ACTIVITY_ANNOUNCE_INFO);
+		server.Send(MessageType.S2C_ACTIVITY_ANNOUNCE_INFO, new ActivityAnnounceProto { mainId = 3008, announce = new ActivityAnnounceItemProto { id = 1, startTime = "", endTime = "", activityRemark = "全服双倍经验" } });
+		TimeLimitAnnouncementActivity panel = UIMain.Instance.theActivityPanel.theTimeLimitAnnouncementActivity;
+		Assert.True(Engine.RunUntil(delegate { return panel.gameObject.activeInHierarchy && panel.contentLabel.text == "全服双倍经验"; }, 300));
+		Assert.Equal("公测活动", panel.titleLabel.text);
+	}
+
+	// The activity list's coupon: a code sent from it, the answer's rewards handed to it.
+	[Fact]
+	public void TheCouponActivitySendsItsCodeAndClearsItOnceAnswered()
+	{
+		OpenActivity(15, "兑换码", ActivityPanel.ActivityType.CouponActivity, null);
+		CouponActivity coupon = UIMain.Instance.theActivityPanel.theCouponActivity;
+		Assert.True(coupon.gameObject.activeInHierarchy);
+		Assert.Equal(LSCManager.GetLS(LSInfo.兑换码), coupon.couponTitleLabel.text);
+		coupon.couponCodeInput.value = "GIFT2025";
+		coupon.OnClaimRewardBtnClicked();
+		Assert.Equal("GIFT2025", StandInServer.Read<StringValueProto>(Sent(Protocal.C2S_COUPON_GET_REWARD)).value);
+		server.Send(MessageType.S2C_COUPON_REWARD, new CouponRewardProto { result = 0, reward = Gold(50) });
+		Assert.True(Engine.RunUntil(delegate { return coupon.couponCodeInput.value == ""; }, 300));
 	}
 }
