@@ -770,4 +770,33 @@ public class ShopActivityJobTests : System.IDisposable
 		server.Send(MessageType.S2C_COUPON_REWARD, new CouponRewardProto { result = 0, reward = Gold(50) });
 		Assert.True(Engine.RunUntil(delegate { return coupon.couponCodeInput.value == ""; }, 300));
 	}
+
+	// The new cube with 100 points, its first draw costing 50: drawn, its digits spin to the diamonds won.
+	[Fact]
+	public void TheNewCubeShowsItsDrawAndADrawShowsTheDiamondsWon()
+	{
+		OpenActivity(3009, "新魔方", ActivityPanel.ActivityType.NewCube, Protocal.C2S_ACTIVITY_NEWCUBE_INFO);
+		ActivityNewCubeProto info = new ActivityNewCubeProto { mainId = 3009, canDraw = true, drawBeginTime = "", startTime = "", endTime = "", drawNum = 0, curPoints = 100 };
+		info.items.Add(new ActivityNewCubeItemProto { id = 1, needPoints = 50, showLowest = 10, highest = 100, vipLimit = 0 });
+		info.items.Add(new ActivityNewCubeItemProto { id = 2, needPoints = 500, showLowest = 50, highest = 500, vipLimit = 0 });
+		server.Send(MessageType.S2C_ACTIVITY_NEWCUBE_INFO, info);
+		NewCubeActivityPanel cube = UIMain.Instance.theActivityPanel.theNewCubeActivity;
+		Assert.True(Engine.RunUntil(delegate { return cube.gameObject.activeInHierarchy && cube.costLabel.text == "50"; }, 300));
+		Assert.True(cube.drawingRoot.activeSelf);
+		Assert.False(cube.chargingRoot.activeSelf);
+		Assert.Equal("10-100", cube.outputLabel.text);
+		Assert.Equal("2", cube.restTimesLabel.text);
+		Engine.Run(10);	// its digits set to zero
+
+		cube.OnChangeBtnClicked();
+		Assert.Equal(3009, StandInServer.Read<IntValueProto>(Sent(Protocal.C2S_ACTIVITY_NEWCUBE_DRAW)).value);
+		server.Send(MessageType.S2C_ACTIVITY_NEWCUBE_DRAW, new ActivityNewCubeResponseProto { result = 0, diamondNum = 88, curPoints = 50 });
+		// once the digits stop: the diamonds won shown, the next draw (500 points, more than the 50 left)
+		Assert.True(Engine.RunUntil(delegate { return cube.restTimesLabel.text == "1"; }, 600));
+		Assert.True(cube.thePopUp.gameObject.activeInHierarchy);
+		Assert.Equal("500", cube.costLabel.text);
+		Assert.Equal("50", cube.recentPtLabelInDrawing.text);
+		cube.OnChangeBtnClicked();
+		NothingSent(Protocal.C2S_ACTIVITY_NEWCUBE_DRAW, 1);
+	}
 }
