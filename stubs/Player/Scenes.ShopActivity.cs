@@ -50,17 +50,26 @@ namespace Player
 			exchange.rewardGeneralItems = ShopActivityParts<GeneralItem>(exchange.gameObject, "ExchangeItem", 3);
 			exchange.exchangeItemCountLabel = ShopActivityParts<TimeLimitExchangeActivityExchangeItemCount>(exchange.gameObject, "ExchangeItemCount", 2);
 
-			// the new cube: its seven digits (the number it draws), each spinning in a scroll column of its own
-			// over its ten numbers
+			// the mystery cube and the new cube: their seven digits (the number drawn)
+			MysteryCubeActivityPanel mystery = main.theActivityPanel.theMysteryCubeActivityPanel;
+			mystery.cubeDigitLabels = ShopActivityParts<UILabel>(mystery.gameObject, "DigitLabel", 7);
+			mystery.cubeDigitsKai = CubeDigits(mystery.gameObject);
 			NewCubeActivityPanel cube = main.theActivityPanel.theNewCubeActivity;
 			cube.cubeDigitLabels = ShopActivityParts<UILabel>(cube.gameObject, "DigitLabel", 7);
-			cube.cubeDigitsKai = new MysteryCubeSingleDigitKai[7];
+			cube.cubeDigitsKai = CubeDigits(cube.gameObject);
+		}
+
+		// A cube's seven digits, each spinning in a scroll column of its own over its ten numbers.
+		static MysteryCubeSingleDigitKai[] CubeDigits(GameObject panel)
+		{
+			MysteryCubeSingleDigitKai[] digits = new MysteryCubeSingleDigitKai[7];
 			for (int i = 0; i < 7; i++)
 			{
-				GameObject column = ShopActivityParts<UIPanel>(cube.gameObject, "DigitColumn" + i, 1)[0].gameObject;
-				cube.cubeDigitsKai[i] = ShopActivityParts<MysteryCubeSingleDigitKai>(column, "Digit", 1)[0];
-				cube.cubeDigitsKai[i].digits = ShopActivityParts<UICenterOnClick>(cube.cubeDigitsKai[i].gameObject, "Number", 10);
+				GameObject column = ShopActivityParts<UIPanel>(panel, "DigitColumn" + i, 1)[0].gameObject;
+				digits[i] = ShopActivityParts<MysteryCubeSingleDigitKai>(column, "Digit", 1)[0];
+				digits[i].digits = ShopActivityParts<UICenterOnClick>(digits[i].gameObject, "Number", 10);
 			}
+			return digits;
 		}
 
 		static partial void BuildShopActivityPrefab(string path, GameObject prefab)

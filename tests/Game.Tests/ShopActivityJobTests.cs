@@ -799,4 +799,32 @@ public class ShopActivityJobTests : System.IDisposable
 		cube.OnChangeBtnClicked();
 		NothingSent(Protocal.C2S_ACTIVITY_NEWCUBE_DRAW, 1);
 	}
+
+	// The mystery cube with 100 diamonds: its first turn costing 50 turned, its digits spinning to the diamonds
+	// won; its second, costing 500, refused before asking.
+	[Fact]
+	public void TheMysteryCubeTurnsForDiamondsAndATurnTooDearSendsNothing()
+	{
+		Diamonds(100);
+		OpenActivity(3010, "神秘魔方", ActivityPanel.ActivityType.MysteryCubeActivity, Protocal.C2S_ACTIVITY_CUBE_INFO);
+		ActivityCubeProto info = new ActivityCubeProto { drawTimes = new ActivityDrawTimesProto { mainId = 3010, drawTimes = 0 } };
+		info.items.Add(new ActivityCubeItemProto { id = 1, consume = 50, lowest = 60, highest = 200, showLowest = 60, startTime = "", endTime = "" });
+		info.items.Add(new ActivityCubeItemProto { id = 2, consume = 500, lowest = 600, highest = 2000, showLowest = 600, startTime = "", endTime = "" });
+		server.Send(MessageType.S2C_ACTIVITY_CUBE_INFO, info);
+		MysteryCubeActivityPanel cube = UIMain.Instance.theActivityPanel.theMysteryCubeActivityPanel;
+		Assert.True(Engine.RunUntil(delegate { return cube.gameObject.activeInHierarchy && cube.costLabel.text == "50"; }, 300));
+		Assert.Equal("60-200", cube.outputLabel.text);
+		Assert.Equal("2", cube.restTimesLabel.text);
+		Engine.Run(10);	// its digits set to zero
+
+		cube.OnChangeBtnClicked();
+		Assert.Equal(3010, StandInServer.Read<IntValueProto>(Sent(Protocal.C2S_ACTIVITY_CUBE)).value);
+		server.Send(MessageType.S2C_ACTIVITY_CUBE, new ActivityCubeResponseProto { result = 0, drawTimes = new ActivityDrawTimesProto { mainId = 3010, drawTimes = 1 }, diamondNum = 120 });
+		Assert.True(Engine.RunUntil(delegate { return cube.restTimesLabel.text == "1"; }, 600));
+		Assert.Equal("500", cube.costLabel.text);
+
+		cube.OnChangeBtnClicked();
+		Assert.True(UIMain.Instance.theVIPHoneyTrapPanel.gameObject.activeSelf);
+		NothingSent(Protocal.C2S_ACTIVITY_CUBE, 1);
+	}
 }
