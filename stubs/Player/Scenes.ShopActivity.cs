@@ -50,6 +50,10 @@ namespace Player
 			exchange.rewardGeneralItems = ShopActivityParts<GeneralItem>(exchange.gameObject, "ExchangeItem", 3);
 			exchange.exchangeItemCountLabel = ShopActivityParts<TimeLimitExchangeActivityExchangeItemCount>(exchange.gameObject, "ExchangeItemCount", 2);
 
+			// the wheel of fortune: its six slots (sixty degrees each)
+			WheelofFortuneActivity wheel = main.theActivityPanel.theWheelOfFortuneActivity;
+			wheel.theGeneralItems = ShopActivityParts<GeneralItem>(wheel.gameObject, "WheelSlot", 6);
+
 			// the mystery cube and the new cube: their seven digits (the number drawn)
 			MysteryCubeActivityPanel mystery = main.theActivityPanel.theMysteryCubeActivityPanel;
 			mystery.cubeDigitLabels = ShopActivityParts<UILabel>(mystery.gameObject, "DigitLabel", 7);

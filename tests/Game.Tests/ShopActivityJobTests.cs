@@ -827,4 +827,34 @@ public class ShopActivityJobTests : System.IDisposable
 		Assert.True(UIMain.Instance.theVIPHoneyTrapPanel.gameObject.activeSelf);
 		NothingSent(Protocal.C2S_ACTIVITY_CUBE, 1);
 	}
+
+	// The wheel of fortune with one turn left: turned, it shows the reward the server drew.
+	[Fact]
+	public void TheWheelOfFortuneTurnsToTheRewardTheServerDrew()
+	{
+		OpenActivity(3011, "幸运转盘", ActivityPanel.ActivityType.WheelOfFortune, Protocal.C2S_ACTIVITY_DIAL_INFO);
+		ActivityDialItemProto dial = new ActivityDialItemProto { id = 1, startTime = "", endTime = "", currentNum = 1, maxNum = 10, rechargeNum = 30 };
+		for (int i = 1; i <= 6; i++)
+			dial.rewardList.Add(new ItemProto { id = 10, type = (int)REWARD_ITEM_TYPE.Gold, num = 100 * i });
+		server.Send(MessageType.S2C_ACTIVITY_DIAL_INFO, new ActivityDialProto { mainId = 3011, items = dial, totalInfo = new ActivityDialTotalInfoProto { curTotalNum = 100, nextNeedTotalNum = 1000 } });
+		WheelofFortuneActivity wheel = UIMain.Instance.theActivityPanel.theWheelOfFortuneActivity;
+		Assert.True(Engine.RunUntil(delegate { return wheel.gameObject.activeInHierarchy && wheel.restDrawTimesLabel.text == "1"; }, 300));
+		Assert.Equal(LSCManager.GetLS(LSInfo.永久), wheel.activityTimeLabel.text);
+		Assert.True(wheel.drawOneTimesBtn.activeSelf);
+		Assert.True(wheel.drawSeveralTimesGrayBtn.activeSelf);
+
+		wheel.OnStartRotationBtnClicked();
+		IntBoolProto turn = StandInServer.Read<IntBoolProto>(Sent(Protocal.C2S_ACTIVITY_DIAL_GET_REWARD));
+		Assert.Equal(3011, turn.intValue);
+		Assert.False(turn.boolValue);
+		ActivityDialGetRewardResultProto drawn = new ActivityDialGetRewardResultProto { result = 0, reward = Gold(300), mainId = 3011, activityId = 1 };
+		server.Send(MessageType.S2C_DIAL_DRAW, drawn);
+		server.Send(MessageType.S2C_DIAL_REMAINTIMES_CHANGE, new IntValueProto { value = 0 });
+		// the arrow turns, then the reward shows, the wheel set back and no turn left
+		Assert.True(Engine.RunUntil(delegate { return wheel.centerArrow.transform.localRotation.eulerAngles.z != 0; }, 100));
+		Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.theGetItemPanelSingleVersion.gameObject.activeSelf; }, 1500));
+		Assert.Equal(0f, wheel.centerArrow.transform.localRotation.eulerAngles.z);
+		Assert.True(wheel.drawOneTimesGrayBtn.activeSelf);
+		Assert.Equal("0", wheel.restDrawTimesLabel.text);
+	}
 }
