@@ -857,4 +857,31 @@ public class ShopActivityJobTests : System.IDisposable
 		Assert.True(wheel.drawOneTimesGrayBtn.activeSelf);
 		Assert.Equal("0", wheel.restDrawTimesLabel.text);
 	}
+
+	// The ancestor altar, open now: prayed at once; a second prayer refused before asking.
+	[Fact]
+	public void TheAncestorAltarIsPrayedAtOnceWhileOpen()
+	{
+		Stamina(0);
+		OpenActivity(3012, "祖先祭坛", ActivityPanel.ActivityType.AncestorAltarActivity, null);
+		Sent(Protocal.C2S_ACTIVITY_ALTAR_INFO);
+		long now = GameTimeManager.instance.Local_MS;
+		ActivityAltarProto info = new ActivityAltarProto();
+		info.items.Add(new ActivityAltarItemProto { id = 1, beginTime = now - 3600000, endTime = now + 3600000 });
+		info.items.Add(new ActivityAltarItemProto { id = 2, beginTime = now + 7200000, endTime = now + 14400000 });
+		server.Send(MessageType.S2C_ACTIVITY_ALTAR_INFO, info);
+		AccestorAltarActivityPanel altar = UIMain.Instance.theActivityPanel.theAccestorAltarActivityPanel;
+		Assert.True(Engine.RunUntil(delegate { return altar.gameObject.activeInHierarchy && altar.infoCache != null; }, 300));
+		Assert.Equal(LSCManager.GetLS(LSInfo.献祭描述), altar.theDescriptionLabel.text);
+		Assert.True(altar.claimRewardBtn.activeSelf);
+		Assert.False(altar.notInTimeMark.activeSelf);
+
+		altar.OnClaimRewardBtnClicked();
+		Assert.Equal(1, StandInServer.Read<IntValueProto>(Sent(Protocal.C2S_ACTIVITY_ALTAR_PRAY)).value);
+		server.Send(MessageType.S2C_ACTIVITY_ALTAR, new ActivityAltarResponseProto { result = 0, BossBattleTimes = 5, getDiamond = 0 });
+		Assert.True(Engine.RunUntil(delegate { return altar.claimedMark.activeSelf; }, 300));
+		Assert.False(altar.claimRewardBtn.activeSelf);
+		altar.OnClaimRewardBtnClicked();
+		NothingSent(Protocal.C2S_ACTIVITY_ALTAR_PRAY, 1);
+	}
 }
