@@ -884,4 +884,37 @@ public class ShopActivityJobTests : System.IDisposable
 		altar.OnClaimRewardBtnClicked();
 		NothingSent(Protocal.C2S_ACTIVITY_ALTAR_PRAY, 1);
 	}
+
+	// The VIP weekly gift with 100 diamonds: the VIP0 gift bought at its new price, the VIP3 one out of reach.
+	[Fact]
+	public void TheVIPWeeklyGiftIsBoughtAtItsLevel()
+	{
+		Diamonds(100);
+		OpenActivity(1000, "VIP周礼包", ActivityPanel.ActivityType.VIPWeeklyReward, null);
+		Sent(Protocal.C2S_WEEKLYGIFT_INFO);
+		WeeklyGiftProto info = new WeeklyGiftProto();
+		foreach (int level in new int[] { 3, 0 })
+		{
+			WeeklyGiftItemProto gift = new WeeklyGiftItemProto { level = level, oldPrice = 100, newPrice = 50 };
+			gift.items.Add(GoldItem(1000));
+			info.item.Add(gift);
+		}
+		server.Send(MessageType.S2C_WEEKLYGIFT_SHOW, info);
+		VIPWeeklyRewardActivity weekly = UIMain.Instance.theActivityPanel.theVIPWeeklyRewardActivity;
+		Assert.True(Engine.RunUntil(delegate { return weekly.gameObject.activeInHierarchy && weekly.thePropRoot.customPropList.Count == 2; }, 300));
+		Assert.Equal("VIP周礼包", weekly.titleLabel.text);
+		List<VIPWeeklyRewardPorp> gifts = Lines<VIPWeeklyRewardPorp>(weekly.thePropRoot);
+		Assert.Equal("VIP0", gifts[0].nameLabel.text);
+		Assert.Equal("50", gifts[0].recentPriceLabel.text);
+		Assert.True(gifts[0].buyBtn.activeSelf);
+		Assert.True(gifts[1].vipNotEnoughBtn.activeSelf);
+
+		gifts[0].OnBuyBtnClicked();
+		Assert.Equal(0, StandInServer.Read<IntValueProto>(Sent(Protocal.C2S_WEEKLYGIFT)).value);
+		WeeklyGiftResponseProto bought = new WeeklyGiftResponseProto { result = 0, level = 0 };
+		bought.items.Add(GoldItem(1000));
+		server.Send(MessageType.S2C_WEEKLYGIFT, bought);
+		Assert.True(Engine.RunUntil(delegate { return gifts[0].claimedMark.activeSelf; }, 300));
+		Assert.False(gifts[0].buyBtn.activeSelf);
+	}
 }
