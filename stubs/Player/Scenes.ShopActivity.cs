@@ -54,6 +54,12 @@ namespace Player
 			WheelofFortuneActivity wheel = main.theActivityPanel.theWheelOfFortuneActivity;
 			wheel.theGeneralItems = ShopActivityParts<GeneralItem>(wheel.gameObject, "WheelSlot", 6);
 
+			// the lottery's six boxes (its take-all opens six), each knowing its slot (1 to 6)
+			TimeLimitLotteryActivity lottery = main.theActivityPanel.theTimeLimitLotteryActivity;
+			lottery.singleBoxes = ShopActivityParts<TimeLimitLotteryActivitySingleBox>(lottery.gameObject, "Box", 6);
+			for (int i = 0; i < 6; i++)
+				lottery.singleBoxes[i].boxSlot = i + 1;
+
 			// the mystery cube and the new cube: their seven digits (the number drawn)
 			MysteryCubeActivityPanel mystery = main.theActivityPanel.theMysteryCubeActivityPanel;
 			mystery.cubeDigitLabels = ShopActivityParts<UILabel>(mystery.gameObject, "DigitLabel", 7);

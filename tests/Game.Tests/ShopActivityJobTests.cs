@@ -917,4 +917,32 @@ public class ShopActivityJobTests : System.IDisposable
 		Assert.True(Engine.RunUntil(delegate { return gifts[0].claimedMark.activeSelf; }, 300));
 		Assert.False(gifts[0].buyBtn.activeSelf);
 	}
+
+	// The lottery with one free draw: its six goods shown, the boxes closed, the second box drawn and opened.
+	[Fact]
+	public void TheLotteryDrawsTheBoxTappedAndOpensIt()
+	{
+		OpenActivity(3013, "神兵试炼", ActivityPanel.ActivityType.TimeLimitLotteryActivity, Protocal.C2S_ACTIVITY_EQUIP_INFO);
+		ActivityEquipResponseProto info = new ActivityEquipResponseProto { result = 0, tabId = 3013, score = 20, freeDrawTimes = 1, rank = 5, startTime = "", endTime = "" };
+		for (int i = 1; i <= 6; i++)
+			info.items.Add(new ItemProto { id = 1001, type = 5, num = i });
+		server.Send(MessageType.S2C_ACTIVITY_EQUIP_INFO, info);
+		TimeLimitLotteryActivity lottery = UIMain.Instance.theActivityPanel.theTimeLimitLotteryActivity;
+		Assert.True(Engine.RunUntil(delegate { return lottery.gameObject.activeInHierarchy && lottery.recentPointLabel.text == "20"; }, 300));
+		Assert.Equal("神兵试炼", lottery.titleLabel.text);
+		Assert.True(lottery.singleBoxes[5].openedBox.activeSelf);
+
+		lottery.OnStartBtnClicked();
+		Assert.True(lottery.singleBoxes[1].closedBox.activeSelf);
+		UICamera.Click(lottery.singleBoxes[1].gameObject);
+		DrawActivityEquipRequestProto draw = StandInServer.Read<DrawActivityEquipRequestProto>(Sent(Protocal.C2S_ACTIVITY_EQUIP_DRAW));
+		Assert.Equal(3013, draw.tabId);
+		Assert.Equal(2, draw.block);
+		DrawActivityEquipResponseProto drawn = new DrawActivityEquipResponseProto { result = 0, freeDrawTimes = 0, score = 30, rank = 4 };
+		drawn.blockItem.Add(new BlockItemProto { block = 2, item = new ItemProto { id = 1001, type = 5, num = 4 } });
+		server.Send(MessageType.S2C_DRAW_ACTIVITY_EQUIP, drawn);
+		Assert.True(Engine.RunUntil(delegate { return lottery.singleBoxes[1].openedBox.activeSelf; }, 300));
+		Assert.False(lottery.singleBoxes[0].closedBox.activeSelf);
+		Assert.Equal("30", lottery.recentPointLabel.text);
+	}
 }
