@@ -24,11 +24,8 @@ namespace Player
 						draw.gameObject.AddComponent<BoxCollider>();
 				}
 			}
-			// the draw's rewards: [0] shows a single draw, [1..10] a ten-draw; each flies in by its animation
 			ShopRewardRoot rewards = shop.shopRewardRoot;
-			rewards.shopRewardItems = ShopActivityParts<ShopRewardItem>(rewards.rewardRoot, "ShopRewardItem", 11);
-			foreach (ShopRewardItem item in rewards.shopRewardItems)
-				item.gameObject.AddComponent<Animation>();
+			rewards.shopRewardItems = DrawRewardItems(rewards.rewardRoot);
 			rewards.gameObject.SetActive(false);
 
 			// the seven-day target: a toggle and alert mark a day (seven), an alert mark a tab (three target lists and the store), the target tabs' names
@@ -50,6 +47,11 @@ namespace Player
 			exchange.rewardGeneralItems = ShopActivityParts<GeneralItem>(exchange.gameObject, "ExchangeItem", 3);
 			exchange.exchangeItemCountLabel = ShopActivityParts<TimeLimitExchangeActivityExchangeItemCount>(exchange.gameObject, "ExchangeItemCount", 2);
 
+			// the awesome hero's draw rewards, as the store's
+			TimeLimitAwesomeHeroDrawCardRewardRoot heroRewards = main.theActivityPanel.theTimeLimitAwesomeHeroActivity.theDrawCardRewardRoot;
+			heroRewards.shopRewardItems = DrawRewardItems(heroRewards.rewardRoot);
+			heroRewards.gameObject.SetActive(false);
+
 			// the wheel of fortune: its six slots (sixty degrees each)
 			WheelofFortuneActivity wheel = main.theActivityPanel.theWheelOfFortuneActivity;
 			wheel.theGeneralItems = ShopActivityParts<GeneralItem>(wheel.gameObject, "WheelSlot", 6);
@@ -67,6 +69,15 @@ namespace Player
 			NewCubeActivityPanel cube = main.theActivityPanel.theNewCubeActivity;
 			cube.cubeDigitLabels = ShopActivityParts<UILabel>(cube.gameObject, "DigitLabel", 7);
 			cube.cubeDigitsKai = CubeDigits(cube.gameObject);
+		}
+
+		// A draw's rewards: [0] shows a single draw, [1..10] a ten-draw; each flies in by its animation.
+		static ShopRewardItem[] DrawRewardItems(GameObject root)
+		{
+			ShopRewardItem[] items = ShopActivityParts<ShopRewardItem>(root, "ShopRewardItem", 11);
+			foreach (ShopRewardItem item in items)
+				item.gameObject.AddComponent<Animation>();
+			return items;
 		}
 
 		// A cube's seven digits, each spinning in a scroll column of its own over its ten numbers.

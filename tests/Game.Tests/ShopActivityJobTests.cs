@@ -945,4 +945,37 @@ public class ShopActivityJobTests : System.IDisposable
 		Assert.False(lottery.singleBoxes[0].closedBox.activeSelf);
 		Assert.Equal("30", lottery.recentPointLabel.text);
 	}
+
+	// The awesome hero with 100 diamonds: its ranking asked with it, a single draw at 50 shown; ten (900) refused.
+	[Fact]
+	public void TheAwesomeHeroDrawsForDiamondsAndShowsTheHeroDrawn()
+	{
+		Diamonds(100);
+		OpenActivity(3014, "头奖英雄", ActivityPanel.ActivityType.TimeLimitAwesomeHeroActivity, Protocal.C2S_ACTIVITY_RETINUE_DRAW_INFO);
+		server.Send(MessageType.S2C_ACTIVITY_RETINUE_INFO, new ActivityRetinueResponseProto { result = 0, tabId = 3014, score = 10, rank = 7, freeDrawTime = 0, currentRate = 1, currentRateDes = "", nextRate = 0.8, nextRateDes = "八折", nextScoreNeed = 90, diamondNeed = 50, nextTenDrawDiamond = 900, rareItem = new ItemProto { id = 1001, type = 5, num = 1 }, startTime = "", endTime = "" });
+		TimeLimitAwesomeHeroActivity hero = UIMain.Instance.theActivityPanel.theTimeLimitAwesomeHeroActivity;
+		Assert.True(Engine.RunUntil(delegate { return hero.gameObject.activeInHierarchy && hero.recentPointLabel.text == "10"; }, 300));
+		Assert.Equal(3014, StandInServer.Read<IntValueProto>(Sent(Protocal.C2S_ACTIVITY_RANK_INFO)).value);
+		server.Send(MessageType.S2C_ACTIVITY_RANK_INFO, new ActivityRankResponseProto { result = 0, tabId = 3014 });
+		Assert.True(Engine.RunUntil(delegate { return !UIMain.Instance.waitingServerPanel.activeSelf; }, 300));
+		Assert.Equal("头奖英雄", hero.titleLabel.text);
+		Assert.Equal("50", hero.normalCostLabelinNormalCostRoot.text);
+		Assert.Equal("900", hero.tenCostLabel.text);
+
+		hero.OnTenDrawBtnClicked();
+		Assert.True(UIMain.Instance.theVIPHoneyTrapPanel.gameObject.activeSelf);
+		NothingSent(Protocal.C2S_ACTIVITY_RETINUE_DRAW);
+
+		hero.OnSpecialDrawBtnClicked();
+		DrawActivityRetinueRequestProto draw = StandInServer.Read<DrawActivityRetinueRequestProto>(Sent(Protocal.C2S_ACTIVITY_RETINUE_DRAW));
+		Assert.Equal(3014, draw.tabId);
+		Assert.Equal(1, draw.type);
+		DrawActivityRetinueResponseProto drawn = new DrawActivityRetinueResponseProto { result = 0, type = 1, score = 20, rank = 6, currentRate = 1, currentRateDes = "", nextRate = 0.8, nextRateDes = "八折", nextScoreNeed = 80, diamondNeed = 50, nextTenDrawDiamond = 900 };
+		drawn.item.Add(new ItemProto { id = 1001, type = 5, num = 1 });
+		server.Send(MessageType.S2C_DRAW_ACTIVITY_RETINUE, drawn);
+		ShopRewardItem shown = hero.theDrawCardRewardRoot.shopRewardItems[0];
+		Assert.True(Engine.RunUntil(delegate { return shown.gameObject.activeInHierarchy; }, 300));
+		Assert.Equal(1001, shown.itemCache.ItemID);
+		Assert.Equal("20", hero.recentPointLabel.text);
+	}
 }
