@@ -978,4 +978,20 @@ public class ShopActivityJobTests : System.IDisposable
 		Assert.Equal(1001, shown.itemCache.ItemID);
 		Assert.Equal("20", hero.recentPointLabel.text);
 	}
+
+	// The soul contract without a master: its own contract shown, signing offered.
+	[Fact]
+	public void TheSoulContractShowsThePlayersContract()
+	{
+		OpenActivity(3015, "灵魂契约", ActivityPanel.ActivityType.SoulContract, Protocal.C2S_ACTIVITY_CONTRACT_INFO);
+		server.Send(MessageType.S2C_ACTIVITY_CONTRACT_INFO, new ActivityContractProto { contractId = 778899, contractLevel = 2, contractExp = 30, totalContractExp = 100, returnValue = 5, mainId = 3015, name = "" });
+		SoulContractActivity contract = UIMain.Instance.theActivityPanel.theSoulContractActivity;
+		Assert.True(Engine.RunUntil(delegate { return contract.gameObject.activeInHierarchy && contract.myContractIDLabel.text == "778899"; }, 300));
+		Assert.Equal(LSCManager.GetLS(LSInfo.无), contract.masterNameLabel.text);
+		Assert.Equal("2", contract.myContractLabel.text);
+		Assert.Equal("30/100", contract.myProgressLabel.text);
+		Assert.Equal("0", contract.mySlaveNumLabel.text);
+		Assert.True(contract.signContractBtn.activeSelf);
+		Assert.False(contract.cancelContractBtn.activeSelf);
+	}
 }
