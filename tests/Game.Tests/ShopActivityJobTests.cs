@@ -994,4 +994,37 @@ public class ShopActivityJobTests : System.IDisposable
 		Assert.True(contract.signContractBtn.activeSelf);
 		Assert.False(contract.cancelContractBtn.activeSelf);
 	}
+
+	// The age's epic targets (the first to reach each takes it): one taken by another player, one the player claims.
+	[Fact]
+	public void TheAgesEpicTargetsShowWhoTookThemAndTheOneReachedIsClaimed()
+	{
+		Tap("NavBtn24");
+		Sent(Protocal.C2S_TIMESTARGET_GET_INFO);
+		TimesTargetInfoProto info = new TimesTargetInfoProto();
+		info.peakItem.Add(AgeTarget(11, "首个转生", true));
+		TimesTargetItemProto taken = AgeTarget(12, "首个通关100关", true);
+		taken.peakName = "张三";
+		taken.peakId = 999;
+		info.peakItem.Add(taken);
+		server.Send(MessageType.S2C_TIMESTARGET_GET_INFO, info);
+		AgePanel age = UIMain.Instance.theAgePanel;
+		Assert.True(Engine.RunUntil(delegate { return age.gameObject.activeInHierarchy; }, 300));
+		age.GetComponentInChildren<AgePanelToggleRoot>().OnEpicTargetToggleClicked(true);
+		Assert.True(age.epicTypeRoot.activeSelf);
+		List<AgePanelEpicTargetProp> targets = Lines<AgePanelEpicTargetProp>(age.theEpicTargetPropRoot);
+		AgePanelEpicTargetProp mine = targets.Find(delegate(AgePanelEpicTargetProp t) { return t.titleLabel.text == "首个转生"; });
+		AgePanelEpicTargetProp theirs = targets.Find(delegate(AgePanelEpicTargetProp t) { return t.titleLabel.text == "首个通关100关"; });
+		Assert.Equal("已被[FFFF00]张三[-]领取", theirs.achieveInfoLabel.text);
+		Assert.False(theirs.claimRewardBtn.activeSelf);
+		Assert.True(mine.claimRewardBtn.activeSelf);
+
+		mine.OnClaimRewardBtnClicked();
+		IntIntProto claim = StandInServer.Read<IntIntProto>(Sent(Protocal.C2S_TIMESTARGET_GET_REWARD));
+		Assert.Equal(1, claim.intValue1);
+		Assert.Equal(11, claim.intValue2);
+		server.Send(MessageType.S2C_TIMESTARGET_GET_REWARD, new TimesGetRewardProto { result = 0, type = 1, id = 11, reward = Gold(200) });
+		Assert.True(Engine.RunUntil(delegate { return !mine.claimRewardBtn.activeSelf; }, 300));
+		Assert.False(UIMain.Instance.waitingServerPanel.activeSelf);
+	}
 }
