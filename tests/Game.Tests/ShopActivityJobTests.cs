@@ -1027,4 +1027,30 @@ public class ShopActivityJobTests : System.IDisposable
 		Assert.True(Engine.RunUntil(delegate { return !mine.claimRewardBtn.activeSelf; }, 300));
 		Assert.False(UIMain.Instance.waitingServerPanel.activeSelf);
 	}
+
+	// The foundation's count tab (how many bought it): its levels claimed through its own request.
+	[Fact]
+	public void TheFoundationCountTabShowsTheBuyersAndItsRewardIsClaimedThroughItsOwnRequest()
+	{
+		OpenActivity(3007, "成长基金", ActivityPanel.ActivityType.FoundationActivity, Protocal.C2S_ACTIVITY_GET_FOUND_INFO);
+		server.Send(MessageType.S2C_ACTIVITY_GET_FOUNDATION_INFO, Foundation(true));
+		FoundationActivityPanel panel = UIMain.Instance.theActivityPanel.theFoundationActivityPanel;
+		Assert.True(Engine.RunUntil(delegate { return panel.gameObject.activeInHierarchy && panel.activityRoot.customPropList.Count == 1; }, 300));
+		panel.OnFoundationNumTabBtnClicked();
+		Assert.Equal(3007, StandInServer.Read<IntValueProto>(Sent(Protocal.C2S_ACTIVITY_GET_FOUNDNUM_INFO)).value);
+		ActivityFoundationNumProto count = new ActivityFoundationNumProto { result = 0, mainId = 3007, totalBuyNum = 120, isBuy = true };
+		count.items.Add(new ActivityUpgradeItemProto { id = 21, startTime = "", endTime = "", currentNum = 120, maxNum = 100 });
+		server.Send(MessageType.S2C_ACTIVITY_GET_FOUNDATIONNUM_INFO, count);
+		Assert.True(Engine.RunUntil(delegate { return panel.foundationNumRoot.activeSelf; }, 300));
+		Assert.False(panel.foundationRoot.activeSelf);
+		Assert.Equal("成长基金", panel.titleLabelNumber.text);
+		FoundationActivityProp level = panel.activityRoot.customPropList[0].GetComponent<FoundationActivityProp>();
+		Assert.Equal("120人", level.BuyNumberLabel.text);
+
+		level.OnClaimRewardBtnClicke();
+		Claimed(Protocal.C2S_ACTIVITY_FOUNDNUM_GET_REWARD, 3007, 21);
+		server.Send(MessageType.S2C_ACTIVITY_FOUNDATIONNUM_GET_REWARD, new ActivityUpgradeGetRewardResultProto { result = 0, reward = Gold(100), mainId = 3007, activityId = 21 });
+		Assert.True(Engine.RunUntil(delegate { return !level.claimRewardBtn.activeSelf; }, 300));
+		NothingSent(Protocal.C2S_ACTIVITY_FOUNDATION_GET_REWARD);
+	}
 }

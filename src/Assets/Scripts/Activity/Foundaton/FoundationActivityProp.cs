@@ -95,7 +95,10 @@ public class FoundationActivityProp : UICustomProp
 			waitingForServerConfirmed = true;
 			
 			GameMain.instance.EnterWaitServerPanel();
-			NetSender.instance.SendActivityGetRewarResultInfo(mainIDCache, itemCache.id);
+			if(UIMain.Instance.theActivityPanel.theFoundationActivityPanel.RecentType == FoundationActivityPanel.Type.FoundationNum)
+				NetSender.instance.SendActivityUpgradeGetRewardResultInfo(mainIDCache, itemCache.id);
+			else
+				NetSender.instance.SendActivityGetRewarResultInfo(mainIDCache, itemCache.id);
 		}
 		else
 		{
