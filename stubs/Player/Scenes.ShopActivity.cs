@@ -25,7 +25,7 @@ namespace Player
 				}
 			}
 			ShopRewardRoot rewards = shop.shopRewardRoot;
-			rewards.shopRewardItems = DrawRewardItems(rewards.rewardRoot);
+			rewards.shopRewardItems = ShopActivityDrawRewards(rewards.rewardRoot);
 			rewards.gameObject.SetActive(false);
 
 			// the seven-day target: a toggle and alert mark a day (seven), an alert mark a tab (three target lists and the store), the target tabs' names
@@ -49,7 +49,7 @@ namespace Player
 
 			// the awesome hero's draw rewards, as the store's
 			TimeLimitAwesomeHeroDrawCardRewardRoot heroRewards = main.theActivityPanel.theTimeLimitAwesomeHeroActivity.theDrawCardRewardRoot;
-			heroRewards.shopRewardItems = DrawRewardItems(heroRewards.rewardRoot);
+			heroRewards.shopRewardItems = ShopActivityDrawRewards(heroRewards.rewardRoot);
 			heroRewards.gameObject.SetActive(false);
 
 			// the wheel of fortune: its six slots (sixty degrees each)
@@ -65,14 +65,14 @@ namespace Player
 			// the mystery cube and the new cube: their seven digits (the number drawn)
 			MysteryCubeActivityPanel mystery = main.theActivityPanel.theMysteryCubeActivityPanel;
 			mystery.cubeDigitLabels = ShopActivityParts<UILabel>(mystery.gameObject, "DigitLabel", 7);
-			mystery.cubeDigitsKai = CubeDigits(mystery.gameObject);
+			mystery.cubeDigitsKai = ShopActivityCubeDigits(mystery.gameObject);
 			NewCubeActivityPanel cube = main.theActivityPanel.theNewCubeActivity;
 			cube.cubeDigitLabels = ShopActivityParts<UILabel>(cube.gameObject, "DigitLabel", 7);
-			cube.cubeDigitsKai = CubeDigits(cube.gameObject);
+			cube.cubeDigitsKai = ShopActivityCubeDigits(cube.gameObject);
 		}
 
 		// A draw's rewards: [0] shows a single draw, [1..10] a ten-draw; each flies in by its animation.
-		static ShopRewardItem[] DrawRewardItems(GameObject root)
+		static ShopRewardItem[] ShopActivityDrawRewards(GameObject root)
 		{
 			ShopRewardItem[] items = ShopActivityParts<ShopRewardItem>(root, "ShopRewardItem", 11);
 			foreach (ShopRewardItem item in items)
@@ -81,7 +81,7 @@ namespace Player
 		}
 
 		// A cube's seven digits, each spinning in a scroll column of its own over its ten numbers.
-		static MysteryCubeSingleDigitKai[] CubeDigits(GameObject panel)
+		static MysteryCubeSingleDigitKai[] ShopActivityCubeDigits(GameObject panel)
 		{
 			MysteryCubeSingleDigitKai[] digits = new MysteryCubeSingleDigitKai[7];
 			for (int i = 0; i < 7; i++)
@@ -93,6 +93,7 @@ namespace Player
 			return digits;
 		}
 
+		// The shop's and the activities' screens are all MainScene's (UIMain's fields): no prefab of theirs needs more.
 		static partial void BuildShopActivityPrefab(string path, GameObject prefab)
 		{
 		}
