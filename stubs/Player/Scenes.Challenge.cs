@@ -1,0 +1,25 @@
+// Stands in for the challenge screens' parts of MainScene and of their panel prefabs (the challenge items are in
+// Scenes.cs): what the editor's prefabs held that neither the code nor the engine's placeholders give.
+using UnityEngine;
+
+namespace Player
+{
+	public static partial class Scenes
+	{
+		static partial void BuildChallengeParts(UIMain main)
+		{
+			// the preaching board: a ring of areas (the server's blockList fills them in order, the counter steps round)
+			PreachingAreaRoot root = main.thePreachingPanel.thePreachingAreaRoot;
+			root.singlePreachingAreas = new SinglePreachingArea[PreachingAreas];
+			for (int i = 0; i < PreachingAreas; i++)
+				root.singlePreachingAreas[i] = Child(root.gameObject).AddComponent<SinglePreachingArea>();
+		}
+
+		static partial void BuildChallengePrefab(string path, GameObject prefab)
+		{
+		}
+
+		// the board's size: four sides of seven areas, corners shared
+		const int PreachingAreas = 24;
+	}
+}
