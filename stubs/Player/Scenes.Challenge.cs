@@ -17,6 +17,14 @@ namespace Player
 
 		static partial void BuildChallengePrefab(string path, GameObject prefab)
 		{
+			if (path == "UIPrefab/UI/UIBattle")
+			{
+				// the battle's popups (a challenge's result, its drops and rewards) wait closed until opened
+				BattleManager battle = prefab.GetComponent<BattleManager>();
+				battle.thePopUpPanel.gameObject.SetActive(false);
+				battle.theGetItemPanelSingleVersion.gameObject.SetActive(false);
+				battle.theGetItemPanelItemListVersion.gameObject.SetActive(false);
+			}
 		}
 
 		// the board's size: four sides of seven areas, corners shared

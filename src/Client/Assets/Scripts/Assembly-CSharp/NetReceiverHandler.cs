@@ -717,6 +717,7 @@ public partial class NetReceiverHandler
         if (result.result == 0)
         {
             GameData.Instance.playerInfo.goblinChallengeInfo.battleTimes = result.battleTimes;
+            GameData.Instance.goblinClickGoldNum = result.goldRatio;
             LoadingManager.Instance.StartLoadBattleSceneForGoblinBattle("Stage003");
         }
         else

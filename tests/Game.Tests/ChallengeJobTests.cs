@@ -1,0 +1,280 @@
+using System.Collections.Generic;
+using GameServer;
+using lanmetia;
+using ProjectL.Network;
+using UnityEngine;
+using Xunit;
+
+// The challenge jobs (issue 18): from MainScene the challenge screen (NavBtn5) and its items; the requests reach the
+// server stand-in, its answers come back through NetReceiver to the screens, and a challenge's fight runs as the stage
+// battle does (the start answer, LoadingManager to the battle, taps, the end request, the screen from the answer).
+[Collection("Engine")]
+public class ChallengeJobTests
+{
+	const int BusyError = 450;
+
+	// MainScene with the created player, the tables the jobs read written beside the start's, the functions the
+	// server unlocks and the day's challenge times it sends.
+	static StandInServer Boot(string account, string character, int[] unlockedFunctions, params ChallengeInfoProto[] challenges)
+	{
+		Engine.Reset();
+		string dir = TestGame.NewResources();
+		// goblins' treasures open at level 30
+		TestGame.Save(dir, "UnlockConfig", new List<m.UnlockConfig> { new m.UnlockConfig { UnlockFunctionID = 9, NeedLevel = 30 } });
+		// the battles' tables as the stage battle's: one monster and one boss, no prefix, every multiplier 1
+		TestGame.Save(dir, "MonsterConfig", new List<m.MonsterConfig> { new m.MonsterConfig { ID = 1, Name = "Slime", relatedPrefabName = "Slime", leftWeaponPrefabName = "", rightWeaponPrefabName = "" } });
+		TestGame.Save(dir, "BossConfig", new List<m.BossConfig> { new m.BossConfig { ID = 10, Name = "Ogre", relatedPrefabName = "Ogre", Portrait = "", LeftWeaponPrefabName = "", RightWeaponPrefabName = "", AttackMultiplier = 1, HPMultiplier = 1, SkillCooldownMultiplier = 1 } });
+		TestGame.Save(dir, "ProfixConfig", new List<m.ProfixConfig> { new m.ProfixConfig { PrefixHPMultiplier = 1, PrefixDamageAttackMultiplier = 1, PrefixCriticalRateMultiplier = 1, PrefixParryRate = 1, AlternativePrefab = "", ExtraSkillID = "" } });
+		TestGame.Save(dir, "RebornConfig", new List<m.RebornConfig> { new m.RebornConfig { AttributeMultiplier = 1 } });
+		TestGame.Save(dir, "ExpDecayConfig", new List<m.ExpDecayConfig> { new m.ExpDecayConfig { DecayFactor = 1 } });
+		// the secret place's floors 1 and 2: the monster at levels 1 and 2
+		TestGame.Save(dir, "FamConfig", new List<m.FamConfig> { new m.FamConfig { FloorID = 1, EnemyID = 1, EnemyLevel = 1, AvailableGem = "0", Energy = 20 }, new m.FamConfig { FloorID = 2, EnemyID = 1, EnemyLevel = 2, AvailableGem = "0", Energy = 30 } });
+		// the damage ladder's rewards by rank: first, to 10th, to 100th, beyond
+		TestGame.Save(dir, "LadderRewardConfig", new List<m.LadderRewardConfig> { new m.LadderRewardConfig { Ranking = 1, LadderCoin = 100 }, new m.LadderRewardConfig { Ranking = 10, LadderCoin = 50 }, new m.LadderRewardConfig { Ranking = 100, LadderCoin = 20 }, new m.LadderRewardConfig { Ranking = 10000, LadderCoin = 5 } });
+		GameData.Instance.ResetGameData();
+		StandInServer server = TestGame.Start(dir, account);
+		// GameMain reads the tables once a process: where another test's GameMain came first, read these
+		if (UnlockConfigManager.GetUnlockConfig(9).needLevel != 30)
+			UnlockConfigManager.Init();
+		if (!SecretPlaceInfoConfigManager.secretPlaceDic.ContainsKey(2))
+			SecretPlaceInfoConfigManager.Init();
+		if (!LadderRewardConfigManager.ladderRewardConfigDic.ContainsKey(3) || LadderRewardConfigManager.ladderRewardConfigDic[1].ranking != 10)
+		{
+			LadderRewardConfigManager.ladderRewardConfigDic.Clear();
+			LadderRewardConfigManager.Init();
+		}
+		if (!RechargeConfigManager.vipConfigDic.ContainsKey(0))
+			RechargeConfigManager.Init();
+		if (!RelicConfigManager.relicQRConfigDic.ContainsKey(0))
+			RelicConfigManager.Init();
+		if (!EquipmentConfigManger.equipmentShinningConfigDic.ContainsKey(1))
+		{
+			EquipmentConfigManger.equipmentShinningConfigDic.Clear();
+			EquipmentConfigManger.Init();
+		}
+		if (!RetinueConfigManger.retinueShinningConfigDic.ContainsKey(1))
+		{
+			RetinueConfigManger.retinueShinningConfigDic.Clear();
+			RetinueConfigManger.Init();
+		}
+		if (BossConfigManager.GetBossConfig(10).name == null)
+			BossConfigManager.Init();
+		if (MonsterConfigManager.GetMonsterConfig(1).relatedPrefabName == null)
+			MonsterConfigManager.Init();
+		if (ProfixConfigManager.GetProfixConfig(0).prefixHPMultiplier == 0)
+			ProfixConfigManager.Init();
+		if (!PlayerEXPConfigManager.expDecayConfigDic.ContainsKey(0))
+			PlayerEXPConfigManager.Init();
+		// the texts the screens format (the start's tables give each text its own name)
+		LSCManager.ScriptConfigDic[(int)LSInfo.还剩次数0_1].Description = "{0}/{1} left";
+		LSCManager.ScriptConfigDic[(int)LSInfo.第_层].Description = "Floor {0}";
+		LSCManager.ScriptConfigDic[(int)LSInfo.需要等级达到_级以解锁].Description = "Unlocks at level {0}";
+		LSCManager.ScriptConfigDic[(int)LSInfo.花费_钻石购买次数].Description = "Buy for {0} diamonds";
+		ErrorCodeConfigManager.ReceiveNewData(new m.ErrorCodeConfig[] { new m.ErrorCodeConfig { ErrorCode = BusyError, Description = "The challenge is busy" } });
+		Assert.True(Player.User.EnterGame(character, 600));
+		// the black screen of the way in fades before the user goes on
+		Engine.Run(30);
+
+		FunctionLockChangeProto unlock = new FunctionLockChangeProto();
+		foreach (int id in unlockedFunctions)
+			unlock.functions.Add(new IntBoolProto { intValue = id, boolValue = true });
+		server.Send(MessageType.S2C_FUNCTION_LOCK_CHANGE, unlock);
+		ChallengeTimesProto times = new ChallengeTimesProto();
+		times.challenges.AddRange(challenges);
+		server.Send(MessageType.S2C_TOTALTIMES_RESET, times);
+		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.functionUnlock.targetFunctionIDIsUnlocked(unlockedFunctions[0]) && GameData.Instance.playerInfo.secretPlaceChallengeInfo != null; }, 300));
+		return server;
+	}
+
+	static ProjectL.ProtoMessage Sent(StandInServer server, Protocal id)
+	{
+		Assert.True(Engine.RunUntil(delegate { return server.WaitFor((int)id, 5) != null; }, 300));
+		return server.WaitFor((int)id, 0);
+	}
+
+	static bool Shows(string text)
+	{
+		return Engine.RunUntil(delegate { return Player.Game.ScreenText().Contains(text); }, 300);
+	}
+
+	// A tap on a main screen button, then on the challenge screen's item (each the scene's own object).
+	static void TapChallenge(int item)
+	{
+		UICamera.Click(UIMain.Instance.transform.Find("NavBtn5").gameObject);
+		UICamera.Click(Item(item).gameObject);
+		Engine.Run(10);
+	}
+
+	static ChallengeItemClick Item(int id)
+	{
+		foreach (ChallengeItemClick item in UIMain.Instance.theChallengePanel.GetComponentsInChildren<ChallengeItemClick>(true))
+			if (item.challengeItemID == id)
+				return item;
+		return null;
+	}
+
+	// Waits for the battle the server's start answer loads, then taps its battle area once a frame (until the enemy
+	// falls, where the fight is to the death).
+	static void Fight(int taps, bool toTheDeath)
+	{
+		Assert.True(Engine.RunUntil(delegate { return BattleManager.Instance != null && !BattleManager.Instance.IsPause(); }, 300));
+		GameObject area = BattleManager.Instance.theBattleAreaManager.theNormalVersion.transform.Find("ClickingArea").gameObject;
+		for (int i = 0; i < taps && !(toTheDeath && BattleManager.Instance.enemyBattleInfo.recentHP <= 0); i++)
+		{
+			UICamera.Click(area);
+			Engine.Frame();
+		}
+	}
+
+	[Fact]
+	public void TheChallengeScreenShowsEachItemsTimesLeftAndALockedItemSaysHowToUnlockIt()
+	{
+		StandInServer server = Boot("chal", "小挑", new int[] { 7 }, new ChallengeInfoProto { id = 3, totalTimes = 5, battleTimes = 1 }, new ChallengeInfoProto { id = 5, totalTimes = 3, battleTimes = 3 });
+		try
+		{
+			UICamera.Click(UIMain.Instance.transform.Find("NavBtn5").gameObject);
+			Assert.Equal(UIState.ChallengeState, UIMain.Instance.RecentUISTate);
+			Assert.True(UIMain.Instance.theChallengePanel.gameObject.activeInHierarchy);
+			Assert.Equal("4/5 left", Item(2).limitTimesLabel.text);
+			Assert.Equal("0/3 left", Item(5).limitTimesLabel.text);
+			// goblins (function 9) are locked: the tap says how to unlock them and opens nothing
+			UICamera.Click(Item(5).gameObject);
+			Assert.True(Shows("Unlocks at level 30"));
+			Assert.Equal(UIState.ChallengeState, UIMain.Instance.RecentUISTate);
+			UIMain.Instance.thePopUpPanel.OnConfirmBtnClicked();
+			// the secret place (function 7) is open
+			UICamera.Click(Item(2).gameObject);
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.SecretPlaceState; }, 60));
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void TheSecretPlaceShowsTheFloorsEnemyAndAWonFightAndAnAutoUpBringTheServersNextFloor()
+	{
+		StandInServer server = Boot("secr", "小秘", new int[] { 7 }, new ChallengeInfoProto { id = 3, totalTimes = 5, battleTimes = 1 });
+		try
+		{
+			TapChallenge(2);
+			SecretPlacePanel panel = UIMain.Instance.theSecretPlacePanel;
+			Assert.Equal("Floor 1", panel.recentFloorNumLabel.text);
+			Assert.Equal("4/5", panel.restTimesLabel.text);
+			Assert.Equal("Slime", panel.enemyNameLabel.text);
+			// not yet in the secret place: the challenge starts it (floor 0); the server answers floor 1 and its drops
+			panel.OnChallengeBtnClicked();
+			Assert.Equal(0, StandInServer.Read<BeginSecretPlaceFightRequestProto>(Sent(server, Protocal.C2S_BEGIN_SECRETPLACE_FIGHT)).currentFloor);
+			server.Send(MessageType.S2C_BEGIN_SECRETPLACE_FIGHT, new BeginSecretPlaceFightResponseProto { currentFloor = 1, energy = 20 });
+			Fight(300, true);
+			Assert.Equal("Stage005", Engine.LoadedLevelName);
+			Assert.Equal(0.0, (double)BattleManager.Instance.enemyBattleInfo.recentHP);
+			// the drops show; closed, the battle asks whether to go on: no, and the won floor goes to the server
+			Assert.True(Engine.RunUntil(delegate { return BattleManager.Instance.theGetItemPanelItemListVersion.gameObject.activeSelf; }, 400));
+			BattleManager.Instance.theGetItemPanelItemListVersion.OnCloseBtnClicked();
+			Assert.True(Shows(LSCManager.GetLS(LSInfo.是否进入下一层)));
+			BattleManager.Instance.thePopUpPanel.OnCancelBtnClicked();
+			EndSecretPlaceFightRequestProto end = StandInServer.Read<EndSecretPlaceFightRequestProto>(Sent(server, Protocal.C2S_END_SECRETPLACE_FIGHT));
+			Assert.Equal(1, end.currentFloor);
+			Assert.Equal(1, end.battleInfo.battleResult);
+			// the server's next floor: back on MainScene's secret place, floor 2 and its enemy's level
+			server.Send(MessageType.S2C_END_SECRETPLACE_FIHGT, new EndSecretPlaceFightResponseProto { nextFloor = 2, highestFloor = 1, energy = 20 });
+			Assert.True(Engine.RunUntil(delegate { return Engine.LoadedLevelName == "MainScene" && UIMain.Instance.RecentUISTate == UIState.SecretPlaceState; }, 300));
+			panel = UIMain.Instance.theSecretPlacePanel;
+			Assert.Equal("Floor 2", panel.recentFloorNumLabel.text);
+			Assert.Equal("1", panel.topFloorLabel.text);
+			Assert.Equal("[ffd995]LV [-]2", panel.enemyLevelLabel.text);
+
+			// auto up: the server climbs to floor 2's best and shows the energy it gave
+			panel.OnAutoChallengeBtnClciked();
+			Sent(server, Protocal.C2S_BEGINAUTO);
+			server.Send(MessageType.S2C_BEGIN_AUTO_UP, new BeginAutoUpResponseProto { highestFloor = 2, nextFloor = 2, energy = 55 });
+			Assert.True(Shows("55"));
+			Assert.Equal("2", panel.topFloorLabel.text);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void TheDamageLadderShowsTheBestDamageRankAndRewardAndAFightSendsTheDamageDealt()
+	{
+		StandInServer server = Boot("ladd", "小梯", new int[] { 8 }, new ChallengeInfoProto { id = 3, totalTimes = 5 }, new ChallengeInfoProto { id = 4, totalTimes = 3 });
+		try
+		{
+			TapChallenge(4);
+			Sent(server, Protocal.C2S_ENTER_DAMAGE);
+			server.Send(MessageType.S2C_ENTER_DAMAGE, new EventDamageEnterResponseProto { bossId = 10, damage = 1234, damageBig = "", rank = 7 });
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.DamageLadderState; }, 300));
+			DamageLadderPanel panel = UIMain.Instance.theDamageLadderPanel;
+			Assert.Equal("1,234", panel.maxDamageLabel.text);
+			Assert.Equal("7", panel.myRankingLabel.text);
+			Assert.Equal("Ogre", panel.bossNameLabel.text);
+			// 7th: the reward of the ranks to 10th
+			Assert.Equal("50", panel.theLadderRewardDetail.rewardLadderCoinLabel.text);
+
+			panel.BeganFightingClick();
+			Sent(server, Protocal.C2S_START_DAMAGE);
+			server.Send(MessageType.S2C_START_DAMAGE, new EventDamageStartResponseProto { battleTimes = 1, timeAllowed = 30 });
+			Fight(30, false);
+			Assert.Equal(1, GameData.Instance.playerInfo.ladderChallengeInfo.battleTimes);
+			// the fight lasts 30 seconds; then the damage dealt shows and, confirmed, goes to the server
+			double dealt = (double)BattleManager.Instance.enemyBattleInfo.accumulatedDamage;
+			Assert.True(dealt >= 300);
+			Assert.True(Engine.RunUntil(delegate { return BattleManager.Instance.thePopUpPanel.gameObject.activeSelf; }, 31 * 30));
+			Assert.Contains(LSCManager.GetLS(LSInfo.战斗结果), Player.Game.ScreenText());
+			BattleManager.Instance.thePopUpPanel.OnConfirmBtnClicked();
+			EventDamageEndRequestProto end = StandInServer.Read<EventDamageEndRequestProto>(Sent(server, Protocal.C2S_END_DAMAGE));
+			Assert.Equal(dealt, double.Parse(end.currentDamageBig));
+			Assert.Equal(1, end.battleInfo.battleResult);
+			// the server's answer takes the user back to the ladder, entered anew
+			server.Send(MessageType.S2C_END_DAMAGE, new EventDamageEndResponseProto { damage = dealt, damageBig = "", rank = 5 });
+			Assert.True(Engine.RunUntil(delegate { return Engine.LoadedLevelName == "MainScene" && server.Received.FindAll(delegate (ProjectL.ProtoMessage m) { return m.Type == (int)Protocal.C2S_ENTER_DAMAGE; }).Count == 2; }, 300));
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void TheGoblinsTreasuresFightSendsTheGoldItTookAndShowsTheServersReward()
+	{
+		StandInServer server = Boot("gobl", "小哥", new int[] { 9 }, new ChallengeInfoProto { id = 3, totalTimes = 5 }, new ChallengeInfoProto { id = 5, totalTimes = 3, battleTimes = 1 });
+		try
+		{
+			TapChallenge(5);
+			Assert.Equal(UIState.GoblinsTreasuresState, UIMain.Instance.RecentUISTate);
+			Assert.Equal("2/3", UIMain.Instance.theGoblinsTreasuresPanel.challengeTimesLabel.text);
+			UIMain.Instance.theGoblinsTreasuresPanel.BeganFightingClick();
+			Sent(server, Protocal.C2S_START_GBL);
+			// each tap on the goblin takes the gold the server's ratio gives
+			server.Send(MessageType.S2C_START_GBL, new EventGBLStartResponseProto { battleTimes = 2, GoldRatio = 3, timeAllowed = 30 });
+			Fight(30, false);
+			Assert.Equal("Stage003", Engine.LoadedLevelName);
+			double gold = (double)BattleManager.Instance.enemyBattleInfo.accumulatedDamage;
+			Assert.True(gold >= 90);
+			Assert.True(Engine.RunUntil(delegate { return BattleManager.Instance.thePopUpPanel.gameObject.activeSelf; }, 31 * 30));
+			BattleManager.Instance.thePopUpPanel.OnConfirmBtnClicked();
+			EventGBLEndRequestProto end = StandInServer.Read<EventGBLEndRequestProto>(Sent(server, Protocal.C2S_GBL_END));
+			Assert.Equal(gold, end.currentGolds);
+			Assert.Equal(1, end.battleInfo.battleResult);
+			// the server's reward shows; closed, the user is back on the goblins' screen with a time fewer
+			EventGBLEndResponseProto answer = new EventGBLEndResponseProto { reward = new RewardProto() };
+			answer.reward.items.Add(new RewardItemProto { type = (int)REWARD_ITEM_TYPE.Gold, id = 0, dNum = 777 });
+			server.Send(MessageType.S2C_END_GBL, answer);
+			Assert.True(Shows("777"));
+			Assert.True(Engine.RunUntil(delegate { return BattleManager.Instance.theGetItemPanelSingleVersion.gameObject.activeSelf; }, 300));
+			BattleManager.Instance.theGetItemPanelSingleVersion.OnCloseBtnClicked();
+			Assert.True(Engine.RunUntil(delegate { return Engine.LoadedLevelName == "MainScene" && UIMain.Instance.RecentUISTate == UIState.GoblinsTreasuresState; }, 300));
+			Assert.Equal("1/3", UIMain.Instance.theGoblinsTreasuresPanel.challengeTimesLabel.text);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+}
