@@ -97,6 +97,12 @@ public class ChallengeJobTests
 		return Engine.RunUntil(delegate { return Player.Game.ScreenText().Contains(text); }, 300);
 	}
 
+	// A floating line: shown, or waiting its turn behind the lines before it.
+	static bool Floats(string text)
+	{
+		return Engine.RunUntil(delegate { return Player.Game.ScreenText().Contains(text) || new List<AttributeChangeSingleLine>(AttributeChangeManager.attributeChangeSingleLineQueue).Exists(delegate (AttributeChangeSingleLine line) { return line.showingString == text; }); }, 100);
+	}
+
 	// A tap on a main screen button, then on the challenge screen's item (each the scene's own object).
 	static void TapChallenge(int item)
 	{
@@ -271,6 +277,64 @@ public class ChallengeJobTests
 			BattleManager.Instance.theGetItemPanelSingleVersion.OnCloseBtnClicked();
 			Assert.True(Engine.RunUntil(delegate { return Engine.LoadedLevelName == "MainScene" && UIMain.Instance.RecentUISTate == UIState.GoblinsTreasuresState; }, 300));
 			Assert.Equal("1/3", UIMain.Instance.theGoblinsTreasuresPanel.challengeTimesLabel.text);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void WithoutTimesLeftTheSecretPlaceOffersTimesForDiamondsAndGoblinsAreRefused()
+	{
+		StandInServer server = Boot("rule", "小规", new int[] { 7, 9 }, new ChallengeInfoProto { id = 3, totalTimes = 5, battleTimes = 5, buyTimes = 2 }, new ChallengeInfoProto { id = 5, totalTimes = 3, battleTimes = 3 });
+		try
+		{
+			// the third time bought costs 50 diamonds
+			RechargeConfigManager.consumeConfigDic[3] = new RechargeConfigManager.ConsumeConfig(new m.ConsumeConfig { ConsumeTimes = 3, SecretPlaceConsume = 50 });
+			TapChallenge(2);
+			UIMain.Instance.theSecretPlacePanel.OnChallengeBtnClicked();
+			Assert.True(Shows("Buy for 50 diamonds"));
+			UIMain.Instance.thePopUpPanel.OnConfirmBtnClicked();
+			Assert.Equal(3, StandInServer.Read<BuyTimesRequestProto>(Sent(server, Protocal.C2S_BUY_TIMES)).type);
+			Assert.Null(server.WaitFor((int)Protocal.C2S_BEGIN_SECRETPLACE_FIGHT, 0));
+
+			TapChallenge(5);
+			UIMain.Instance.theGoblinsTreasuresPanel.BeganFightingClick();
+			Assert.True(Floats(LSCManager.GetLS(LSInfo.挑战次数不足)));
+			Engine.Run(30);
+			Assert.Null(server.WaitFor((int)Protocal.C2S_START_GBL, 0));
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void AChallengesStartTheServerRefusesShowsItsErrorAndLoadsNoBattle()
+	{
+		StandInServer server = Boot("refu", "小拒", new int[] { 7, 8 }, new ChallengeInfoProto { id = 3, totalTimes = 5 }, new ChallengeInfoProto { id = 4, totalTimes = 3 });
+		try
+		{
+			TapChallenge(2);
+			UIMain.Instance.theSecretPlacePanel.OnChallengeBtnClicked();
+			Sent(server, Protocal.C2S_BEGIN_SECRETPLACE_FIGHT);
+			server.Send(MessageType.S2C_BEGIN_SECRETPLACE_FIGHT, new BeginSecretPlaceFightResponseProto { result = BusyError });
+			Assert.True(Shows("The challenge is busy"));
+			Assert.Equal(0, GameData.Instance.playerInfo.secretPlaceInfo.currentFloor);
+			UIMain.Instance.thePopUpPanel.OnConfirmBtnClicked();
+
+			TapChallenge(4);
+			server.Send(MessageType.S2C_ENTER_DAMAGE, new EventDamageEnterResponseProto { bossId = 10, damageBig = "" });
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.DamageLadderState; }, 300));
+			UIMain.Instance.theDamageLadderPanel.BeganFightingClick();
+			Sent(server, Protocal.C2S_START_DAMAGE);
+			server.Send(MessageType.S2C_START_DAMAGE, new EventDamageStartResponseProto { result = BusyError, battleTimes = 1 });
+			Assert.True(Shows("The challenge is busy"));
+			Engine.Run(100);
+			Assert.Equal("MainScene", Engine.LoadedLevelName);
+			Assert.Equal(0, GameData.Instance.playerInfo.ladderChallengeInfo.battleTimes);
 		}
 		finally
 		{
