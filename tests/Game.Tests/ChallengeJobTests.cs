@@ -23,7 +23,7 @@ public class ChallengeJobTests
 		TestGame.Save(dir, "UnlockConfig", new List<m.UnlockConfig> { new m.UnlockConfig { UnlockFunctionID = 9, NeedLevel = 30 } });
 		// the battles' tables as the stage battle's: one monster and one boss, no prefix, every multiplier 1
 		TestGame.Save(dir, "MonsterConfig", new List<m.MonsterConfig> { new m.MonsterConfig { ID = 1, Name = "Slime", relatedPrefabName = "Slime", leftWeaponPrefabName = "", rightWeaponPrefabName = "" } });
-		TestGame.Save(dir, "BossConfig", new List<m.BossConfig> { new m.BossConfig { ID = 10, Name = "Ogre", relatedPrefabName = "Ogre", Portrait = "", LeftWeaponPrefabName = "", RightWeaponPrefabName = "", AttackMultiplier = 1, HPMultiplier = 1, SkillCooldownMultiplier = 1 } });
+		TestGame.Save(dir, "BossConfig", new List<m.BossConfig> { new m.BossConfig { ID = 10, Name = "Ogre", relatedPrefabName = "Ogre", Portrait = "", LeftWeaponPrefabName = "", RightWeaponPrefabName = "", AttackMultiplier = 1, HPMultiplier = 1, SkillCooldownMultiplier = 1 }, new m.BossConfig { ID = 11, Name = "Titan", relatedPrefabName = "Titan", Portrait = "", LeftWeaponPrefabName = "", RightWeaponPrefabName = "", AttackMultiplier = 1000000, HPMultiplier = 1000000, SkillCooldownMultiplier = 1 } });
 		TestGame.Save(dir, "ProfixConfig", new List<m.ProfixConfig> { new m.ProfixConfig { PrefixHPMultiplier = 1, PrefixDamageAttackMultiplier = 1, PrefixCriticalRateMultiplier = 1, PrefixParryRate = 1, AlternativePrefab = "", ExtraSkillID = "" } });
 		TestGame.Save(dir, "RebornConfig", new List<m.RebornConfig> { new m.RebornConfig { AttributeMultiplier = 1 } });
 		TestGame.Save(dir, "ExpDecayConfig", new List<m.ExpDecayConfig> { new m.ExpDecayConfig { DecayFactor = 1 } });
@@ -32,6 +32,10 @@ public class ChallengeJobTests
 		// the damage ladder's rewards by rank: first, to 10th, to 100th, beyond
 		TestGame.Save(dir, "LadderRewardConfig", new List<m.LadderRewardConfig> { new m.LadderRewardConfig { Ranking = 1, LadderCoin = 100 }, new m.LadderRewardConfig { Ranking = 10, LadderCoin = 50 }, new m.LadderRewardConfig { Ranking = 100, LadderCoin = 20 }, new m.LadderRewardConfig { Ranking = 10000, LadderCoin = 5 } });
 		GameData.Instance.ResetGameData();
+		// the survivor trial's waves (the boss, no prefix, no added skill) and its rewards by rank
+		TestGame.Save(dir, "SurvivorTrialConfig", new List<m.SurvivorTrialConfig> { new m.SurvivorTrialConfig { ID = 1, BossIDList = "10", PrefixIDList = "0", AddtiveSkillIDList = "0", difficulty = 1, talentMultiple = 2 }, new m.SurvivorTrialConfig { ID = 2, BossIDList = "11", PrefixIDList = "0", AddtiveSkillIDList = "0", difficulty = 1, talentMultiple = 3 } });
+		TestGame.Save(dir, "SurvivorTrialRankRewardConfig", new List<m.SurvivorTrialRankRewardConfig> { new m.SurvivorTrialRankRewardConfig { Ranking = 1, TalentReward = 100, RuleReward = 10 }, new m.SurvivorTrialRankRewardConfig { Ranking = 10, TalentReward = 50, RuleReward = 5 }, new m.SurvivorTrialRankRewardConfig { Ranking = 100, TalentReward = 20, RuleReward = 2 }, new m.SurvivorTrialRankRewardConfig { Ranking = 10000, TalentReward = 5, RuleReward = 1 } });
+		TestGame.Save(dir, "SurvivorTrialAltarConfig", new List<m.SurvivorTrialAltarConfig> { new m.SurvivorTrialAltarConfig { ID = 1, Name = "Altar of Fury", RelatedPrefabName = "Altar", EffectIcon = "", EffectDescription = "" } });
 		StandInServer server = TestGame.Start(dir, account);
 		// GameMain reads the tables once a process: where another test's GameMain came first, read these
 		if (UnlockConfigManager.GetUnlockConfig(9).needLevel != 30)
@@ -42,6 +46,16 @@ public class ChallengeJobTests
 		{
 			LadderRewardConfigManager.ladderRewardConfigDic.Clear();
 			LadderRewardConfigManager.Init();
+		}
+		if (!SurvivorConfigManager.survivorConfigDic.ContainsKey(2))
+		{
+			SurvivorConfigManager.survivorAltarConfigDic.Clear();
+			SurvivorConfigManager.Init();
+		}
+		if (!SurvivorRewardConfigManager.survivorRewardConfigDic.ContainsKey(3) || SurvivorRewardConfigManager.survivorRewardConfigDic[1].ranking != 10)
+		{
+			SurvivorRewardConfigManager.survivorRewardConfigDic.Clear();
+			SurvivorRewardConfigManager.Init();
 		}
 		if (!RechargeConfigManager.vipConfigDic.ContainsKey(0))
 			RechargeConfigManager.Init();
@@ -57,7 +71,7 @@ public class ChallengeJobTests
 			RetinueConfigManger.retinueShinningConfigDic.Clear();
 			RetinueConfigManger.Init();
 		}
-		if (BossConfigManager.GetBossConfig(10).name == null)
+		if (BossConfigManager.GetBossConfig(11).name == null)
 			BossConfigManager.Init();
 		if (MonsterConfigManager.GetMonsterConfig(1).relatedPrefabName == null)
 			MonsterConfigManager.Init();
@@ -68,6 +82,7 @@ public class ChallengeJobTests
 		// the texts the screens format (the start's tables give each text its own name)
 		LSCManager.ScriptConfigDic[(int)LSInfo.还剩次数0_1].Description = "{0}/{1} left";
 		LSCManager.ScriptConfigDic[(int)LSInfo.第_层].Description = "Floor {0}";
+		LSCManager.ScriptConfigDic[(int)LSInfo.第_波].Description = "Wave {0}";
 		LSCManager.ScriptConfigDic[(int)LSInfo.需要等级达到_级以解锁].Description = "Unlocks at level {0}";
 		LSCManager.ScriptConfigDic[(int)LSInfo.花费_钻石购买次数].Description = "Buy for {0} diamonds";
 		ErrorCodeConfigManager.ReceiveNewData(new m.ErrorCodeConfig[] { new m.ErrorCodeConfig { ErrorCode = BusyError, Description = "The challenge is busy" } });
@@ -285,9 +300,9 @@ public class ChallengeJobTests
 	}
 
 	[Fact]
-	public void WithoutTimesLeftTheSecretPlaceOffersTimesForDiamondsAndGoblinsAreRefused()
+	public void WithoutTimesLeftTheSecretPlaceOffersTimesForDiamondsAndGoblinsAndACoolingSurvivorTrialAreRefused()
 	{
-		StandInServer server = Boot("rule", "小规", new int[] { 7, 9 }, new ChallengeInfoProto { id = 3, totalTimes = 5, battleTimes = 5, buyTimes = 2 }, new ChallengeInfoProto { id = 5, totalTimes = 3, battleTimes = 3 });
+		StandInServer server = Boot("rule", "小规", new int[] { 7, 9, 45 }, new ChallengeInfoProto { id = 3, totalTimes = 5, battleTimes = 5, buyTimes = 2 }, new ChallengeInfoProto { id = 5, totalTimes = 3, battleTimes = 3 });
 		try
 		{
 			// the third time bought costs 50 diamonds
@@ -304,6 +319,14 @@ public class ChallengeJobTests
 			Assert.True(Floats(LSCManager.GetLS(LSInfo.挑战次数不足)));
 			Engine.Run(30);
 			Assert.Null(server.WaitFor((int)Protocal.C2S_START_GBL, 0));
+
+			// the survivor trial waits out the cooldown the server gives (a minute)
+			TapChallenge(10);
+			server.Send(MessageType.S2C_SURVIVAL_ENTER, new SurvivalProto { countDown = GameTimeManager.instance.Local_MS + 60000 });
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.SurvivorTrial; }, 300));
+			UIMain.Instance.theSurvivorTrialPanel.BeganFightingClick();
+			Assert.True(Shows(LSCManager.GetLS(LSInfo.还不能进行挑战)));
+			Assert.Null(server.WaitFor((int)Protocal.C2S_SURVIVAL_BATTLE_BEGIN, 0));
 		}
 		finally
 		{
@@ -335,6 +358,47 @@ public class ChallengeJobTests
 			Engine.Run(100);
 			Assert.Equal("MainScene", Engine.LoadedLevelName);
 			Assert.Equal(0, GameData.Instance.playerInfo.ladderChallengeInfo.battleTimes);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void TheSurvivorTrialShowsTheRecordAndRewardsByRankAndAWavesEndSendsTheDamageForTheNextWave()
+	{
+		StandInServer server = Boot("surv", "小生", new int[] { 45 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
+		try
+		{
+			TapChallenge(10);
+			Sent(server, Protocal.C2S_SURVIVAL_ENTER);
+			SurvivalProto enter = new SurvivalProto { rank = 7, highestLevel = 2, highestSurvivalTime = 12345 };
+			enter.reward.Add(new ItemProto { id = 1, type = 1, num = 40 });
+			enter.reward.Add(new ItemProto { id = 2, type = 1, num = 6 });
+			server.Send(MessageType.S2C_SURVIVAL_ENTER, enter);
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.SurvivorTrial; }, 300));
+			SurvivorTrialPanel panel = UIMain.Instance.theSurvivorTrialPanel;
+			Assert.Equal("7", panel.rankLabel.text);
+			Assert.Equal("40", panel.rewardNum1.text);
+			// 7th: the talent reward of the ranks to 10th, times the best wave's multiple (wave 2: x3)
+			Assert.Equal("50 x 3", panel.theTrialRewardDetail.rewardTalentLabel.text);
+			Assert.Equal("5", panel.theTrialRewardDetail.rewardRuleLabel.text);
+
+			panel.BeganFightingClick();
+			Sent(server, Protocal.C2S_SURVIVAL_BATTLE_BEGIN);
+			server.Send(MessageType.S2C_SURVIVAL_BATTLE_BEGIN, new SurvivalBattleBeginResponseProto { bossInfo = new SurvivalBossProto { id = 1, bossId = 10, bossDifficult = 1 } });
+			Fight(30, false);
+			Assert.Equal("Stage007", Engine.LoadedLevelName);
+			Assert.True(Shows("Wave 1-Ogre"));
+			// the wave lasts 15 seconds; then what the battle counted goes to the server, which answers the next wave
+			Assert.True(Engine.RunUntil(delegate { return server.WaitFor((int)Protocal.C2S_SURVIVAL_BATTLE_END, 0) != null; }, 16 * 30));
+			double dealt = (double)BattleManager.Instance.playerBattleInfo.accumulatedDamage;
+			SurvivalBattleEndRequestProto end = StandInServer.Read<SurvivalBattleEndRequestProto>(Sent(server, Protocal.C2S_SURVIVAL_BATTLE_END));
+			Assert.Equal(dealt, double.Parse(end.damageBig));
+			Assert.Equal(15000, end.battleTime);
+			server.Send(MessageType.S2C_SURVIVAL_BATTLE_END, new SurvivalBattleEndResponseProto { nextBossInfo = new SurvivalBossProto { id = 2, bossId = 11, bossDifficult = 1, altarType = 1 } });
+			Assert.True(Engine.RunUntil(delegate { return GameData.Instance.survivorWave.waveID == 2; }, 300));
 		}
 		finally
 		{
