@@ -24,8 +24,31 @@ namespace Player
 				battle.thePopUpPanel.gameObject.SetActive(false);
 				battle.theGetItemPanelSingleVersion.gameObject.SetActive(false);
 				battle.theGetItemPanelItemListVersion.gameObject.SetActive(false);
+				// the battle UI's camera: NGUI's event camera (the skill battle sets its enemies where it sees the slots)
+				GameObject camera = Child(prefab);
+				camera.name = "UICamera";
+				camera.AddComponent<Camera>();
+				camera.AddComponent<UICamera>();
+				// the skill battle's enemy slots (SkillBattleManager.maxEnemyNum): each a stopwatch and a spawn point,
+				// the point being the slot's tap area in the skill battle's version of the battle area
+				SkillBattleManager skill = battle.skillBattleManager;
+				skill.skillEnemyWatchs = new SkillBattleStopWatch[SkillBattleSlots];
+				skill.spawnEnemyPoint = new Transform[SkillBattleSlots];
+				for (int i = 0; i < SkillBattleSlots; i++)
+				{
+					skill.skillEnemyWatchs[i] = Child(skill.gameObject).AddComponent<SkillBattleStopWatch>();
+					GameObject point = Child(battle.theBattleAreaManager.theSkillBattleVersion);
+					point.name = "SkillArea" + i;
+					point.AddComponent<UIWidget>();
+					point.AddComponent<BoxCollider>();
+					point.AddComponent<BattleAreaSkillVersionClickingArea>().skillAreaNum = i;
+					skill.spawnEnemyPoint[i] = point.transform;
+				}
 			}
 		}
+
+		// slots: SkillBattleManager.maxEnemyNum
+		const int SkillBattleSlots = 6;
 
 		// the board's size: four sides of seven areas, corners shared
 		const int PreachingAreas = 24;

@@ -23,6 +23,7 @@ public class ChallengeJobTests
 		TestGame.Save(dir, "UnlockConfig", new List<m.UnlockConfig> { new m.UnlockConfig { UnlockFunctionID = 9, NeedLevel = 30 } });
 		// the battles' tables as the stage battle's: one monster and one boss, no prefix, every multiplier 1
 		TestGame.Save(dir, "MonsterConfig", new List<m.MonsterConfig> { new m.MonsterConfig { ID = 1, Name = "Slime", relatedPrefabName = "Slime", leftWeaponPrefabName = "", rightWeaponPrefabName = "" } });
+		TestGame.Save(dir, "SkillsChallengeMConfig", new List<m.SkillsChallengeMConfig> { new m.SkillsChallengeMConfig { ID = 20, Name = "Imp", PrefabName = "Imp", Hp = 100, Damage = 1, BeforeAttackTime = 90000, ScaleRate = 1 } });
 		TestGame.Save(dir, "BossConfig", new List<m.BossConfig> { new m.BossConfig { ID = 10, Name = "Ogre", relatedPrefabName = "Ogre", Portrait = "", LeftWeaponPrefabName = "", RightWeaponPrefabName = "", AttackMultiplier = 1, HPMultiplier = 1, SkillCooldownMultiplier = 1 }, new m.BossConfig { ID = 11, Name = "Titan", relatedPrefabName = "Titan", Portrait = "", LeftWeaponPrefabName = "", RightWeaponPrefabName = "", AttackMultiplier = 1000000, HPMultiplier = 1000000, SkillCooldownMultiplier = 1 } });
 		TestGame.Save(dir, "ProfixConfig", new List<m.ProfixConfig> { new m.ProfixConfig { PrefixHPMultiplier = 1, PrefixDamageAttackMultiplier = 1, PrefixCriticalRateMultiplier = 1, PrefixParryRate = 1, AlternativePrefab = "", ExtraSkillID = "" } });
 		TestGame.Save(dir, "RebornConfig", new List<m.RebornConfig> { new m.RebornConfig { AttributeMultiplier = 1 } });
@@ -36,6 +37,8 @@ public class ChallengeJobTests
 		TestGame.Save(dir, "SurvivorTrialConfig", new List<m.SurvivorTrialConfig> { new m.SurvivorTrialConfig { ID = 1, BossIDList = "10", PrefixIDList = "0", AddtiveSkillIDList = "0", difficulty = 1, talentMultiple = 2 }, new m.SurvivorTrialConfig { ID = 2, BossIDList = "11", PrefixIDList = "0", AddtiveSkillIDList = "0", difficulty = 1, talentMultiple = 3 } });
 		TestGame.Save(dir, "SurvivorTrialRankRewardConfig", new List<m.SurvivorTrialRankRewardConfig> { new m.SurvivorTrialRankRewardConfig { Ranking = 1, TalentReward = 100, RuleReward = 10 }, new m.SurvivorTrialRankRewardConfig { Ranking = 10, TalentReward = 50, RuleReward = 5 }, new m.SurvivorTrialRankRewardConfig { Ranking = 100, TalentReward = 20, RuleReward = 2 }, new m.SurvivorTrialRankRewardConfig { Ranking = 10000, TalentReward = 5, RuleReward = 1 } });
 		TestGame.Save(dir, "SurvivorTrialAltarConfig", new List<m.SurvivorTrialAltarConfig> { new m.SurvivorTrialAltarConfig { ID = 1, Name = "Altar of Fury", RelatedPrefabName = "Altar", EffectIcon = "", EffectDescription = "" } });
+		// the skill battle's rewards by rank
+		TestGame.Save(dir, "SkillsChallengeRankRewardConfig", new List<m.SkillsChallengeRankRewardConfig> { new m.SkillsChallengeRankRewardConfig { Ranking = 1, EquipmentRSReward = 30, RetinueRSReward = 3 }, new m.SkillsChallengeRankRewardConfig { Ranking = 10, EquipmentRSReward = 20, RetinueRSReward = 2 }, new m.SkillsChallengeRankRewardConfig { Ranking = 10000, EquipmentRSReward = 10, RetinueRSReward = 1 } });
 		StandInServer server = TestGame.Start(dir, account);
 		// GameMain reads the tables once a process: where another test's GameMain came first, read these
 		if (UnlockConfigManager.GetUnlockConfig(9).needLevel != 30)
@@ -57,6 +60,11 @@ public class ChallengeJobTests
 			SurvivorRewardConfigManager.survivorRewardConfigDic.Clear();
 			SurvivorRewardConfigManager.Init();
 		}
+		if (!SkillRewardConfigManager.skillRewardConfigDic.ContainsKey(2) || SkillRewardConfigManager.skillRewardConfigDic[1].ranking != 10)
+		{
+			SkillRewardConfigManager.skillRewardConfigDic.Clear();
+			SkillRewardConfigManager.Init();
+		}
 		if (!RechargeConfigManager.vipConfigDic.ContainsKey(0))
 			RechargeConfigManager.Init();
 		if (!RelicConfigManager.relicQRConfigDic.ContainsKey(0))
@@ -73,7 +81,7 @@ public class ChallengeJobTests
 		}
 		if (BossConfigManager.GetBossConfig(11).name == null)
 			BossConfigManager.Init();
-		if (MonsterConfigManager.GetMonsterConfig(1).relatedPrefabName == null)
+		if (MonsterConfigManager.GetMonsterConfig(1).relatedPrefabName == null || MonsterConfigManager.GetSkillConfig(20).name == null)
 			MonsterConfigManager.Init();
 		if (ProfixConfigManager.GetProfixConfig(0).prefixHPMultiplier == 0)
 			ProfixConfigManager.Init();
@@ -402,6 +410,60 @@ public class ChallengeJobTests
 		}
 		finally
 		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void TheSkillBattleShowsTheBestAndRewardsByRankAndAFightSendsTheHitsOnItsEnemies()
+	{
+		StandInServer server = Boot("skil", "小技", new int[] { 46 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
+		try
+		{
+			// the skill battle shows from the server's function version 2
+			server.Send(MessageType.S2C_FUNCTION_VERSION, new IntValueProto { value = 2 });
+			Assert.True(Engine.RunUntil(delegate { return FunctionVersionManager.Instance.SkillBattleAvailable(); }, 300));
+			TapChallenge(11);
+			Sent(server, Protocal.C2S_ENTER_SKILL);
+			SkillProto enter = new SkillProto { hitNum = 88, damage = 4321, damageBig = "", curRank = 5 };
+			enter.reward.Add(new ItemProto { id = 50001, type = 5, num = 12 });
+			server.Send(MessageType.S2C_SKILL_ENTER, enter);
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.SkillBattleState; }, 300));
+			SkillBattlePanel panel = UIMain.Instance.theSkillBattlePanel;
+			Assert.Equal("88", panel.maxClickNumLabel.text);
+			Assert.Equal("4,321", panel.maxDamageLabel.text);
+			Assert.Equal("12", panel.equipmentRaiseStoneLabel.text);
+			// 5th: the rewards of the ranks to 10th
+			Assert.Equal("20", panel.theSkillRewardDetail.EquipmentRSRewardLabel.text);
+
+			panel.BeganFightingClick();
+			Sent(server, Protocal.C2S_START_SKILL);
+			SkillBattleBeginResponseProto begin = new SkillBattleBeginResponseProto();
+			begin.bossInfo.Add(new SkillBossInfoProto { bossId = { 20 }, appearTime = 0 });
+			server.Send(MessageType.S2C_SKILL_BATTLE_BEGIN, begin);
+			// the imp appears in one of the slots; three taps on it
+			SkillBattleManager skill = null;
+			Assert.True(Engine.RunUntil(delegate { skill = SkillBattleManager.Instance; return Engine.LoadedLevelName == "Stage012" && skill != null && System.Array.Exists(skill.skillEnemyInfos, delegate (BaseBattleInfo e) { return e != null; }); }, 300));
+			int slot = System.Array.FindIndex(skill.skillEnemyInfos, delegate (BaseBattleInfo e) { return e != null; });
+			for (int i = 0; i < 3; i++)
+				UICamera.Click(BattleManager.Instance.theBattleAreaManager.theSkillBattleVersion.transform.Find("SkillArea" + slot).gameObject);
+			Assert.True((double)skill.skillEnemyInfos[slot].recentHP <= 97);
+			// after 60 seconds the result shows; confirmed, the hits and the damage go to the server
+			Assert.True(Engine.RunUntil(delegate { return BattleManager.Instance.thePopUpPanel.gameObject.activeSelf; }, 61 * 30));
+			double dealt = (double)BattleManager.Instance.enemyBattleInfo.accumulatedDamage;
+			BattleManager.Instance.thePopUpPanel.OnConfirmBtnClicked();
+			SkillBattleEndRequestProto end = StandInServer.Read<SkillBattleEndRequestProto>(Sent(server, Protocal.C2S_END_SKILL));
+			Assert.InRange(end.hitNum, 3, 6);
+			Assert.Equal(dealt, double.Parse(end.curDamageBig));
+			// the server's answer takes the user back to the skill battle, entered anew
+			server.Send(MessageType.S2C_SKILL_BATTLE_END, new SkillBattleEndResponseProto { damage = dealt, damageBig = "", rank = 3 });
+			Assert.True(Engine.RunUntil(delegate { return Engine.LoadedLevelName == "MainScene" && server.Received.FindAll(delegate (ProjectL.ProtoMessage m) { return m.Type == (int)Protocal.C2S_ENTER_SKILL; }).Count == 2; }, 300));
+		}
+		finally
+		{
+			// back to the version the other tests' server gives
+			server.Send(MessageType.S2C_FUNCTION_VERSION, new IntValueProto { value = -1 });
+			Engine.RunUntil(delegate { return !FunctionVersionManager.Instance.SkillBattleAvailable(); }, 300);
 			server.Stop();
 		}
 	}
