@@ -37,6 +37,9 @@ public class ChallengeJobTests
 		TestGame.Save(dir, "SurvivorTrialConfig", new List<m.SurvivorTrialConfig> { new m.SurvivorTrialConfig { ID = 1, BossIDList = "10", PrefixIDList = "0", AddtiveSkillIDList = "0", difficulty = 1, talentMultiple = 2 }, new m.SurvivorTrialConfig { ID = 2, BossIDList = "11", PrefixIDList = "0", AddtiveSkillIDList = "0", difficulty = 1, talentMultiple = 3 } });
 		TestGame.Save(dir, "SurvivorTrialRankRewardConfig", new List<m.SurvivorTrialRankRewardConfig> { new m.SurvivorTrialRankRewardConfig { Ranking = 1, TalentReward = 100, RuleReward = 10 }, new m.SurvivorTrialRankRewardConfig { Ranking = 10, TalentReward = 50, RuleReward = 5 }, new m.SurvivorTrialRankRewardConfig { Ranking = 100, TalentReward = 20, RuleReward = 2 }, new m.SurvivorTrialRankRewardConfig { Ranking = 10000, TalentReward = 5, RuleReward = 1 } });
 		TestGame.Save(dir, "SurvivorTrialAltarConfig", new List<m.SurvivorTrialAltarConfig> { new m.SurvivorTrialAltarConfig { ID = 1, Name = "Altar of Fury", RelatedPrefabName = "Altar", EffectIcon = "", EffectDescription = "" } });
+		// the ore levels (mining times to the next) and the mining costs (the first free)
+		TestGame.Save(dir, "JewelConfig", new List<m.JewelConfig> { new m.JewelConfig { OreLevel = 1, MiningTimes = 10 }, new m.JewelConfig { OreLevel = 2, MiningTimes = 20 } });
+		TestGame.Save(dir, "JewelCostConfig", new List<m.JewelCostConfig> { new m.JewelCostConfig { miningTimes = 1, moneyCost = 0 }, new m.JewelCostConfig { miningTimes = 2, moneyCost = 100 }, new m.JewelCostConfig { miningTimes = 3, moneyCost = 200 } });
 		// the skill battle's rewards by rank
 		TestGame.Save(dir, "SkillsChallengeRankRewardConfig", new List<m.SkillsChallengeRankRewardConfig> { new m.SkillsChallengeRankRewardConfig { Ranking = 1, EquipmentRSReward = 30, RetinueRSReward = 3 }, new m.SkillsChallengeRankRewardConfig { Ranking = 10, EquipmentRSReward = 20, RetinueRSReward = 2 }, new m.SkillsChallengeRankRewardConfig { Ranking = 10000, EquipmentRSReward = 10, RetinueRSReward = 1 } });
 		StandInServer server = TestGame.Start(dir, account);
@@ -64,6 +67,11 @@ public class ChallengeJobTests
 		{
 			SkillRewardConfigManager.skillRewardConfigDic.Clear();
 			SkillRewardConfigManager.Init();
+		}
+		if (!MiningConfigManager.miningCostConfigDic.ContainsKey(3))
+		{
+			MiningConfigManager.oreLevelConfigDic.Clear();
+			MiningConfigManager.Init();
 		}
 		if (!RechargeConfigManager.vipConfigDic.ContainsKey(0))
 			RechargeConfigManager.Init();
@@ -464,6 +472,33 @@ public class ChallengeJobTests
 			// back to the version the other tests' server gives
 			server.Send(MessageType.S2C_FUNCTION_VERSION, new IntValueProto { value = -1 });
 			Engine.RunUntil(delegate { return !FunctionVersionManager.Instance.SkillBattleAvailable(); }, 300);
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void TheMineShowsTheOreLevelAndAMiningTheServerConfirmsRaisesItAndTheNextCost()
+	{
+		StandInServer server = Boot("mine", "小矿", new int[] { 3 }, new ChallengeInfoProto { id = 3, totalTimes = 5 }, new ChallengeInfoProto { id = 6, totalTimes = 1 });
+		try
+		{
+			UICamera.Click(UIMain.Instance.transform.Find("SkillBtn8").gameObject);
+			Assert.Equal(UIState.MineState, UIMain.Instance.RecentUISTate);
+			MiningPanel panel = UIMain.Instance.theMiningPanel;
+			Assert.Equal("0", panel.oreLevelLabel.text);
+			// the day's first mining is free
+			Assert.Equal("[FFFFFF]0", panel.mineOnceLabel.text);
+			panel.OnMineOnceBtn();
+			Assert.Equal(1, StandInServer.Read<MineRequestProto>(Sent(server, Protocal.C2S_MINE_REQUEST)).mineTimes);
+			server.Send(MessageType.S2C_MINER_RESPONSE, new MineResponseProto { mineTimes = 1, gold = 500, level = 1, accumulateTimes = 1 });
+			// ore level 1, one mining of its ten; the second costs 100 gold, more than the new player has (red)
+			Assert.True(Engine.RunUntil(delegate { return panel.oreLevelLabel.text == "1"; }, 300));
+			Assert.Equal("1", panel.oreLevelProgressRecentValueLabel.text);
+			Assert.Equal("10", panel.oreLevelProgressNeedValueLabel.text);
+			Assert.Equal("[FF0000]100", panel.mineOnceLabel.text);
+		}
+		finally
+		{
 			server.Stop();
 		}
 	}
