@@ -502,4 +502,30 @@ public class ChallengeJobTests
 			server.Stop();
 		}
 	}
+
+	[Fact]
+	public void PreachingShowsTheServersBoardWithThePlayerOnItsBlockAndTheDiceAndBelief()
+	{
+		StandInServer server = Boot("prea", "小传", new int[] { Function_TypeName.日晷 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
+		try
+		{
+			UICamera.Click(UIMain.Instance.transform.Find("SkillBtn20").gameObject);
+			Sent(server, Protocal.C2S_BELIEF_INFO);
+			BeliefProto belief = new BeliefProto { currentBlockIndex = 5, diceNum = 3, beliefPoint = 120, beliefThisRound = 30 };
+			for (int i = 0; i < 24; i++)
+				belief.blocks.Add(new BeliefBlockProto { index = i });
+			server.Send(MessageType.S2C_BELIEF_INFO, belief);
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.PreachingState; }, 300));
+			PreachingPanel panel = UIMain.Instance.thePreachingPanel;
+			Assert.Equal("3", panel.diceNumLabel.text);
+			Assert.Equal("120", panel.beliefPtLabel.text);
+			PreachingAreaRoot board = panel.thePreachingAreaRoot;
+			Assert.Same(board.singlePreachingAreas[5].transform, board.thePlayerCounter.transform.parent);
+			Assert.Same(board.singlePreachingAreas[6], board.singlePreachingAreas[5].nextPreachingArea);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
 }
