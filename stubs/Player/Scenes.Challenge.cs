@@ -8,6 +8,17 @@ namespace Player
 	{
 		static partial void BuildChallengeParts(UIMain main)
 		{
+			// the cross-server screen's opening times: a label for each battle it enters (battleId 1 the peak arena, 2 the planes)
+			OverServerPanel overServer = main.theOverServerPanel;
+			overServer.battleTimeLabels = new UILabel[2];
+			for (int i = 0; i < overServer.battleTimeLabels.Length; i++)
+				overServer.battleTimeLabels[i] = Child(overServer.gameObject).AddComponent<UILabel>();
+			// the peak arena's tabs: one for each part it opens (opponents, trial, rank, shop, reward)
+			PeakArenaPanel peakArena = main.thePeakArenaPanel;
+			peakArena.ToggleList = new System.Collections.Generic.List<UIToggle>();
+			for (int i = 0; i < 5; i++)
+				peakArena.ToggleList.Add(Child(peakArena.gameObject).AddComponent<UIToggle>());
+
 			// the preaching board: a ring of areas (the server's blockList fills them in order, the counter steps round)
 			PreachingAreaRoot root = main.thePreachingPanel.thePreachingAreaRoot;
 			root.singlePreachingAreas = new SinglePreachingArea[PreachingAreas];

@@ -528,4 +528,39 @@ public class ChallengeJobTests
 			server.Stop();
 		}
 	}
+
+	[Fact]
+	public void TheCrossServerScreenShowsTheOpeningTimesAndThePeakArenaTheServersSeason()
+	{
+		StandInServer server = Boot("peak", "小峰", new int[] { 7 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
+		try
+		{
+			UICamera.Click(UIMain.Instance.transform.Find("SkillBtn23").gameObject);
+			Sent(server, Protocal.C2S_ENTER_CROSS_SERV);
+			EnterCrossServProto cross = new EnterCrossServProto();
+			cross.battles.Add(new BattleInfoProto { battleId = 1, beginTime = 0, endTime = 3600000 });
+			server.Send(MessageType.S2C_ENTER_CROSS_SERV, cross);
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.OverServerState; }, 300));
+			OverServerPanel overServer = UIMain.Instance.theOverServerPanel;
+			// battle 1, the peak arena: its times; the planes (2) not open
+			Assert.Equal("1970-01-01 00:00 - 1970-01-01 01:00", overServer.battleTimeLabels[0].text);
+			Assert.Equal("", overServer.battleTimeLabels[1].text);
+
+			overServer.OnPeakArenaBtnClicked();
+			Sent(server, Protocal.C2S_PEAK_ARENA_ENTER);
+			PAPlayerInfoProto player = new PAPlayerInfoProto { points = 1200, rank = 9, challengeTimes = 1, grade = 1 };
+			EnterPeakArenaProto enter = new EnterPeakArenaProto { paInfo = new PeakArenaInfoProto { totalChallengeTimes = 5, totalBuyTimes = 2, curSeasonEndTime = GameTimeManager.instance.Local_MS + 86400000, totalPlayerNum = 100, playerInfo = player }, bossProto = new PAChallengeBossProto { killerName = "" } };
+			server.Send(MessageType.S2C_PEAK_ARENA_ENTER, enter);
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.PeakArenaState; }, 300));
+			// one of the five challenges used, both buys left, the points and rank
+			Assert.True(Shows("[FDD794]4/5[-]"));
+			Assert.Contains("[FDD794]2[-]", Player.Game.ScreenText());
+			Assert.Contains("[00ff00]1200[-]", Player.Game.ScreenText());
+			Assert.Contains("[00ff00]9[-]", Player.Game.ScreenText());
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
 }
