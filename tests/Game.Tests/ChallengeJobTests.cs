@@ -563,4 +563,40 @@ public class ChallengeJobTests
 			server.Stop();
 		}
 	}
+
+	[Fact]
+	public void ThePlaneBattleShowsTheVoteAndAVoteGoesToTheServerAndTheNewCountsShow()
+	{
+		StandInServer server = Boot("plan", "小位", new int[] { 7 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
+		try
+		{
+			UICamera.Click(UIMain.Instance.transform.Find("SkillBtn22").gameObject);
+			Sent(server, Protocal.C2S_PLANES_ENTER);
+			PlanesVoteProto vote = new PlanesVoteProto { endTime = GameTimeManager.instance.Local_MS + 3600000, voteValue = 10 };
+			vote.planes.Add(new PlanesVoteInfoProto { planesId = 1, planesName = "Ember", votes = 3, mainEnemy = "Drake" });
+			vote.planes.Add(new PlanesVoteInfoProto { planesId = 2, planesName = "Frost", votes = 5, mainEnemy = "Wyrm" });
+			server.Send(MessageType.S2C_PLANES_ENTER, vote);
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.PlaneBattleState; }, 300));
+			PlaneBattlePanelVoteRoot root = UIMain.Instance.thePlaneBattlePanel.voteRoot;
+			PlaneBattlePanelVoteProp ember = root.customPropList[0].GetComponent<PlaneBattlePanelVoteProp>();
+			Assert.Equal("Ember", ember.planeNameLabel.text);
+			Assert.Equal("5/10", root.customPropList[1].GetComponent<PlaneBattlePanelVoteProp>().votesLabel.text);
+
+			// a row's detail, and the vote for it
+			ember.OnClick();
+			Assert.Equal("Drake", root.voteTargetDetailPopUp.enemyLabel.text);
+			root.voteTargetDetailPopUp.OnVoteBtnClicked();
+			Assert.Equal(1, StandInServer.Read<IntValueProto>(Sent(server, Protocal.C2S_PLANES_VOTE)).value);
+			vote.haveVoted = true;
+			vote.planes[0].votes = 4;
+			server.Send(MessageType.S2C_PLANES_VOTE, vote);
+			Assert.True(Shows("Ember: 4/10"));
+			Assert.Equal("4/10", root.customPropList[0].GetComponent<PlaneBattlePanelVoteProp>().votesLabel.text);
+			Assert.False(root.voteTargetDetailPopUp.voteBtn.activeSelf);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
 }
