@@ -6,8 +6,15 @@ namespace Player
 {
 	public static partial class Scenes
 	{
+		static bool sBattleMapRouteSubscribed;
+
 		static partial void BuildChallengeParts(UIMain main)
 		{
+			if (!sBattleMapRouteSubscribed)
+			{
+				sBattleMapRouteSubscribed = true;
+				Engine.SceneLoadRequested += BuildBattleMapRoute;
+			}
 			// the cross-server screen's opening times: a label for each battle it enters (battleId 1 the peak arena, 2 the planes)
 			OverServerPanel overServer = main.theOverServerPanel;
 			overServer.battleTimeLabels = new UILabel[2];
@@ -56,6 +63,20 @@ namespace Player
 					skill.spawnEnemyPoint[i] = point.transform;
 				}
 			}
+		}
+
+		// A battle map's camera route (LevelConfig.theCameraTrackRoute, after the player built the map): a ring of two
+		// nodes, each a stop where the next enemy of a stage or a survivor wave appears.
+		static void BuildBattleMapRoute(string scene)
+		{
+			GameObject levelConfig = GameObject.Find("LevelConfig");
+			if (!scene.StartsWith("Stage") || levelConfig == null)
+				return;
+			CameraTrackNode start = levelConfig.GetComponent<LevelConfig>().theCameraTrackRoute.startCameraTrackNode;
+			CameraTrackNode next = Child(start.transform.parent.gameObject).AddComponent<CameraTrackNode>();
+			start.nextCameraTrackNode = next;
+			next.nextCameraTrackNode = start;
+			start.stopWhenTweenToHere = next.stopWhenTweenToHere = true;
 		}
 
 		// slots: SkillBattleManager.maxEnemyNum

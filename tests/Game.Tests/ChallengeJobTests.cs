@@ -382,7 +382,7 @@ public class ChallengeJobTests
 	}
 
 	[Fact]
-	public void TheSurvivorTrialShowsTheRecordAndRewardsByRankAndAWavesEndSendsTheDamageForTheNextWave()
+	public void TheSurvivorTrialShowsTheRecordAndRewardsByRankAndAWavesEndBringsTheServersAltarAndNextWave()
 	{
 		StandInServer server = Boot("surv", "小生", new int[] { 45 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
 		try
@@ -415,6 +415,10 @@ public class ChallengeJobTests
 			Assert.Equal(15000, end.battleTime);
 			server.Send(MessageType.S2C_SURVIVAL_BATTLE_END, new SurvivalBattleEndResponseProto { nextBossInfo = new SurvivalBossProto { id = 2, bossId = 11, bossDifficult = 1, altarType = 1 } });
 			Assert.True(Engine.RunUntil(delegate { return GameData.Instance.survivorWave.waveID == 2; }, 300));
+			// between the waves the server's altar: a tap takes it, and the next wave's boss comes
+			Assert.True(Shows("Wave 1-Altar of Fury"));
+			UICamera.Click(BattleManager.Instance.theBattleAreaManager.theNormalVersion.transform.Find("ClickingArea").gameObject);
+			Assert.True(Shows("Wave 2-Titan"));
 		}
 		finally
 		{
