@@ -603,4 +603,30 @@ public class ChallengeJobTests
 			server.Stop();
 		}
 	}
+
+	[Fact]
+	public void TheGrandSecretShowsTheLevelAndTimesAndAnAutoUpTheServersNewLevelAndOpponent()
+	{
+		StandInServer server = Boot("gran", "小窟", new int[] { 40 }, new ChallengeInfoProto { id = 3, totalTimes = 5 }, new ChallengeInfoProto { id = 8, totalTimes = 2, battleTimes = 1 });
+		try
+		{
+			TapChallenge(8);
+			Assert.Equal(UIState.GrandSecret, UIMain.Instance.RecentUISTate);
+			GrandSecretPanel panel = UIMain.Instance.theGrandSecretPanel;
+			Assert.Equal("1/2", panel.challengeTimesLabel.text);
+			panel.OnAutoChallengeBtnClicked();
+			Sent(server, Protocal.C2S_GSP_AUTOUP);
+			AutoUpGreateSPResponseProto answer = new AutoUpGreateSPResponseProto { greateSP = new GreateSecretPlaceProto { level = 6, highestLevel = 6, opponent = new OpponentProto { id = 9, name = "Shade", battlePower = 5000, battlePowerBig = "" } } };
+			answer.reward.Add(new ItemProto { id = 1, type = 1, num = 300 });
+			server.Send(MessageType.S2C_GSP_AUTOUP, answer);
+			Assert.True(Engine.RunUntil(delegate { return panel.levelLabel.text == "6"; }, 300));
+			Assert.Equal("6", panel.highestLevelLabel.text);
+			Assert.Equal("Shade", panel.opponentNameLabel.text);
+			Assert.Equal("5,000", panel.opponentBattlePowerLabel.text);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
 }
