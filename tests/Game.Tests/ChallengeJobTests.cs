@@ -629,4 +629,46 @@ public class ChallengeJobTests
 			server.Stop();
 		}
 	}
+
+	[Fact]
+	public void TheWantedBossListShowsTheServersBossesAndAFightsEndSendsItsHPAndShowsTheRewards()
+	{
+		StandInServer server = Boot("want", "小赏", new int[] { 42 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
+		try
+		{
+			// the first diamond refresh costs 10
+			RechargeConfigManager.consumeConfigDic[1] = new RechargeConfigManager.ConsumeConfig(new m.ConsumeConfig { ConsumeTimes = 1, WantedConsume = 10 });
+			TapChallenge(9);
+			Assert.Equal(UIState.WantedBossState, UIMain.Instance.RecentUISTate);
+			WantedBossPanel panel = UIMain.Instance.theWantedBossPanel;
+			Assert.Equal("10", panel.refreshCostLabel.text);
+			panel.OnRefreshBtnClicked();
+			Sent(server, Protocal.C2S_WANTED_REFRESH_BOSS);
+			WantedRefreshResponseProto list = new WantedRefreshResponseProto();
+			list.wantedInfo.Add(new WantedBossDetailProto { instId = 7, bossId = 10, level = 3, initHP = 1000, curHP = 800, initHPBig = "", curHPBig = "", finderName = "小赏" });
+			server.Send(MessageType.S2C_REFRESH_WANTEDLIST, list);
+			Assert.True(Shows("Ogre Lv.3"));
+			WantedBossProp boss = panel.customPropList[0].GetComponent<WantedBossProp>();
+			Assert.Equal("800/1,000", boss.hpLabel.text);
+
+			boss.OnAttackBtnClicked();
+			Assert.Equal(7, StandInServer.Read<WantedBattleBeginRequestProto>(Sent(server, Protocal.C2S_WANTED_BATTLE_BEGIN)).instId);
+			server.Send(MessageType.S2C_BEGIN_WANTEDBOSS, new WantedBattleBeginResponseProto { battleType = 1, bossInfo = new WantedBossInfoProto { instId = 7, bossId = 10, level = 3, curHP = 800, curHPBig = "", multiValue = 1 } });
+			// the boss falls: its HP before and after go to the server
+			Fight(300, true);
+			WantedBattleEndRequestProto end = StandInServer.Read<WantedBattleEndRequestProto>(Sent(server, Protocal.C2S_WANTED_BATTLE_END));
+			Assert.Equal(7, end.instId);
+			Assert.Equal(800.0, end.beforeBattleHP);
+			Assert.Equal(0.0, double.Parse(end.curHPBig));
+			// the server's rewards show on the battle's result
+			ItemProto none = new ItemProto { id = 0, type = 1, num = 0 };
+			server.Send(MessageType.S2C_END_WANTEDBOSS, new WantedBattleEndResponseProto { instanId = 7, curHPBig = "", playerCurHPBig = "", killNum = 1, attackReward = new ItemProto { id = 1, type = 1, num = 100 }, attendReward = none, killReward = none, findReward = none });
+			Assert.True(Engine.RunUntil(delegate { return BattleManager.Instance.theWantedBossBattlePanel.gameObject.activeSelf && BattleManager.Instance.theWantedBossBattlePanel.bossHpLabel.text == "0"; }, 300));
+			Assert.Contains("100", Player.Game.ScreenText());
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
 }
