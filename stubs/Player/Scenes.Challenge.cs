@@ -25,6 +25,24 @@ namespace Player
 			peakArena.ToggleList = new System.Collections.Generic.List<UIToggle>();
 			for (int i = 0; i < 5; i++)
 				peakArena.ToggleList.Add(Child(peakArena.gameObject).AddComponent<UIToggle>());
+			// the PVP formation: its six places (PVPFormationPanel.formationCount), each a slot with its "+" mark and
+			// battle power, and a point where the hero stands; the five fetter heroes (fetterCount)
+			PVPFormationPanel pvp = main.pvpFormationPanel;
+			pvp.pluss = new GameObject[PVPFormationPanel.formationCount];
+			pvp.battlepowerLabels = new UILabel[PVPFormationPanel.formationCount];
+			pvp.changeFormation.formationPoints = new GameObject[PVPFormationPanel.formationCount];
+			for (int i = 0; i < PVPFormationPanel.formationCount; i++)
+			{
+				GameObject slot = Child(pvp.gameObject);
+				slot.AddComponent<UIWidget>();
+				pvp.pluss[i] = Child(slot);
+				Child(pvp.pluss[i]);
+				pvp.battlepowerLabels[i] = Child(slot).AddComponent<UILabel>();
+				pvp.changeFormation.formationPoints[i] = Child(pvp.changeFormation.gameObject);
+			}
+			pvp.retinueDetails = new EntourageSingleDetailFetter[PVPFormationPanel.fetterCount];
+			for (int i = 0; i < PVPFormationPanel.fetterCount; i++)
+				pvp.retinueDetails[i] = Child(pvp.gameObject).AddComponent<EntourageSingleDetailFetter>();
 
 			// the preaching board: a ring of areas (the server's blockList fills them in order, the counter steps round)
 			PreachingAreaRoot root = main.thePreachingPanel.thePreachingAreaRoot;

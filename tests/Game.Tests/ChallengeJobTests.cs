@@ -671,4 +671,27 @@ public class ChallengeJobTests
 			server.Stop();
 		}
 	}
+
+	[Fact]
+	public void ThePVPFormationShowsItsSixPlacesOpenForANewPlayer()
+	{
+		StandInServer server = Boot("pvpf", "小阵", new int[] { 7 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
+		try
+		{
+			UIMain.Instance.PVPBtn();
+			Assert.Equal(UIState.PVPFormationState, UIMain.Instance.RecentUISTate);
+			PVPFormationPanel panel = UIMain.Instance.pvpFormationPanel;
+			Assert.True(panel.gameObject.activeInHierarchy);
+			// no hero placed: each place shows its "+" and no battle power
+			for (int i = 0; i < PVPFormationPanel.formationCount; i++)
+			{
+				Assert.True(panel.pluss[i].transform.GetChild(0).gameObject.activeSelf);
+				Assert.False(panel.battlepowerLabels[i].gameObject.activeSelf);
+			}
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
 }
