@@ -36,10 +36,21 @@ namespace Player
 				GameObject camera = new GameObject("Main Camera");
 				camera.tag = "MainCamera";
 				camera.AddComponent<Camera>();
-				new GameObject("LevelConfig").AddComponent<LevelConfig>();
+				BuildBattleMapRoute(new GameObject("LevelConfig").AddComponent<LevelConfig>());
 				new GameObject("LevelConfigForBoss").AddComponent<LevelConfigForBoss>();
 				new GameObject("LevelConfigForSkill").AddComponent<LevelConfigForBoss>();
 			}
+		}
+
+		// A battle map's camera route (LevelConfig.theCameraTrackRoute): a ring of two
+		// nodes, each a stop where the next enemy of a stage or a survivor wave appears.
+		static void BuildBattleMapRoute(LevelConfig levelConfig)
+		{
+			CameraTrackNode start = levelConfig.theCameraTrackRoute.startCameraTrackNode;
+			CameraTrackNode next = Child(start.transform.parent.gameObject).AddComponent<CameraTrackNode>();
+			start.nextCameraTrackNode = next;
+			next.nextCameraTrackNode = start;
+			start.stopWhenTweenToHere = next.stopWhenTweenToHere = true;
 		}
 
 		static void BuildPrefab(string path, GameObject prefab)

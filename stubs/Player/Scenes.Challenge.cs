@@ -1,0 +1,85 @@
+// Stands in for the challenge screens' parts of MainScene and of their panel prefabs (the challenge items are in
+// Scenes.cs): what the editor's prefabs held that neither the code nor the engine's placeholders give.
+using UnityEngine;
+
+namespace Player
+{
+	public static partial class Scenes
+	{
+		static partial void BuildChallengeParts(UIMain main)
+		{
+			// the cross-server screen's opening times: a label for each battle it enters (battleId 1 the peak arena, 2 the planes)
+			OverServerPanel overServer = main.theOverServerPanel;
+			overServer.battleTimeLabels = new UILabel[2];
+			for (int i = 0; i < overServer.battleTimeLabels.Length; i++)
+				overServer.battleTimeLabels[i] = Child(overServer.gameObject).AddComponent<UILabel>();
+			// the peak arena's tabs: one for each part it opens (opponents, trial, rank, shop, reward)
+			PeakArenaPanel peakArena = main.thePeakArenaPanel;
+			peakArena.ToggleList = new System.Collections.Generic.List<UIToggle>();
+			for (int i = 0; i < 5; i++)
+				peakArena.ToggleList.Add(Child(peakArena.gameObject).AddComponent<UIToggle>());
+			// the PVP formation: its six places (PVPFormationPanel.formationCount), each a slot with its "+" mark and
+			// battle power, and a point where the hero stands; the five fetter heroes (fetterCount)
+			PVPFormationPanel pvp = main.pvpFormationPanel;
+			pvp.pluss = new GameObject[PVPFormationPanel.formationCount];
+			pvp.battlepowerLabels = new UILabel[PVPFormationPanel.formationCount];
+			pvp.changeFormation.formationPoints = new GameObject[PVPFormationPanel.formationCount];
+			for (int i = 0; i < PVPFormationPanel.formationCount; i++)
+			{
+				GameObject slot = Child(pvp.gameObject);
+				slot.AddComponent<UIWidget>();
+				pvp.pluss[i] = Child(slot);
+				Child(pvp.pluss[i]);
+				pvp.battlepowerLabels[i] = Child(slot).AddComponent<UILabel>();
+				pvp.changeFormation.formationPoints[i] = Child(pvp.changeFormation.gameObject);
+			}
+			pvp.retinueDetails = new EntourageSingleDetailFetter[PVPFormationPanel.fetterCount];
+			for (int i = 0; i < PVPFormationPanel.fetterCount; i++)
+				pvp.retinueDetails[i] = Child(pvp.gameObject).AddComponent<EntourageSingleDetailFetter>();
+
+			// the preaching board: a ring of areas (the server's blockList fills them in order, the counter steps round)
+			PreachingAreaRoot root = main.thePreachingPanel.thePreachingAreaRoot;
+			root.singlePreachingAreas = new SinglePreachingArea[PreachingAreas];
+			for (int i = 0; i < PreachingAreas; i++)
+				root.singlePreachingAreas[i] = Child(root.gameObject).AddComponent<SinglePreachingArea>();
+		}
+
+		static partial void BuildChallengePrefab(string path, GameObject prefab)
+		{
+			if (path == "UIPrefab/UI/UIBattle")
+			{
+				// the battle's popups (a challenge's result, its drops and rewards) wait closed until opened
+				BattleManager battle = prefab.GetComponent<BattleManager>();
+				battle.thePopUpPanel.gameObject.SetActive(false);
+				battle.theGetItemPanelSingleVersion.gameObject.SetActive(false);
+				battle.theGetItemPanelItemListVersion.gameObject.SetActive(false);
+				// the battle UI's camera: NGUI's event camera (the skill battle sets its enemies where it sees the slots)
+				GameObject camera = Child(prefab);
+				camera.name = "UICamera";
+				camera.AddComponent<Camera>();
+				camera.AddComponent<UICamera>();
+				// the skill battle's enemy slots (SkillBattleManager.maxEnemyNum): each a stopwatch and a spawn point,
+				// the point being the slot's tap area in the skill battle's version of the battle area
+				SkillBattleManager skill = battle.skillBattleManager;
+				skill.skillEnemyWatchs = new SkillBattleStopWatch[SkillBattleSlots];
+				skill.spawnEnemyPoint = new Transform[SkillBattleSlots];
+				for (int i = 0; i < SkillBattleSlots; i++)
+				{
+					skill.skillEnemyWatchs[i] = Child(skill.gameObject).AddComponent<SkillBattleStopWatch>();
+					GameObject point = Child(battle.theBattleAreaManager.theSkillBattleVersion);
+					point.name = "SkillArea" + i;
+					point.AddComponent<UIWidget>();
+					point.AddComponent<BoxCollider>();
+					point.AddComponent<BattleAreaSkillVersionClickingArea>().skillAreaNum = i;
+					skill.spawnEnemyPoint[i] = point.transform;
+				}
+			}
+		}
+
+		// slots: SkillBattleManager.maxEnemyNum
+		const int SkillBattleSlots = 6;
+
+		// the board's size: four sides of seven areas, corners shared
+		const int PreachingAreas = 24;
+	}
+}

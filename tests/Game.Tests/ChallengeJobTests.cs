@@ -1,0 +1,697 @@
+using System.Collections.Generic;
+using GameServer;
+using lanmetia;
+using ProjectL.Network;
+using UnityEngine;
+using Xunit;
+
+// The challenge jobs (issue 18): from MainScene the challenge screen (NavBtn5) and its items; the requests reach the
+// server stand-in, its answers come back through NetReceiver to the screens, and a challenge's fight runs as the stage
+// battle does (the start answer, LoadingManager to the battle, taps, the end request, the screen from the answer).
+[Collection("Engine")]
+public class ChallengeJobTests
+{
+	const int BusyError = 450;
+
+	// MainScene with the created player, the tables the jobs read written beside the start's, the functions the
+	// server unlocks and the day's challenge times it sends.
+	static StandInServer Boot(string account, string character, int[] unlockedFunctions, params ChallengeInfoProto[] challenges)
+	{
+		Engine.Reset();
+		string dir = TestGame.NewResources();
+		// goblins' treasures open at level 30
+		TestGame.Save(dir, "UnlockConfig", new List<m.UnlockConfig> { new m.UnlockConfig { UnlockFunctionID = 9, NeedLevel = 30 } });
+		// the battles' tables as the stage battle's: one monster and one boss, no prefix, every multiplier 1
+		TestGame.Save(dir, "MonsterConfig", new List<m.MonsterConfig> { new m.MonsterConfig { ID = 1, Name = "Slime", relatedPrefabName = "Slime", leftWeaponPrefabName = "", rightWeaponPrefabName = "" } });
+		TestGame.Save(dir, "SkillsChallengeMConfig", new List<m.SkillsChallengeMConfig> { new m.SkillsChallengeMConfig { ID = 20, Name = "Imp", PrefabName = "Imp", Hp = 100, Damage = 1, BeforeAttackTime = 90000, ScaleRate = 1 } });
+		TestGame.Save(dir, "BossConfig", new List<m.BossConfig> { new m.BossConfig { ID = 10, Name = "Ogre", relatedPrefabName = "Ogre", Portrait = "", LeftWeaponPrefabName = "", RightWeaponPrefabName = "", AttackMultiplier = 1, HPMultiplier = 1, SkillCooldownMultiplier = 1 }, new m.BossConfig { ID = 11, Name = "Titan", relatedPrefabName = "Titan", Portrait = "", LeftWeaponPrefabName = "", RightWeaponPrefabName = "", AttackMultiplier = 1000000, HPMultiplier = 1000000, SkillCooldownMultiplier = 1 } });
+		TestGame.Save(dir, "ProfixConfig", new List<m.ProfixConfig> { new m.ProfixConfig { PrefixHPMultiplier = 1, PrefixDamageAttackMultiplier = 1, PrefixCriticalRateMultiplier = 1, PrefixParryRate = 1, AlternativePrefab = "", ExtraSkillID = "" } });
+		TestGame.Save(dir, "RebornConfig", new List<m.RebornConfig> { new m.RebornConfig { AttributeMultiplier = 1 } });
+		TestGame.Save(dir, "ExpDecayConfig", new List<m.ExpDecayConfig> { new m.ExpDecayConfig { DecayFactor = 1 } });
+		// the secret place's floors 1 and 2: the monster at levels 1 and 2
+		TestGame.Save(dir, "FamConfig", new List<m.FamConfig> { new m.FamConfig { FloorID = 1, EnemyID = 1, EnemyLevel = 1, AvailableGem = "0", Energy = 20 }, new m.FamConfig { FloorID = 2, EnemyID = 1, EnemyLevel = 2, AvailableGem = "0", Energy = 30 } });
+		// the damage ladder's rewards by rank: first, to 10th, to 100th, beyond
+		TestGame.Save(dir, "LadderRewardConfig", new List<m.LadderRewardConfig> { new m.LadderRewardConfig { Ranking = 1, LadderCoin = 100 }, new m.LadderRewardConfig { Ranking = 10, LadderCoin = 50 }, new m.LadderRewardConfig { Ranking = 100, LadderCoin = 20 }, new m.LadderRewardConfig { Ranking = 10000, LadderCoin = 5 } });
+		GameData.Instance.ResetGameData();
+		// the survivor trial's waves (the boss, no prefix, no added skill) and its rewards by rank
+		TestGame.Save(dir, "SurvivorTrialConfig", new List<m.SurvivorTrialConfig> { new m.SurvivorTrialConfig { ID = 1, BossIDList = "10", PrefixIDList = "0", AddtiveSkillIDList = "0", difficulty = 1, talentMultiple = 2 }, new m.SurvivorTrialConfig { ID = 2, BossIDList = "11", PrefixIDList = "0", AddtiveSkillIDList = "0", difficulty = 1, talentMultiple = 3 } });
+		TestGame.Save(dir, "SurvivorTrialRankRewardConfig", new List<m.SurvivorTrialRankRewardConfig> { new m.SurvivorTrialRankRewardConfig { Ranking = 1, TalentReward = 100, RuleReward = 10 }, new m.SurvivorTrialRankRewardConfig { Ranking = 10, TalentReward = 50, RuleReward = 5 }, new m.SurvivorTrialRankRewardConfig { Ranking = 100, TalentReward = 20, RuleReward = 2 }, new m.SurvivorTrialRankRewardConfig { Ranking = 10000, TalentReward = 5, RuleReward = 1 } });
+		TestGame.Save(dir, "SurvivorTrialAltarConfig", new List<m.SurvivorTrialAltarConfig> { new m.SurvivorTrialAltarConfig { ID = 1, Name = "Altar of Fury", RelatedPrefabName = "Altar", EffectIcon = "", EffectDescription = "" } });
+		// the ore levels (mining times to the next) and the mining costs (the first free)
+		TestGame.Save(dir, "JewelConfig", new List<m.JewelConfig> { new m.JewelConfig { OreLevel = 1, MiningTimes = 10 }, new m.JewelConfig { OreLevel = 2, MiningTimes = 20 } });
+		TestGame.Save(dir, "JewelCostConfig", new List<m.JewelCostConfig> { new m.JewelCostConfig { miningTimes = 1, moneyCost = 0 }, new m.JewelCostConfig { miningTimes = 2, moneyCost = 100 }, new m.JewelCostConfig { miningTimes = 3, moneyCost = 200 } });
+		// the skill battle's rewards by rank
+		TestGame.Save(dir, "SkillsChallengeRankRewardConfig", new List<m.SkillsChallengeRankRewardConfig> { new m.SkillsChallengeRankRewardConfig { Ranking = 1, EquipmentRSReward = 30, RetinueRSReward = 3 }, new m.SkillsChallengeRankRewardConfig { Ranking = 10, EquipmentRSReward = 20, RetinueRSReward = 2 }, new m.SkillsChallengeRankRewardConfig { Ranking = 10000, EquipmentRSReward = 10, RetinueRSReward = 1 } });
+		StandInServer server = TestGame.Start(dir, account);
+		// GameMain reads the tables once a process: where another test's GameMain came first, read these
+		if (UnlockConfigManager.GetUnlockConfig(9).needLevel != 30)
+			UnlockConfigManager.Init();
+		if (!SecretPlaceInfoConfigManager.secretPlaceDic.ContainsKey(2))
+			SecretPlaceInfoConfigManager.Init();
+		if (!LadderRewardConfigManager.ladderRewardConfigDic.ContainsKey(3) || LadderRewardConfigManager.ladderRewardConfigDic[1].ranking != 10)
+		{
+			LadderRewardConfigManager.ladderRewardConfigDic.Clear();
+			LadderRewardConfigManager.Init();
+		}
+		if (!SurvivorConfigManager.survivorConfigDic.ContainsKey(2))
+		{
+			SurvivorConfigManager.survivorAltarConfigDic.Clear();
+			SurvivorConfigManager.Init();
+		}
+		if (!SurvivorRewardConfigManager.survivorRewardConfigDic.ContainsKey(3) || SurvivorRewardConfigManager.survivorRewardConfigDic[1].ranking != 10)
+		{
+			SurvivorRewardConfigManager.survivorRewardConfigDic.Clear();
+			SurvivorRewardConfigManager.Init();
+		}
+		if (!SkillRewardConfigManager.skillRewardConfigDic.ContainsKey(2) || SkillRewardConfigManager.skillRewardConfigDic[1].ranking != 10)
+		{
+			SkillRewardConfigManager.skillRewardConfigDic.Clear();
+			SkillRewardConfigManager.Init();
+		}
+		if (!MiningConfigManager.miningCostConfigDic.ContainsKey(3))
+		{
+			MiningConfigManager.oreLevelConfigDic.Clear();
+			MiningConfigManager.Init();
+		}
+		if (!RechargeConfigManager.vipConfigDic.ContainsKey(0))
+			RechargeConfigManager.Init();
+		if (!RelicConfigManager.relicQRConfigDic.ContainsKey(0))
+			RelicConfigManager.Init();
+		if (!EquipmentConfigManger.equipmentShinningConfigDic.ContainsKey(1))
+		{
+			EquipmentConfigManger.equipmentShinningConfigDic.Clear();
+			EquipmentConfigManger.Init();
+		}
+		if (!RetinueConfigManger.retinueShinningConfigDic.ContainsKey(1))
+		{
+			RetinueConfigManger.retinueShinningConfigDic.Clear();
+			RetinueConfigManger.Init();
+		}
+		if (BossConfigManager.GetBossConfig(11).name == null)
+			BossConfigManager.Init();
+		if (MonsterConfigManager.GetMonsterConfig(1).relatedPrefabName == null || MonsterConfigManager.GetSkillConfig(20).name == null)
+			MonsterConfigManager.Init();
+		if (ProfixConfigManager.GetProfixConfig(0).prefixHPMultiplier == 0)
+			ProfixConfigManager.Init();
+		if (!PlayerEXPConfigManager.expDecayConfigDic.ContainsKey(0))
+			PlayerEXPConfigManager.Init();
+		// the texts the screens format (the start's tables give each text its own name)
+		LSCManager.ScriptConfigDic[(int)LSInfo.还剩次数0_1].Description = "{0}/{1} left";
+		LSCManager.ScriptConfigDic[(int)LSInfo.第_层].Description = "Floor {0}";
+		LSCManager.ScriptConfigDic[(int)LSInfo.第_波].Description = "Wave {0}";
+		LSCManager.ScriptConfigDic[(int)LSInfo.需要等级达到_级以解锁].Description = "Unlocks at level {0}";
+		LSCManager.ScriptConfigDic[(int)LSInfo.花费_钻石购买次数].Description = "Buy for {0} diamonds";
+		ErrorCodeConfigManager.ReceiveNewData(new m.ErrorCodeConfig[] { new m.ErrorCodeConfig { ErrorCode = BusyError, Description = "The challenge is busy" } });
+		Assert.True(Player.User.EnterGame(character, 600));
+		// the black screen of the way in fades before the user goes on
+		Engine.Run(30);
+
+		FunctionLockChangeProto unlock = new FunctionLockChangeProto();
+		foreach (int id in unlockedFunctions)
+			unlock.functions.Add(new IntBoolProto { intValue = id, boolValue = true });
+		server.Send(MessageType.S2C_FUNCTION_LOCK_CHANGE, unlock);
+		ChallengeTimesProto times = new ChallengeTimesProto();
+		times.challenges.AddRange(challenges);
+		server.Send(MessageType.S2C_TOTALTIMES_RESET, times);
+		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.functionUnlock.targetFunctionIDIsUnlocked(unlockedFunctions[0]) && GameData.Instance.playerInfo.secretPlaceChallengeInfo != null; }, 300));
+		return server;
+	}
+
+	static ProjectL.ProtoMessage Sent(StandInServer server, Protocal id)
+	{
+		Assert.True(Engine.RunUntil(delegate { return server.WaitFor((int)id, 5) != null; }, 300));
+		return server.WaitFor((int)id, 0);
+	}
+
+	static bool Shows(string text)
+	{
+		return Engine.RunUntil(delegate { return Player.Game.ScreenText().Contains(text); }, 300);
+	}
+
+	// A floating line: shown, or waiting its turn behind the lines before it.
+	static bool Floats(string text)
+	{
+		return Engine.RunUntil(delegate { return Player.Game.ScreenText().Contains(text) || new List<AttributeChangeSingleLine>(AttributeChangeManager.attributeChangeSingleLineQueue).Exists(delegate (AttributeChangeSingleLine line) { return line.showingString == text; }); }, 100);
+	}
+
+	// A tap on a main screen button, then on the challenge screen's item (each the scene's own object).
+	static void TapChallenge(int item)
+	{
+		UICamera.Click(UIMain.Instance.transform.Find("NavBtn5").gameObject);
+		UICamera.Click(Item(item).gameObject);
+		Engine.Run(10);
+	}
+
+	static ChallengeItemClick Item(int id)
+	{
+		foreach (ChallengeItemClick item in UIMain.Instance.theChallengePanel.GetComponentsInChildren<ChallengeItemClick>(true))
+			if (item.challengeItemID == id)
+				return item;
+		return null;
+	}
+
+	// Waits for the battle the server's start answer loads, then taps its battle area once a frame (until the enemy
+	// falls, where the fight is to the death).
+	static void Fight(int taps, bool toTheDeath)
+	{
+		Assert.True(Engine.RunUntil(delegate { return BattleManager.Instance != null && !BattleManager.Instance.IsPause(); }, 300));
+		GameObject area = BattleManager.Instance.theBattleAreaManager.theNormalVersion.transform.Find("ClickingArea").gameObject;
+		for (int i = 0; i < taps && !(toTheDeath && BattleManager.Instance.enemyBattleInfo.recentHP <= 0); i++)
+		{
+			UICamera.Click(area);
+			Engine.Frame();
+		}
+	}
+
+	[Fact]
+	public void TheChallengeScreenShowsEachItemsTimesLeftAndALockedItemSaysHowToUnlockIt()
+	{
+		StandInServer server = Boot("chal", "小挑", new int[] { 7 }, new ChallengeInfoProto { id = 3, totalTimes = 5, battleTimes = 1 }, new ChallengeInfoProto { id = 5, totalTimes = 3, battleTimes = 3 });
+		try
+		{
+			UICamera.Click(UIMain.Instance.transform.Find("NavBtn5").gameObject);
+			Assert.Equal(UIState.ChallengeState, UIMain.Instance.RecentUISTate);
+			Assert.True(UIMain.Instance.theChallengePanel.gameObject.activeInHierarchy);
+			Assert.Equal("4/5 left", Item(2).limitTimesLabel.text);
+			Assert.Equal("0/3 left", Item(5).limitTimesLabel.text);
+			// goblins (function 9) are locked: the tap says how to unlock them and opens nothing
+			UICamera.Click(Item(5).gameObject);
+			Assert.True(Shows("Unlocks at level 30"));
+			Assert.Equal(UIState.ChallengeState, UIMain.Instance.RecentUISTate);
+			UIMain.Instance.thePopUpPanel.OnConfirmBtnClicked();
+			// the secret place (function 7) is open
+			UICamera.Click(Item(2).gameObject);
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.SecretPlaceState; }, 60));
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void TheSecretPlaceShowsTheFloorsEnemyAndAWonFightAndAnAutoUpBringTheServersNextFloor()
+	{
+		StandInServer server = Boot("secr", "小秘", new int[] { 7 }, new ChallengeInfoProto { id = 3, totalTimes = 5, battleTimes = 1 });
+		try
+		{
+			TapChallenge(2);
+			SecretPlacePanel panel = UIMain.Instance.theSecretPlacePanel;
+			Assert.Equal("Floor 1", panel.recentFloorNumLabel.text);
+			Assert.Equal("4/5", panel.restTimesLabel.text);
+			Assert.Equal("Slime", panel.enemyNameLabel.text);
+			// not yet in the secret place: the challenge starts it (floor 0); the server answers floor 1 and its drops
+			panel.OnChallengeBtnClicked();
+			Assert.Equal(0, StandInServer.Read<BeginSecretPlaceFightRequestProto>(Sent(server, Protocal.C2S_BEGIN_SECRETPLACE_FIGHT)).currentFloor);
+			server.Send(MessageType.S2C_BEGIN_SECRETPLACE_FIGHT, new BeginSecretPlaceFightResponseProto { currentFloor = 1, energy = 20 });
+			Fight(300, true);
+			Assert.Equal("Stage005", Engine.LoadedLevelName);
+			Assert.Equal(0.0, (double)BattleManager.Instance.enemyBattleInfo.recentHP);
+			// the drops show; closed, the battle asks whether to go on: no, and the won floor goes to the server
+			Assert.True(Engine.RunUntil(delegate { return BattleManager.Instance.theGetItemPanelItemListVersion.gameObject.activeSelf; }, 400));
+			BattleManager.Instance.theGetItemPanelItemListVersion.OnCloseBtnClicked();
+			Assert.True(Shows(LSCManager.GetLS(LSInfo.是否进入下一层)));
+			BattleManager.Instance.thePopUpPanel.OnCancelBtnClicked();
+			EndSecretPlaceFightRequestProto end = StandInServer.Read<EndSecretPlaceFightRequestProto>(Sent(server, Protocal.C2S_END_SECRETPLACE_FIGHT));
+			Assert.Equal(1, end.currentFloor);
+			Assert.Equal(1, end.battleInfo.battleResult);
+			// the server's next floor: back on MainScene's secret place, floor 2 and its enemy's level
+			server.Send(MessageType.S2C_END_SECRETPLACE_FIHGT, new EndSecretPlaceFightResponseProto { nextFloor = 2, highestFloor = 1, energy = 20 });
+			Assert.True(Engine.RunUntil(delegate { return Engine.LoadedLevelName == "MainScene" && UIMain.Instance.RecentUISTate == UIState.SecretPlaceState; }, 300));
+			panel = UIMain.Instance.theSecretPlacePanel;
+			Assert.Equal("Floor 2", panel.recentFloorNumLabel.text);
+			Assert.Equal("1", panel.topFloorLabel.text);
+			Assert.Equal("[ffd995]LV [-]2", panel.enemyLevelLabel.text);
+
+			// auto up: the server climbs to floor 2's best and shows the energy it gave
+			panel.OnAutoChallengeBtnClciked();
+			Sent(server, Protocal.C2S_BEGINAUTO);
+			server.Send(MessageType.S2C_BEGIN_AUTO_UP, new BeginAutoUpResponseProto { highestFloor = 2, nextFloor = 2, energy = 55 });
+			Assert.True(Shows("55"));
+			Assert.Equal("2", panel.topFloorLabel.text);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void TheDamageLadderShowsTheBestDamageRankAndRewardAndAFightSendsTheDamageDealt()
+	{
+		StandInServer server = Boot("ladd", "小梯", new int[] { 8 }, new ChallengeInfoProto { id = 3, totalTimes = 5 }, new ChallengeInfoProto { id = 4, totalTimes = 3 });
+		try
+		{
+			TapChallenge(4);
+			Sent(server, Protocal.C2S_ENTER_DAMAGE);
+			server.Send(MessageType.S2C_ENTER_DAMAGE, new EventDamageEnterResponseProto { bossId = 10, damage = 1234, damageBig = "", rank = 7 });
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.DamageLadderState; }, 300));
+			DamageLadderPanel panel = UIMain.Instance.theDamageLadderPanel;
+			Assert.Equal("1,234", panel.maxDamageLabel.text);
+			Assert.Equal("7", panel.myRankingLabel.text);
+			Assert.Equal("Ogre", panel.bossNameLabel.text);
+			// 7th: the reward of the ranks to 10th
+			Assert.Equal("50", panel.theLadderRewardDetail.rewardLadderCoinLabel.text);
+
+			panel.BeganFightingClick();
+			Sent(server, Protocal.C2S_START_DAMAGE);
+			server.Send(MessageType.S2C_START_DAMAGE, new EventDamageStartResponseProto { battleTimes = 1, timeAllowed = 30 });
+			Fight(30, false);
+			Assert.Equal(1, GameData.Instance.playerInfo.ladderChallengeInfo.battleTimes);
+			// the fight lasts 30 seconds; then the damage dealt shows and, confirmed, goes to the server
+			double dealt = (double)BattleManager.Instance.enemyBattleInfo.accumulatedDamage;
+			Assert.True(dealt >= 300);
+			Assert.True(Engine.RunUntil(delegate { return BattleManager.Instance.thePopUpPanel.gameObject.activeSelf; }, 31 * 30));
+			Assert.Contains(LSCManager.GetLS(LSInfo.战斗结果), Player.Game.ScreenText());
+			BattleManager.Instance.thePopUpPanel.OnConfirmBtnClicked();
+			EventDamageEndRequestProto end = StandInServer.Read<EventDamageEndRequestProto>(Sent(server, Protocal.C2S_END_DAMAGE));
+			Assert.Equal(dealt, double.Parse(end.currentDamageBig));
+			Assert.Equal(1, end.battleInfo.battleResult);
+			// the server's answer takes the user back to the ladder, entered anew
+			server.Send(MessageType.S2C_END_DAMAGE, new EventDamageEndResponseProto { damage = dealt, damageBig = "", rank = 5 });
+			Assert.True(Engine.RunUntil(delegate { return Engine.LoadedLevelName == "MainScene" && server.Received.FindAll(delegate (ProjectL.ProtoMessage m) { return m.Type == (int)Protocal.C2S_ENTER_DAMAGE; }).Count == 2; }, 300));
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void TheGoblinsTreasuresFightSendsTheGoldItTookAndShowsTheServersReward()
+	{
+		StandInServer server = Boot("gobl", "小哥", new int[] { 9 }, new ChallengeInfoProto { id = 3, totalTimes = 5 }, new ChallengeInfoProto { id = 5, totalTimes = 3, battleTimes = 1 });
+		try
+		{
+			TapChallenge(5);
+			Assert.Equal(UIState.GoblinsTreasuresState, UIMain.Instance.RecentUISTate);
+			Assert.Equal("2/3", UIMain.Instance.theGoblinsTreasuresPanel.challengeTimesLabel.text);
+			UIMain.Instance.theGoblinsTreasuresPanel.BeganFightingClick();
+			Sent(server, Protocal.C2S_START_GBL);
+			// each tap on the goblin takes the gold the server's ratio gives
+			server.Send(MessageType.S2C_START_GBL, new EventGBLStartResponseProto { battleTimes = 2, GoldRatio = 3, timeAllowed = 30 });
+			Fight(30, false);
+			Assert.Equal("Stage003", Engine.LoadedLevelName);
+			double gold = (double)BattleManager.Instance.enemyBattleInfo.accumulatedDamage;
+			Assert.True(gold >= 90);
+			Assert.True(Engine.RunUntil(delegate { return BattleManager.Instance.thePopUpPanel.gameObject.activeSelf; }, 31 * 30));
+			BattleManager.Instance.thePopUpPanel.OnConfirmBtnClicked();
+			EventGBLEndRequestProto end = StandInServer.Read<EventGBLEndRequestProto>(Sent(server, Protocal.C2S_GBL_END));
+			Assert.Equal(gold, end.currentGolds);
+			Assert.Equal(1, end.battleInfo.battleResult);
+			// the server's reward shows; closed, the user is back on the goblins' screen with a time fewer
+			EventGBLEndResponseProto answer = new EventGBLEndResponseProto { reward = new RewardProto() };
+			answer.reward.items.Add(new RewardItemProto { type = (int)REWARD_ITEM_TYPE.Gold, id = 0, dNum = 777 });
+			server.Send(MessageType.S2C_END_GBL, answer);
+			Assert.True(Shows("777"));
+			Assert.True(Engine.RunUntil(delegate { return BattleManager.Instance.theGetItemPanelSingleVersion.gameObject.activeSelf; }, 300));
+			BattleManager.Instance.theGetItemPanelSingleVersion.OnCloseBtnClicked();
+			Assert.True(Engine.RunUntil(delegate { return Engine.LoadedLevelName == "MainScene" && UIMain.Instance.RecentUISTate == UIState.GoblinsTreasuresState; }, 300));
+			Assert.Equal("1/3", UIMain.Instance.theGoblinsTreasuresPanel.challengeTimesLabel.text);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void WithoutTimesLeftTheSecretPlaceOffersTimesForDiamondsAndGoblinsAndACoolingSurvivorTrialAreRefused()
+	{
+		StandInServer server = Boot("rule", "小规", new int[] { 7, 9, 45 }, new ChallengeInfoProto { id = 3, totalTimes = 5, battleTimes = 5, buyTimes = 2 }, new ChallengeInfoProto { id = 5, totalTimes = 3, battleTimes = 3 });
+		try
+		{
+			// the third time bought costs 50 diamonds
+			RechargeConfigManager.consumeConfigDic[3] = new RechargeConfigManager.ConsumeConfig(new m.ConsumeConfig { ConsumeTimes = 3, SecretPlaceConsume = 50 });
+			TapChallenge(2);
+			UIMain.Instance.theSecretPlacePanel.OnChallengeBtnClicked();
+			Assert.True(Shows("Buy for 50 diamonds"));
+			UIMain.Instance.thePopUpPanel.OnConfirmBtnClicked();
+			Assert.Equal(3, StandInServer.Read<BuyTimesRequestProto>(Sent(server, Protocal.C2S_BUY_TIMES)).type);
+			Assert.Null(server.WaitFor((int)Protocal.C2S_BEGIN_SECRETPLACE_FIGHT, 0));
+
+			TapChallenge(5);
+			UIMain.Instance.theGoblinsTreasuresPanel.BeganFightingClick();
+			Assert.True(Floats(LSCManager.GetLS(LSInfo.挑战次数不足)));
+			Engine.Run(30);
+			Assert.Null(server.WaitFor((int)Protocal.C2S_START_GBL, 0));
+
+			// the survivor trial waits out the cooldown the server gives (a minute)
+			TapChallenge(10);
+			server.Send(MessageType.S2C_SURVIVAL_ENTER, new SurvivalProto { countDown = GameTimeManager.instance.Local_MS + 60000 });
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.SurvivorTrial; }, 300));
+			UIMain.Instance.theSurvivorTrialPanel.BeganFightingClick();
+			Assert.True(Shows(LSCManager.GetLS(LSInfo.还不能进行挑战)));
+			Assert.Null(server.WaitFor((int)Protocal.C2S_SURVIVAL_BATTLE_BEGIN, 0));
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void AChallengesStartTheServerRefusesShowsItsErrorAndLoadsNoBattle()
+	{
+		StandInServer server = Boot("refu", "小拒", new int[] { 7, 8 }, new ChallengeInfoProto { id = 3, totalTimes = 5 }, new ChallengeInfoProto { id = 4, totalTimes = 3 });
+		try
+		{
+			TapChallenge(2);
+			UIMain.Instance.theSecretPlacePanel.OnChallengeBtnClicked();
+			Sent(server, Protocal.C2S_BEGIN_SECRETPLACE_FIGHT);
+			server.Send(MessageType.S2C_BEGIN_SECRETPLACE_FIGHT, new BeginSecretPlaceFightResponseProto { result = BusyError });
+			Assert.True(Shows("The challenge is busy"));
+			Assert.Equal(0, GameData.Instance.playerInfo.secretPlaceInfo.currentFloor);
+			UIMain.Instance.thePopUpPanel.OnConfirmBtnClicked();
+
+			TapChallenge(4);
+			server.Send(MessageType.S2C_ENTER_DAMAGE, new EventDamageEnterResponseProto { bossId = 10, damageBig = "" });
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.DamageLadderState; }, 300));
+			UIMain.Instance.theDamageLadderPanel.BeganFightingClick();
+			Sent(server, Protocal.C2S_START_DAMAGE);
+			server.Send(MessageType.S2C_START_DAMAGE, new EventDamageStartResponseProto { result = BusyError, battleTimes = 1 });
+			Assert.True(Shows("The challenge is busy"));
+			Engine.Run(100);
+			Assert.Equal("MainScene", Engine.LoadedLevelName);
+			Assert.Equal(0, GameData.Instance.playerInfo.ladderChallengeInfo.battleTimes);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void TheSurvivorTrialShowsTheRecordAndRewardsByRankAndAWavesEndBringsTheServersAltarAndNextWave()
+	{
+		StandInServer server = Boot("surv", "小生", new int[] { 45 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
+		try
+		{
+			TapChallenge(10);
+			Sent(server, Protocal.C2S_SURVIVAL_ENTER);
+			SurvivalProto enter = new SurvivalProto { rank = 7, highestLevel = 2, highestSurvivalTime = 12345 };
+			enter.reward.Add(new ItemProto { id = 1, type = 1, num = 40 });
+			enter.reward.Add(new ItemProto { id = 2, type = 1, num = 6 });
+			server.Send(MessageType.S2C_SURVIVAL_ENTER, enter);
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.SurvivorTrial; }, 300));
+			SurvivorTrialPanel panel = UIMain.Instance.theSurvivorTrialPanel;
+			Assert.Equal("7", panel.rankLabel.text);
+			Assert.Equal("40", panel.rewardNum1.text);
+			// 7th: the talent reward of the ranks to 10th, times the best wave's multiple (wave 2: x3)
+			Assert.Equal("50 x 3", panel.theTrialRewardDetail.rewardTalentLabel.text);
+			Assert.Equal("5", panel.theTrialRewardDetail.rewardRuleLabel.text);
+
+			panel.BeganFightingClick();
+			Sent(server, Protocal.C2S_SURVIVAL_BATTLE_BEGIN);
+			server.Send(MessageType.S2C_SURVIVAL_BATTLE_BEGIN, new SurvivalBattleBeginResponseProto { bossInfo = new SurvivalBossProto { id = 1, bossId = 10, bossDifficult = 1 } });
+			Fight(30, false);
+			Assert.Equal("Stage007", Engine.LoadedLevelName);
+			Assert.True(Shows("Wave 1-Ogre"));
+			// the wave lasts 15 seconds; then what the battle counted goes to the server, which answers the next wave
+			Assert.True(Engine.RunUntil(delegate { return server.WaitFor((int)Protocal.C2S_SURVIVAL_BATTLE_END, 0) != null; }, 16 * 30));
+			double dealt = (double)BattleManager.Instance.playerBattleInfo.accumulatedDamage;
+			SurvivalBattleEndRequestProto end = StandInServer.Read<SurvivalBattleEndRequestProto>(Sent(server, Protocal.C2S_SURVIVAL_BATTLE_END));
+			Assert.Equal(dealt, double.Parse(end.damageBig));
+			Assert.Equal(15000, end.battleTime);
+			server.Send(MessageType.S2C_SURVIVAL_BATTLE_END, new SurvivalBattleEndResponseProto { nextBossInfo = new SurvivalBossProto { id = 2, bossId = 11, bossDifficult = 1, altarType = 1 } });
+			Assert.True(Engine.RunUntil(delegate { return GameData.Instance.survivorWave.waveID == 2; }, 300));
+			// between the waves the server's altar: a tap takes it, and the next wave's boss comes
+			Assert.True(Shows("Wave 1-Altar of Fury"));
+			UICamera.Click(BattleManager.Instance.theBattleAreaManager.theNormalVersion.transform.Find("ClickingArea").gameObject);
+			Assert.True(Shows("Wave 2-Titan"));
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void TheSkillBattleShowsTheBestAndRewardsByRankAndAFightSendsTheHitsOnItsEnemies()
+	{
+		StandInServer server = Boot("skil", "小技", new int[] { 46 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
+		try
+		{
+			// the skill battle shows from the server's function version 2
+			server.Send(MessageType.S2C_FUNCTION_VERSION, new IntValueProto { value = 2 });
+			Assert.True(Engine.RunUntil(delegate { return FunctionVersionManager.Instance.SkillBattleAvailable(); }, 300));
+			TapChallenge(11);
+			Sent(server, Protocal.C2S_ENTER_SKILL);
+			SkillProto enter = new SkillProto { hitNum = 88, damage = 4321, damageBig = "", curRank = 5 };
+			enter.reward.Add(new ItemProto { id = 50001, type = 5, num = 12 });
+			server.Send(MessageType.S2C_SKILL_ENTER, enter);
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.SkillBattleState; }, 300));
+			SkillBattlePanel panel = UIMain.Instance.theSkillBattlePanel;
+			Assert.Equal("88", panel.maxClickNumLabel.text);
+			Assert.Equal("4,321", panel.maxDamageLabel.text);
+			Assert.Equal("12", panel.equipmentRaiseStoneLabel.text);
+			// 5th: the rewards of the ranks to 10th
+			Assert.Equal("20", panel.theSkillRewardDetail.EquipmentRSRewardLabel.text);
+
+			panel.BeganFightingClick();
+			Sent(server, Protocal.C2S_START_SKILL);
+			SkillBattleBeginResponseProto begin = new SkillBattleBeginResponseProto();
+			begin.bossInfo.Add(new SkillBossInfoProto { bossId = { 20 }, appearTime = 0 });
+			server.Send(MessageType.S2C_SKILL_BATTLE_BEGIN, begin);
+			// the imp appears in one of the slots; three taps on it
+			SkillBattleManager skill = null;
+			Assert.True(Engine.RunUntil(delegate { skill = SkillBattleManager.Instance; return Engine.LoadedLevelName == "Stage012" && skill != null && System.Array.Exists(skill.skillEnemyInfos, delegate (BaseBattleInfo e) { return e != null; }); }, 300));
+			int slot = System.Array.FindIndex(skill.skillEnemyInfos, delegate (BaseBattleInfo e) { return e != null; });
+			for (int i = 0; i < 3; i++)
+				UICamera.Click(BattleManager.Instance.theBattleAreaManager.theSkillBattleVersion.transform.Find("SkillArea" + slot).gameObject);
+			Assert.True((double)skill.skillEnemyInfos[slot].recentHP <= 97);
+			// after 60 seconds the result shows; confirmed, the hits and the damage go to the server
+			Assert.True(Engine.RunUntil(delegate { return BattleManager.Instance.thePopUpPanel.gameObject.activeSelf; }, 61 * 30));
+			double dealt = (double)BattleManager.Instance.enemyBattleInfo.accumulatedDamage;
+			BattleManager.Instance.thePopUpPanel.OnConfirmBtnClicked();
+			SkillBattleEndRequestProto end = StandInServer.Read<SkillBattleEndRequestProto>(Sent(server, Protocal.C2S_END_SKILL));
+			Assert.InRange(end.hitNum, 3, 6);
+			Assert.Equal(dealt, double.Parse(end.curDamageBig));
+			// the server's answer takes the user back to the skill battle, entered anew
+			server.Send(MessageType.S2C_SKILL_BATTLE_END, new SkillBattleEndResponseProto { damage = dealt, damageBig = "", rank = 3 });
+			Assert.True(Engine.RunUntil(delegate { return Engine.LoadedLevelName == "MainScene" && server.Received.FindAll(delegate (ProjectL.ProtoMessage m) { return m.Type == (int)Protocal.C2S_ENTER_SKILL; }).Count == 2; }, 300));
+		}
+		finally
+		{
+			// back to the version the other tests' server gives
+			server.Send(MessageType.S2C_FUNCTION_VERSION, new IntValueProto { value = -1 });
+			Engine.RunUntil(delegate { return !FunctionVersionManager.Instance.SkillBattleAvailable(); }, 300);
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void TheMineShowsTheOreLevelAndAMiningTheServerConfirmsRaisesItAndTheNextCost()
+	{
+		StandInServer server = Boot("mine", "小矿", new int[] { 3 }, new ChallengeInfoProto { id = 3, totalTimes = 5 }, new ChallengeInfoProto { id = 6, totalTimes = 1 });
+		try
+		{
+			UICamera.Click(UIMain.Instance.transform.Find("SkillBtn8").gameObject);
+			Assert.Equal(UIState.MineState, UIMain.Instance.RecentUISTate);
+			MiningPanel panel = UIMain.Instance.theMiningPanel;
+			Assert.Equal("0", panel.oreLevelLabel.text);
+			// the day's first mining is free
+			Assert.Equal("[FFFFFF]0", panel.mineOnceLabel.text);
+			panel.OnMineOnceBtn();
+			Assert.Equal(1, StandInServer.Read<MineRequestProto>(Sent(server, Protocal.C2S_MINE_REQUEST)).mineTimes);
+			server.Send(MessageType.S2C_MINER_RESPONSE, new MineResponseProto { mineTimes = 1, gold = 500, level = 1, accumulateTimes = 1 });
+			// ore level 1, one mining of its ten; the second costs 100 gold, more than the new player has (red)
+			Assert.True(Engine.RunUntil(delegate { return panel.oreLevelLabel.text == "1"; }, 300));
+			Assert.Equal("1", panel.oreLevelProgressRecentValueLabel.text);
+			Assert.Equal("10", panel.oreLevelProgressNeedValueLabel.text);
+			Assert.Equal("[FF0000]100", panel.mineOnceLabel.text);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void PreachingShowsTheServersBoardWithThePlayerOnItsBlockAndTheDiceAndBelief()
+	{
+		StandInServer server = Boot("prea", "小传", new int[] { Function_TypeName.日晷 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
+		try
+		{
+			UICamera.Click(UIMain.Instance.transform.Find("SkillBtn20").gameObject);
+			Sent(server, Protocal.C2S_BELIEF_INFO);
+			BeliefProto belief = new BeliefProto { currentBlockIndex = 5, diceNum = 3, beliefPoint = 120, beliefThisRound = 30 };
+			for (int i = 0; i < 24; i++)
+				belief.blocks.Add(new BeliefBlockProto { index = i });
+			server.Send(MessageType.S2C_BELIEF_INFO, belief);
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.PreachingState; }, 300));
+			PreachingPanel panel = UIMain.Instance.thePreachingPanel;
+			Assert.Equal("3", panel.diceNumLabel.text);
+			Assert.Equal("120", panel.beliefPtLabel.text);
+			PreachingAreaRoot board = panel.thePreachingAreaRoot;
+			Assert.Same(board.singlePreachingAreas[5].transform, board.thePlayerCounter.transform.parent);
+			Assert.Same(board.singlePreachingAreas[6], board.singlePreachingAreas[5].nextPreachingArea);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void TheCrossServerScreenShowsTheOpeningTimesAndThePeakArenaTheServersSeason()
+	{
+		StandInServer server = Boot("peak", "小峰", new int[] { 7 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
+		try
+		{
+			UICamera.Click(UIMain.Instance.transform.Find("SkillBtn23").gameObject);
+			Sent(server, Protocal.C2S_ENTER_CROSS_SERV);
+			EnterCrossServProto cross = new EnterCrossServProto();
+			cross.battles.Add(new BattleInfoProto { battleId = 1, beginTime = 0, endTime = 3600000 });
+			server.Send(MessageType.S2C_ENTER_CROSS_SERV, cross);
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.OverServerState; }, 300));
+			OverServerPanel overServer = UIMain.Instance.theOverServerPanel;
+			// battle 1, the peak arena: its times; the planes (2) not open
+			Assert.Equal("1970-01-01 00:00 - 1970-01-01 01:00", overServer.battleTimeLabels[0].text);
+			Assert.Equal("", overServer.battleTimeLabels[1].text);
+
+			overServer.OnPeakArenaBtnClicked();
+			Sent(server, Protocal.C2S_PEAK_ARENA_ENTER);
+			PAPlayerInfoProto player = new PAPlayerInfoProto { points = 1200, rank = 9, challengeTimes = 1, grade = 1 };
+			EnterPeakArenaProto enter = new EnterPeakArenaProto { paInfo = new PeakArenaInfoProto { totalChallengeTimes = 5, totalBuyTimes = 2, curSeasonEndTime = GameTimeManager.instance.Local_MS + 86400000, totalPlayerNum = 100, playerInfo = player }, bossProto = new PAChallengeBossProto { killerName = "" } };
+			server.Send(MessageType.S2C_PEAK_ARENA_ENTER, enter);
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.PeakArenaState; }, 300));
+			// one of the five challenges used, both buys left, the points and rank
+			Assert.True(Shows("[FDD794]4/5[-]"));
+			Assert.Contains("[FDD794]2[-]", Player.Game.ScreenText());
+			Assert.Contains("[00ff00]1200[-]", Player.Game.ScreenText());
+			Assert.Contains("[00ff00]9[-]", Player.Game.ScreenText());
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void ThePlaneBattleShowsTheVoteAndAVoteGoesToTheServerAndTheNewCountsShow()
+	{
+		StandInServer server = Boot("plan", "小位", new int[] { 7 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
+		try
+		{
+			UICamera.Click(UIMain.Instance.transform.Find("SkillBtn22").gameObject);
+			Sent(server, Protocal.C2S_PLANES_ENTER);
+			PlanesVoteProto vote = new PlanesVoteProto { endTime = GameTimeManager.instance.Local_MS + 3600000, voteValue = 10 };
+			vote.planes.Add(new PlanesVoteInfoProto { planesId = 1, planesName = "Ember", votes = 3, mainEnemy = "Drake" });
+			vote.planes.Add(new PlanesVoteInfoProto { planesId = 2, planesName = "Frost", votes = 5, mainEnemy = "Wyrm" });
+			server.Send(MessageType.S2C_PLANES_ENTER, vote);
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.PlaneBattleState; }, 300));
+			PlaneBattlePanelVoteRoot root = UIMain.Instance.thePlaneBattlePanel.voteRoot;
+			PlaneBattlePanelVoteProp ember = root.customPropList[0].GetComponent<PlaneBattlePanelVoteProp>();
+			Assert.Equal("Ember", ember.planeNameLabel.text);
+			Assert.Equal("5/10", root.customPropList[1].GetComponent<PlaneBattlePanelVoteProp>().votesLabel.text);
+
+			// a row's detail, and the vote for it
+			ember.OnClick();
+			Assert.Equal("Drake", root.voteTargetDetailPopUp.enemyLabel.text);
+			root.voteTargetDetailPopUp.OnVoteBtnClicked();
+			Assert.Equal(1, StandInServer.Read<IntValueProto>(Sent(server, Protocal.C2S_PLANES_VOTE)).value);
+			vote.haveVoted = true;
+			vote.planes[0].votes = 4;
+			server.Send(MessageType.S2C_PLANES_VOTE, vote);
+			Assert.True(Shows("Ember: 4/10"));
+			Assert.Equal("4/10", root.customPropList[0].GetComponent<PlaneBattlePanelVoteProp>().votesLabel.text);
+			Assert.False(root.voteTargetDetailPopUp.voteBtn.activeSelf);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void TheGrandSecretShowsTheLevelAndTimesAndAnAutoUpTheServersNewLevelAndOpponent()
+	{
+		StandInServer server = Boot("gran", "小窟", new int[] { 40 }, new ChallengeInfoProto { id = 3, totalTimes = 5 }, new ChallengeInfoProto { id = 8, totalTimes = 2, battleTimes = 1 });
+		try
+		{
+			TapChallenge(8);
+			Assert.Equal(UIState.GrandSecret, UIMain.Instance.RecentUISTate);
+			GrandSecretPanel panel = UIMain.Instance.theGrandSecretPanel;
+			Assert.Equal("1/2", panel.challengeTimesLabel.text);
+			panel.OnAutoChallengeBtnClicked();
+			Sent(server, Protocal.C2S_GSP_AUTOUP);
+			AutoUpGreateSPResponseProto answer = new AutoUpGreateSPResponseProto { greateSP = new GreateSecretPlaceProto { level = 6, highestLevel = 6, opponent = new OpponentProto { id = 9, name = "Shade", battlePower = 5000, battlePowerBig = "" } } };
+			answer.reward.Add(new ItemProto { id = 1, type = 1, num = 300 });
+			server.Send(MessageType.S2C_GSP_AUTOUP, answer);
+			Assert.True(Engine.RunUntil(delegate { return panel.levelLabel.text == "6"; }, 300));
+			Assert.Equal("6", panel.highestLevelLabel.text);
+			Assert.Equal("Shade", panel.opponentNameLabel.text);
+			Assert.Equal("5,000", panel.opponentBattlePowerLabel.text);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void TheWantedBossListShowsTheServersBossesAndAFightsEndSendsItsHPAndShowsTheRewards()
+	{
+		StandInServer server = Boot("want", "小赏", new int[] { 42 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
+		try
+		{
+			// the first diamond refresh costs 10
+			RechargeConfigManager.consumeConfigDic[1] = new RechargeConfigManager.ConsumeConfig(new m.ConsumeConfig { ConsumeTimes = 1, WantedConsume = 10 });
+			TapChallenge(9);
+			Assert.Equal(UIState.WantedBossState, UIMain.Instance.RecentUISTate);
+			WantedBossPanel panel = UIMain.Instance.theWantedBossPanel;
+			Assert.Equal("10", panel.refreshCostLabel.text);
+			panel.OnRefreshBtnClicked();
+			Sent(server, Protocal.C2S_WANTED_REFRESH_BOSS);
+			WantedRefreshResponseProto list = new WantedRefreshResponseProto();
+			list.wantedInfo.Add(new WantedBossDetailProto { instId = 7, bossId = 10, level = 3, initHP = 1000, curHP = 800, initHPBig = "", curHPBig = "", finderName = "小赏" });
+			server.Send(MessageType.S2C_REFRESH_WANTEDLIST, list);
+			Assert.True(Shows("Ogre Lv.3"));
+			WantedBossProp boss = panel.customPropList[0].GetComponent<WantedBossProp>();
+			Assert.Equal("800/1,000", boss.hpLabel.text);
+
+			boss.OnAttackBtnClicked();
+			Assert.Equal(7, StandInServer.Read<WantedBattleBeginRequestProto>(Sent(server, Protocal.C2S_WANTED_BATTLE_BEGIN)).instId);
+			server.Send(MessageType.S2C_BEGIN_WANTEDBOSS, new WantedBattleBeginResponseProto { battleType = 1, bossInfo = new WantedBossInfoProto { instId = 7, bossId = 10, level = 3, curHP = 800, curHPBig = "", multiValue = 1 } });
+			// the boss falls: its HP before and after go to the server
+			Fight(300, true);
+			WantedBattleEndRequestProto end = StandInServer.Read<WantedBattleEndRequestProto>(Sent(server, Protocal.C2S_WANTED_BATTLE_END));
+			Assert.Equal(7, end.instId);
+			Assert.Equal(800.0, end.beforeBattleHP);
+			Assert.Equal(0.0, double.Parse(end.curHPBig));
+			// the server's rewards show on the battle's result
+			ItemProto none = new ItemProto { id = 0, type = 1, num = 0 };
+			server.Send(MessageType.S2C_END_WANTEDBOSS, new WantedBattleEndResponseProto { instanId = 7, curHPBig = "", playerCurHPBig = "", killNum = 1, attackReward = new ItemProto { id = 1, type = 1, num = 100 }, attendReward = none, killReward = none, findReward = none });
+			Assert.True(Engine.RunUntil(delegate { return BattleManager.Instance.theWantedBossBattlePanel.gameObject.activeSelf && BattleManager.Instance.theWantedBossBattlePanel.bossHpLabel.text == "0"; }, 300));
+			Assert.Contains("100", Player.Game.ScreenText());
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void ThePVPFormationShowsItsSixPlacesOpenForANewPlayer()
+	{
+		StandInServer server = Boot("pvpf", "小阵", new int[] { 7 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
+		try
+		{
+			UIMain.Instance.PVPBtn();
+			Assert.Equal(UIState.PVPFormationState, UIMain.Instance.RecentUISTate);
+			PVPFormationPanel panel = UIMain.Instance.pvpFormationPanel;
+			Assert.True(panel.gameObject.activeInHierarchy);
+			// no hero placed: each place shows its "+" and no battle power
+			for (int i = 0; i < PVPFormationPanel.formationCount; i++)
+			{
+				Assert.True(panel.pluss[i].transform.GetChild(0).gameObject.activeSelf);
+				Assert.False(panel.battlepowerLabels[i].gameObject.activeSelf);
+			}
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+}
