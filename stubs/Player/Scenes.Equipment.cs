@@ -18,16 +18,16 @@ namespace Player
 
 			// the player's screen: a slot for each equipment type (GameDefine.EQUIPMENT_TYPE_FIRSTWEAPON..SHOULDER)
 			EquipmentHUD hud = main.theLeadingPanel;
-			hud.equipmentSlots = EquipmentPartArray<LeadingPanelEquipmentSlot>(hud, "EquipmentSlot", 10);
+			hud.equipmentSlots = Parts<LeadingPanelEquipmentSlot>(hud, "EquipmentSlot", 10);
 			for (int i = 0; i < hud.equipmentSlots.Length; i++)
 				hud.equipmentSlots[i].equipmentTypeID = i + 1;
 			// its resonance and star mark popups: a line for each equipment type
-			hud.theEquipmentResonancePopUp.propArray = EquipmentPartArray<EquipmentOrReinueSOrRSlotProp>(hud.theEquipmentResonancePopUp, "TypeLine", 10);
-			hud.theEquipmentStarMarkPopUp.propArray = EquipmentPartArray<EquipmentOrReinueSOrRSlotProp>(hud.theEquipmentStarMarkPopUp, "TypeLine", 10);
+			hud.theEquipmentResonancePopUp.propArray = Parts<EquipmentOrReinueSOrRSlotProp>(hud.theEquipmentResonancePopUp, "TypeLine", 10);
+			hud.theEquipmentStarMarkPopUp.propArray = Parts<EquipmentOrReinueSOrRSlotProp>(hud.theEquipmentStarMarkPopUp, "TypeLine", 10);
 
 			// the equipment detail: a gem slot for each of the four a piece has (EquipmentConfig.gemSlots), and its unequip button
 			EquipmentDetailPanel detail = main.theEquipmentDetailPanel;
-			detail.gemSlots = EquipmentPartArray<EquipmentDetailGemSlot>(detail, "GemSlot", 4);
+			detail.gemSlots = Parts<EquipmentDetailGemSlot>(detail, "GemSlot", 4);
 			for (int i = 0; i < detail.gemSlots.Length; i++)
 				detail.gemSlots[i].gemSlotNo = i;
 			// its two mystery stone slots, numbered as the weapon's inlays 5 and 6 (GameData.Handle_WEAPON_INLAY_CHANGE)
@@ -39,11 +39,11 @@ namespace Player
 
 			// the smelt: a place for each of the six pieces a smelt takes (CheckedItemRecord's "/6")
 			SmeltItemDetail smelt = main.theSmeltPanel.smeltRoot.theSmeltItemDetail;
-			smelt.theSmeltItemInfo = EquipmentPartArray<SmeltItemInfo>(smelt, "SmeltItem", 6);
+			smelt.theSmeltItemInfo = Parts<SmeltItemInfo>(smelt, "SmeltItem", 6);
 
 			// the enchant: its four slots (HelperTools.GetRankNeededForTargetEnchantSlot 1..4), each a tappable, animated prop
 			EnchantPanel enchant = main.theEnchantPanel;
-			enchant.enchantProps = EquipmentPartArray<EnchantPanelEnchantProp>(enchant, "EnchantSlot", 4);
+			enchant.enchantProps = Parts<EnchantPanelEnchantProp>(enchant, "EnchantSlot", 4);
 			for (int i = 0; i < enchant.enchantProps.Length; i++)
 			{
 				enchant.enchantProps[i].slotNo = i + 1;
@@ -54,71 +54,32 @@ namespace Player
 			// the mystery stone bag: its stone prop template (hidden), with a label for each of the four attributes it shows
 			GameObject stoneTemplate = main.theMysteryStoneBagPanel.theMysteryStoneBagStonePropRoot.propTemplate;
 			MysteryStoneBagStoneProp stoneProp = stoneTemplate.AddComponent<MysteryStoneBagStoneProp>();
-			stoneProp.attributeLabels = EquipmentPartArray<UILabel>(stoneProp, "AttributeLabel", 4);
+			stoneProp.attributeLabels = Parts<UILabel>(stoneProp, "AttributeLabel", 4);
 			stoneTemplate.SetActive(false);
 
 			// the fix soul: the six points of a level (FixSoulLightPathStatus: 6 a level), each with its path and tip
 			FixSoulLightPathStatus path = main.theFixSoulPanel.theFixSoulLightPathStatus;
-			path.talentArray = EquipmentPartArray<FixSoulPointTips>(path, "SoulPoint", 6);
-			path.lightPathIcon = EquipmentPartArray<UISprite>(path, "LightPath", 6);
-			path.tipsLabels = EquipmentPartArray<UILabel>(path, "Tip", 6);
+			path.talentArray = Parts<FixSoulPointTips>(path, "SoulPoint", 6);
+			path.lightPathIcon = Parts<UISprite>(path, "LightPath", 6);
+			path.tipsLabels = Parts<UILabel>(path, "Tip", 6);
 
 			// the refine: the six stones it takes (GambleStoneRefinePanel.maxSlotNum)
 			GambleStoneRefinePanel refine = main.theGambleStoneRefinePanel;
-			refine.mStoneSlots = EquipmentPartArray<MysteryStoneSlotInfo>(refine, "StoneSlot", 6);
+			refine.mStoneSlots = Parts<MysteryStoneSlotInfo>(refine, "StoneSlot", 6);
 
 			// the mystery cave: its four tools (EnchantingRockCaveExplorationItemProp's tool types 1..4)
 			EnchantingRockCaveExplorationPropRoot tools = main.theEnchantingRockCaveExplorationPanel.theEnchantingRockCaveExplorationPropRoot;
-			tools.mysteryCaveItemTool = EquipmentPartArray<EnchantingRockCaveExplorationItemProp>(tools, "Tool", 4);
+			tools.mysteryCaveItemTool = Parts<EnchantingRockCaveExplorationItemProp>(tools, "Tool", 4);
 			// and the marks of its three kinds of exploring (OnSelectConsumeType1..3Click)
 			EnchantingRockCaveExplorationDetail cave = main.theEnchantingRockCaveExplorationPanel.theEnchantingRockCaveExplorationDetail;
-			cave.ExploreTypeSelectMarks = new GameObject[3];
-			for (int i = 0; i < cave.ExploreTypeSelectMarks.Length; i++)
-			{
-				cave.ExploreTypeSelectMarks[i] = Child(cave.gameObject);
-				cave.ExploreTypeSelectMarks[i].name = "ExploreTypeSelectMark" + i;
-			}
+			cave.ExploreTypeSelectMarks = Objects(cave, "ExploreTypeSelectMark", 3);
 		}
 
 		static void EquipmentList(EquipmentListPanel panel)
 		{
 			// a tab for each equipment type: all (0), then the ten types (GameDefine.EQUIPMENT_TYPE_FIRSTWEAPON..SHOULDER)
-			panel.theTypeSelectRootKai.propKais = EquipmentPartArray<EquipmentListPanelEquipmentTypeSelectPropKai>(panel.theTypeSelectRootKai, "TypeTab", 11);
-			EquipmentPropList<EquipmentListPanelSingleEquipmentProp>(panel.theEquipmentPropRoot);
-		}
-
-		// A scrolling list of recycled props (ImprovedUICustomPropRoot): its prop prefab with the concrete prop,
-		// kept outside the list (the list destroys its children when it fills); the props the editor made
-		// (propGroupSize x 4 groups x columnLimit, waiting hidden); the cell size and the visible area.
-		static void EquipmentPropList<TProp>(ImprovedUICustomPropRoot root) where TProp : ImprovedUICustomProp
-		{
-			GameObject assets = new GameObject("Prefabs");
-			assets.transform.parent = root.transform.parent;
-			assets.SetActive(false);
-			root.propPrefab.transform.parent = assets.transform;
-			root.propPrefab.AddComponent<TProp>();
-			root.cellWidth = 600;
-			root.cellHeight = 100;
-			root.theUIPanel.baseClipRegion = new Vector4(0, 0, 600, 400);
-			root.propObejctArray = EquipmentPartArray<TProp>(root, "Prop", root.propGroupSize * 4 * root.columnLimit);
-			foreach (ImprovedUICustomProp prop in root.propObejctArray)
-			{
-				prop.thePropRoot = root;
-				prop.gameObject.SetActive(false);
-			}
-		}
-
-		// count elements of an inspector array: children of parent, each carrying T.
-		static T[] EquipmentPartArray<T>(Component parent, string name, int count) where T : Component
-		{
-			T[] elements = new T[count];
-			for (int i = 0; i < count; i++)
-			{
-				GameObject go = new GameObject(name + i);
-				go.transform.parent = parent.transform;
-				elements[i] = go.AddComponent<T>();
-			}
-			return elements;
+			panel.theTypeSelectRootKai.propKais = Parts<EquipmentListPanelEquipmentTypeSelectPropKai>(panel.theTypeSelectRootKai, "TypeTab", 11);
+			PropList<EquipmentListPanelSingleEquipmentProp>(panel.theEquipmentPropRoot);
 		}
 	}
 }

@@ -12,14 +12,14 @@ namespace Player
 			// the store: its two card bags (the tutorial flips [0] and [1]), each a card whose front and back
 			// faces are the two recruit HUDs, each with a one-draw and a ten-draw button
 			ShopPanel shop = main.theShopPanel;
-			shop.cardBagProps = ShopActivityParts<RetinueRecruitProp>(shop.shopRetinueRecruitRoot, "CardBag", 2);
+			shop.cardBagProps = Parts<RetinueRecruitProp>(shop.shopRetinueRecruitRoot.transform, "CardBag", 2);
 			foreach (RetinueRecruitProp bag in shop.cardBagProps)
 			{
 				FrontAndBackChange card = bag.gameObject.AddComponent<FrontAndBackChange>();
 				bag.retinueRecruitHUD = new RetinueRecruitHUD[] { card.frontRoot.AddComponent<RetinueRecruitHUD>(), card.backRoot.AddComponent<RetinueRecruitHUD>() };
 				foreach (RetinueRecruitHUD hud in bag.retinueRecruitHUD)
 				{
-					hud.drawCardClick = ShopActivityParts<DrawCardRewardClick>(hud.gameObject, "DrawCardBtn", 2);
+					hud.drawCardClick = Parts<DrawCardRewardClick>(hud, "DrawCardBtn", 2);
 					foreach (DrawCardRewardClick draw in hud.drawCardClick)
 						draw.gameObject.AddComponent<BoxCollider>();
 				}
@@ -30,22 +30,22 @@ namespace Player
 
 			// the seven-day target: a toggle and alert mark a day (seven), an alert mark a tab (three target lists and the store), the target tabs' names
 			SevenDayTargetPanel seven = main.theSevenDayTargetPanel;
-			seven.seveneAlertMarks = ShopActivityParts<SingleAlertMark>(seven.gameObject, "DayAlertMark", 7);
-			seven.fourAlertMarks = ShopActivityParts<SingleAlertMark>(seven.gameObject, "TabAlertMark", 4);
-			seven.tabNameLabelArray = ShopActivityParts<UILabel>(seven.gameObject, "TabNameLabel", 3);
-			seven.bcOnSevenToggle = ShopActivityParts<BoxCollider>(seven.gameObject, "DayToggle", 7);
-			seven.bcOnSevenToggleToPopNotOpen = ShopActivityParts<BoxCollider>(seven.gameObject, "DayToggleNotOpen", 7);
+			seven.seveneAlertMarks = Parts<SingleAlertMark>(seven, "DayAlertMark", 7);
+			seven.fourAlertMarks = Parts<SingleAlertMark>(seven, "TabAlertMark", 4);
+			seven.tabNameLabelArray = Parts<UILabel>(seven, "TabNameLabel", 3);
+			seven.bcOnSevenToggle = Parts<BoxCollider>(seven, "DayToggle", 7);
+			seven.bcOnSevenToggleToPopNotOpen = Parts<BoxCollider>(seven, "DayToggleNotOpen", 7);
 
 			// the age: an alert mark a tab (epic, personal, server targets and the description)
 			AgePanel age = main.theAgePanel;
-			age.fourAlertMarks = ShopActivityParts<SingleAlertMark>(age.gameObject, "TabAlertMark", 4);
+			age.fourAlertMarks = Parts<SingleAlertMark>(age, "TabAlertMark", 4);
 			// and its tabs' toggles, which switch the panel's state
-			ShopActivityParts<AgePanelToggleRoot>(age.gameObject, "ToggleRoot", 1);
+			Parts<AgePanelToggleRoot>(age, "ToggleRoot", 1);
 
 			// the exchange's line: the goods it gives and the (up to two) goods it takes, with the count held of each taken
 			TimeLimitExchangeItemProp exchange = main.theActivityPanel.theTimeLimitExchangeActivity.thePropRoot.propTemplate.AddComponent<TimeLimitExchangeItemProp>();
-			exchange.rewardGeneralItems = ShopActivityParts<GeneralItem>(exchange.gameObject, "ExchangeItem", 3);
-			exchange.exchangeItemCountLabel = ShopActivityParts<TimeLimitExchangeActivityExchangeItemCount>(exchange.gameObject, "ExchangeItemCount", 2);
+			exchange.rewardGeneralItems = Parts<GeneralItem>(exchange, "ExchangeItem", 3);
+			exchange.exchangeItemCountLabel = Parts<TimeLimitExchangeActivityExchangeItemCount>(exchange, "ExchangeItemCount", 2);
 
 			// the awesome hero's draw rewards, as the store's
 			TimeLimitAwesomeHeroDrawCardRewardRoot heroRewards = main.theActivityPanel.theTimeLimitAwesomeHeroActivity.theDrawCardRewardRoot;
@@ -54,27 +54,27 @@ namespace Player
 
 			// the wheel of fortune: its six slots (sixty degrees each)
 			WheelofFortuneActivity wheel = main.theActivityPanel.theWheelOfFortuneActivity;
-			wheel.theGeneralItems = ShopActivityParts<GeneralItem>(wheel.gameObject, "WheelSlot", 6);
+			wheel.theGeneralItems = Parts<GeneralItem>(wheel, "WheelSlot", 6);
 
 			// the lottery's six boxes (its take-all opens six), each knowing its slot (1 to 6)
 			TimeLimitLotteryActivity lottery = main.theActivityPanel.theTimeLimitLotteryActivity;
-			lottery.singleBoxes = ShopActivityParts<TimeLimitLotteryActivitySingleBox>(lottery.gameObject, "Box", 6);
+			lottery.singleBoxes = Parts<TimeLimitLotteryActivitySingleBox>(lottery, "Box", 6);
 			for (int i = 0; i < 6; i++)
 				lottery.singleBoxes[i].boxSlot = i + 1;
 
 			// the mystery cube and the new cube: their seven digits (the number drawn)
 			MysteryCubeActivityPanel mystery = main.theActivityPanel.theMysteryCubeActivityPanel;
-			mystery.cubeDigitLabels = ShopActivityParts<UILabel>(mystery.gameObject, "DigitLabel", 7);
+			mystery.cubeDigitLabels = Parts<UILabel>(mystery, "DigitLabel", 7);
 			mystery.cubeDigitsKai = ShopActivityCubeDigits(mystery.gameObject);
 			NewCubeActivityPanel cube = main.theActivityPanel.theNewCubeActivity;
-			cube.cubeDigitLabels = ShopActivityParts<UILabel>(cube.gameObject, "DigitLabel", 7);
+			cube.cubeDigitLabels = Parts<UILabel>(cube, "DigitLabel", 7);
 			cube.cubeDigitsKai = ShopActivityCubeDigits(cube.gameObject);
 		}
 
 		// A draw's rewards: [0] shows a single draw, [1..10] a ten-draw; each flies in by its animation.
 		static ShopRewardItem[] ShopActivityDrawRewards(GameObject root)
 		{
-			ShopRewardItem[] items = ShopActivityParts<ShopRewardItem>(root, "ShopRewardItem", 11);
+			ShopRewardItem[] items = Parts<ShopRewardItem>(root.transform, "ShopRewardItem", 11);
 			foreach (ShopRewardItem item in items)
 				item.gameObject.AddComponent<Animation>();
 			return items;
@@ -86,9 +86,9 @@ namespace Player
 			MysteryCubeSingleDigitKai[] digits = new MysteryCubeSingleDigitKai[7];
 			for (int i = 0; i < 7; i++)
 			{
-				GameObject column = ShopActivityParts<UIPanel>(panel, "DigitColumn" + i, 1)[0].gameObject;
-				digits[i] = ShopActivityParts<MysteryCubeSingleDigitKai>(column, "Digit", 1)[0];
-				digits[i].digits = ShopActivityParts<UICenterOnClick>(digits[i].gameObject, "Number", 10);
+				GameObject column = Parts<UIPanel>(panel.transform, "DigitColumn" + i, 1)[0].gameObject;
+				digits[i] = Parts<MysteryCubeSingleDigitKai>(column.transform, "Digit", 1)[0];
+				digits[i].digits = Parts<UICenterOnClick>(digits[i], "Number", 10);
 			}
 			return digits;
 		}
@@ -96,19 +96,6 @@ namespace Player
 		// The shop's and the activities' screens are all MainScene's (UIMain's fields): no prefab of theirs needs more.
 		static partial void BuildShopActivityPrefab(string path, GameObject prefab)
 		{
-		}
-
-		// count children of parent named name0.., each carrying T: the elements of an inspector array.
-		static T[] ShopActivityParts<T>(GameObject parent, string name, int count) where T : Component
-		{
-			T[] parts = new T[count];
-			for (int i = 0; i < count; i++)
-			{
-				GameObject go = new GameObject(name + i);
-				go.transform.parent = parent.transform;
-				parts[i] = go.AddComponent<T>();
-			}
-			return parts;
 		}
 	}
 }

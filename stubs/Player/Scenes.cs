@@ -214,6 +214,53 @@ namespace Player
 			return item;
 		}
 
+		// count elements of an inspector array: children of parent named name0.., each carrying T.
+		static T[] Parts<T>(Component parent, string name, int count) where T : Component
+		{
+			T[] elements = new T[count];
+			for (int i = 0; i < count; i++)
+			{
+				GameObject go = new GameObject(name + i);
+				go.transform.parent = parent.transform;
+				elements[i] = go.AddComponent<T>();
+			}
+			return elements;
+		}
+
+		// count elements of an inspector array of objects: children of parent named name0...
+		static GameObject[] Objects(Component parent, string name, int count)
+		{
+			GameObject[] elements = new GameObject[count];
+			for (int i = 0; i < count; i++)
+			{
+				elements[i] = new GameObject(name + i);
+				elements[i].transform.parent = parent.transform;
+			}
+			return elements;
+		}
+
+		// A scrolling list of recycled props (ImprovedUICustomPropRoot): its prop prefab with the concrete prop,
+		// kept outside the list (the list destroys its children when it fills); the props the editor made
+		// (propGroupSize x 4 groups x columnLimit, waiting hidden); the cell size and the visible area.
+		static void PropList<TProp>(ImprovedUICustomPropRoot root) where TProp : ImprovedUICustomProp
+		{
+			GameObject prefabs = new GameObject("Prefabs");
+			prefabs.transform.parent = root.transform.parent;
+			prefabs.SetActive(false);
+			root.propPrefab.transform.parent = prefabs.transform;
+			root.propPrefab.AddComponent<TProp>();
+			root.cellWidth = 600;
+			root.cellHeight = 100;
+			root.theUIPanel.baseClipRegion = new Vector4(0, 0, 600, 400);
+			root.theUIPanel.clipOffset = new Vector2(0, -200);	// scrolled to the top
+			root.propObejctArray = Parts<TProp>(root, "Prop", root.propGroupSize * 4 * root.columnLimit);
+			foreach (ImprovedUICustomProp prop in root.propObejctArray)
+			{
+				prop.thePropRoot = root;
+				prop.gameObject.SetActive(false);
+			}
+		}
+
 		static GameObject Child(GameObject parent)
 		{
 			GameObject go = new GameObject();
