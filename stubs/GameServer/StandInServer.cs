@@ -27,6 +27,9 @@ namespace GameServer
 		public string Notice = "Welcome";
 		// The login's relations (friends, requests received, the friend limit); empty where null.
 		public RelationProto Relation;
+		// The login's stage progress (the stage opened, the small stages fought: their stars and times); a new player's where null.
+		public NormalStageProto NormalStage;
+		public BossInfoProto BossInfo;
 		// What the client(s) sent, in order. Lock it to read.
 		public List<ProtoMessage> Received = new List<ProtoMessage>();
 
@@ -236,6 +239,8 @@ namespace GameServer
 		{
 			long now = (long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalMilliseconds;
 			player.currentTime = now;
+			player.normalstage = NormalStage != null ? Fill(NormalStage, 1) : player.normalstage;
+			player.bossInfo = BossInfo != null ? Fill(BossInfo, 1) : player.bossInfo;
 			player.lastStaminaUseTime = now;
 			MemoryStream data = new MemoryStream();
 			Serializer.Serialize(data, player);

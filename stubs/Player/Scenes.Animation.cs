@@ -31,6 +31,10 @@ namespace Player
 			shop.shopRewardItems = RewardSlots(shop.gameObject, shop.shopRewardItems);
 			TimeLimitAwesomeHeroDrawCardRewardRoot heroDraw = main.theActivityPanel.theTimeLimitAwesomeHeroActivity.theDrawCardRewardRoot;
 			heroDraw.shopRewardItems = RewardSlots(heroDraw.gameObject, heroDraw.shopRewardItems);
+
+			// the black marketeer's hammers: the blow lands at the end of the swing
+			foreach (BlackMarketeerRewardItemProp pot in main.theBlackMarketeerPanel.theRewardPropRoot.blackMarketeerRewardItemPropList)
+				Clip(pot.hammerSprite.gameObject, "HammerHit", 0.5f, "EndAnimationEvent", 0.5f);
 		}
 
 		static partial void BuildAnimationPrefab(string path, GameObject prefab)

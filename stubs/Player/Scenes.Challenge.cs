@@ -42,6 +42,44 @@ namespace Player
 			root.singlePreachingAreas = new SinglePreachingArea[PreachingAreas];
 			for (int i = 0; i < PreachingAreas; i++)
 				root.singlePreachingAreas[i] = Child(root.gameObject).AddComponent<SinglePreachingArea>();
+
+			// the stage select, its big stages' and its small stages' version: the stage row (not-opened mark hidden
+			// until SetIsOpened shows it) with a small stage's three stars; the three star-reward boxes (a big stage's
+			// three thresholds); the small stage's detail, closed until popped up, with its three stars
+			foreach (LevelSelectPanel levels in new LevelSelectPanel[] { main.theLevelSelectPanel, main.theSmallLevelSelectPanel })
+			{
+				LevelItems row = levels.levelItemTemplate;
+				row.notOpenedMark.SetActive(false);
+				row.stars = Objects(row, "Star", 3);
+				row.grayStars = Objects(row, "GrayStar", 3);
+				levels.theStarRewardPanel.boxes = Parts<SmallLevelSelectStarNumRewardPanelBox>(levels.theStarRewardPanel, "Box", 3);
+				LevelSelectSmallLevelDetailPanel detail = levels.theSmallLevelDetailPanel;
+				detail.stars = Objects(detail, "Star", 3);
+				detail.grayStars = Objects(detail, "GrayStar", 3);
+				detail.gameObject.SetActive(false);
+			}
+
+			// the black marketeer: its row of pots (12: the day's hits beside the VIP's, OnDespoilClick's "+12"), each a
+			// tap (OnDespoilClick) and a hammer whose blow ends the hit; the preview of the rewards got (one a pot), shown
+			// once a reward is taken; the reward popup, closed until a hit's reward, its confirm taking the reward
+			BlackMarketeerPanel market = main.theBlackMarketeerPanel;
+			BlackMarketGetRewardToPreview preview = Child(market.gameObject).AddComponent<BlackMarketGetRewardToPreview>();
+			preview.previewItems = Parts<GeneralItem>(preview, "Preview", BlackMarketPots);
+			preview.gameObject.SetActive(false);
+			BlackMarketeerRewardPropRoot pots = market.theRewardPropRoot;
+			foreach (BlackMarketeerRewardItemProp pot in Parts<BlackMarketeerRewardItemProp>(pots.blackMarketeerItemRoot.transform, "Pot", BlackMarketPots))
+			{
+				pot.theBlackMarketRewardPropRoot = pots;
+				pot.theBlackMarketGetRewardToPreview = preview;
+				Button(pot.gameObject, null, pot.OnDespoilClick);
+				GameObject hammer = pot.hammerSprite.gameObject;
+				hammer.name = "HammerIcon";
+				hammer.AddComponent<BlackMarketeerHammerAnimationReceiver>();
+				hammer.SetActive(false);
+				pots.blackMarketeerRewardItemPropList.Add(pot);
+			}
+			market.theRewardPopUp.gameObject.SetActive(false);
+			Button(market.theRewardPopUp.gameObject, "ConfirmBtn", pots.blackMarketeerRewardItemPropList[0].CommitGetReward);
 		}
 
 		static partial void BuildChallengePrefab(string path, GameObject prefab)
@@ -78,6 +116,9 @@ namespace Player
 
 		// slots: SkillBattleManager.maxEnemyNum
 		const int SkillBattleSlots = 6;
+
+		// the black marketeer's pots
+		const int BlackMarketPots = 12;
 
 		// the board's size: four sides of seven areas, corners shared
 		const int PreachingAreas = 24;
