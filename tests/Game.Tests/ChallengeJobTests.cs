@@ -17,6 +17,12 @@ public class ChallengeJobTests
 	// server unlocks and the day's challenge times it sends.
 	static StandInServer Boot(string account, string character, int[] unlockedFunctions, params ChallengeInfoProto[] challenges)
 	{
+		return Boot(account, character, null, unlockedFunctions, challenges);
+	}
+
+	// The same, with what the server is to answer at the login set before it (atLogin).
+	static StandInServer Boot(string account, string character, System.Action<StandInServer> atLogin, int[] unlockedFunctions, params ChallengeInfoProto[] challenges)
+	{
 		Engine.Reset();
 		string dir = TestGame.NewResources();
 		// goblins' treasures open at level 30
@@ -42,7 +48,17 @@ public class ChallengeJobTests
 		TestGame.Save(dir, "JewelCostConfig", new List<m.JewelCostConfig> { new m.JewelCostConfig { miningTimes = 1, moneyCost = 0 }, new m.JewelCostConfig { miningTimes = 2, moneyCost = 100 }, new m.JewelCostConfig { miningTimes = 3, moneyCost = 200 } });
 		// the skill battle's rewards by rank
 		TestGame.Save(dir, "SkillsChallengeRankRewardConfig", new List<m.SkillsChallengeRankRewardConfig> { new m.SkillsChallengeRankRewardConfig { Ranking = 1, EquipmentRSReward = 30, RetinueRSReward = 3 }, new m.SkillsChallengeRankRewardConfig { Ranking = 10, EquipmentRSReward = 20, RetinueRSReward = 2 }, new m.SkillsChallengeRankRewardConfig { Ranking = 10000, EquipmentRSReward = 10, RetinueRSReward = 1 } });
+		// the stage select: the normal rank's two big stages (the first of small stages 11 and 12, its bosses the ogre,
+		// its star rewards at 3, 6 and 9 stars; the second of 21) on difficulty 1 (no drops)
+		TestGame.Save(dir, "StageRankConfig", new List<m.StageRankConfig> { new m.StageRankConfig { RankID = 1, Name = "Normal", Icon = "", ContainingBigStageID = "1;2", DifficultyBase = 0, BonusStarNumReward1 = "1:1:10", BonusStarNumReward2 = "1:1:20", BonusStarNumReward3 = "1:1:30" } });
+		TestGame.Save(dir, "BigStageConfig", new List<m.BigStageConfig> { new m.BigStageConfig { ID = 1, Name = "Forest", ContainingSmallStageID = "11;12", Difficulty = 1, StarNumThreshold1 = 3, StarNumThreshold2 = 6, StarNumThreshold3 = 9 }, new m.BigStageConfig { ID = 2, Name = "Cave", ContainingSmallStageID = "21", Difficulty = 1, StarNumThreshold1 = 3 } });
+		TestGame.Save(dir, "SmallStageConfig", new List<m.SmallStageConfig> { new m.SmallStageConfig { ID = 11, Name = "s1", Terrain = "Stage005", availableEnemyIDList = "1", BossID = 10, ChallengeTimes = 5, RelatedDropGroupID = 1 }, new m.SmallStageConfig { ID = 12, Name = "s2", Terrain = "Stage005", availableEnemyIDList = "1", BossID = 10, ChallengeTimes = 5, RelatedDropGroupID = 1 }, new m.SmallStageConfig { ID = 21, Name = "c1", Terrain = "Stage006", availableEnemyIDList = "1", BossID = 10, ChallengeTimes = 5, RelatedDropGroupID = 1 } });
+		TestGame.Save(dir, "DifficultyConfig", new List<m.DifficultyConfig> { new m.DifficultyConfig { ID = 1, DropGroupID1 = "", DropGroupID2 = "", DropGroupID3 = "", DropGroupID4 = "", DropGroupID5 = "", DropGroupID6 = "", DropGroupID7 = "", DropGroupID8 = "", DropGroupIDd = "", RelicDropInfo = "", StarNumReward1 = "", StarNumReward2 = "", StarNumReward3 = "" } });
+		// the black market's hits: the first two free, then 20 and 50 diamonds (VIP 1's)
+		TestGame.Save(dir, "BlackMarketCostConfig", new List<m.BlackMarketCostConfig> { new m.BlackMarketCostConfig { ConsumeTimes = 1, Consume = 0 }, new m.BlackMarketCostConfig { ConsumeTimes = 2, Consume = 0 }, new m.BlackMarketCostConfig { ConsumeTimes = 3, Consume = 20 }, new m.BlackMarketCostConfig { ConsumeTimes = 4, Consume = 50, VIPlevel = 1 } });
 		StandInServer server = TestGame.Start(dir, account);
+		if (atLogin != null)
+			atLogin(server);
 		// GameMain reads the tables once a process: where another test's GameMain came first, read these
 		if (UnlockConfigManager.GetUnlockConfig(9).needLevel != 30)
 			UnlockConfigManager.Init();
@@ -73,6 +89,14 @@ public class ChallengeJobTests
 			MiningConfigManager.oreLevelConfigDic.Clear();
 			MiningConfigManager.Init();
 		}
+		if (!StageConfigManager.bigStageConfigDic.ContainsKey(2))
+			StageConfigManager.Init();
+		if (!StageRankConfigManager.stageRankConfigDic.ContainsKey(1))
+			StageRankConfigManager.Init();
+		if (!DifficultyConfigManager.difficultyConfigDic.ContainsKey(1))
+			DifficultyConfigManager.Init();
+		if (!BlackMarketConfigManager.blackMarketCostConfigDic.ContainsKey(4))
+			BlackMarketConfigManager.Init();
 		if (!RechargeConfigManager.vipConfigDic.ContainsKey(0))
 			RechargeConfigManager.Init();
 		if (!RelicConfigManager.relicQRConfigDic.ContainsKey(0))
@@ -688,6 +712,158 @@ public class ChallengeJobTests
 				Assert.True(panel.pluss[i].transform.GetChild(0).gameObject.activeSelf);
 				Assert.False(panel.battlepowerLabels[i].gameObject.activeSelf);
 			}
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	// The login's stage progress: the rank, big and small stage opened (1, 1, 11) and small stage 11 fought (its stars, its times).
+	static System.Action<StandInServer> StageProgress(int times, int stars)
+	{
+		return delegate (StandInServer server)
+		{
+			server.NormalStage = new NormalStageProto { openedStageDetail = new NormalStageOpenedProto { rankId = 1, bigStageId = 1, smallStageId = 11 } };
+			server.BossInfo = new BossInfoProto { detail = { new BossInfoDetailProto { rankId = 1, bigStageId = 1, detail = { new BossSmallStageDetailProto { stageId = 11, times = times, star = stars } } } } };
+		};
+	}
+
+	static List<LevelItems> Rows(LevelSelectPanel panel)
+	{
+		return new List<LevelItems>(panel.levelItemGrid.GetComponentsInChildren<LevelItems>());
+	}
+
+	// The black market's twelve pots as the server refreshes them (each a free hit on item 50001 x30), hitNum hit.
+	static BlackMarketProto Pots(int hitNum)
+	{
+		BlackMarketProto market = new BlackMarketProto { refreshNum = 1, hitNum = hitNum };
+		for (int i = 1; i <= 12; i++)
+			market.hitItems.Add(new BlackMarketItemProto { id = i, itemId = 50001, type = 5, num = 30 });
+		return market;
+	}
+
+	[Fact]
+	public void TheStageSelectShowsTheBigAndSmallStagesOfThePlayersProgressAndAnOpenedStageEntersItsBattle()
+	{
+		StandInServer server = Boot("stag", "小关", StageProgress(2, 2), new int[] { 7 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
+		try
+		{
+			UICamera.Click(UIMain.Instance.transform.Find("NavBtn6").gameObject);
+			Assert.Equal(UIState.LevelSelectState, UIMain.Instance.RecentUISTate);
+			LevelSelectPanel bigStages = UIMain.Instance.theLevelSelectPanel;
+			Assert.Equal("Normal", bigStages.rankNameLabel.text);
+			List<LevelItems> rows = Rows(bigStages);
+			Assert.Equal(new[] { "[FFD995]Forest", "[FFD995]Cave" }, rows.ConvertAll(delegate (LevelItems row) { return row.LevelNameLabel.text; }));
+			// the forest: the stage being fought, 2 of its 6 stars
+			Assert.Equal("2/6", rows[0].starNumLabel.text);
+			Assert.True(rows[0].recentFightingMark.activeSelf);
+			Assert.False(rows[1].recentFightingMark.activeSelf);
+
+			// the forest's small stages: s1 opened (2 stars, 3 of 5 times left), s2 not yet
+			UICamera.Click(rows[0].gameObject);
+			Assert.Equal(UIState.SmallStageLevelSelectState, UIMain.Instance.RecentUISTate);
+			LevelSelectPanel smallStages = UIMain.Instance.theSmallLevelSelectPanel;
+			Assert.Equal("Forest", smallStages.rankNameLabel.text);
+			rows = Rows(smallStages);
+			Assert.Equal("[FFD995]s1[FFFFFF](3/5)", rows[0].LevelNameLabel.text);
+			Assert.False(rows[0].notOpenedMark.activeSelf);
+			Assert.Equal(new[] { true, true, false }, System.Array.ConvertAll(rows[0].stars, delegate (GameObject star) { return star.activeSelf; }));
+			Assert.True(rows[1].notOpenedMark.activeSelf);
+			Assert.Equal("2", smallStages.theStarRewardPanel.totalStarNumLabel.text);
+
+			// s1's detail: its boss and times; explored, the enter goes to the server and its brief opens the battle
+			UICamera.Click(rows[0].gameObject);
+			LevelSelectSmallLevelDetailPanel detail = smallStages.theSmallLevelDetailPanel;
+			Assert.True(detail.gameObject.activeSelf);
+			Assert.Equal("Ogre", detail.bossNameLabel.text);
+			Assert.Equal("(3/5)", detail.restChallengeTimesLabel.text);
+			detail.OnExploreBtnClicked();
+			Assert.Equal(11, StandInServer.Read<EnterStageProto>(Sent(server, Protocal.C2S_STAGE_ENTER)).stageId);
+			server.Send(MessageType.S2C_STAGE_BRIEF_STATE, new NormalStageBriefProto { currentStageId = 11, rankid = 1, level = 1, detail = { new NormalStageDetailProto { enemyId = 1, enemyLevel = 1, gold = 10, exp = 5 } } });
+			Assert.True(Engine.RunUntil(delegate { return BattleManager.Instance != null && !BattleManager.Instance.IsPause(); }, 300));
+			Assert.Equal("Stage005", Engine.LoadedLevelName);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void TheBlackMarketeerShowsThePotsAndAHitGoesToTheServerAndItsRewardToThePreview()
+	{
+		StandInServer server = Boot("blac", "小黑", new int[] { Function_TypeName.黑市 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
+		try
+		{
+			UICamera.Click(UIMain.Instance.transform.Find("SkillBtn12").gameObject);
+			Assert.Equal(UIState.BlackMarketeerState, UIMain.Instance.RecentUISTate);
+			BlackMarketeerPanel panel = UIMain.Instance.theBlackMarketeerPanel;
+			// the goods: the server's refreshed pots, each a free hit
+			panel.OnRefreshBtnClicked();
+			Sent(server, Protocal.C2S_REFRESH_BLACKMARKET);
+			server.Send(MessageType.S2C_REFRESH_BLACKMARKET, new RefreshBlackMarketResponseProto { blackMarket = Pots(0) });
+			List<BlackMarketeerRewardItemProp> pots = panel.theRewardPropRoot.blackMarketeerRewardItemPropList;
+			Assert.True(Engine.RunUntil(delegate { return panel.refreshNumLabel.text == "1"; }, 300));
+			Assert.Equal("[ffd995]" + LSCManager.GetLS(LSInfo.免费) + "[-]", pots[11].itemStatusLabel.text);
+
+			// a hit on the third pot: the hammer's blow sends it; the server's answer shows the reward got from it
+			UICamera.Click(pots[2].gameObject);
+			Assert.Equal(3, StandInServer.Read<HitPotRequestProto>(Sent(server, Protocal.C2S_HITPOT)).playerPotId);
+			BlackMarketProto hit = Pots(1);
+			hit.hitItems[2].isSold = true;
+			hit.showItems.Add(new BlackMarketItemProto { id = 3, itemId = 50001, type = 5, num = 30 });
+			server.Send(MessageType.S2C_HIT_POT, new HitPotResponseProto { showPlayerHitId = 3, blackMarket = hit });
+			Assert.True(Engine.RunUntil(delegate { return panel.theRewardPopUp.gameObject.activeSelf; }, 300));
+			Assert.Equal("30", panel.theRewardPopUp.rewardItem.generalItemNumLabel.text);
+			Assert.Equal("1", panel.hitNumLabel.text);
+			Assert.False(pots[2].potIcon.gameObject.activeSelf);
+
+			// taken, the reward shows in the preview
+			UICamera.Click(panel.theRewardPopUp.transform.Find("ConfirmBtn").gameObject);
+			BlackMarketGetRewardToPreview preview = pots[0].theBlackMarketGetRewardToPreview;
+			Assert.True(preview.gameObject.activeSelf);
+			Assert.Equal("30", preview.previewItems[0].generalItemNumLabel.text);
+			Assert.False(preview.previewItems[1].gameObject.activeSelf);
+			Assert.True(Engine.RunUntil(delegate { return !panel.theRewardPopUp.gameObject.activeSelf; }, 300));
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void AStageNotOpenedOrWithoutTimesLeftAndAPotWithoutHitsLeftAreRefusedWithoutAskingTheServer()
+	{
+		StandInServer server = Boot("refs", "小禁", StageProgress(5, 1), new int[] { Function_TypeName.黑市 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
+		try
+		{
+			UICamera.Click(UIMain.Instance.transform.Find("NavBtn6").gameObject);
+			UICamera.Click(Rows(UIMain.Instance.theLevelSelectPanel)[0].gameObject);
+			List<LevelItems> rows = Rows(UIMain.Instance.theSmallLevelSelectPanel);
+			LevelSelectSmallLevelDetailPanel detail = UIMain.Instance.theSmallLevelSelectPanel.theSmallLevelDetailPanel;
+			// s2 is not opened: its tap opens nothing
+			UICamera.Click(rows[1].gameObject);
+			Assert.False(detail.gameObject.activeSelf);
+			// s1's five times are used: its challenge is refused
+			UICamera.Click(rows[0].gameObject);
+			Assert.Equal("(0/5)", detail.restChallengeTimesLabel.text);
+			detail.OnChallengeBtnClicked();
+			Assert.True(Floats(LSCManager.GetLS(LSInfo.挑战次数不足)));
+			Engine.Run(30);
+			Assert.Null(server.WaitFor((int)Protocal.C2S_STAGE_BATTLEBOSSBEGIN, 0));
+
+			// the twelve hits of a VIP 0 are used: a pot's tap says so
+			UICamera.Click(UIMain.Instance.transform.Find("SkillBtn12").gameObject);
+			BlackMarketeerPanel panel = UIMain.Instance.theBlackMarketeerPanel;
+			panel.OnRefreshBtnClicked();
+			server.Send(MessageType.S2C_REFRESH_BLACKMARKET, new RefreshBlackMarketResponseProto { blackMarket = Pots(12) });
+			Assert.True(Engine.RunUntil(delegate { return panel.hitNumLabel.text == "12"; }, 300));
+			UICamera.Click(panel.theRewardPropRoot.blackMarketeerRewardItemPropList[0].gameObject);
+			Assert.True(Shows(LSCManager.GetLS(LSInfo.没有可剩余砸罐次数_提高VIP等级可增加钻石砸罐次数)));
+			Engine.Run(30);
+			Assert.Null(server.WaitFor((int)Protocal.C2S_HITPOT, 0));
 		}
 		finally
 		{
