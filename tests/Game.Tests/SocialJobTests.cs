@@ -35,6 +35,12 @@ public class SocialJobTests
 		// the guild boss ranking's rewards: 30 contribution for the first, 20 for the second
 		TestGame.Save(dir, "ErrorCodeConfig", new List<m.ErrorCodeConfig> { new m.ErrorCodeConfig { ErrorCode = Refused, Description = "已被拒绝" } });
 		TestGame.Save(dir, "GuildBossRankConfig", new List<m.GuildBossRankConfig> { new m.GuildBossRankConfig { No = 1, Contribution = "1:24:30" }, new m.GuildBossRankConfig { No = 2, Contribution = "1:24:20" } });
+		// the guild boss battle's tables as the stage battle's: boss 601, no prefix, every multiplier 1; its damage marks
+		TestGame.Save(dir, "BossConfig", new List<m.BossConfig> { new m.BossConfig { ID = 601, Name = "Ogre", relatedPrefabName = "Ogre", Portrait = "", LeftWeaponPrefabName = "", RightWeaponPrefabName = "", AttackMultiplier = 1, HPMultiplier = 1, SkillCooldownMultiplier = 1 } });
+		TestGame.Save(dir, "ProfixConfig", new List<m.ProfixConfig> { new m.ProfixConfig { PrefixHPMultiplier = 1, PrefixDamageAttackMultiplier = 1, PrefixCriticalRateMultiplier = 1, PrefixParryRate = 1, AlternativePrefab = "", ExtraSkillID = "" } });
+		TestGame.Save(dir, "RebornConfig", new List<m.RebornConfig> { new m.RebornConfig { AttributeMultiplier = 1 } });
+		TestGame.Save(dir, "ExpDecayConfig", new List<m.ExpDecayConfig> { new m.ExpDecayConfig { DecayFactor = 1 } });
+		TestGame.Save(dir, "GuildBossMarkConfig", new List<m.GuildBossMarkConfig> { new m.GuildBossMarkConfig { Damage = 0, Point = 0 }, new m.GuildBossMarkConfig { Damage = 1000, Point = 10 } });
 		GameData.Instance.ResetGameData();
 		server = TestGame.Start(dir, "social");
 		// the login's relations: one friend, one request received, room for two
@@ -50,6 +56,26 @@ public class SocialJobTests
 			ErrorCodeConfigManager.Init();
 		GuildConfigManager.guildContributionConfigDic.Clear();
 		GuildConfigManager.Init();
+		if (!RechargeConfigManager.vipConfigDic.ContainsKey(0))
+			RechargeConfigManager.Init();
+		if (!RelicConfigManager.relicQRConfigDic.ContainsKey(0))
+			RelicConfigManager.Init();
+		if (!EquipmentConfigManger.equipmentShinningConfigDic.ContainsKey(1))
+		{
+			EquipmentConfigManger.equipmentShinningConfigDic.Clear();
+			EquipmentConfigManger.Init();
+		}
+		if (!RetinueConfigManger.retinueShinningConfigDic.ContainsKey(1))
+		{
+			RetinueConfigManger.retinueShinningConfigDic.Clear();
+			RetinueConfigManger.Init();
+		}
+		if (BossConfigManager.GetBossConfig(601).name == null)
+			BossConfigManager.Init();
+		if (ProfixConfigManager.GetProfixConfig(0).prefixHPMultiplier == 0)
+			ProfixConfigManager.Init();
+		if (!PlayerEXPConfigManager.expDecayConfigDic.ContainsKey(0))
+			PlayerEXPConfigManager.Init();
 		FunctionLockChangeProto unlock = new FunctionLockChangeProto();
 		unlock.functions.Add(new IntBoolProto { intValue = Function_TypeName.公会, boolValue = true });
 		Answer(MessageType.S2C_FUNCTION_LOCK_CHANGE, unlock, delegate { return GameData.Instance.functionUnlock.targetFunctionIDIsUnlocked(Function_TypeName.公会); });
@@ -62,10 +88,10 @@ public class SocialJobTests
 		Assert.True(Engine.RunUntil(delegate { return done(); }, 300));
 	}
 
-	ProjectL.ProtoMessage Sent(Protocal id)
+	ProjectL.ProtoMessage Sent(Protocal id, int frames = 300)
 	{
 		ProjectL.ProtoMessage msg = null;
-		Assert.True(Engine.RunUntil(delegate { return (msg = server.WaitFor((int)id, 5)) != null; }, 300));
+		Assert.True(Engine.RunUntil(delegate { return (msg = server.WaitFor((int)id, 5)) != null; }, frames));
 		return msg;
 	}
 
@@ -105,13 +131,18 @@ public class SocialJobTests
 	{
 		Tap("SkillBtn15");
 		Sent(Protocal.C2S_UNION_DETAIL);
+		GuildPanelAlreadyInGuildRoot root = UIMain.Instance.theGuildPanel.alreadyInGuildRoot;
+		Answer(MessageType.S2C_UNION_DETAIL, Detail(type), delegate { return root.mainRoot.gameObject.activeInHierarchy; });
+		return root;
+	}
+
+	static UnionDetailResponseProto Detail(int type)
+	{
 		UnionDetailProto detail = new UnionDetailProto { id = GuildId, UnionName = "骑士团", UnionLevel = 2, UnionExp = 150, notice = "周末打首领", recruitment = "欢迎" };
 		detail.members.Add(Member(5, "亚瑟", 0));
 		detail.members.Add(Member(GameData.Instance.playerInfo.ID, "小社", type));
 		detail.requestIds.Add(Member(9, "兰斯", 2));
-		GuildPanelAlreadyInGuildRoot root = UIMain.Instance.theGuildPanel.alreadyInGuildRoot;
-		Answer(MessageType.S2C_UNION_DETAIL, new UnionDetailResponseProto { result = 0, detail = detail }, delegate { return root.mainRoot.gameObject.activeInHierarchy; });
-		return root;
+		return new UnionDetailResponseProto { result = 0, detail = detail };
 	}
 
 	// The guild one belongs to: its main root (level, experience, contribution), its members, an applicant accepted,
@@ -450,9 +481,9 @@ public class SocialJobTests
 	}
 
 	// The guild boss: its targets, a target's reward boxes and their preview, the ranking and its rewards, a fight
-	// asked of the server.
+	// fought to its time, the damage sent to the server, its result shown and the guild boss shown anew.
 	[Fact]
-	public void TheGuildBossShowsItsTargetsRewardsAndRankingAndAFightGoesToTheServer()
+	public void TheGuildBossShowsItsTargetsRewardsAndRankingAndAFightsEndSendsTheDamageAndShowsTheResult()
 	{
 		try
 		{
@@ -498,6 +529,29 @@ public class SocialJobTests
 			today.OnBossFightBtnClicked();
 			UIMain.Instance.thePopUpPanel.OnConfirmBtnClicked();
 			Assert.Equal(1, StandInServer.Read<IntValueProto>(Sent(Protocal.C2S_GUILDBOSS_BEGINBATTLE)).value);
+			// the boss (never falling) is fought for its 60 seconds; the damage dealt goes to the server
+			Answer(MessageType.S2C_GUILDBOSS_BEGIN, new GuildBossBeginBattleResponseProto { bossInfo = Boss(1, 2, 30) }, delegate { return BattleManager.Instance != null && !BattleManager.Instance.IsPause(); });
+			Assert.Equal("Stage005", Engine.LoadedLevelName);
+			GameObject area = BattleManager.Instance.theBattleAreaManager.theNormalVersion.transform.Find("ClickingArea").gameObject;
+			for (int i = 0; i < 30; i++)
+			{
+				UICamera.Click(area);
+				Engine.Frame();
+			}
+			double dealt = (double)BattleManager.Instance.enemyBattleInfo.accumulatedDamage;
+			Assert.True(dealt >= 300);
+			GuildBossEndBattleRequestProto end = StandInServer.Read<GuildBossEndBattleRequestProto>(Sent(Protocal.C2S_GUILDBOSS_ENDBATTLE, 61 * 30));
+			Assert.Equal(1, end.instId);
+			Assert.Equal(dealt, double.Parse(end.damageBig));
+			Assert.Equal(0, end.battleInfo.battleResult);
+			// the server's result shows; confirmed, the user is back on the guild boss with a time fewer
+			Answer(MessageType.S2C_GUILDBOSS_END, new GuildBossEndBattleResponseProto { newDamage = dealt, newDamageBig = "", unionGold = 15, instId = 1, challengeNum = 1, contributePoints = 25 }, delegate { return BattleManager.Instance.thePopUpPanel.gameObject.activeSelf; });
+			Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.公会boss战结束信息_0_1_2), HelperTools.TranslateBigDecimalToGString(dealt), 25, 15), BattleManager.Instance.thePopUpPanel.contentLabel.text);
+			BattleManager.Instance.thePopUpPanel.OnConfirmBtnClicked();
+			Assert.True(Engine.RunUntil(delegate { return Engine.LoadedLevelName == "MainScene" && server.Received.FindAll(delegate (ProjectL.ProtoMessage m) { return m.Type == (int)Protocal.C2S_UNION_DETAIL; }).Count == 2; }, 300));
+			boss = UIMain.Instance.theGuildPanel.alreadyInGuildRoot.guildBossRoot;
+			Answer(MessageType.S2C_UNION_DETAIL, Detail(2), delegate { return boss.gameObject.activeInHierarchy; });
+			Answer(MessageType.S2C_UNION_BOSS_INFO, new GuildBossListProto { bossList = { Boss(1, 2, 40), Boss(2, 1, 0), Boss(3, 0, 0) } }, delegate { return boss.todayChallengeTimesLabel.text == "4/5"; });
 		}
 		finally
 		{
