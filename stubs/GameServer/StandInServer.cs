@@ -27,6 +27,8 @@ namespace GameServer
 		public string Notice = "Welcome";
 		// The login's relations (friends, requests received, the friend limit); empty where null.
 		public RelationProto Relation;
+		// The login's month cards (id, last day, last daily reward); none where null.
+		public VipMonthProto MonthCards;
 		// What the client(s) sent, in order. Lock it to read.
 		public List<ProtoMessage> Received = new List<ProtoMessage>();
 
@@ -236,6 +238,8 @@ namespace GameServer
 		{
 			long now = (long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalMilliseconds;
 			player.currentTime = now;
+			if (MonthCards != null)
+				player.vipMonth = MonthCards;
 			player.lastStaminaUseTime = now;
 			MemoryStream data = new MemoryStream();
 			Serializer.Serialize(data, player);

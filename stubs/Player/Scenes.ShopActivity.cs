@@ -1,6 +1,7 @@
 // Stands in for what MainScene's shop, recharge and activity screens held in the editor (the store's card bags,
-// the seven-day target, the age, the activity panel's detail panels): the arrays their scripts index, sized as
-// the code implies, and the parts the editor placed on them that the placeholder rule cannot give.
+// the recharge screen's month cards, the seven-day target, the age, the activity panel's detail panels): the
+// arrays their scripts index, sized as the code implies, and the parts the editor placed on them that the
+// placeholder rule cannot give.
 using UnityEngine;
 
 namespace Player
@@ -27,6 +28,11 @@ namespace Player
 			ShopRewardRoot rewards = shop.shopRewardRoot;
 			rewards.shopRewardItems = ShopActivityDrawRewards(rewards.rewardRoot);
 			rewards.gameObject.SetActive(false);
+
+			// the recharge screen's three month cards: each one's last day hidden until the server says it is held
+			RechargeVIPItemRoot recharge = main.theRechargePanel.theRechargeVIPItemRoot;
+			foreach (RechargeVIPItemProp card in new RechargeVIPItemProp[] { recharge.theMonthCardInfo, recharge.theLuxuryMonthCardInfo, recharge.theLifeLongMonthCardInfo })
+				card.effctLabel.gameObject.SetActive(false);
 
 			// the seven-day target: a toggle and alert mark a day (seven), an alert mark a tab (three target lists and the store), the target tabs' names
 			SevenDayTargetPanel seven = main.theSevenDayTargetPanel;

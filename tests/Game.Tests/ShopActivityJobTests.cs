@@ -25,6 +25,9 @@ public class ShopActivityJobTests : System.IDisposable
 		TestGame.Save(dir, "MonthCardConfig", new List<m.MonthCardConfig> { new m.MonthCardConfig { ID = 1, Remark = "月卡", Price = 150, RewardRightNow = 300, DailyReward = 100, GetDays = 30 } });
 		TestGame.Save(dir, "ConsumeConfig", new List<m.ConsumeConfig> { new m.ConsumeConfig { ConsumeTimes = 1, BuyStaminaConsume = 50 }, new m.ConsumeConfig { ConsumeTimes = 2, BuyStaminaConsume = 100 } });
 		server = TestGame.Start(dir, "buyer");
+		// the login's month cards: the month card (1) held ten days more, the luxury one (2) never bought
+		long now = (long)(System.DateTime.UtcNow - new System.DateTime(1970, 1, 1)).TotalMilliseconds;
+		server.MonthCards = new VipMonthProto { detail = { new VipMonthDetailProto { id = 1, vipLastDate = now + 10 * 86400000L }, new VipMonthDetailProto { id = 2 } } };
 		// GameMain reads the tables once a process: read these over what another test's GameMain read
 		ReadTables();
 		Assert.True(Player.User.EnterGame("买家", 600));
@@ -255,6 +258,20 @@ public class ShopActivityJobTests : System.IDisposable
 		Assert.False(UIMain.Instance.waitingServerPanel.activeSelf);
 		Assert.Null(server.WaitFor((int)Protocal.C2S_RECEIPT_VALIDATING, 200));
 		Assert.Equal(0, GameData.Instance.playerInfo.Diamond);
+	}
+
+	// The recharge screen's month cards (NavBtn20) as the login's state says: the one held shows its last day.
+	[Fact]
+	public void TheRechargeScreensMonthCardsShowTheLastDayOfTheOneHeld()
+	{
+		LSCManager.ScriptConfigDic[(int)LSInfo.持续至_].Description = "持续至{0}";
+		Tap("NavBtn20");
+		RechargeVIPItemRoot items = UIMain.Instance.theRechargePanel.theRechargeVIPItemRoot;
+		Assert.True(Engine.RunUntil(delegate { return items.theMonthCardInfo.gameObject.activeInHierarchy; }, 100));
+		Assert.True(items.theMonthCardInfo.effctLabel.gameObject.activeSelf);
+		Assert.Equal("持续至" + System.DateTime.UtcNow.AddDays(10).ToString("yyyy/MM/dd"), items.theMonthCardInfo.effctLabel.text);
+		Assert.False(items.theLuxuryMonthCardInfo.effctLabel.gameObject.activeSelf);
+		Assert.False(items.theLifeLongMonthCardInfo.effctLabel.gameObject.activeSelf);
 	}
 
 	static RewardProto Gold(double num)
