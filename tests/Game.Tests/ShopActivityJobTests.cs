@@ -1012,6 +1012,86 @@ public class ShopActivityJobTests : System.IDisposable
 		Assert.False(contract.cancelContractBtn.activeSelf);
 	}
 
+	// The soul contract's info as the server keeps it: without a master, or with one signed hours ago.
+	SoulContractActivity Contract(long masterSignedHoursAgo)
+	{
+		ActivityContractProto info = new ActivityContractProto { contractId = 778899, contractLevel = 2, contractExp = 30, totalContractExp = 100, returnValue = 5, mainId = 3015, name = "" };
+		if (masterSignedHoursAgo > 0)
+			info.mainContract = new ContractPlayerInfoProto { playerId = 9, playerName = "兰斯", contractId = 445566, contractLevel = 3, isContract = true, isApproved = true, signTime = GameTimeManager.instance.Local_MS - masterSignedHoursAgo * 3600000L };
+		server.Send(MessageType.S2C_ACTIVITY_CONTRACT_INFO, info);
+		SoulContractActivity contract = UIMain.Instance.theActivityPanel.theSoulContractActivity;
+		Assert.True(Engine.RunUntil(delegate { return contract.gameObject.activeInHierarchy && contract.masterNameLabel.text == (masterSignedHoursAgo > 0 ? "兰斯" : LSCManager.GetLS(LSInfo.无)); }, 300));
+		return contract;
+	}
+
+	// The soul contract signed: a contract code looked up, the master it names confirmed, the sign request sent;
+	// then, three days on, the contract cancelled and signing offered again.
+	[Fact]
+	public void TheSoulContractIsSignedWithAMastersCodeAndCancelledAfterThreeDays()
+	{
+		OpenActivity(3015, "灵魂契约", ActivityPanel.ActivityType.SoulContract, Protocal.C2S_ACTIVITY_CONTRACT_INFO);
+		SoulContractActivity contract = Contract(0);
+		contract.OnSignContractBtnClicked();
+		Assert.True(contract.thePopUp.gameObject.activeSelf);
+		contract.thePopUp.theSignInput.value = "445566";
+		contract.thePopUp.OnQueryBtnClicked();
+		IntIntProto query = StandInServer.Read<IntIntProto>(Sent(Protocal.C2S_ACTIVITY_CONTRACT_QUERRY));
+		Assert.Equal(3015, query.intValue1);
+		Assert.Equal(445566, query.intValue2);
+		server.Send(MessageType.S2C_ACTIVITY_CONTRACT_QUERRY, new ContractRelationProto { result = 0, contract = new ActivityContractProto { contractId = 445566, contractLevel = 3, returnValue = 8, mainId = 3015, name = "兰斯" } });
+		GeneralPopUpPanel popUp = UIMain.Instance.thePopUpPanel;
+		string sure = string.Format(LSCManager.GetLS(LSInfo.您确定要与_签约后略), "兰斯", 3, "8%");
+		Assert.True(Engine.RunUntil(delegate { return popUp.gameObject.activeSelf && popUp.contentLabel.text == sure; }, 300));
+		popUp.OnConfirmBtnClicked();
+		IntIntProto apply = StandInServer.Read<IntIntProto>(Sent(Protocal.C2S_ACTIVITY_CONTRACT_APPLY));
+		Assert.Equal(3015, apply.intValue1);
+		Assert.Equal(445566, apply.intValue2);
+		server.Send(MessageType.S2C_ACTIVITY_SIGN_APPLY, new IntValueProto { value = 0 });
+		Assert.True(Engine.RunUntil(delegate { return !contract.thePopUp.gameObject.activeSelf; }, 300));
+
+		// the master approved four days ago: the cancel is offered and goes to the server
+		contract = Contract(96);
+		Assert.False(contract.signContractBtn.activeSelf);
+		Assert.True(contract.cancelContractBtn.activeSelf);
+		contract.OnCancelContractBtnClicked();
+		popUp.OnConfirmBtnClicked();
+		ContractCancelRequestProto cancel = StandInServer.Read<ContractCancelRequestProto>(Sent(Protocal.C2S_ACTIVITY_CONTRACT_CANCEL));
+		Assert.Equal(3015, cancel.mainId);
+		Assert.True(cancel.isMain);
+		Assert.Equal(445566, cancel.playerId);
+		server.Send(MessageType.S2C_ACTIVITY_CONTRACT_CANCEL, new ContractRelationProto { result = 0, contract = new ActivityContractProto { contractId = 778899, contractLevel = 2, contractExp = 30, totalContractExp = 100, returnValue = 5, mainId = 3015, name = "" } });
+		Assert.True(Engine.RunUntil(delegate { return contract.masterNameLabel.text == LSCManager.GetLS(LSInfo.无); }, 300));
+		Assert.True(contract.signContractBtn.activeSelf);
+		Assert.False(contract.cancelContractBtn.activeSelf);
+	}
+
+	// A cancel within three days of signing, or a contract code that is no number, is refused before the server is
+	// asked; a code the server does not know shows its error.
+	[Fact]
+	public void AContractCancelWithinThreeDaysOrACodeNotANumberIsRefusedAndAnUnknownCodeShowsTheError()
+	{
+		OpenActivity(3015, "灵魂契约", ActivityPanel.ActivityType.SoulContract, Protocal.C2S_ACTIVITY_CONTRACT_INFO);
+		SoulContractActivity contract = Contract(1);
+		Assert.True(contract.cancelContractGrayBtn.activeSelf);
+		Assert.False(contract.cancelContractBtn.activeSelf);
+		contract.OnCancelContractBtnGrayClicked();
+		Assert.True(Shows("签约后需满72小时才能解约"));
+		NothingSent(Protocal.C2S_ACTIVITY_CONTRACT_CANCEL);
+
+		contract = Contract(0);
+		contract.OnSignContractBtnClicked();
+		contract.thePopUp.theSignInput.value = "abc";
+		contract.thePopUp.OnQueryBtnClicked();
+		Assert.Equal(string.Empty, contract.thePopUp.theSignInput.value);
+		NothingSent(Protocal.C2S_ACTIVITY_CONTRACT_QUERRY);
+		contract.thePopUp.theSignInput.value = "1";
+		contract.thePopUp.OnQueryBtnClicked();
+		Sent(Protocal.C2S_ACTIVITY_CONTRACT_QUERRY);
+		server.Send(MessageType.S2C_ACTIVITY_CONTRACT_QUERRY, new ContractRelationProto { result = 931 });
+		Assert.True(Shows("数据异常"));
+		Assert.True(contract.thePopUp.gameObject.activeSelf);
+	}
+
 	// The age's epic targets (the first to reach each takes it): one taken by another player, one the player claims.
 	[Fact]
 	public void TheAgesEpicTargetsShowWhoTookThemAndTheOneReachedIsClaimed()
