@@ -58,24 +58,12 @@ public class SocialJobTests
 		GuildConfigManager.Init();
 		if (!RechargeConfigManager.vipConfigDic.ContainsKey(0))
 			RechargeConfigManager.Init();
-		if (!RelicConfigManager.relicQRConfigDic.ContainsKey(0))
-			RelicConfigManager.Init();
-		if (!EquipmentConfigManger.equipmentShinningConfigDic.ContainsKey(1))
-		{
-			EquipmentConfigManger.equipmentShinningConfigDic.Clear();
-			EquipmentConfigManger.Init();
-		}
-		if (!RetinueConfigManger.retinueShinningConfigDic.ContainsKey(1))
-		{
-			RetinueConfigManger.retinueShinningConfigDic.Clear();
-			RetinueConfigManger.Init();
-		}
+		HeroJobTests.ReloadBattleTables();
+		HeroJobTests.Reload(PlayerEXPConfigManager.Init, PlayerEXPConfigManager.expConfigDic, PlayerEXPConfigManager.rebornConfigDic, PlayerEXPConfigManager.levelRaiseConfigDic, PlayerEXPConfigManager.expDecayConfigDic);
 		if (BossConfigManager.GetBossConfig(601).name == null)
 			BossConfigManager.Init();
 		if (ProfixConfigManager.GetProfixConfig(0).prefixHPMultiplier == 0)
 			ProfixConfigManager.Init();
-		if (!PlayerEXPConfigManager.expDecayConfigDic.ContainsKey(0))
-			PlayerEXPConfigManager.Init();
 		FunctionLockChangeProto unlock = new FunctionLockChangeProto();
 		unlock.functions.Add(new IntBoolProto { intValue = Function_TypeName.公会, boolValue = true });
 		Answer(MessageType.S2C_FUNCTION_LOCK_CHANGE, unlock, delegate { return GameData.Instance.functionUnlock.targetFunctionIDIsUnlocked(Function_TypeName.公会); });
