@@ -30,6 +30,8 @@ namespace GameServer
 		// The login's stage progress (the stage opened, the small stages fought: their stars and times); a new player's where null.
 		public NormalStageProto NormalStage;
 		public BossInfoProto BossInfo;
+		// The login's month cards (id, last day, last daily reward); none where null.
+		public VipMonthProto MonthCards;
 		// What the client(s) sent, in order. Lock it to read.
 		public List<ProtoMessage> Received = new List<ProtoMessage>();
 
@@ -241,6 +243,8 @@ namespace GameServer
 			player.currentTime = now;
 			player.normalstage = NormalStage != null ? Fill(NormalStage, 1) : player.normalstage;
 			player.bossInfo = BossInfo != null ? Fill(BossInfo, 1) : player.bossInfo;
+			if (MonthCards != null)
+				player.vipMonth = MonthCards;
 			player.lastStaminaUseTime = now;
 			MemoryStream data = new MemoryStream();
 			Serializer.Serialize(data, player);
