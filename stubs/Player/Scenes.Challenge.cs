@@ -42,6 +42,17 @@ namespace Player
 			root.singlePreachingAreas = new SinglePreachingArea[PreachingAreas];
 			for (int i = 0; i < PreachingAreas; i++)
 				root.singlePreachingAreas[i] = Child(root.gameObject).AddComponent<SinglePreachingArea>();
+
+			// the cliff mountain's mining field: its three areas' tabs (the editor's ids 0..2, as the panel's tab1..tab3
+			// are told apart) and the area's nine mines (an area is shown once the server lists its nine)
+			CliffMountainMiningFieldPanel cliff = main.theMiningPanel.theCliffMountainMiningFieldPanel;
+			cliff.tab1.ID = 0;
+			cliff.tab2.ID = 1;
+			cliff.tab3.ID = 2;
+			cliff.theCenterDetailField.singleMines = Parts<CliffMountainMiningDetailFieldSingleMine>(cliff.theCenterDetailField, "Mine", CliffMountainMines);
+			// its popups wait closed until a mine or the rewards open them
+			cliff.thePopUp.gameObject.SetActive(false);
+			cliff.theGetRewardPopUp.gameObject.SetActive(false);
 		}
 
 		static partial void BuildChallengePrefab(string path, GameObject prefab)
@@ -78,6 +89,9 @@ namespace Player
 
 		// slots: SkillBattleManager.maxEnemyNum
 		const int SkillBattleSlots = 6;
+
+		// mines: an area's nine (CliffMountainMiningDetailField shows an area from nine)
+		const int CliffMountainMines = 9;
 
 		// the board's size: four sides of seven areas, corners shared
 		const int PreachingAreas = 24;

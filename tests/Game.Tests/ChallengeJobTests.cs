@@ -40,6 +40,9 @@ public class ChallengeJobTests
 		// the ore levels (mining times to the next) and the mining costs (the first free)
 		TestGame.Save(dir, "JewelConfig", new List<m.JewelConfig> { new m.JewelConfig { OreLevel = 1, MiningTimes = 10 }, new m.JewelConfig { OreLevel = 2, MiningTimes = 20 } });
 		TestGame.Save(dir, "JewelCostConfig", new List<m.JewelCostConfig> { new m.JewelCostConfig { miningTimes = 1, moneyCost = 0 }, new m.JewelCostConfig { miningTimes = 2, moneyCost = 100 }, new m.JewelCostConfig { miningTimes = 3, moneyCost = 200 } });
+		// the cliff mountain's gold mine and its output at level 1
+		TestGame.Save(dir, "MineConfig", new List<m.MineConfig> { new m.MineConfig { MineID = 1, MineName = "Gold Mine", MineIcon = "GoldMine", MineNameIcon = "", ProductionType = "1:1:0" } });
+		TestGame.Save(dir, "HomemineConfig", new List<m.HomemineConfig> { new m.HomemineConfig { MineLevel = 1, ProductionAmount = 60, BuildNeeded = "1:1:0" } });
 		// the skill battle's rewards by rank
 		TestGame.Save(dir, "SkillsChallengeRankRewardConfig", new List<m.SkillsChallengeRankRewardConfig> { new m.SkillsChallengeRankRewardConfig { Ranking = 1, EquipmentRSReward = 30, RetinueRSReward = 3 }, new m.SkillsChallengeRankRewardConfig { Ranking = 10, EquipmentRSReward = 20, RetinueRSReward = 2 }, new m.SkillsChallengeRankRewardConfig { Ranking = 10000, EquipmentRSReward = 10, RetinueRSReward = 1 } });
 		StandInServer server = TestGame.Start(dir, account);
@@ -72,6 +75,12 @@ public class ChallengeJobTests
 		{
 			MiningConfigManager.oreLevelConfigDic.Clear();
 			MiningConfigManager.Init();
+		}
+		if (MineConfigManager.GetMineTypeConfig(1).mineName != "Gold Mine")
+		{
+			MineConfigManager.mineTypeConifgDic.Clear();
+			MineConfigManager.mineLevelConfigDic.Clear();
+			MineConfigManager.Init();
 		}
 		if (!RechargeConfigManager.vipConfigDic.ContainsKey(0))
 			RechargeConfigManager.Init();
@@ -565,6 +574,119 @@ public class ChallengeJobTests
 		finally
 		{
 			server.Stop();
+		}
+	}
+
+	// The cliff mountain's area 0 as the server lists it: server key 3, its nine gold mines; the first owned by a rival
+	// (id 77), the others free.
+	static CliffMountainProto CliffMountain()
+	{
+		CliffMountainDetailProto area = new CliffMountainDetailProto { id = 0, isOpen = true, mineDetail = new CliffMountainMineDetailProto { key = 3 } };
+		for (int i = 1; i <= 9; i++)
+			area.mineDetail.CliffMountain.Add(Mine(i, i == 1 ? 77 : 0, 0));
+		CliffMountainProto mountain = new CliffMountainProto();
+		mountain.detailProto.Add(area);
+		return mountain;
+	}
+
+	static CliffMountainMineProto Mine(int id, int owner, long ownTime)
+	{
+		OpponentProto ownerInfo = new OpponentProto { id = owner, name = owner == 77 ? "Robber" : GameData.Instance.playerInfo.Name, lv = 12, battlePowerBig = "" };
+		return new CliffMountainMineProto { id = id, mineType = 1, level = 1, outPutNum = 5, ownerInfo = ownerInfo, ownTime = ownTime, remainNum = 40, quitTime = 0 };
+	}
+
+	// MineState with the cliff mountain's tab open (its mine table written, function 51 unlocked, version 2).
+	static StandInServer BootCliffMountain(string account, string character)
+	{
+		StandInServer server = Boot(account, character, new int[] { 3, C_FunctionUnlock.CliffMountainMine }, new ChallengeInfoProto { id = 3, totalTimes = 5 }, new ChallengeInfoProto { id = 6, totalTimes = 1 });
+		server.Send(MessageType.S2C_FUNCTION_VERSION, new IntValueProto { value = 2 });
+		Assert.True(Engine.RunUntil(delegate { return FunctionVersionManager.Instance.CliffMountainAvailable(); }, 300));
+		UICamera.Click(UIMain.Instance.transform.Find("SkillBtn8").gameObject);
+		Assert.True(UIMain.Instance.theMiningPanel.cliffMountainMiningTab.activeSelf);
+		UIMain.Instance.theMiningPanel.OnCliffMountainTabBtnClicked();
+		Sent(server, Protocal.C2S_ENTER_CLIFFMOUNTAIN);
+		server.Send(MessageType.S2C_ENTER_CLIFFMOUNTAIN, CliffMountain());
+		Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.theMiningPanel.theCliffMountainMiningFieldPanel.gameObject.activeInHierarchy; }, 300));
+		return server;
+	}
+
+	static void StopCliffMountain(StandInServer server)
+	{
+		// back to the version the other tests' server gives
+		server.Send(MessageType.S2C_FUNCTION_VERSION, new IntValueProto { value = -1 });
+		Engine.RunUntil(delegate { return !FunctionVersionManager.Instance.CliffMountainAvailable(); }, 300);
+		server.Stop();
+	}
+
+	[Fact]
+	public void TheCliffMountainShowsTheServersMinesAndAMineTakenGivenUpOrRobbedAndItsRewardsGoToTheServer()
+	{
+		StandInServer server = BootCliffMountain("clif", "小崖");
+		try
+		{
+			CliffMountainMiningDetailField field = UIMain.Instance.theMiningPanel.theCliffMountainMiningFieldPanel.theCenterDetailField;
+			CliffMountainMiningFiledSingleMinePopUp popUp = UIMain.Instance.theMiningPanel.theCliffMountainMiningFieldPanel.thePopUp;
+			Assert.Equal("3", field.serverAreaIDLabel.text);
+			Assert.Equal("Robber", field.singleMines[0].ownerNameLabel.text);
+			Assert.False(field.singleMines[1].ownerRoot.activeSelf);
+			Assert.Equal("[FFFF00]低级Gold Mine", field.singleMines[1].mineNameLabel.text);
+
+			// a free mine taken: the server makes the player its owner
+			field.singleMines[1].OnSingleMineClicked();
+			Assert.True(popUp.emptyPart.activeSelf);
+			popUp.OnOccupyBtnClicked();
+			TakeOrGiveUpRequestProto take = StandInServer.Read<TakeOrGiveUpRequestProto>(Sent(server, Protocal.C2S_TAKEorGIVEUP_CLIFFMOUNTAIN));
+			Assert.Equal(new int[] { 0, 2, 1 }, new int[] { take.areaId, take.mineId, take.operatType });
+			long anHourAgo = GameTimeManager.instance.Local_MS - 3600000;
+			server.Send(MessageType.S2C_TAKEorGIVEUP_CLIFFMOUNTAIN, new TakeOrGiveUpResponseProto { newMineInfo = Mine(2, GameData.Instance.playerInfo.ID, anHourAgo) });
+			Assert.True(Engine.RunUntil(delegate { return field.singleMines[1].ownerRoot.activeSelf; }, 300));
+			Assert.Equal(GameData.Instance.playerInfo.Name, field.singleMines[1].ownerNameLabel.text);
+			// owned an hour: its output waiting, and given up without asking
+			field.singleMines[1].OnSingleMineClicked();
+			Assert.True(popUp.recentOwningPart.activeSelf);
+			Assert.StartsWith("40", popUp.notYetCollectRewardAmountLabel.text);
+			lock (server.Received)
+				server.Received.Clear();
+			popUp.OnGiveUpBtnClicked();
+			Assert.Equal(2, StandInServer.Read<TakeOrGiveUpRequestProto>(Sent(server, Protocal.C2S_TAKEorGIVEUP_CLIFFMOUNTAIN)).operatType);
+			server.Send(MessageType.S2C_TAKEorGIVEUP_CLIFFMOUNTAIN, new TakeOrGiveUpResponseProto { newMineInfo = Mine(2, 0, anHourAgo) });
+			Assert.True(Engine.RunUntil(delegate { return !field.singleMines[1].ownerRoot.activeSelf; }, 300));
+
+			// the rival's mine robbed: the line-ups, the challenge, the server's won battle and the mine now the player's
+			field.singleMines[0].OnSingleMineClicked();
+			Assert.True(popUp.owenerPart.activeSelf);
+			popUp.OnRobBtnClicked();
+			BattleSimulationPanel battle = UIMain.Instance.theBattleSimulationPanel;
+			Assert.Equal("Robber", battle.opponentNameLabel.text);
+			battle.OnChallengeBtnClicked();
+			IntIntProto rob = StandInServer.Read<IntIntProto>(Sent(server, Protocal.C2S_ROB_CLIFFMOUNTAIN));
+			Assert.Equal(new int[] { 0, 1 }, new int[] { rob.intValue1, rob.intValue2 });
+			server.Send(MessageType.S2C_ROB_CLIFFMOUNTAIN, new RobMineResponseProto { isWin = 1, battleInfo = new ArenaBattleInfoProto { finalStatus = new ArenaBattleFinalStatusProto { myHp = 500, myHpBig = "", enemyHp = 0, enemyHpBig = "" } }, newMineInfo = Mine(1, GameData.Instance.playerInfo.ID, GameTimeManager.instance.Local_MS), opponent = new OpponentProto { id = 77, name = "Robber", battlePowerBig = "" } });
+			Assert.True(Engine.RunUntil(delegate { return battle.getItemRoot.activeSelf; }, 300));
+			Assert.True(battle.winMark.activeSelf);
+			Assert.Equal(GameData.Instance.playerInfo.Name, field.singleMines[0].ownerNameLabel.text);
+			battle.OnGetItemRootConfirmBtnClicked();
+
+			// the rewards: the server's list, claimed
+			field.OnViewRewardBtnClicked();
+			Sent(server, Protocal.C2S_SHOW_CLIFFMOUNTAIN_REWARD);
+			CliffMountainShowRewardProto rewards = new CliffMountainShowRewardProto();
+			rewards.items.Add(new ItemProto { id = 1, type = 1, num = 240 });
+			server.Send(MessageType.S2C_SHOW_CLIFFMOUNTAIN_REWARD, rewards);
+			CliffMountainGetRewardPopUp rewardPopUp = UIMain.Instance.theMiningPanel.theCliffMountainMiningFieldPanel.theGetRewardPopUp;
+			Assert.True(Engine.RunUntil(delegate { return rewardPopUp.gameObject.activeSelf; }, 300));
+			Assert.True(rewardPopUp.claimRewardBtn.activeSelf);
+			rewardPopUp.OnClaimRewardBtnClicked();
+			Sent(server, Protocal.C2S_GET_CLIFFMOUNTAIN_REWARD);
+			CliffMountainGetRewardProto got = new CliffMountainGetRewardProto();
+			got.items.Add(new ItemProto { id = 1, type = 1, num = 240 });
+			server.Send(MessageType.S2C_GET_CLIFFMOUNTAIN_REWARD, got);
+			Assert.True(Shows("240"));
+			Assert.True(Engine.RunUntil(delegate { return !rewardPopUp.gameObject.activeSelf; }, 300));
+		}
+		finally
+		{
+			StopCliffMountain(server);
 		}
 	}
 
