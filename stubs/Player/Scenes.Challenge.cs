@@ -18,6 +18,28 @@ namespace Player
 			peakArena.ToggleList = new System.Collections.Generic.List<UIToggle>();
 			for (int i = 0; i < 5; i++)
 				peakArena.ToggleList.Add(Child(peakArena.gameObject).AddComponent<UIToggle>());
+			// the peak arena's three opponents (the server's instanId 1..3): each a tap area named as
+			// PeakArenaOpponent.OnOpponentClick tells them apart, with its name, points, server, portrait, border and mark
+			PeakArenaOpponent opponents = peakArena.opponentPanel;
+			opponents.OpponentNameList = new System.Collections.Generic.List<UILabel>();
+			opponents.OpponentPTList = new System.Collections.Generic.List<UILabel>();
+			opponents.OpponentServerList = new System.Collections.Generic.List<UILabel>();
+			opponents.OpponentIconList = new System.Collections.Generic.List<UISprite>();
+			opponents.OpponentBorderList = new System.Collections.Generic.List<UISprite>();
+			opponents.hasDefeatedList = new System.Collections.Generic.List<UISprite>();
+			for (int i = 1; i <= PeakArenaOpponents; i++)
+			{
+				GameObject opponent = Child(opponents.gameObject);
+				opponent.name = "Opponent" + i;
+				opponent.AddComponent<BoxCollider>();
+				UIEventListener.Get(opponent).onClick = opponents.OnOpponentClick;
+				opponents.OpponentNameList.Add(Child(opponent).AddComponent<UILabel>());
+				opponents.OpponentPTList.Add(Child(opponent).AddComponent<UILabel>());
+				opponents.OpponentServerList.Add(Child(opponent).AddComponent<UILabel>());
+				opponents.OpponentIconList.Add(Child(opponent).AddComponent<UISprite>());
+				opponents.OpponentBorderList.Add(Child(opponent).AddComponent<UISprite>());
+				opponents.hasDefeatedList.Add(Child(opponent).AddComponent<UISprite>());
+			}
 			// the PVP formation: its six places (PVPFormationPanel.formationCount), each a slot with its "+" mark and
 			// battle power, and a point where the hero stands; the five fetter heroes (fetterCount)
 			PVPFormationPanel pvp = main.pvpFormationPanel;
@@ -89,6 +111,9 @@ namespace Player
 
 		// slots: SkillBattleManager.maxEnemyNum
 		const int SkillBattleSlots = 6;
+
+		// opponents: the peak arena's three (instanId 1..3)
+		const int PeakArenaOpponents = 3;
 
 		// mines: an area's nine (CliffMountainMiningDetailField shows an area from nine)
 		const int CliffMountainMines = 9;

@@ -577,6 +577,89 @@ public class ChallengeJobTests
 		}
 	}
 
+	static PAOpponentProto PeakOpponent(int instanId, string name, int points)
+	{
+		PeakArenaOpponentProto opponent = new PeakArenaOpponentProto { playerInfo = new PVPHeroPAProto { heroProto = new PVPHeroProto { name = name } } };
+		return new PAOpponentProto { instanId = instanId, serverName = "S2", opponent = opponent, points = points, grade = 1 };
+	}
+
+	// From MainScene's cross-server button to the peak arena the server sends: five challenges, two buys, the player's
+	// three opponents.
+	static PeakArenaOpponent EnterPeakArena(StandInServer server, PAPlayerInfoProto player)
+	{
+		UICamera.Click(UIMain.Instance.transform.Find("SkillBtn23").gameObject);
+		Sent(server, Protocal.C2S_ENTER_CROSS_SERV);
+		EnterCrossServProto cross = new EnterCrossServProto();
+		cross.battles.Add(new BattleInfoProto { battleId = 1, beginTime = 0, endTime = GameTimeManager.instance.Local_MS + 3600000 });
+		server.Send(MessageType.S2C_ENTER_CROSS_SERV, cross);
+		Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.OverServerState; }, 300));
+		UIMain.Instance.theOverServerPanel.OnPeakArenaBtnClicked();
+		Sent(server, Protocal.C2S_PEAK_ARENA_ENTER);
+		player.grade = 1;
+		player.opponents.Add(PeakOpponent(1, "Ares", 1300));
+		player.opponents.Add(PeakOpponent(2, "Bran", 1250));
+		player.opponents.Add(PeakOpponent(3, "Cleo", 1150));
+		server.Send(MessageType.S2C_PEAK_ARENA_ENTER, new EnterPeakArenaProto { paInfo = new PeakArenaInfoProto { totalChallengeTimes = 5, totalBuyTimes = 2, curSeasonEndTime = GameTimeManager.instance.Local_MS + 86400000, totalPlayerNum = 100, playerInfo = player }, bossProto = new PAChallengeBossProto { killerName = "" } });
+		Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.PeakArenaState; }, 300));
+		return UIMain.Instance.thePeakArenaPanel.opponentPanel;
+	}
+
+	static GameObject PeakOpponentButton(int instanId)
+	{
+		return UIMain.Instance.thePeakArenaPanel.opponentPanel.transform.Find("Opponent" + instanId).gameObject;
+	}
+
+	[Fact]
+	public void ThePeakArenaShowsTheOpponentsAndARefreshAChallengeAndABoughtChallengeGoToTheServer()
+	{
+		StandInServer server = Boot("pkop", "小巅", new int[] { 7 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
+		try
+		{
+			// the first challenge bought costs 30 diamonds
+			RechargeConfigManager.consumeConfigDic[1] = new RechargeConfigManager.ConsumeConfig(new m.ConsumeConfig { ConsumeTimes = 1, PeakArenaConsume = 30 });
+			PeakArenaOpponent panel = EnterPeakArena(server, new PAPlayerInfoProto { points = 1200, rank = 9, challengeTimes = 4, buyTimes = 0, remainRefreshTimes = 1 });
+			Assert.Equal("Bran", panel.OpponentNameList[1].text);
+			Assert.EndsWith("1250", panel.OpponentPTList[1].text);
+			Assert.EndsWith("（1）", panel.refreshLabel.text);
+
+			// a refresh: the server's new opponents and the refreshes left
+			panel.OnRefreshBtnClick();
+			Sent(server, Protocal.C2S_PEAK_ARENA_REFRESH_OPPONENT);
+			PARefreshOpponentProto refreshed = new PARefreshOpponentProto();
+			refreshed.opponents.Add(PeakOpponent(2, "Dion", 1220));
+			server.Send(MessageType.S2C_PEAK_ARENA_REFRESH_OPPONENT, refreshed);
+			server.Send(MessageType.S2C_PA_REFRESH_TIMES_CHANGE, new IntValueProto { value = 0 });
+			Assert.True(Engine.RunUntil(delegate { return panel.OpponentNameList[1].text == "Dion"; }, 300));
+			Assert.True(Engine.RunUntil(delegate { return panel.refreshLabel.text.EndsWith("（0）"); }, 300));
+
+			// a challenge of the second opponent, the day's last: the server counts it
+			UICamera.Click(PeakOpponentButton(2));
+			Assert.Equal(2, StandInServer.Read<PABattleRequestProto>(Sent(server, Protocal.C2S_PEAK_ARENA_BATTLE)).instanId);
+			server.Send(MessageType.S2C_PA_CHALLENGETIME_CHANGE, new IntValueProto { value = 5 });
+			Assert.True(Shows("[FDD794]0/5[-]"));
+
+			// none left: a tap offers one for the diamonds, bought with the challenge
+			server.Send(MessageType.S2C_DIAMOND_CHANGE, new DiamandChangeProto { diamand = 100 });
+			Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.Diamond == 100; }, 300));
+			lock (server.Received)
+				server.Received.Clear();
+			UICamera.Click(PeakOpponentButton(1));
+			Assert.True(Shows(string.Format(LSCManager.GetLS(LSInfo.您的挑战次数已用尽_是否花费_0_钻石购买挑战), 30)));
+			UIMain.Instance.thePopUpPanel.OnConfirmBtnClicked();
+			Assert.Equal(1, StandInServer.Read<PABattleRequestProto>(Sent(server, Protocal.C2S_PEAK_ARENA_BATTLE)).instanId);
+			server.Send(MessageType.S2C_PA_BUYTIME_CHANGE, new IntValueProto { value = 1 });
+			Assert.True(Shows("[FDD794]1[-]"));
+			// the server's fight: LoadingManager to the peak arena's battle scene
+			server.Send(MessageType.S2C_PEAK_ARENA_BATTLE, new PeakFightResultProto { fightInfo = new PVPResultProto { winner = 1, me = new PVPHeroProto { name = "小巅" }, enemy = new PVPHeroProto { name = "Ares" }, statistic = new PVPStatisticProto { mvpReason = "" } } });
+			Assert.True(Engine.RunUntil(delegate { return Engine.LoadedLevelName == "PeakScene"; }, 300));
+			Assert.Equal(PeakBattleType.PeakArena, LoadingManager.Instance.recentPeakBattleType);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
 	// The cliff mountain's area 0 as the server lists it: server key 3, its nine gold mines; the first owned by a rival
 	// (id 77), the others free.
 	static CliffMountainProto CliffMountain()
