@@ -660,6 +660,53 @@ public class ChallengeJobTests
 		}
 	}
 
+	// The plane battle's map as the server sends it once the vote is over: the player on land 1, land 3 held by a
+	// level 4 ogre.
+	static PlaneBattlePanelBattleRoot EnterPlaneMaps(StandInServer server)
+	{
+		UICamera.Click(UIMain.Instance.transform.Find("SkillBtn22").gameObject);
+		Sent(server, Protocal.C2S_PLANES_ENTER);
+		MapProto map = new MapProto();
+		for (int i = 1; i <= 3; i++)
+			map.land.Add(new LandProto { id = i, landType = 1, ownerName = "", monsterInfo = new LandBossProto { bossId = i == 3 ? 10 : 0, level = i == 3 ? 4 : 0, curHP = i == 3 ? 900 : 0 } });
+		EnterPlanesPVEProto maps = new EnterPlanesPVEProto { baseInfo = new PlanesPVEInfoProto { landId = 1, SP = 10 }, planesMapsInfo = new PlanesMapsProto() };
+		maps.planesMapsInfo.map.Add(map);
+		server.Send(MessageType.S2C_PLANES_ENTER_MAPS, maps);
+		Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.PlaneBattleState && UIMain.Instance.thePlaneBattlePanel.battleRoot.gameObject.activeInHierarchy; }, 300));
+		return UIMain.Instance.thePlaneBattlePanel.battleRoot;
+	}
+
+	static PlaneBattlePanelBattleHex Land(PlaneBattlePanelBattleRoot root, int id)
+	{
+		return root.customPropList.Find(delegate (GameObject prop) { return prop.GetComponent<PlaneBattlePanelBattleHex>().index == id; }).GetComponent<PlaneBattlePanelBattleHex>();
+	}
+
+	[Fact]
+	public void ThePlaneBattlesMapShowsTheServersLandsAndAMoveOntoAMonstersLandGoesToTheServerAndShowsTheOutcome()
+	{
+		StandInServer server = Boot("plma", "小图", new int[] { 7 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
+		try
+		{
+			PlaneBattlePanelBattleRoot root = EnterPlaneMaps(server);
+			Assert.False(UIMain.Instance.thePlaneBattlePanel.voteRoot.gameObject.activeSelf);
+			Assert.Equal(3, root.customPropList.Count);
+			Assert.Equal("10", root.spLabel.text);
+			Assert.Same(Land(root, 1).transform, root.playerMark.transform.parent);
+			Assert.Equal("Lv.4", Land(root, 3).relatedKoma.levelLabel.text);
+
+			// onto the ogre's land: the server takes the action points and answers the fight's outcome on the land
+			UICamera.Click(Land(root, 3).gameObject);
+			Assert.Equal(3, StandInServer.Read<IntValueProto>(Sent(server, Protocal.C2S_PLANES_MOVE)).value);
+			server.Send(MessageType.S2C_PLANES_MOVE, new PVEMoveResponseProto { sp = 8, landInfo = new LandProto { id = 3, landType = 1, ownerName = "", monsterInfo = new LandBossProto { bossId = 10, level = 4, curHP = 300 } }, bossInfo = new LandBossProto { bossId = 10, level = 4, curHP = 300 } });
+			Assert.True(Engine.RunUntil(delegate { return root.spLabel.text == "8"; }, 300));
+			Assert.Same(Land(root, 3).transform, root.playerMark.transform.parent);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
 	// The cliff mountain's area 0 as the server lists it: server key 3, its nine gold mines; the first owned by a rival
 	// (id 77), the others free.
 	static CliffMountainProto CliffMountain()
