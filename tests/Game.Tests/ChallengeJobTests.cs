@@ -707,6 +707,47 @@ public class ChallengeJobTests
 		}
 	}
 
+	[Fact]
+	public void APreachingRollOntoABossesBlockFightsItAndTheFightsEndGoesToTheServerAndBackToTheBoard()
+	{
+		StandInServer server = Boot("prbo", "小道", new int[] { Function_TypeName.日晷 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
+		try
+		{
+			UICamera.Click(UIMain.Instance.transform.Find("SkillBtn20").gameObject);
+			Sent(server, Protocal.C2S_BELIEF_INFO);
+			BeliefProto belief = new BeliefProto { currentBlockIndex = 5, diceNum = 3, beliefPoint = 120, beliefThisRound = 30 };
+			for (int i = 0; i < 24; i++)
+				belief.blocks.Add(new BeliefBlockProto { index = i, bossId = i == 7 ? 10 : 0 });
+			server.Send(MessageType.S2C_BELIEF_INFO, belief);
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.PreachingState; }, 300));
+
+			// the dice: two steps onto block 7, where the ogre waits; the counter walks there and the battle loads
+			UIMain.Instance.thePreachingPanel.OnRollDiceBtnClicked();
+			Sent(server, Protocal.C2S_BELIEF_GO);
+			server.Send(MessageType.S2C_BELIEF_GO, new BeliefGoResultProto { currentIndex = 7, beliefPoint = 120, beliefThisRound = 30, bossId = 10, difficulty = 1, step = 2, diceNum = 2 });
+			Fight(300, true);
+			Assert.Equal("Stage005", Engine.LoadedLevelName);
+			Assert.Equal(BattleStageType.PreachingBattle, BattleManager.Instance.RecentBattleStageTypeCache);
+			// the ogre falls: the block and the won battle go to the server
+			BeliefFightEndRequestProto end = StandInServer.Read<BeliefFightEndRequestProto>(Sent(server, Protocal.C2S_BELIEF_FIGHT_END));
+			Assert.Equal(7, end.index);
+			Assert.Equal(1, end.battleInfo.battleResult);
+			Assert.False(end.isBribe);
+			// the server's answer: back on the board, on block 7, with the belief the fight gave
+			BeliefFigheEndResponseProto answer = new BeliefFigheEndResponseProto { stepInBlock = new BeliefGoResultProto { currentIndex = 7, beliefPoint = 180, beliefThisRound = 90, diceNum = 2 } };
+			server.Send(MessageType.S2C_BELIEF_FIGHT_END, answer);
+			Assert.True(Engine.RunUntil(delegate { return Engine.LoadedLevelName == "MainScene" && UIMain.Instance.RecentUISTate == UIState.PreachingState; }, 300));
+			PreachingPanel panel = UIMain.Instance.thePreachingPanel;
+			Assert.True(Engine.RunUntil(delegate { return panel.beliefPtLabel.text == "180"; }, 300));
+			Assert.Equal("2", panel.diceNumLabel.text);
+			Assert.Same(panel.thePreachingAreaRoot.singlePreachingAreas[7].transform, panel.thePreachingAreaRoot.thePlayerCounter.transform.parent);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
 	// The cliff mountain's area 0 as the server lists it: server key 3, its nine gold mines; the first owned by a rival
 	// (id 77), the others free.
 	static CliffMountainProto CliffMountain()
