@@ -862,6 +862,56 @@ public class ChallengeJobTests
 	}
 
 	[Fact]
+	public void AMineGivenUpSoonAfterTakingAsksFirstNoOutputIsNotClaimedAndThePeakArenaAndPlaneMapRefuseWhatCannotBeDone()
+	{
+		StandInServer server = BootCliffMountain("nope", "小否");
+		try
+		{
+			// the player's mine, taken five minutes ago: giving it up asks first; cancelled, nothing goes
+			CliffMountainProto mountain = CliffMountain();
+			mountain.detailProto[0].mineDetail.CliffMountain[1] = Mine(2, GameData.Instance.playerInfo.ID, GameTimeManager.instance.Local_MS - 300000);
+			server.Send(MessageType.S2C_CLIFFMOUNTAIN_INFO_CHANGE, mountain);
+			CliffMountainMiningFieldPanel cliff = UIMain.Instance.theMiningPanel.theCliffMountainMiningFieldPanel;
+			Assert.True(Engine.RunUntil(delegate { return cliff.theCenterDetailField.singleMines[1].ownerRoot.activeSelf; }, 300));
+			cliff.theCenterDetailField.singleMines[1].OnSingleMineClicked();
+			cliff.thePopUp.OnGiveUpBtnClicked();
+			Assert.True(Shows(LSCManager.GetLS(LSInfo.您确定要放弃吗)));
+			UIMain.Instance.thePopUpPanel.OnCancelBtnClicked();
+			// nothing produced yet: the claim is refused
+			cliff.theCenterDetailField.OnViewRewardBtnClicked();
+			Sent(server, Protocal.C2S_SHOW_CLIFFMOUNTAIN_REWARD);
+			server.Send(MessageType.S2C_SHOW_CLIFFMOUNTAIN_REWARD, new CliffMountainShowRewardProto());
+			Assert.True(Engine.RunUntil(delegate { return cliff.theGetRewardPopUp.claimRewardBtn_Gray.activeInHierarchy; }, 300));
+			cliff.theGetRewardPopUp.OnClaimRewardBtnClicked_Gray();
+			Assert.True(Floats(LSCManager.GetLS(LSInfo.您的矿山还没有产出哦)));
+
+			// the peak arena without refreshes, challenges or diamonds: a refresh and a bought challenge ask for them
+			RechargeConfigManager.consumeConfigDic[1] = new RechargeConfigManager.ConsumeConfig(new m.ConsumeConfig { ConsumeTimes = 1, PeakArenaConsume = 30 });
+			PeakArenaOpponent peak = EnterPeakArena(server, new PAPlayerInfoProto { challengeTimes = 5, buyTimes = 0, remainRefreshTimes = 0 });
+			peak.OnRefreshBtnClick();
+			Assert.True(Shows(LSCManager.GetLS(LSInfo.刷新次数不足_是否使用20钻石刷新)));
+			UIMain.Instance.thePopUpPanel.OnConfirmBtnClicked();
+			Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.需要充值_钻石), 20), UIMain.Instance.theVIPHoneyTrapPanel.contentLabel.text);
+			UICamera.Click(PeakOpponentButton(1));
+			Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.需要充值_钻石), 30), UIMain.Instance.theVIPHoneyTrapPanel.contentLabel.text);
+
+			// the plane map: the land the player stands on is no move
+			PlaneBattlePanelBattleRoot planes = EnterPlaneMaps(server);
+			UICamera.Click(Land(planes, 1).gameObject);
+			Engine.Run(30);
+			Assert.Null(server.WaitFor((int)Protocal.C2S_TAKEorGIVEUP_CLIFFMOUNTAIN, 0));
+			Assert.Null(server.WaitFor((int)Protocal.C2S_GET_CLIFFMOUNTAIN_REWARD, 0));
+			Assert.Null(server.WaitFor((int)Protocal.C2S_PEAK_ARENA_REFRESH_OPPONENT, 0));
+			Assert.Null(server.WaitFor((int)Protocal.C2S_PEAK_ARENA_BATTLE, 0));
+			Assert.Null(server.WaitFor((int)Protocal.C2S_PLANES_MOVE, 0));
+		}
+		finally
+		{
+			StopCliffMountain(server);
+		}
+	}
+
+	[Fact]
 	public void ThePlaneBattleShowsTheVoteAndAVoteGoesToTheServerAndTheNewCountsShow()
 	{
 		StandInServer server = Boot("plan", "小位", new int[] { 7 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
