@@ -66,12 +66,12 @@ namespace Player
 				root.singlePreachingAreas[i] = Child(root.gameObject).AddComponent<SinglePreachingArea>();
 
 			// the cliff mountain's mining field: its three areas' tabs (the editor's ids 0..2, as the panel's tab1..tab3
-			// are told apart) and the area's nine mines (an area is shown once the server lists its nine)
+			// are told apart) and the opened area's nine mines (an area is shown once the server lists its nine)
 			CliffMountainMiningFieldPanel cliff = main.theMiningPanel.theCliffMountainMiningFieldPanel;
 			cliff.tab1.ID = 0;
 			cliff.tab2.ID = 1;
 			cliff.tab3.ID = 2;
-			cliff.theCenterDetailField.singleMines = Parts<CliffMountainMiningDetailFieldSingleMine>(cliff.theCenterDetailField, "Mine", CliffMountainMines);
+			cliff.theCenterDetailField.singleMines = Parts<CliffMountainMiningDetailFieldSingleMine>(cliff.theCenterDetailField.alreadyOpendRoot.transform, "Mine", CliffMountainMines);
 			// its popups wait closed until a mine or the rewards open them
 			cliff.thePopUp.gameObject.SetActive(false);
 			cliff.theGetRewardPopUp.gameObject.SetActive(false);
