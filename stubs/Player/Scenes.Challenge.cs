@@ -18,6 +18,28 @@ namespace Player
 			peakArena.ToggleList = new System.Collections.Generic.List<UIToggle>();
 			for (int i = 0; i < 5; i++)
 				peakArena.ToggleList.Add(Child(peakArena.gameObject).AddComponent<UIToggle>());
+			// the peak arena's three opponents (the server's instanId 1..3): each a tap area named as
+			// PeakArenaOpponent.OnOpponentClick tells them apart, with its name, points, server, portrait, border and mark
+			PeakArenaOpponent opponents = peakArena.opponentPanel;
+			opponents.OpponentNameList = new System.Collections.Generic.List<UILabel>();
+			opponents.OpponentPTList = new System.Collections.Generic.List<UILabel>();
+			opponents.OpponentServerList = new System.Collections.Generic.List<UILabel>();
+			opponents.OpponentIconList = new System.Collections.Generic.List<UISprite>();
+			opponents.OpponentBorderList = new System.Collections.Generic.List<UISprite>();
+			opponents.hasDefeatedList = new System.Collections.Generic.List<UISprite>();
+			for (int i = 1; i <= PeakArenaOpponents; i++)
+			{
+				GameObject opponent = Child(opponents.gameObject);
+				opponent.name = "Opponent" + i;
+				opponent.AddComponent<BoxCollider>();
+				UIEventListener.Get(opponent).onClick = opponents.OnOpponentClick;
+				opponents.OpponentNameList.Add(Child(opponent).AddComponent<UILabel>());
+				opponents.OpponentPTList.Add(Child(opponent).AddComponent<UILabel>());
+				opponents.OpponentServerList.Add(Child(opponent).AddComponent<UILabel>());
+				opponents.OpponentIconList.Add(Child(opponent).AddComponent<UISprite>());
+				opponents.OpponentBorderList.Add(Child(opponent).AddComponent<UISprite>());
+				opponents.hasDefeatedList.Add(Child(opponent).AddComponent<UISprite>());
+			}
 			// the PVP formation: its six places (PVPFormationPanel.formationCount), each a slot with its "+" mark and
 			// battle power, and a point where the hero stands; the five fetter heroes (fetterCount)
 			PVPFormationPanel pvp = main.pvpFormationPanel;
@@ -80,6 +102,17 @@ namespace Player
 			}
 			market.theRewardPopUp.gameObject.SetActive(false);
 			Button(market.theRewardPopUp.gameObject, "ConfirmBtn", pots.blackMarketeerRewardItemPropList[0].CommitGetReward);
+
+			// the cliff mountain's mining field: its three areas' tabs (the editor's ids 0..2, as the panel's tab1..tab3
+			// are told apart) and the opened area's nine mines (an area is shown once the server lists its nine)
+			CliffMountainMiningFieldPanel cliff = main.theMiningPanel.theCliffMountainMiningFieldPanel;
+			cliff.tab1.ID = 0;
+			cliff.tab2.ID = 1;
+			cliff.tab3.ID = 2;
+			cliff.theCenterDetailField.singleMines = Parts<CliffMountainMiningDetailFieldSingleMine>(cliff.theCenterDetailField.alreadyOpendRoot.transform, "Mine", CliffMountainMines);
+			// its popups wait closed until a mine or the rewards open them
+			cliff.thePopUp.gameObject.SetActive(false);
+			cliff.theGetRewardPopUp.gameObject.SetActive(false);
 		}
 
 		static partial void BuildChallengePrefab(string path, GameObject prefab)
@@ -119,6 +152,12 @@ namespace Player
 
 		// the black marketeer's pots
 		const int BlackMarketPots = 12;
+
+		// opponents: the peak arena's three (instanId 1..3)
+		const int PeakArenaOpponents = 3;
+
+		// mines: an area's nine (CliffMountainMiningDetailField shows an area from nine)
+		const int CliffMountainMines = 9;
 
 		// the board's size: four sides of seven areas, corners shared
 		const int PreachingAreas = 24;

@@ -46,6 +46,9 @@ public class ChallengeJobTests
 		// the ore levels (mining times to the next) and the mining costs (the first free)
 		TestGame.Save(dir, "JewelConfig", new List<m.JewelConfig> { new m.JewelConfig { OreLevel = 1, MiningTimes = 10 }, new m.JewelConfig { OreLevel = 2, MiningTimes = 20 } });
 		TestGame.Save(dir, "JewelCostConfig", new List<m.JewelCostConfig> { new m.JewelCostConfig { miningTimes = 1, moneyCost = 0 }, new m.JewelCostConfig { miningTimes = 2, moneyCost = 100 }, new m.JewelCostConfig { miningTimes = 3, moneyCost = 200 } });
+		// the cliff mountain's gold mine and its output at level 1
+		TestGame.Save(dir, "MineConfig", new List<m.MineConfig> { new m.MineConfig { MineID = 1, MineName = "Gold Mine", MineIcon = "GoldMine", MineNameIcon = "", ProductionType = "1:1:0" } });
+		TestGame.Save(dir, "HomemineConfig", new List<m.HomemineConfig> { new m.HomemineConfig { MineLevel = 1, ProductionAmount = 60, BuildNeeded = "1:1:0" } });
 		// the skill battle's rewards by rank
 		TestGame.Save(dir, "SkillsChallengeRankRewardConfig", new List<m.SkillsChallengeRankRewardConfig> { new m.SkillsChallengeRankRewardConfig { Ranking = 1, EquipmentRSReward = 30, RetinueRSReward = 3 }, new m.SkillsChallengeRankRewardConfig { Ranking = 10, EquipmentRSReward = 20, RetinueRSReward = 2 }, new m.SkillsChallengeRankRewardConfig { Ranking = 10000, EquipmentRSReward = 10, RetinueRSReward = 1 } });
 		// the stage select: the normal rank's two big stages (the first of small stages 11 and 12, its bosses the ogre,
@@ -97,6 +100,12 @@ public class ChallengeJobTests
 			DifficultyConfigManager.Init();
 		if (!BlackMarketConfigManager.blackMarketCostConfigDic.ContainsKey(4))
 			BlackMarketConfigManager.Init();
+		if (MineConfigManager.GetMineTypeConfig(1).mineName != "Gold Mine")
+		{
+			MineConfigManager.mineTypeConifgDic.Clear();
+			MineConfigManager.mineLevelConfigDic.Clear();
+			MineConfigManager.Init();
+		}
 		if (!RechargeConfigManager.vipConfigDic.ContainsKey(0))
 			RechargeConfigManager.Init();
 		if (!RelicConfigManager.relicQRConfigDic.ContainsKey(0))
@@ -589,6 +598,340 @@ public class ChallengeJobTests
 		finally
 		{
 			server.Stop();
+		}
+	}
+
+	static PAOpponentProto PeakOpponent(int instanId, string name, int points)
+	{
+		PeakArenaOpponentProto opponent = new PeakArenaOpponentProto { playerInfo = new PVPHeroPAProto { heroProto = new PVPHeroProto { name = name } } };
+		return new PAOpponentProto { instanId = instanId, serverName = "S2", opponent = opponent, points = points, grade = 1 };
+	}
+
+	// From MainScene's cross-server button to the peak arena the server sends: five challenges, two buys, the player's
+	// three opponents.
+	static PeakArenaOpponent EnterPeakArena(StandInServer server, PAPlayerInfoProto player)
+	{
+		UICamera.Click(UIMain.Instance.transform.Find("SkillBtn23").gameObject);
+		Sent(server, Protocal.C2S_ENTER_CROSS_SERV);
+		EnterCrossServProto cross = new EnterCrossServProto();
+		cross.battles.Add(new BattleInfoProto { battleId = 1, beginTime = 0, endTime = GameTimeManager.instance.Local_MS + 3600000 });
+		server.Send(MessageType.S2C_ENTER_CROSS_SERV, cross);
+		Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.OverServerState; }, 300));
+		UIMain.Instance.theOverServerPanel.OnPeakArenaBtnClicked();
+		Sent(server, Protocal.C2S_PEAK_ARENA_ENTER);
+		player.grade = 1;
+		player.opponents.Add(PeakOpponent(1, "Ares", 1300));
+		player.opponents.Add(PeakOpponent(2, "Bran", 1250));
+		player.opponents.Add(PeakOpponent(3, "Cleo", 1150));
+		server.Send(MessageType.S2C_PEAK_ARENA_ENTER, new EnterPeakArenaProto { paInfo = new PeakArenaInfoProto { totalChallengeTimes = 5, totalBuyTimes = 2, curSeasonEndTime = GameTimeManager.instance.Local_MS + 86400000, totalPlayerNum = 100, playerInfo = player }, bossProto = new PAChallengeBossProto { killerName = "" } });
+		Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.PeakArenaState; }, 300));
+		return UIMain.Instance.thePeakArenaPanel.opponentPanel;
+	}
+
+	static GameObject PeakOpponentButton(int instanId)
+	{
+		return UIMain.Instance.thePeakArenaPanel.opponentPanel.transform.Find("Opponent" + instanId).gameObject;
+	}
+
+	[Fact]
+	public void ThePeakArenaShowsTheOpponentsAndARefreshAChallengeAndABoughtChallengeGoToTheServer()
+	{
+		StandInServer server = Boot("pkop", "小巅", new int[] { 7 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
+		try
+		{
+			// the first challenge bought costs 30 diamonds
+			RechargeConfigManager.consumeConfigDic[1] = new RechargeConfigManager.ConsumeConfig(new m.ConsumeConfig { ConsumeTimes = 1, PeakArenaConsume = 30 });
+			PeakArenaOpponent panel = EnterPeakArena(server, new PAPlayerInfoProto { points = 1200, rank = 9, challengeTimes = 4, buyTimes = 0, remainRefreshTimes = 1 });
+			Assert.Equal("Bran", panel.OpponentNameList[1].text);
+			Assert.EndsWith("1250", panel.OpponentPTList[1].text);
+			Assert.EndsWith("（1）", panel.refreshLabel.text);
+
+			// a refresh: the server's new opponents and the refreshes left
+			panel.OnRefreshBtnClick();
+			Sent(server, Protocal.C2S_PEAK_ARENA_REFRESH_OPPONENT);
+			PARefreshOpponentProto refreshed = new PARefreshOpponentProto();
+			refreshed.opponents.Add(PeakOpponent(2, "Dion", 1220));
+			server.Send(MessageType.S2C_PEAK_ARENA_REFRESH_OPPONENT, refreshed);
+			server.Send(MessageType.S2C_PA_REFRESH_TIMES_CHANGE, new IntValueProto { value = 0 });
+			Assert.True(Engine.RunUntil(delegate { return panel.OpponentNameList[1].text == "Dion"; }, 300));
+			Assert.True(Engine.RunUntil(delegate { return panel.refreshLabel.text.EndsWith("（0）"); }, 300));
+
+			// a challenge of the second opponent, the day's last: the server counts it
+			UICamera.Click(PeakOpponentButton(2));
+			Assert.Equal(2, StandInServer.Read<PABattleRequestProto>(Sent(server, Protocal.C2S_PEAK_ARENA_BATTLE)).instanId);
+			server.Send(MessageType.S2C_PA_CHALLENGETIME_CHANGE, new IntValueProto { value = 5 });
+			Assert.True(Shows("[FDD794]0/5[-]"));
+
+			// none left: a tap offers one for the diamonds, bought with the challenge
+			server.Send(MessageType.S2C_DIAMOND_CHANGE, new DiamandChangeProto { diamand = 100 });
+			Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.Diamond == 100; }, 300));
+			lock (server.Received)
+				server.Received.Clear();
+			UICamera.Click(PeakOpponentButton(1));
+			Assert.True(Shows(string.Format(LSCManager.GetLS(LSInfo.您的挑战次数已用尽_是否花费_0_钻石购买挑战), 30)));
+			UIMain.Instance.thePopUpPanel.OnConfirmBtnClicked();
+			Assert.Equal(1, StandInServer.Read<PABattleRequestProto>(Sent(server, Protocal.C2S_PEAK_ARENA_BATTLE)).instanId);
+			server.Send(MessageType.S2C_PA_BUYTIME_CHANGE, new IntValueProto { value = 1 });
+			Assert.True(Shows("[FDD794]1[-]"));
+			// the server's fight: LoadingManager to the peak arena's battle scene
+			server.Send(MessageType.S2C_PEAK_ARENA_BATTLE, new PeakFightResultProto { fightInfo = new PVPResultProto { winner = 1, me = new PVPHeroProto { name = "小巅" }, enemy = new PVPHeroProto { name = "Ares" }, statistic = new PVPStatisticProto { mvpReason = "" } } });
+			Assert.True(Engine.RunUntil(delegate { return Engine.LoadedLevelName == "PeakScene"; }, 300));
+			Assert.Equal(PeakBattleType.PeakArena, LoadingManager.Instance.recentPeakBattleType);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	// The plane battle's map as the server sends it once the vote is over: the player on land 1, land 3 held by a
+	// level 4 ogre.
+	static PlaneBattlePanelBattleRoot EnterPlaneMaps(StandInServer server)
+	{
+		UICamera.Click(UIMain.Instance.transform.Find("SkillBtn22").gameObject);
+		Sent(server, Protocal.C2S_PLANES_ENTER);
+		MapProto map = new MapProto();
+		for (int i = 1; i <= 3; i++)
+			map.land.Add(new LandProto { id = i, landType = 1, ownerName = "", monsterInfo = new LandBossProto { bossId = i == 3 ? 10 : 0, level = i == 3 ? 4 : 0, curHP = i == 3 ? 900 : 0 } });
+		EnterPlanesPVEProto maps = new EnterPlanesPVEProto { baseInfo = new PlanesPVEInfoProto { landId = 1, SP = 10 }, planesMapsInfo = new PlanesMapsProto() };
+		maps.planesMapsInfo.map.Add(map);
+		server.Send(MessageType.S2C_PLANES_ENTER_MAPS, maps);
+		Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.PlaneBattleState && UIMain.Instance.thePlaneBattlePanel.battleRoot.gameObject.activeInHierarchy; }, 300));
+		return UIMain.Instance.thePlaneBattlePanel.battleRoot;
+	}
+
+	static PlaneBattlePanelBattleHex Land(PlaneBattlePanelBattleRoot root, int id)
+	{
+		return root.customPropList.Find(delegate (GameObject prop) { return prop.GetComponent<PlaneBattlePanelBattleHex>().index == id; }).GetComponent<PlaneBattlePanelBattleHex>();
+	}
+
+	[Fact]
+	public void ThePlaneBattlesMapShowsTheServersLandsAndAMoveOntoAMonstersLandGoesToTheServerAndShowsTheOutcome()
+	{
+		StandInServer server = Boot("plma", "小图", new int[] { 7 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
+		try
+		{
+			PlaneBattlePanelBattleRoot root = EnterPlaneMaps(server);
+			Assert.False(UIMain.Instance.thePlaneBattlePanel.voteRoot.gameObject.activeSelf);
+			Assert.Equal(3, root.customPropList.Count);
+			Assert.Equal("10", root.spLabel.text);
+			Assert.Same(Land(root, 1).transform, root.playerMark.transform.parent);
+			Assert.Equal("Lv.4", Land(root, 3).relatedKoma.levelLabel.text);
+
+			// onto the ogre's land: the server takes the action points and answers the fight's outcome on the land
+			UICamera.Click(Land(root, 3).gameObject);
+			Assert.Equal(3, StandInServer.Read<IntValueProto>(Sent(server, Protocal.C2S_PLANES_MOVE)).value);
+			server.Send(MessageType.S2C_PLANES_MOVE, new PVEMoveResponseProto { sp = 8, landInfo = new LandProto { id = 3, landType = 1, ownerName = "", monsterInfo = new LandBossProto { bossId = 10, level = 4, curHP = 300 } }, bossInfo = new LandBossProto { bossId = 10, level = 4, curHP = 300 } });
+			Assert.True(Engine.RunUntil(delegate { return root.spLabel.text == "8"; }, 300));
+			Assert.Same(Land(root, 3).transform, root.playerMark.transform.parent);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	[Fact]
+	public void APreachingRollOntoABossesBlockFightsItAndTheFightsEndGoesToTheServerAndBackToTheBoard()
+	{
+		StandInServer server = Boot("prbo", "小道", new int[] { Function_TypeName.日晷 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
+		try
+		{
+			UICamera.Click(UIMain.Instance.transform.Find("SkillBtn20").gameObject);
+			Sent(server, Protocal.C2S_BELIEF_INFO);
+			BeliefProto belief = new BeliefProto { currentBlockIndex = 5, diceNum = 3, beliefPoint = 120, beliefThisRound = 30 };
+			for (int i = 0; i < 24; i++)
+				belief.blocks.Add(new BeliefBlockProto { index = i, bossId = i == 7 ? 10 : 0 });
+			server.Send(MessageType.S2C_BELIEF_INFO, belief);
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.PreachingState; }, 300));
+
+			// the dice: two steps onto block 7, where the ogre waits; the counter walks there and the battle loads
+			UIMain.Instance.thePreachingPanel.OnRollDiceBtnClicked();
+			Sent(server, Protocal.C2S_BELIEF_GO);
+			server.Send(MessageType.S2C_BELIEF_GO, new BeliefGoResultProto { currentIndex = 7, beliefPoint = 120, beliefThisRound = 30, bossId = 10, difficulty = 1, step = 2, diceNum = 2 });
+			Fight(300, true);
+			Assert.Equal("Stage005", Engine.LoadedLevelName);
+			Assert.Equal(BattleStageType.PreachingBattle, BattleManager.Instance.RecentBattleStageTypeCache);
+			// the ogre falls: the block and the won battle go to the server
+			BeliefFightEndRequestProto end = StandInServer.Read<BeliefFightEndRequestProto>(Sent(server, Protocal.C2S_BELIEF_FIGHT_END));
+			Assert.Equal(7, end.index);
+			Assert.Equal(1, end.battleInfo.battleResult);
+			Assert.False(end.isBribe);
+			// the server's answer: back on the board, on block 7, with the belief the fight gave
+			BeliefFigheEndResponseProto answer = new BeliefFigheEndResponseProto { stepInBlock = new BeliefGoResultProto { currentIndex = 7, beliefPoint = 180, beliefThisRound = 90, diceNum = 2 } };
+			server.Send(MessageType.S2C_BELIEF_FIGHT_END, answer);
+			Assert.True(Engine.RunUntil(delegate { return Engine.LoadedLevelName == "MainScene" && UIMain.Instance.RecentUISTate == UIState.PreachingState; }, 300));
+			PreachingPanel panel = UIMain.Instance.thePreachingPanel;
+			Assert.True(Engine.RunUntil(delegate { return panel.beliefPtLabel.text == "180"; }, 300));
+			Assert.Equal("2", panel.diceNumLabel.text);
+			Assert.Same(panel.thePreachingAreaRoot.singlePreachingAreas[7].transform, panel.thePreachingAreaRoot.thePlayerCounter.transform.parent);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	// The cliff mountain's area 0 as the server lists it: server key 3, its nine gold mines; the first owned by a rival
+	// (id 77), the others free.
+	static CliffMountainProto CliffMountain()
+	{
+		CliffMountainDetailProto area = new CliffMountainDetailProto { id = 0, isOpen = true, mineDetail = new CliffMountainMineDetailProto { key = 3 } };
+		for (int i = 1; i <= 9; i++)
+			area.mineDetail.CliffMountain.Add(Mine(i, i == 1 ? 77 : 0, 0));
+		CliffMountainProto mountain = new CliffMountainProto();
+		mountain.detailProto.Add(area);
+		return mountain;
+	}
+
+	static CliffMountainMineProto Mine(int id, int owner, long ownTime)
+	{
+		OpponentProto ownerInfo = new OpponentProto { id = owner, name = owner == 77 ? "Robber" : GameData.Instance.playerInfo.Name, lv = 12, battlePowerBig = "" };
+		return new CliffMountainMineProto { id = id, mineType = 1, level = 1, outPutNum = 5, ownerInfo = ownerInfo, ownTime = ownTime, remainNum = 40, quitTime = 0 };
+	}
+
+	// MineState with the cliff mountain's tab open (its mine table written, function 51 unlocked, version 2).
+	static StandInServer BootCliffMountain(string account, string character)
+	{
+		StandInServer server = Boot(account, character, new int[] { 3, C_FunctionUnlock.CliffMountainMine }, new ChallengeInfoProto { id = 3, totalTimes = 5 }, new ChallengeInfoProto { id = 6, totalTimes = 1 });
+		server.Send(MessageType.S2C_FUNCTION_VERSION, new IntValueProto { value = 2 });
+		Assert.True(Engine.RunUntil(delegate { return FunctionVersionManager.Instance.CliffMountainAvailable(); }, 300));
+		UICamera.Click(UIMain.Instance.transform.Find("SkillBtn8").gameObject);
+		Assert.True(UIMain.Instance.theMiningPanel.cliffMountainMiningTab.activeSelf);
+		UIMain.Instance.theMiningPanel.OnCliffMountainTabBtnClicked();
+		Sent(server, Protocal.C2S_ENTER_CLIFFMOUNTAIN);
+		server.Send(MessageType.S2C_ENTER_CLIFFMOUNTAIN, CliffMountain());
+		Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.theMiningPanel.theCliffMountainMiningFieldPanel.gameObject.activeInHierarchy; }, 300));
+		return server;
+	}
+
+	static void StopCliffMountain(StandInServer server)
+	{
+		// back to the version the other tests' server gives
+		server.Send(MessageType.S2C_FUNCTION_VERSION, new IntValueProto { value = -1 });
+		Engine.RunUntil(delegate { return !FunctionVersionManager.Instance.CliffMountainAvailable(); }, 300);
+		server.Stop();
+	}
+
+	[Fact]
+	public void TheCliffMountainShowsTheServersMinesAndAMineTakenGivenUpOrRobbedAndItsRewardsGoToTheServer()
+	{
+		StandInServer server = BootCliffMountain("clif", "小崖");
+		try
+		{
+			CliffMountainMiningDetailField field = UIMain.Instance.theMiningPanel.theCliffMountainMiningFieldPanel.theCenterDetailField;
+			CliffMountainMiningFiledSingleMinePopUp popUp = UIMain.Instance.theMiningPanel.theCliffMountainMiningFieldPanel.thePopUp;
+			Assert.Equal("3", field.serverAreaIDLabel.text);
+			Assert.Equal("Robber", field.singleMines[0].ownerNameLabel.text);
+			Assert.False(field.singleMines[1].ownerRoot.activeSelf);
+			Assert.Equal("[FFFF00]低级Gold Mine", field.singleMines[1].mineNameLabel.text);
+
+			// a free mine taken: the server makes the player its owner
+			field.singleMines[1].OnSingleMineClicked();
+			Assert.True(popUp.emptyPart.activeSelf);
+			popUp.OnOccupyBtnClicked();
+			TakeOrGiveUpRequestProto take = StandInServer.Read<TakeOrGiveUpRequestProto>(Sent(server, Protocal.C2S_TAKEorGIVEUP_CLIFFMOUNTAIN));
+			Assert.Equal(new int[] { 0, 2, 1 }, new int[] { take.areaId, take.mineId, take.operatType });
+			long anHourAgo = GameTimeManager.instance.Local_MS - 3600000;
+			server.Send(MessageType.S2C_TAKEorGIVEUP_CLIFFMOUNTAIN, new TakeOrGiveUpResponseProto { newMineInfo = Mine(2, GameData.Instance.playerInfo.ID, anHourAgo) });
+			Assert.True(Engine.RunUntil(delegate { return field.singleMines[1].ownerRoot.activeSelf; }, 300));
+			Assert.Equal(GameData.Instance.playerInfo.Name, field.singleMines[1].ownerNameLabel.text);
+			// owned an hour: its output waiting, and given up without asking
+			field.singleMines[1].OnSingleMineClicked();
+			Assert.True(popUp.recentOwningPart.activeSelf);
+			Assert.StartsWith("40", popUp.notYetCollectRewardAmountLabel.text);
+			lock (server.Received)
+				server.Received.Clear();
+			popUp.OnGiveUpBtnClicked();
+			Assert.Equal(2, StandInServer.Read<TakeOrGiveUpRequestProto>(Sent(server, Protocal.C2S_TAKEorGIVEUP_CLIFFMOUNTAIN)).operatType);
+			server.Send(MessageType.S2C_TAKEorGIVEUP_CLIFFMOUNTAIN, new TakeOrGiveUpResponseProto { newMineInfo = Mine(2, 0, anHourAgo) });
+			Assert.True(Engine.RunUntil(delegate { return !field.singleMines[1].ownerRoot.activeSelf; }, 300));
+
+			// the rival's mine robbed: the line-ups, the challenge, the server's won battle and the mine now the player's
+			field.singleMines[0].OnSingleMineClicked();
+			Assert.True(popUp.owenerPart.activeSelf);
+			popUp.OnRobBtnClicked();
+			BattleSimulationPanel battle = UIMain.Instance.theBattleSimulationPanel;
+			Assert.Equal("Robber", battle.opponentNameLabel.text);
+			battle.OnChallengeBtnClicked();
+			IntIntProto rob = StandInServer.Read<IntIntProto>(Sent(server, Protocal.C2S_ROB_CLIFFMOUNTAIN));
+			Assert.Equal(new int[] { 0, 1 }, new int[] { rob.intValue1, rob.intValue2 });
+			server.Send(MessageType.S2C_ROB_CLIFFMOUNTAIN, new RobMineResponseProto { isWin = 1, battleInfo = new ArenaBattleInfoProto { finalStatus = new ArenaBattleFinalStatusProto { myHp = 500, myHpBig = "", enemyHp = 0, enemyHpBig = "" } }, newMineInfo = Mine(1, GameData.Instance.playerInfo.ID, GameTimeManager.instance.Local_MS), opponent = new OpponentProto { id = 77, name = "Robber", battlePowerBig = "" } });
+			Assert.True(Engine.RunUntil(delegate { return battle.getItemRoot.activeSelf; }, 300));
+			Assert.True(battle.winMark.activeSelf);
+			Assert.Equal(GameData.Instance.playerInfo.Name, field.singleMines[0].ownerNameLabel.text);
+			battle.OnGetItemRootConfirmBtnClicked();
+
+			// the rewards: the server's list, claimed
+			field.OnViewRewardBtnClicked();
+			Sent(server, Protocal.C2S_SHOW_CLIFFMOUNTAIN_REWARD);
+			CliffMountainShowRewardProto rewards = new CliffMountainShowRewardProto();
+			rewards.items.Add(new ItemProto { id = 1, type = 1, num = 240 });
+			server.Send(MessageType.S2C_SHOW_CLIFFMOUNTAIN_REWARD, rewards);
+			CliffMountainGetRewardPopUp rewardPopUp = UIMain.Instance.theMiningPanel.theCliffMountainMiningFieldPanel.theGetRewardPopUp;
+			Assert.True(Engine.RunUntil(delegate { return rewardPopUp.gameObject.activeSelf; }, 300));
+			Assert.True(rewardPopUp.claimRewardBtn.activeSelf);
+			rewardPopUp.OnClaimRewardBtnClicked();
+			Sent(server, Protocal.C2S_GET_CLIFFMOUNTAIN_REWARD);
+			CliffMountainGetRewardProto got = new CliffMountainGetRewardProto();
+			got.items.Add(new ItemProto { id = 1, type = 1, num = 240 });
+			server.Send(MessageType.S2C_GET_CLIFFMOUNTAIN_REWARD, got);
+			Assert.True(Shows("240"));
+			Assert.True(Engine.RunUntil(delegate { return !rewardPopUp.gameObject.activeSelf; }, 300));
+		}
+		finally
+		{
+			StopCliffMountain(server);
+		}
+	}
+
+	[Fact]
+	public void AMineGivenUpSoonAfterTakingAsksFirstNoOutputIsNotClaimedAndThePeakArenaAndPlaneMapRefuseWhatCannotBeDone()
+	{
+		StandInServer server = BootCliffMountain("nope", "小否");
+		try
+		{
+			// the player's mine, taken five minutes ago: giving it up asks first; cancelled, nothing goes
+			CliffMountainProto mountain = CliffMountain();
+			mountain.detailProto[0].mineDetail.CliffMountain[1] = Mine(2, GameData.Instance.playerInfo.ID, GameTimeManager.instance.Local_MS - 300000);
+			server.Send(MessageType.S2C_CLIFFMOUNTAIN_INFO_CHANGE, mountain);
+			CliffMountainMiningFieldPanel cliff = UIMain.Instance.theMiningPanel.theCliffMountainMiningFieldPanel;
+			Assert.True(Engine.RunUntil(delegate { return cliff.theCenterDetailField.singleMines[1].ownerRoot.activeSelf; }, 300));
+			cliff.theCenterDetailField.singleMines[1].OnSingleMineClicked();
+			cliff.thePopUp.OnGiveUpBtnClicked();
+			Assert.True(Shows(LSCManager.GetLS(LSInfo.您确定要放弃吗)));
+			UIMain.Instance.thePopUpPanel.OnCancelBtnClicked();
+			// nothing produced yet: the claim is refused
+			cliff.theCenterDetailField.OnViewRewardBtnClicked();
+			Sent(server, Protocal.C2S_SHOW_CLIFFMOUNTAIN_REWARD);
+			server.Send(MessageType.S2C_SHOW_CLIFFMOUNTAIN_REWARD, new CliffMountainShowRewardProto());
+			Assert.True(Engine.RunUntil(delegate { return cliff.theGetRewardPopUp.claimRewardBtn_Gray.activeInHierarchy; }, 300));
+			cliff.theGetRewardPopUp.OnClaimRewardBtnClicked_Gray();
+			Assert.True(Floats(LSCManager.GetLS(LSInfo.您的矿山还没有产出哦)));
+
+			// the peak arena without refreshes, challenges or diamonds: a refresh and a bought challenge ask for them
+			RechargeConfigManager.consumeConfigDic[1] = new RechargeConfigManager.ConsumeConfig(new m.ConsumeConfig { ConsumeTimes = 1, PeakArenaConsume = 30 });
+			PeakArenaOpponent peak = EnterPeakArena(server, new PAPlayerInfoProto { challengeTimes = 5, buyTimes = 0, remainRefreshTimes = 0 });
+			peak.OnRefreshBtnClick();
+			Assert.True(Shows(LSCManager.GetLS(LSInfo.刷新次数不足_是否使用20钻石刷新)));
+			UIMain.Instance.thePopUpPanel.OnConfirmBtnClicked();
+			Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.需要充值_钻石), 20), UIMain.Instance.theVIPHoneyTrapPanel.contentLabel.text);
+			UICamera.Click(PeakOpponentButton(1));
+			Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.需要充值_钻石), 30), UIMain.Instance.theVIPHoneyTrapPanel.contentLabel.text);
+
+			// the plane map: the land the player stands on is no move
+			PlaneBattlePanelBattleRoot planes = EnterPlaneMaps(server);
+			UICamera.Click(Land(planes, 1).gameObject);
+			Engine.Run(30);
+			Assert.Null(server.WaitFor((int)Protocal.C2S_TAKEorGIVEUP_CLIFFMOUNTAIN, 0));
+			Assert.Null(server.WaitFor((int)Protocal.C2S_GET_CLIFFMOUNTAIN_REWARD, 0));
+			Assert.Null(server.WaitFor((int)Protocal.C2S_PEAK_ARENA_REFRESH_OPPONENT, 0));
+			Assert.Null(server.WaitFor((int)Protocal.C2S_PEAK_ARENA_BATTLE, 0));
+			Assert.Null(server.WaitFor((int)Protocal.C2S_PLANES_MOVE, 0));
+		}
+		finally
+		{
+			StopCliffMountain(server);
 		}
 	}
 
