@@ -50,6 +50,12 @@ namespace Player
 				result.secondPartAnimation.gameObject.AddComponent<BattleResultPanelSecondAnimationReceiver>();
 				Clip(result.secondPartAnimation.gameObject, "BattleResultSecondAnimation", 1f, "OnAnimationFinished", 1f);
 			}
+			if (path == "UIPrefab/UI/UI_PVP")
+			{
+				// the peak arena's result: its rewards show at the end of its clip ("Called by Video")
+				PeakBattleResultPanel result = prefab.GetComponent<PVPBattleManager>().peakBattleResultPanel;
+				Clip(result.gameObject, "PeakBattleResultAnimation", 1.5f, "OnAnimationFinished", 1.5f);
+			}
 		}
 
 		static void FloatingLineClip(GameObject template)

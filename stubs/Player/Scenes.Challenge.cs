@@ -115,8 +115,61 @@ namespace Player
 			cliff.theGetRewardPopUp.gameObject.SetActive(false);
 		}
 
+		// The peak arena's battle scene: its main camera, and the battle root PVPBattleManager reads at its wake: my six
+		// cells, the enemy's six (its MAXCELL), and the centre points of its skills' effects, by the names it finds them.
+		static void BuildPeakScene()
+		{
+			GameObject camera = new GameObject("Main Camera");
+			camera.tag = "MainCamera";
+			camera.AddComponent<Camera>();
+			GameObject root = new GameObject("BattleRoot");
+			foreach (string side in new string[] { "MyCells", "EnemyCells" })
+			{
+				GameObject cells = Child(root);
+				cells.name = side;
+				for (int i = 0; i < PeakSideCells; i++)
+					Child(cells).name = "Cell" + i;
+			}
+			GameObject centers = Child(root);
+			centers.name = "Centers";
+			foreach (string center in new string[] { "WholeCenter", "MyCenter", "EnemyCenter", "MyLineCenter0", "EnemyLineCenter0", "MyLineCenter1", "EnemyLineCenter1",
+				"MyColumnCenter0", "MyColumnCenter1", "MyColumnCenter2", "EnemyColumnCenter0", "EnemyColumnCenter1", "EnemyColumnCenter2" })
+				Child(centers).name = center;
+		}
+
 		static partial void BuildChallengePrefab(string path, GameObject prefab)
 		{
+			if (path == "UIPrefab/UI/UI_PVP")
+			{
+				// the peak arena's replay: each of the twelve cells (both sides' six) its fighter, state bar, battle
+				// power and floating numbers; the UI's camera (the players' panels are placed by its view)
+				PVPBattleManager pvp = prefab.AddComponent<PVPBattleManager>();
+				GameObject camera = Child(prefab);
+				camera.name = "UICamera";
+				camera.AddComponent<Camera>();
+				camera.AddComponent<UICamera>();
+				pvp.retinues = new EnemyController[2 * PeakSideCells];
+				pvp.states = Parts<PVPState>(pvp, "State", 2 * PeakSideCells);
+				pvp.battlePowerLabels = Parts<UILabel>(pvp.battlePowerRoot.transform, "BattlePower", 2 * PeakSideCells);
+				pvp.damageRoots = Parts<PeakLabelEffectManager>(pvp, "Damage", 2 * PeakSideCells);
+				// the two players' panels slide in (then the replay starts) and, after a while, away (then the
+				// trigger to show them again): TriggerPanel replays the second tween without its delay and its end
+				pvp.bottomRoot.isBottom = true;
+				foreach (PVPProperty player in new PVPProperty[] { pvp.bottomRoot, pvp.topRoot })
+				{
+					TweenPosition slideIn = player.gameObject.AddComponent<TweenPosition>();
+					TweenPosition slideAway = player.gameObject.AddComponent<TweenPosition>();
+					slideIn.duration = slideAway.duration = 1f;
+					slideAway.delay = 2f;
+					if (player == pvp.bottomRoot)
+					{
+						slideIn.onFinished.Add(new EventDelegate(pvp, "StartSimulateRounds"));
+						slideAway.onFinished.Add(new EventDelegate(pvp, "SetPanelHide"));
+					}
+				}
+				// the result waits closed until the replay's end
+				pvp.peakBattleResultPanel.gameObject.SetActive(false);
+			}
 			if (path == "UIPrefab/UI/UIBattle")
 			{
 				// the battle's popups (a challenge's result, its drops and rewards) wait closed until opened
@@ -146,6 +199,9 @@ namespace Player
 				}
 			}
 		}
+
+		// cells: PVPBattleManager.MAXCELL, a side's
+		const int PeakSideCells = 6;
 
 		// slots: SkillBattleManager.maxEnemyNum
 		const int SkillBattleSlots = 6;

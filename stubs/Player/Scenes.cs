@@ -30,6 +30,8 @@ namespace Player
 				BuildMainScene();
 			else if (name == "RestartScene")
 				new GameObject("RestartLogic").AddComponent<RestartLogic>();
+			else if (name == "PeakScene")
+				BuildPeakScene();
 			else if (name.StartsWith("Stage"))
 			{
 				// a battle map: its main camera, and the level settings LoadingManager finds for each kind of battle

@@ -674,14 +674,55 @@ public class ChallengeJobTests
 			server.Send(MessageType.S2C_PA_BUYTIME_CHANGE, new IntValueProto { value = 1 });
 			Assert.True(Shows("[FDD794]1[-]"));
 			// the server's fight: LoadingManager to the peak arena's battle scene
-			server.Send(MessageType.S2C_PEAK_ARENA_BATTLE, new PeakFightResultProto { fightInfo = new PVPResultProto { winner = 1, me = new PVPHeroProto { name = "小巅" }, enemy = new PVPHeroProto { name = "Ares" }, statistic = new PVPStatisticProto { mvpReason = "" } } });
+			server.Send(MessageType.S2C_PEAK_ARENA_BATTLE, PeakFight());
 			Assert.True(Engine.RunUntil(delegate { return Engine.LoadedLevelName == "PeakScene"; }, 300));
 			Assert.Equal(PeakBattleType.PeakArena, LoadingManager.Instance.recentPeakBattleType);
+
+			// the replay: the players' panels slide in, its round is played, and the result shows the server's
+			Assert.True(Engine.RunUntil(delegate { return PVPBattleManager.Instance != null && PVPBattleManager.Instance.peakBattleResultPanel.gameObject.activeSelf; }, 3000));
+			PVPBattleManager replay = PVPBattleManager.Instance;
+			Assert.Equal("小巅", replay.bottomRoot.playerName.text);
+			Assert.Equal("01/20", replay.roundLabel.text);
+			Assert.Equal(new List<double> { 40 }, replay.states[6].damageList);
+			PeakBattleResultPanel result = replay.peakBattleResultPanel;
+			Assert.True(result.winRoot.activeSelf);
+			Assert.False(result.loseRoot.activeSelf);
+			Assert.Equal(LSCManager.GetLS(LSInfo.当前积分) + "：1230[00FF00](+30)", result.ptsChangeLabel.text);
+			Assert.Equal("HugoPortrait", result.br1Icon.spriteName);
+			Assert.Equal("1 kill", result.br1Label.text);
+
+			// back: the main scene asks the server for the peak arena again and shows it
+			replay.OnBackToMainSceneBtnClick();
+			Assert.True(Engine.RunUntil(delegate { return Engine.LoadedLevelName == "MainScene"; }, 3000));
+			Sent(server, Protocal.C2S_PEAK_ARENA_ENTER);
+			PAPlayerInfoProto player = new PAPlayerInfoProto { points = 1230, rank = 8, challengeTimes = 5, buyTimes = 1, grade = 1 };
+			player.opponents.Add(PeakOpponent(3, "Cleo", 1150));
+			server.Send(MessageType.S2C_PEAK_ARENA_ENTER, new EnterPeakArenaProto { paInfo = new PeakArenaInfoProto { totalChallengeTimes = 5, totalBuyTimes = 2, curSeasonEndTime = GameTimeManager.instance.Local_MS + 86400000, totalPlayerNum = 100, playerInfo = player }, bossProto = new PAChallengeBossProto { killerName = "" } });
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.PeakArenaState; }, 300));
+			Assert.Equal("Cleo", UIMain.Instance.thePeakArenaPanel.opponentPanel.OpponentNameList[2].text);
 		}
 		finally
 		{
 			server.Stop();
 		}
+	}
+
+	// The server's peak arena fight: my Hugo (cell 0) against the enemy's Hugo (cell 6), one round in which mine hits
+	// the enemy's for 40; won, 30 points more (1230), mine the best.
+	static PeakFightResultProto PeakFight()
+	{
+		RetinueConfigManger.retinueConfigDic[30001] = new RetinueConfigManger.RetinueConfig(new m.EntourageConfig { ID = 30001, Name = "Hugo", Prefix = "", SetInfo = "", PeakSetInfo = "", AwakePowerString = "", relatedPrefabName = "Hugo", Scale = 1, Portrait = "HugoPortrait" });
+		PVPResultProto fight = new PVPResultProto { winner = 1, me = new PVPHeroProto { name = "小巅" }, enemy = new PVPHeroProto { name = "Ares" }, statistic = new PVPStatisticProto { mvpIndex = 0, mvpReason = "1 kill" } };
+		fight.retinues.Add(new PVPRetinueProto { index = 0, retinueId = 30001, retinueType = 1, maxHp = 100, bp = 500 });
+		fight.retinues.Add(new PVPRetinueProto { index = 6, retinueId = 30001, retinueType = 1, maxHp = 100, bp = 400 });
+		System.IO.MemoryStream hit = new System.IO.MemoryStream();
+		ProtoBuf.Serializer.Serialize(hit, new BeEffectProto { targetIndex = 6, type = 0, damage = 40, timing = 1 });
+		PVPActionProto action = new PVPActionProto { actorIndex = 0 };
+		action.pvpMessages.Add(new PVPMessageProto { type = 1, data = hit.ToArray() });
+		PVPRoundProto round = new PVPRoundProto { round = 1 };
+		round.pvpActions.Add(action);
+		fight.pvpRounds.Add(round);
+		return new PeakFightResultProto { fightInfo = fight, curPoints = 1230, increasePointsNum = 30 };
 	}
 
 	// The plane battle's map as the server sends it once the vote is over: the player on land 1, land 3 held by a
