@@ -5,6 +5,7 @@ using ProjectL;
 using ProjectL.Network;
 using UnityEngine;
 using Xunit;
+using static TestGame;
 
 // The activity panel's VIP gifts: the server sends a gift's levels, the panel shows one line per level, a claim
 // sends the level and the server's answer marks the line claimed (or shows its error).
@@ -95,7 +96,7 @@ public class ActivityJobTests : System.IDisposable
 	// Opens the activity list (the main screen's button) holding the server's one activity besides the sign-in.
 	ActivityPropRoot OpenActivities(int mainId, string title, ActivityPanel.ActivityType type)
 	{
-		UICamera.Click(UIMain.Instance.transform.Find("SkillBtn6").gameObject);
+		Tap("SkillBtn6");
 		Sent(Protocal.C2S_ENTER_ACTIVITY);
 		EnterActivityProto list = new EnterActivityProto();
 		list.activityInfo.Add(new EnterActivityDetailProto { mainId = mainId, activityIcon = "", activityTitle = title, activityRemark = "活动说明", activityType = (int)type });

@@ -4,6 +4,7 @@ using lanmetia;
 using ProjectL.Network;
 using UnityEngine;
 using Xunit;
+using static TestGame;
 
 // What waits for a clip's events (issue 21): the floating lines of items gotten show one after the other and go,
 // and a relic's attribute label grows to its new value once the server confirms its enhancement.
@@ -103,7 +104,7 @@ public class AnimationJobTests
 		got.relics.Add(Relic(0, 5));
 		server.Send(MessageType.S2C_RELIC_CHANGE, got);
 		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.GetRelic(RelicInstId) != null && GameData.Instance.playerInfo.relicSpirit == relicSpirit && GameData.Instance.functionUnlock.targetFunctionIDIsUnlocked(Function_TypeName.上古遗迹); }, 300));
-		UICamera.Click(UIMain.Instance.transform.Find("NavBtn25").gameObject);
+		Tap("NavBtn25");
 		RelicPalacePanel palace = UIMain.Instance.theRelicPalacePanel;
 		palace.OnRelicPackageBtnClicked();
 		palace.theRelicPackageRoot.GetComponentInChildren<RelicPackageProp>().OnClick();

@@ -4,6 +4,7 @@ using lanmetia;
 using ProjectL.Network;
 using UnityEngine;
 using Xunit;
+using static TestGame;
 
 // The challenge jobs (issue 18): from MainScene the challenge screen (NavBtn5) and its items; the requests reach the
 // server stand-in, its answers come back through NetReceiver to the screens, and a challenge's fight runs as the stage
@@ -150,17 +151,6 @@ public class ChallengeJobTests
 		return server;
 	}
 
-	static ProjectL.ProtoMessage Sent(StandInServer server, Protocal id)
-	{
-		Assert.True(Engine.RunUntil(delegate { return server.WaitFor((int)id, 5) != null; }, 300));
-		return server.WaitFor((int)id, 0);
-	}
-
-	static bool Shows(string text)
-	{
-		return Engine.RunUntil(delegate { return Player.Game.ScreenText().Contains(text); }, 300);
-	}
-
 	// A floating line: shown, or waiting its turn behind the lines before it.
 	static bool Floats(string text)
 	{
@@ -170,7 +160,7 @@ public class ChallengeJobTests
 	// A tap on a main screen button, then on the challenge screen's item (each the scene's own object).
 	static void TapChallenge(int item)
 	{
-		UICamera.Click(UIMain.Instance.transform.Find("NavBtn5").gameObject);
+		Tap("NavBtn5");
 		UICamera.Click(Item(item).gameObject);
 		Engine.Run(10);
 	}
@@ -202,7 +192,7 @@ public class ChallengeJobTests
 		StandInServer server = Boot("chal", "小挑", new int[] { 7 }, new ChallengeInfoProto { id = 3, totalTimes = 5, battleTimes = 1 }, new ChallengeInfoProto { id = 5, totalTimes = 3, battleTimes = 3 });
 		try
 		{
-			UICamera.Click(UIMain.Instance.transform.Find("NavBtn5").gameObject);
+			Tap("NavBtn5");
 			Assert.Equal(UIState.ChallengeState, UIMain.Instance.RecentUISTate);
 			Assert.True(UIMain.Instance.theChallengePanel.gameObject.activeInHierarchy);
 			Assert.Equal("4/5 left", Item(2).limitTimesLabel.text);
@@ -519,7 +509,7 @@ public class ChallengeJobTests
 		StandInServer server = Boot("mine", "小矿", new int[] { 3 }, new ChallengeInfoProto { id = 3, totalTimes = 5 }, new ChallengeInfoProto { id = 6, totalTimes = 1 });
 		try
 		{
-			UICamera.Click(UIMain.Instance.transform.Find("SkillBtn8").gameObject);
+			Tap("SkillBtn8");
 			Assert.Equal(UIState.MineState, UIMain.Instance.RecentUISTate);
 			MiningPanel panel = UIMain.Instance.theMiningPanel;
 			Assert.Equal("0", panel.oreLevelLabel.text);
@@ -546,7 +536,7 @@ public class ChallengeJobTests
 		StandInServer server = Boot("prea", "小传", new int[] { Function_TypeName.日晷 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
 		try
 		{
-			UICamera.Click(UIMain.Instance.transform.Find("SkillBtn20").gameObject);
+			Tap("SkillBtn20");
 			Sent(server, Protocal.C2S_BELIEF_INFO);
 			BeliefProto belief = new BeliefProto { currentBlockIndex = 5, diceNum = 3, beliefPoint = 120, beliefThisRound = 30 };
 			for (int i = 0; i < 24; i++)
@@ -572,7 +562,7 @@ public class ChallengeJobTests
 		StandInServer server = Boot("peak", "小峰", new int[] { 7 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
 		try
 		{
-			UICamera.Click(UIMain.Instance.transform.Find("SkillBtn23").gameObject);
+			Tap("SkillBtn23");
 			Sent(server, Protocal.C2S_ENTER_CROSS_SERV);
 			EnterCrossServProto cross = new EnterCrossServProto();
 			cross.battles.Add(new BattleInfoProto { battleId = 1, beginTime = 0, endTime = 3600000 });
@@ -611,7 +601,7 @@ public class ChallengeJobTests
 	// three opponents.
 	static PeakArenaOpponent EnterPeakArena(StandInServer server, PAPlayerInfoProto player)
 	{
-		UICamera.Click(UIMain.Instance.transform.Find("SkillBtn23").gameObject);
+		Tap("SkillBtn23");
 		Sent(server, Protocal.C2S_ENTER_CROSS_SERV);
 		EnterCrossServProto cross = new EnterCrossServProto();
 		cross.battles.Add(new BattleInfoProto { battleId = 1, beginTime = 0, endTime = GameTimeManager.instance.Local_MS + 3600000 });
@@ -729,7 +719,7 @@ public class ChallengeJobTests
 	// level 4 ogre.
 	static PlaneBattlePanelBattleRoot EnterPlaneMaps(StandInServer server)
 	{
-		UICamera.Click(UIMain.Instance.transform.Find("SkillBtn22").gameObject);
+		Tap("SkillBtn22");
 		Sent(server, Protocal.C2S_PLANES_ENTER);
 		MapProto map = new MapProto();
 		for (int i = 1; i <= 3; i++)
@@ -778,7 +768,7 @@ public class ChallengeJobTests
 		StandInServer server = Boot("prbo", "小道", new int[] { Function_TypeName.日晷 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
 		try
 		{
-			UICamera.Click(UIMain.Instance.transform.Find("SkillBtn20").gameObject);
+			Tap("SkillBtn20");
 			Sent(server, Protocal.C2S_BELIEF_INFO);
 			BeliefProto belief = new BeliefProto { currentBlockIndex = 5, diceNum = 3, beliefPoint = 120, beliefThisRound = 30 };
 			for (int i = 0; i < 24; i++)
@@ -837,7 +827,7 @@ public class ChallengeJobTests
 		StandInServer server = Boot(account, character, new int[] { 3, C_FunctionUnlock.CliffMountainMine }, new ChallengeInfoProto { id = 3, totalTimes = 5 }, new ChallengeInfoProto { id = 6, totalTimes = 1 });
 		server.Send(MessageType.S2C_FUNCTION_VERSION, new IntValueProto { value = 2 });
 		Assert.True(Engine.RunUntil(delegate { return FunctionVersionManager.Instance.CliffMountainAvailable(); }, 300));
-		UICamera.Click(UIMain.Instance.transform.Find("SkillBtn8").gameObject);
+		Tap("SkillBtn8");
 		Assert.True(UIMain.Instance.theMiningPanel.cliffMountainMiningTab.activeSelf);
 		UIMain.Instance.theMiningPanel.OnCliffMountainTabBtnClicked();
 		Sent(server, Protocal.C2S_ENTER_CLIFFMOUNTAIN);
@@ -982,7 +972,7 @@ public class ChallengeJobTests
 		StandInServer server = Boot("plan", "小位", new int[] { 7 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
 		try
 		{
-			UICamera.Click(UIMain.Instance.transform.Find("SkillBtn22").gameObject);
+			Tap("SkillBtn22");
 			Sent(server, Protocal.C2S_PLANES_ENTER);
 			PlanesVoteProto vote = new PlanesVoteProto { endTime = GameTimeManager.instance.Local_MS + 3600000, voteValue = 10 };
 			vote.planes.Add(new PlanesVoteInfoProto { planesId = 1, planesName = "Ember", votes = 3, mainEnemy = "Drake" });
@@ -1133,7 +1123,7 @@ public class ChallengeJobTests
 		StandInServer server = Boot("stag", "小关", StageProgress(2, 2), new int[] { 7 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
 		try
 		{
-			UICamera.Click(UIMain.Instance.transform.Find("NavBtn6").gameObject);
+			Tap("NavBtn6");
 			Assert.Equal(UIState.LevelSelectState, UIMain.Instance.RecentUISTate);
 			LevelSelectPanel bigStages = UIMain.Instance.theLevelSelectPanel;
 			Assert.Equal("Normal", bigStages.rankNameLabel.text);
@@ -1180,7 +1170,7 @@ public class ChallengeJobTests
 		StandInServer server = Boot("blac", "小黑", new int[] { Function_TypeName.黑市 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
 		try
 		{
-			UICamera.Click(UIMain.Instance.transform.Find("SkillBtn12").gameObject);
+			Tap("SkillBtn12");
 			Assert.Equal(UIState.BlackMarketeerState, UIMain.Instance.RecentUISTate);
 			BlackMarketeerPanel panel = UIMain.Instance.theBlackMarketeerPanel;
 			// the goods: the server's refreshed pots, each a free hit
@@ -1223,7 +1213,7 @@ public class ChallengeJobTests
 		StandInServer server = Boot("refs", "小禁", StageProgress(5, 1), new int[] { Function_TypeName.黑市 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
 		try
 		{
-			UICamera.Click(UIMain.Instance.transform.Find("NavBtn6").gameObject);
+			Tap("NavBtn6");
 			UICamera.Click(Rows(UIMain.Instance.theLevelSelectPanel)[0].gameObject);
 			List<LevelItems> rows = Rows(UIMain.Instance.theSmallLevelSelectPanel);
 			LevelSelectSmallLevelDetailPanel detail = UIMain.Instance.theSmallLevelSelectPanel.theSmallLevelDetailPanel;
@@ -1239,7 +1229,7 @@ public class ChallengeJobTests
 			Assert.Null(server.WaitFor((int)Protocal.C2S_STAGE_BATTLEBOSSBEGIN, 0));
 
 			// the twelve hits of a VIP 0 are used: a pot's tap says so
-			UICamera.Click(UIMain.Instance.transform.Find("SkillBtn12").gameObject);
+			Tap("SkillBtn12");
 			BlackMarketeerPanel panel = UIMain.Instance.theBlackMarketeerPanel;
 			panel.OnRefreshBtnClicked();
 			server.Send(MessageType.S2C_REFRESH_BLACKMARKET, new RefreshBlackMarketResponseProto { blackMarket = Pots(12) });

@@ -4,6 +4,7 @@ using lanmetia;
 using ProjectL.Network;
 using UnityEngine;
 using Xunit;
+using static TestGame;
 
 // The equipment's jobs (issue 17): from MainScene as the player builds it, the user's taps on the equipment
 // screens send their requests to the server stand-in, its answers come back through NetReceiver to the screens.
@@ -113,12 +114,6 @@ public class EquipmentJobTests
 		ItemConfigManager.Init();
 	}
 
-	// A button of MainScene's bottom bar as the player builds it.
-	static void TapSkillButton(int playerSkillBtnNum)
-	{
-		UICamera.Click(UIMain.Instance.transform.Find("SkillBtn" + playerSkillBtnNum).gameObject);
-	}
-
 	// The request the client sent, taken from what the server received (so the next one of its kind is read next).
 	static ProjectL.ProtoMessage Sent(StandInServer server, Protocal id)
 	{
@@ -127,11 +122,6 @@ public class EquipmentJobTests
 		lock (server.Received)
 			server.Received.Remove(message);
 		return message;
-	}
-
-	static bool Shows(string text)
-	{
-		return Engine.RunUntil(delegate { return Player.Game.ScreenText().Contains(text); }, 300);
 	}
 
 	// A floating line says text: shown, or waiting its turn behind the lines before it.
@@ -171,7 +161,7 @@ public class EquipmentJobTests
 	// The equipment list's row of the weapon, tapped: its detail.
 	EquipmentDetailPanel OpenDetail(int weaponId)
 	{
-		TapSkillButton(1);
+		Tap("SkillBtn" + 1);
 		EquipmentListPanel list = UIMain.Instance.theEquipmentListPanel;
 		Assert.True(Engine.RunUntil(delegate { return Row(list, weaponId) != null; }, 300));
 		UICamera.Click(Row(list, weaponId).gameObject);
@@ -192,7 +182,7 @@ public class EquipmentJobTests
 	{
 		Unlock(Function_TypeName.磐石塔);
 		Unlock(C_FunctionUnlock.GambleStoneRefine);
-		TapSkillButton(13);
+		Tap("SkillBtn" + 13);
 		Assert.Equal(UIState.GambleStoneState, UIMain.Instance.RecentUISTate);
 		UIMain.Instance.theGambleStonePanel.OnRefineBtnClicked();
 		Assert.Equal(UIState.GambleStoneRefineState, UIMain.Instance.RecentUISTate);
@@ -206,7 +196,7 @@ public class EquipmentJobTests
 		foreach (int id in weaponIds)
 			server.Send(MessageType.S2C_WEAPON_EQUIP, new IntValueProto { value = id });
 		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.equippedWeaponList.Count == weaponIds.Length; }, 300));
-		UICamera.Click(UIMain.Instance.transform.Find("NavBtn1").gameObject);
+		Tap("NavBtn1");
 	}
 
 	// The shown row of the list that holds the weapon.
@@ -228,7 +218,7 @@ public class EquipmentJobTests
 		try
 		{
 			GiveWeapons(new WeaponProto { id = Sword, lv = 3, rank = 1 }, new WeaponProto { id = Ring, lv = 5, rank = 1 });
-			TapSkillButton(1);
+			Tap("SkillBtn" + 1);
 			EquipmentListPanel list = UIMain.Instance.theEquipmentListPanel;
 			Assert.True(Engine.RunUntil(delegate { return Row(list, Sword) != null && Row(list, Ring) != null; }, 300));
 			Assert.Equal("[FFFFFF]Sword", Row(list, Sword).equipmentNameLabel.text);
@@ -256,7 +246,7 @@ public class EquipmentJobTests
 		{
 			GiveWeapons(new WeaponProto { id = Sword, lv = 3, rank = 1 }, new WeaponProto { id = Ring, lv = 5, rank = 1 }, new WeaponProto { id = Axe, lv = 7, rank = 1 });
 			Equip(Sword, Ring);
-			UICamera.Click(UIMain.Instance.transform.Find("NavBtn2").gameObject);
+			Tap("NavBtn2");
 			EquipmentHUD hud = UIMain.Instance.theLeadingPanel;
 			Assert.True(hud.gameObject.activeInHierarchy);
 			UICamera.Click(hud.equipmentSlots[GameDefine.EQUIPMENT_TYPE_FIRSTWEAPON - 1].gameObject);
@@ -388,7 +378,7 @@ public class EquipmentJobTests
 		{
 			Unlock(Function_TypeName.熔炼);
 			GiveItems(RedGem, 4);
-			TapSkillButton(5);
+			Tap("SkillBtn" + 5);
 			Assert.Equal(UIState.SmeltState, UIMain.Instance.RecentUISTate);
 			SmeltDetail smelt = UIMain.Instance.theSmeltPanel.smeltRoot;
 			smelt.AddGem();
@@ -422,7 +412,7 @@ public class EquipmentJobTests
 		{
 			Unlock(Function_TypeName.熔炼);
 			GiveItems(SwordCrack, 5);
-			TapSkillButton(5);
+			Tap("SkillBtn" + 5);
 			SmeltDetail smelt = UIMain.Instance.theSmeltPanel.smeltRoot;
 			smelt.AddEquipmentClip();
 			Assert.True(Shows(LSCManager.GetLS(LSInfo.剩余碎片对应装备或随从您可能会用到_如需分解请手动自行放入)));
@@ -449,7 +439,7 @@ public class EquipmentJobTests
 			WeaponProto sword = new WeaponProto { id = Sword, lv = 3, rank = 2 };
 			sword.enchant.Add(new WeaponEnchantProto { id = 1, type = 1, value = 0.1f });
 			GiveWeapons(sword);
-			TapSkillButton(18);
+			Tap("SkillBtn" + 18);
 			EnchantPanel enchant = UIMain.Instance.theEnchantPanel;
 			Assert.Equal(UIState.EnchantState, UIMain.Instance.RecentUISTate);
 			Assert.True(enchant.notYetSelectedAEquipmentRoot.activeSelf);
@@ -502,7 +492,7 @@ public class EquipmentJobTests
 			sword.enchant.Add(new WeaponEnchantProto { id = 1, type = 1, value = 0.1f });
 			sword.enchant.Add(new WeaponEnchantProto { id = 2, type = 1, value = 0.1f });
 			GiveWeapons(sword, new WeaponProto { id = Axe, lv = 7, rank = 1 });
-			TapSkillButton(18);
+			Tap("SkillBtn" + 18);
 			EnchantPanel enchant = UIMain.Instance.theEnchantPanel;
 			enchant.theSelectedItem.OnGreenPlusBtnClicked();
 			Assert.True(Engine.RunUntil(delegate { return Row(UIMain.Instance.theEquipmentListPanel, Sword) != null; }, 300));
@@ -598,7 +588,7 @@ public class EquipmentJobTests
 		try
 		{
 			Unlock(Function_TypeName.虫洞);
-			TapSkillButton(11);
+			Tap("SkillBtn" + 11);
 			Sent(server, Protocal.C2S_ENTER_MYSTERYCAVE);
 			server.Send(MessageType.S2C_ENTER_MYSTERYCAVE, new IntValuesProto());
 			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.EnchantingRockCaveExplorationState; }, 300));
@@ -631,7 +621,7 @@ public class EquipmentJobTests
 		try
 		{
 			Unlock(Function_TypeName.虫洞);
-			TapSkillButton(11);
+			Tap("SkillBtn" + 11);
 			Sent(server, Protocal.C2S_ENTER_MYSTERYCAVE);
 			server.Send(MessageType.S2C_ENTER_MYSTERYCAVE, new IntValuesProto());
 			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.EnchantingRockCaveExplorationState; }, 300));
@@ -669,7 +659,7 @@ public class EquipmentJobTests
 		{
 			GiveWeapons(new WeaponProto { id = Sword, lv = 3, rank = 2, raise = 3 });
 			Equip(Sword);
-			UICamera.Click(UIMain.Instance.transform.Find("NavBtn2").gameObject);
+			Tap("NavBtn2");
 			EquipmentHUD hud = UIMain.Instance.theLeadingPanel;
 			hud.OnEquipmentResonanceBtnClicked();
 			EquipmentOrReinueSOrRSlotProp[] ranks = hud.theEquipmentResonancePopUp.propArray;
@@ -767,7 +757,7 @@ public class EquipmentJobTests
 		Unlock(28);
 		server.Send(MessageType.S2C_FIX_SOUL, new FixSoulResponseProto { result = 0, soul = soulPieces, id = 1, soulLevel = 1, soulPoint = 0 });
 		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.fixSoulInfo.soulLevel == 1; }, 300));
-		UICamera.Click(UIMain.Instance.transform.Find("NavBtn2").gameObject);
+		Tap("NavBtn2");
 		UIMain.Instance.theLeadingPanel.OnFixSoulBtnClick();
 		Assert.Equal(UIState.FixSoulState, UIMain.Instance.RecentUISTate);
 		return UIMain.Instance.theFixSoulPanel;
@@ -827,7 +817,7 @@ public class EquipmentJobTests
 		try
 		{
 			Unlock(Function_TypeName.磐石塔);
-			TapSkillButton(13);
+			Tap("SkillBtn" + 13);
 			GambleStonePanel panel = UIMain.Instance.theGambleStonePanel;
 			Assert.Equal(UIState.GambleStoneState, UIMain.Instance.RecentUISTate);
 			Assert.False(panel.resultRoot.activeSelf);
@@ -857,7 +847,7 @@ public class EquipmentJobTests
 		{
 			Unlock(65);
 			GiveWeapons(new WeaponProto { id = Sword, lv = 3, rank = 1 });
-			UICamera.Click(UIMain.Instance.transform.Find("NavBtn2").gameObject);
+			Tap("NavBtn2");
 			EquipmentHUD hud = UIMain.Instance.theLeadingPanel;
 			Assert.True(hud.theEquipmentSetPopUpList.gameObject.activeSelf);
 			hud.theEquipmentSetPopUpList.value = LSCManager.GetLS(LSInfo.挂机装备);

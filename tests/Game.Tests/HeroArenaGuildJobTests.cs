@@ -4,6 +4,7 @@ using lanmetia;
 using ProjectL.Network;
 using UnityEngine;
 using Xunit;
+using static TestGame;
 
 // The jobs of heroes and equipment, the arena and the guild (issue 10): from MainScene, the user's taps on the
 // screens send their requests to the server stand-in, its answers come back through NetReceiver to the screens.
@@ -43,30 +44,13 @@ public class HeroArenaGuildJobTests
 		return server;
 	}
 
-	// A button of MainScene's bottom bar: the scene's SkillBtn<n> or NavBtn<n>.
-	static void TapMainButton(string name)
-	{
-		UICamera.Click(UIMain.Instance.transform.Find(name).gameObject);
-	}
-
-	static ProjectL.ProtoMessage Sent(StandInServer server, Protocal id)
-	{
-		Assert.True(Engine.RunUntil(delegate { return server.WaitFor((int)id, 5) != null; }, 300));
-		return server.WaitFor((int)id, 0);
-	}
-
-	static bool Shows(string text)
-	{
-		return Engine.RunUntil(delegate { return Player.Game.ScreenText().Contains(text); }, 300);
-	}
-
 	[Fact]
 	public void TheGuildListShowsTheServersGuildsAndAnApplicationRefusedShowsTheServersMessage()
 	{
 		StandInServer server = Boot("gina", "小吉", Function_TypeName.公会);
 		try
 		{
-			TapMainButton("SkillBtn15");
+			Tap("SkillBtn15");
 			Sent(server, Protocal.C2S_UNION_LIST);
 			UnionListResponseProto list = new UnionListResponseProto();
 			list.unionInfo.Add(new UnionSummaryProto { id = 77, UnionName = "Knights", UnionLevel = 2, num = 3, chairman = "Arthur", recruitment = "" });
@@ -104,7 +88,7 @@ public class HeroArenaGuildJobTests
 			times.challenges.Add(new ChallengeInfoProto { id = 2, totalTimes = 5, battleTimes = 1 });
 			server.Send(MessageType.S2C_TOTALTIMES_RESET, times);
 			Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.arenaChallengeInfo != null; }, 300));
-			TapMainButton("NavBtn5");	// the challenge screen, then its arena item
+			Tap("NavBtn5");	// the challenge screen, then its arena item
 			UICamera.Click(UIMain.Instance.theChallengePanel.transform.Find("ChallengeItem3").gameObject);
 			Sent(server, Protocal.C2S_ARENA_GET_CURRENT_OPPONENT);
 			CurrentOpponentResponseProto opponents = new CurrentOpponentResponseProto();
@@ -140,7 +124,7 @@ public class HeroArenaGuildJobTests
 		{
 			GuildPanel panel = UIMain.Instance.theGuildPanel;
 			GuildPanelCreateGuildPopUp create = panel.notInGuildRoot.theCreateGuildPopUp;
-			TapMainButton("SkillBtn15");
+			Tap("SkillBtn15");
 			Sent(server, Protocal.C2S_UNION_LIST);
 			server.Send(MessageType.S2C_GUILD_GETLIST, new UnionListResponseProto());
 			Assert.True(Engine.RunUntil(delegate { return panel.notInGuildRoot.gameObject.activeInHierarchy; }, 300));
@@ -211,7 +195,7 @@ public class HeroArenaGuildJobTests
 			RetinueConfigManger.retinueConfigDic[30001] = new RetinueConfigManger.RetinueConfig(new m.EntourageConfig { ID = 30001, Name = "Hugo", Prefix = "", SetInfo = "", PeakSetInfo = "", AwakePowerString = "" });
 			RetinueListPanel list = UIMain.Instance.theRetinueListPanel;
 			RetinueListPanelRetinuePropRoot root = list.theRetinuePropRoot;
-			TapMainButton("SkillBtn3");
+			Tap("SkillBtn3");
 			Assert.True(list.gameObject.activeInHierarchy);
 			server.Send(MessageType.S2C_RETINUE_COMPOSE, new RetinueComposeResponseProto { result = 0, id = 30001 });
 			Assert.True(Engine.RunUntil(delegate

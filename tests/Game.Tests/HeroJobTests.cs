@@ -5,6 +5,7 @@ using ProjectL;
 using ProjectL.Network;
 using UnityEngine;
 using Xunit;
+using static TestGame;
 
 // The jobs of the heroes and of the player's own screen (issue 16): from MainScene as the player builds it, the
 // user's taps send their requests to the server stand-in, whose answers reach the screens through NetReceiver.
@@ -56,41 +57,9 @@ public class HeroJobTests : System.IDisposable
 		Assert.True(Player.User.EnterGame("小雄", 600));
 	}
 
-	// GameMain reads the tables once a process: a manager another test's GameMain (or rows) came first in reads ours again.
-	internal static void Reload(System.Action init, params System.Collections.ICollection[] tables)
-	{
-		foreach (System.Collections.ICollection table in tables)
-			if (table is System.Collections.IDictionary)
-				((System.Collections.IDictionary)table).Clear();
-			else
-				((System.Collections.IList)table).Clear();
-		init();
-	}
-
-	// The start's equipment, hero and relic tables that every battle-power calculation reads (the first shine
-	// levels, the relic resonances' level 0), with a test's own rows, read again where another test's came first.
-	internal static void ReloadBattleTables()
-	{
-		Reload(EquipmentConfigManger.Init, EquipmentConfigManger.equipmentConfigList, EquipmentConfigManger.equipmentConfigDic, EquipmentConfigManger.equipmentLevelConfigDic, EquipmentConfigManger.equipmentRankConfigDic, EquipmentConfigManger.equipmentRaiseConfigDic, EquipmentConfigManger.equipmentEnchantConfigDic, EquipmentConfigManger.equipmentShinningConfigDic);
-		Reload(RetinueConfigManger.Init, RetinueConfigManger.retinueConfigList, RetinueConfigManger.retinueConfigDic, RetinueConfigManger.retinueExpConfigDic, RetinueConfigManger.retinueRankConfigDic, RetinueConfigManger.retinueRaiseConfigDic, RetinueConfigManger.retinueShinningConfigDic);
-		Reload(RelicConfigManager.Init, RelicConfigManager.relicConfigDic, RelicConfigManager.relicLevelConfigDic, RelicConfigManager.relicPosConfigDic, RelicConfigManager.relicRandomStateDic, RelicConfigManager.relicQRConfigDic, RelicConfigManager.relicSRConfigDic, RelicConfigManager.relicERConfigDic);
-	}
-
 	public void Dispose()
 	{
 		server.Stop();
-	}
-
-	static ProtoMessage Sent(StandInServer server, Protocal id)
-	{
-		ProtoMessage sent = null;
-		Assert.True(Engine.RunUntil(delegate { return (sent = server.WaitFor((int)id, 0)) != null; }, 300));
-		return sent;
-	}
-
-	static void Tap(string mainButton)
-	{
-		UICamera.Click(UIMain.Instance.transform.Find(mainButton).gameObject);
 	}
 
 	// The server's message unlocking a function (4 raise, 5 rank up, 24 talent, 25 reborn, 54 deity, 60 awake),

@@ -4,6 +4,7 @@ using lanmetia;
 using ProjectL.Network;
 using UnityEngine;
 using Xunit;
+using static TestGame;
 
 // In-game jobs (issue 10): mail, the bag, chat and broadcasts, from MainScene as the start reaches it, through the
 // socket, NetReceiver, the handlers and the screens.
@@ -41,12 +42,6 @@ public class MailPackageChatJobTests
 		Assert.True(Engine.RunUntil(delegate { return done(); }, 300));
 	}
 
-	// A tap on the main screen's button that opens a screen (the scene's SkillBtn<n>).
-	static void TapNav(int playerSkillBtnNum)
-	{
-		UICamera.Click(UIMain.Instance.transform.Find("SkillBtn" + playerSkillBtnNum).gameObject);
-	}
-
 	static VariableValueProto ItemNum(int id, int num)
 	{
 		return new VariableValueProto { id = id, value = num };
@@ -68,7 +63,7 @@ public class MailPackageChatJobTests
 	static List<MailBoxMailProp> OpenMailBox(StandInServer server, params MailBriefProto[] mails)
 	{
 		MailBoxMailPropRoot root = UIMain.Instance.theMailBoxPanel.theMailPropRoot;
-		TapNav(4);
+		Tap("SkillBtn" + 4);
 		Assert.Equal(0, StandInServer.Read<IntValueProto>(server.WaitFor((int)Protocal.C2S_MAIL_GET_LIST, 1000)).value);
 		MailListProto list = new MailListProto();
 		list.mailBriefs.AddRange(mails);
@@ -122,7 +117,7 @@ public class MailPackageChatJobTests
 		UIMain main = UIMain.Instance;
 		foreach (VariableValueProto item in items)
 			Answer(server, MessageType.S2C_ITEM_NUM_CHANGE, item, delegate { return GameData.Instance.playerInfo.GetItemNum(item.id) == item.value; });
-		TapNav(2);
+		Tap("SkillBtn" + 2);
 		return Rows<PackagePanelItemProp>(main.thePackagePanel);
 	}
 
@@ -242,7 +237,7 @@ public class MailPackageChatJobTests
 
 			Answer(server, MessageType.S2C_NEW_CHAT, new ChatProto { tabId = 1, playerName = "小明", content = "大家好", sendTime = 1, playerId = 5 }, delegate { return main.chatAlertMark.gameObject.activeSelf; });
 			Assert.Equal("1", main.chatAlertMark.alertNumLabel.text);
-			TapNav(19);
+			Tap("SkillBtn" + 19);
 			Assert.True(chat.gameObject.activeSelf);
 			Assert.EndsWith("小明[-]：大家好", chat.contentPool[0].GetComponent<ChatDetail>().contentLabel.text);
 

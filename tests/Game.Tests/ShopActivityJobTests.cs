@@ -5,6 +5,7 @@ using ProjectL;
 using ProjectL.Network;
 using UnityEngine;
 using Xunit;
+using static TestGame;
 
 // The store's card bags and the main screen's quick buys, the first charge, month card, coupon, seven days, the
 // times target, the notice, the activity panel's kinds and the age: each from MainScene's own buttons, the request
@@ -66,12 +67,6 @@ public class ShopActivityJobTests : System.IDisposable
 		return new m.ItemConfig { ID = id, Name = name, GemAttributeBonus = "1:0", ItemType = 5 };
 	}
 
-	// A tap on one of MainScene's buttons (NavBtn<n>, SkillBtn<n>).
-	static void Tap(string button)
-	{
-		UICamera.Click(UIMain.Instance.transform.Find(button).gameObject);
-	}
-
 	// The request the client sent (running frames until it comes).
 	ProtoMessage Sent(Protocal id)
 	{
@@ -93,11 +88,6 @@ public class ShopActivityJobTests : System.IDisposable
 	{
 		server.Send(MessageType.S2C_HUMAN_DIAMOND_CHANGE, new IntValueProto { value = value });
 		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.Diamond == value; }, 100));
-	}
-
-	static bool Shows(string text)
-	{
-		return Engine.RunUntil(delegate { return Player.Game.ScreenText().Contains(text); }, 1000);
 	}
 
 	// The day's stamina (the boss challenge) as the server keeps it: bought times used of the VIP level's.

@@ -5,6 +5,7 @@ using ProjectL;
 using ProjectL.Network;
 using UnityEngine;
 using Xunit;
+using static TestGame;
 
 // In-game jobs after the start: the store, recharge, daily tasks (vitality) and achievements. Each boots to
 // MainScene with the server stand-in, which then sends the screen's list and answers the request the tap sends.
@@ -87,12 +88,6 @@ public class ShopTaskJobTests : System.IDisposable
 	static List<SecretShopItemProp> ShopGoods()
 	{
 		return Props<SecretShopItemProp>(UIMain.Instance.theSecretShopPanel.theSecretShopItemRoot);
-	}
-
-	// A tap on one of MainScene's buttons (NavBtn<n>, SkillBtn<n>).
-	static void Tap(string button)
-	{
-		UICamera.Click(UIMain.Instance.transform.Find(button).gameObject);
 	}
 
 	static AchievementItemProto Achievement(int id, string desc, bool achieved, int nextId, bool isRoot)

@@ -4,6 +4,7 @@ using lanmetia;
 using ProjectL.Network;
 using UnityEngine;
 using Xunit;
+using static TestGame;
 
 // The social jobs (issue 20) from MainScene as the player builds it: the guild one belongs to, its altar, shop and
 // boss, the friends' lists, the chat channels, the player's info and the settings.
@@ -58,8 +59,8 @@ public class SocialJobTests
 		GuildConfigManager.Init();
 		if (!RechargeConfigManager.vipConfigDic.ContainsKey(0))
 			RechargeConfigManager.Init();
-		HeroJobTests.ReloadBattleTables();
-		HeroJobTests.Reload(PlayerEXPConfigManager.Init, PlayerEXPConfigManager.expConfigDic, PlayerEXPConfigManager.rebornConfigDic, PlayerEXPConfigManager.levelRaiseConfigDic, PlayerEXPConfigManager.expDecayConfigDic);
+		TestGame.ReloadBattleTables();
+		TestGame.Reload(PlayerEXPConfigManager.Init, PlayerEXPConfigManager.expConfigDic, PlayerEXPConfigManager.rebornConfigDic, PlayerEXPConfigManager.levelRaiseConfigDic, PlayerEXPConfigManager.expDecayConfigDic);
 		if (BossConfigManager.GetBossConfig(601).name == null)
 			BossConfigManager.Init();
 		if (ProfixConfigManager.GetProfixConfig(0).prefixHPMultiplier == 0)
@@ -81,11 +82,6 @@ public class SocialJobTests
 		ProjectL.ProtoMessage msg = null;
 		Assert.True(Engine.RunUntil(delegate { return (msg = server.WaitFor((int)id, 5)) != null; }, frames));
 		return msg;
-	}
-
-	static void Tap(string button)
-	{
-		UICamera.Click(UIMain.Instance.transform.Find(button).gameObject);
 	}
 
 	static BriefPlayerProto Friend(int id, string name)

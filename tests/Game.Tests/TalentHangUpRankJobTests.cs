@@ -5,6 +5,7 @@ using ProjectL;
 using ProjectL.Network;
 using UnityEngine;
 using Xunit;
+using static TestGame;
 
 // In-game jobs after the start: the rank list, the hang-up and talents. Each boots to MainScene with the server
 // stand-in, which sends the screen's values and answers the request the screen sends.
@@ -25,9 +26,9 @@ public class TalentHangUpRankJobTests : System.IDisposable
 		server = TestGame.Start(dir, "ranker");
 		// GameMain reads the tables once a process: where another test's GameMain came first, read these again
 		TalentConfigManger.totalTalentConfigNum = 0;
-		HeroJobTests.Reload(TalentConfigManger.Init, TalentConfigManger.talentConfigDic, TalentConfigManger.talentLevelConfigDic, TalentConfigManger.talentLevelUpToNeedHowMuchTalentPtList, TalentConfigManger.talentCreateConfigDic);
-		HeroJobTests.ReloadBattleTables();
-		HeroJobTests.Reload(PlayerEXPConfigManager.Init, PlayerEXPConfigManager.expConfigDic, PlayerEXPConfigManager.rebornConfigDic, PlayerEXPConfigManager.levelRaiseConfigDic, PlayerEXPConfigManager.expDecayConfigDic);	// the player's screen's
+		TestGame.Reload(TalentConfigManger.Init, TalentConfigManger.talentConfigDic, TalentConfigManger.talentLevelConfigDic, TalentConfigManger.talentLevelUpToNeedHowMuchTalentPtList, TalentConfigManger.talentCreateConfigDic);
+		TestGame.ReloadBattleTables();
+		TestGame.Reload(PlayerEXPConfigManager.Init, PlayerEXPConfigManager.expConfigDic, PlayerEXPConfigManager.rebornConfigDic, PlayerEXPConfigManager.levelRaiseConfigDic, PlayerEXPConfigManager.expDecayConfigDic);	// the player's screen's
 		Assert.True(Player.User.EnterGame("小榜", 600));
 	}
 
@@ -115,13 +116,6 @@ public class TalentHangUpRankJobTests : System.IDisposable
 		main.thePopUpPanel.OnConfirmBtnClicked();
 		Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.需要充值_钻石), 4), main.theVIPHoneyTrapPanel.contentLabel.text);
 		Assert.Null(server.WaitFor((int)Protocal.C2S_HANGUP_RECEIVE, 200));
-	}
-
-	static ProtoMessage Sent(StandInServer server, Protocal id)
-	{
-		ProtoMessage sent = null;
-		Assert.True(Engine.RunUntil(delegate { return (sent = server.WaitFor((int)id, 0)) != null; }, 300));
-		return sent;
 	}
 
 	// The talent page from the player's screen (its talent button, unlocked by the server): the points the server

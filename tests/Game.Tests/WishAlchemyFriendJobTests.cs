@@ -4,6 +4,7 @@ using lanmetia;
 using ProjectL.Network;
 using UnityEngine;
 using Xunit;
+using static TestGame;
 
 // In-game jobs (issue 10): the wish, alchemy and friends, from MainScene as the start reaches it, through the
 // socket, NetReceiver, the handlers and the screens.
@@ -172,7 +173,7 @@ public class WishAlchemyFriendJobTests
 	// Taps the main screen's friends button; gives the friends screen turned to its tab for asking a player.
 	static FriendPanel OpenFriendsApplyTab()
 	{
-		UICamera.Click(UIMain.Instance.transform.Find("SkillBtn14").gameObject);
+		Tap("SkillBtn14");
 		FriendPanel panel = UIMain.Instance.theFriendPanel;
 		Assert.True(panel.gameObject.activeSelf);
 		UICamera.Click(panel.ToggleList[2].gameObject);
