@@ -28,9 +28,9 @@ namespace Player
 
 			// the draws' reward slots fly in one after the other; each tells its root at the end of its flight
 			ShopRewardRoot shop = main.theShopPanel.shopRewardRoot;
-			shop.shopRewardItems = RewardSlots(shop.gameObject, shop.shopRewardItems);
+			RewardSlots(shop.shopRewardItems);
 			TimeLimitAwesomeHeroDrawCardRewardRoot heroDraw = main.theActivityPanel.theTimeLimitAwesomeHeroActivity.theDrawCardRewardRoot;
-			heroDraw.shopRewardItems = RewardSlots(heroDraw.gameObject, heroDraw.shopRewardItems);
+			RewardSlots(heroDraw.shopRewardItems);
 
 			// the black marketeer's hammers: the blow lands at the end of the swing
 			foreach (BlackMarketeerRewardItemProp pot in main.theBlackMarketeerPanel.theRewardPropRoot.blackMarketeerRewardItemPropList)
@@ -63,22 +63,14 @@ namespace Player
 			Clip(template, "AttributeChangeAnimation", 1.5f, "OnNextLine", 0.5f, "OnAnimationFinished", 1.5f);
 		}
 
-		// The reward slots with their clips (11 where the shop's part left none: the single draw's slot 0, the ten draws' 1..10).
-		static ShopRewardItem[] RewardSlots(GameObject root, ShopRewardItem[] items)
+		// The reward slots (Scenes.ShopActivity.cs) with their clips and the receiver of their end.
+		static void RewardSlots(ShopRewardItem[] items)
 		{
-			if (items.Length == 0)
-			{
-				items = new ShopRewardItem[11];
-				for (int i = 0; i < items.Length; i++)
-					items[i] = Child(root).AddComponent<ShopRewardItem>();
-			}
 			foreach (ShopRewardItem item in items)
 			{
-				if (item.GetComponent<ShopRewardItemAnimationFinished>() == null)
-					item.gameObject.AddComponent<ShopRewardItemAnimationFinished>();
+				item.gameObject.AddComponent<ShopRewardItemAnimationFinished>();
 				Clip(item.gameObject, "ShopRewardItemFly", 1f, "OnAnimationFinished", 1f);
 			}
-			return items;
 		}
 
 		// Gives go an Animation holding one clip of the given length whose events are (method name, time) pairs.

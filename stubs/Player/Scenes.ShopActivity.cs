@@ -26,7 +26,7 @@ namespace Player
 				}
 			}
 			ShopRewardRoot rewards = shop.shopRewardRoot;
-			rewards.shopRewardItems = ShopActivityDrawRewards(rewards.rewardRoot);
+			rewards.shopRewardItems = Parts<ShopRewardItem>(rewards.rewardRoot.transform, "ShopRewardItem", 11);	// [0] a single draw's, [1..10] a ten-draw's
 			rewards.gameObject.SetActive(false);
 
 			// the recharge screen's three month cards: each one's last day hidden until the server says it is held
@@ -55,7 +55,7 @@ namespace Player
 
 			// the awesome hero's draw rewards, as the store's
 			TimeLimitAwesomeHeroDrawCardRewardRoot heroRewards = main.theActivityPanel.theTimeLimitAwesomeHeroActivity.theDrawCardRewardRoot;
-			heroRewards.shopRewardItems = ShopActivityDrawRewards(heroRewards.rewardRoot);
+			heroRewards.shopRewardItems = Parts<ShopRewardItem>(heroRewards.rewardRoot.transform, "ShopRewardItem", 11);
 			heroRewards.gameObject.SetActive(false);
 
 			// the wheel of fortune: its six slots (sixty degrees each)
@@ -75,15 +75,6 @@ namespace Player
 			NewCubeActivityPanel cube = main.theActivityPanel.theNewCubeActivity;
 			cube.cubeDigitLabels = Parts<UILabel>(cube, "DigitLabel", 7);
 			cube.cubeDigitsKai = ShopActivityCubeDigits(cube.gameObject);
-		}
-
-		// A draw's rewards: [0] shows a single draw, [1..10] a ten-draw; each flies in by its animation.
-		static ShopRewardItem[] ShopActivityDrawRewards(GameObject root)
-		{
-			ShopRewardItem[] items = Parts<ShopRewardItem>(root.transform, "ShopRewardItem", 11);
-			foreach (ShopRewardItem item in items)
-				item.gameObject.AddComponent<Animation>();
-			return items;
 		}
 
 		// A cube's seven digits, each spinning in a scroll column of its own over its ten numbers.
