@@ -451,7 +451,7 @@ public class EquipmentJobTests
 			Assert.True(enchant.alreadySelectedEquipmentRoot.activeSelf);
 			Assert.True(enchant.enchantProps[0].highLightGO.activeSelf);
 			Assert.True(enchant.enchantProps[1].lockedMark.activeSelf);	// the second slot needs rank 4
-			string before = enchant.enchantProps[0].descriptionLabel.text;
+			Assert.StartsWith("[FFD995]" + LSCManager.GetLS(LSInfo.生命) + "  [FFFFFF]+10%\n[808080](", enchant.enchantProps[0].descriptionLabel.text);
 
 			enchant.OnChangeBtnClicked();
 			WeaponEnchantRefreshRequestProto change = StandInServer.Read<WeaponEnchantRefreshRequestProto>(Sent(server, Protocal.C2S_WEAPONENCHANT_REFRESH));
@@ -463,7 +463,7 @@ public class EquipmentJobTests
 			Assert.True(Engine.RunUntil(delegate { return enchant.afterChangeRoot.activeSelf; }, 300));
 			Assert.True(enchant.enchantProps[0].ArrowRoot.activeSelf);
 			string offered = enchant.enchantProps[0].newDescriptionLabel.text;
-			Assert.NotEqual(before, offered);
+			Assert.Equal("[FFD995]" + LSCManager.GetLS(LSInfo.攻击) + "  [FFFFFF]+30%\n", offered);
 
 			enchant.OnAcceptChangeBtnClicked();
 			Assert.Equal(2, StandInServer.Read<WeaponEnchantRefreshRequestProto>(Sent(server, Protocal.C2S_WEAPONENCHANT_REFRESH)).type);

@@ -38,8 +38,8 @@ public class C_WeaponEnchantInfo
 	public string GetChineseString()
 	{
 		BonusBattleInfo bonus = new BonusBattleInfo();
-		bonus.AddAttributePercentageUP(type, value);
-		return bonus.GetChineseString();
+		bonus.AddAttributePercentageUP(type, value * 100f);
+		return bonus.GetPercentageUpChineseString();
 	}
 }
 
