@@ -142,9 +142,16 @@ public class ShopTaskJobTests : System.IDisposable
 		return new RefreshItemProto { id = id, itemId = 10, type = 10, num = 1000, costType = 1, cost = cost, isSold = sold };
 	}
 
-	// The store with 100 diamonds to spend, showing a 50-diamond good, a sold one and a 500-diamond one.
+	// The store, opened by its main button (the secret shop, store 2), with 100 diamonds to spend, showing a
+	// 50-diamond good, a sold one and a 500-diamond one.
 	void OpenStore()
 	{
+		FunctionLockChangeProto unlock = new FunctionLockChangeProto();
+		unlock.functions.Add(new IntBoolProto { intValue = Function_TypeName.神秘洞穴, boolValue = true });
+		server.Send(MessageType.S2C_FUNCTION_LOCK_CHANGE, unlock);
+		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.functionUnlock.targetFunctionIDIsUnlocked(Function_TypeName.神秘洞穴); }, 300));
+		Tap("SkillBtn7");
+		Assert.Equal(2, StandInServer.Read<StoreRefreshRequestProto>(Sent(Protocal.C2S_SECRETSTORE_REFRESH)).storeId);
 		server.Send(MessageType.S2C_HUMAN_DIAMOND_CHANGE, new IntValueProto { value = 100 });
 		StoreRefreshResponseProto goods = new StoreRefreshResponseProto { result = 0, storeId = 2 };
 		goods.item.Add(Goods(1, 50, false));

@@ -1,4 +1,4 @@
 public enum RefreshType
 {
-	调息,
+	调息 = 2,	//神秘商店 (SecretShopPanel.SecretShopType.SecretShop)
 }
