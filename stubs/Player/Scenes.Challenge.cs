@@ -13,11 +13,26 @@ namespace Player
 			overServer.battleTimeLabels = new UILabel[2];
 			for (int i = 0; i < overServer.battleTimeLabels.Length; i++)
 				overServer.battleTimeLabels[i] = Child(overServer.gameObject).AddComponent<UILabel>();
-			// the peak arena's tabs: one for each part it opens (opponents, trial, rank, shop, reward)
+			// the peak arena's tabs: one for each part it opens (opponents, trial, rank, shop, reward), named as
+			// OnToggleClick reads them, each handing it itself; the rank, shop and reward lists' row templates
 			PeakArenaPanel peakArena = main.thePeakArenaPanel;
 			peakArena.ToggleList = new System.Collections.Generic.List<UIToggle>();
-			for (int i = 0; i < 5; i++)
-				peakArena.ToggleList.Add(Child(peakArena.gameObject).AddComponent<UIToggle>());
+			for (int i = 1; i <= 5; i++)
+			{
+				UIToggle toggle = Element<UIToggle>(peakArena, "item" + i);
+				toggle.group = 15;
+				toggle.onChange.Add(new EventDelegate(delegate { peakArena.OnToggleClick(toggle); }));
+				peakArena.ToggleList.Add(toggle);
+			}
+			// (a shop row's goods: what is bought, then its one or two prices, each price's count beside it)
+			PeakShopItem shopRow = Element<PeakShopItem>(peakArena, "PeakShopItem");
+			shopRow.rewardGeneralItems = Parts<GeneralItem>(shopRow, "Item", 3);
+			shopRow.exchangeItemCountLabel = Parts<UILabel>(shopRow, "Count", 2);
+			peakArena.ItemPrefabList.Add(Element<PeakRankItem>(peakArena, "PeakRankItem").gameObject);
+			peakArena.ItemPrefabList.Add(shopRow.gameObject);
+			peakArena.ItemPrefabList.Add(Element<PeakRewardItem>(peakArena, "PeakRewardItem").gameObject);
+			foreach (GameObject template in peakArena.ItemPrefabList)
+				template.SetActive(false);
 			// the peak arena's three opponents (the server's instanId 1..3): each a tap area named as
 			// PeakArenaOpponent.OnOpponentClick tells them apart, with its name, points, server, portrait, border and mark
 			PeakArenaOpponent opponents = peakArena.opponentPanel;

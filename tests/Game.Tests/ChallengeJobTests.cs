@@ -690,6 +690,50 @@ public class ChallengeJobTests
 			server.Send(MessageType.S2C_PEAK_ARENA_ENTER, new EnterPeakArenaProto { paInfo = new PeakArenaInfoProto { totalChallengeTimes = 5, totalBuyTimes = 2, curSeasonEndTime = GameTimeManager.instance.Local_MS + 86400000, totalPlayerNum = 100, playerInfo = player }, bossProto = new PAChallengeBossProto { killerName = "" } });
 			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.RecentUISTate == UIState.PeakArenaState; }, 300));
 			Assert.Equal("Cleo", UIMain.Instance.thePeakArenaPanel.opponentPanel.OpponentNameList[2].text);
+
+			// the shop tab asks for the peak arena again and lists its goods: a potion for 300 of the 500 warrior gold
+			// (item 29); bought, the request and the server's answer: none left
+			TestGame.Save(Engine.ResourcesPath, "ItemConfig", new List<m.ItemConfig> { new m.ItemConfig { ID = 100, Name = "Potion", ItemType = 5, GemAttributeBonus = "1:0" } });
+			Reload(ItemConfigManager.Init, ItemConfigManager.itemConfigDic, ItemConfigManager.itemConfigList, ItemConfigManager.accessConfigDic);
+			PeakArenaPanel peakArena = UIMain.Instance.thePeakArenaPanel;
+			server.Send(MessageType.S2C_ITEM_NUM_CHANGE, new VariableValueProto { id = 29, value = 500 });
+			lock (server.Received)
+				server.Received.Clear();
+			UICamera.Click(peakArena.transform.Find("item4").gameObject);
+			Sent(server, Protocal.C2S_PEAK_ARENA_ENTER);
+			ShopInfoProto potion = new ShopInfoProto { id = 7, totalNum = 1, needGrade = 1 };
+			potion.target.Add(new ActivityItemProto { type = 5, id = 100, num = 1 });
+			potion.source.Add(new ActivityItemProto { type = 5, id = 29, num = 300 });
+			player.shop.Add(potion);
+			player.rewardList.Add(new PARewardProto { id = 3, type = 1, reachNum = 2, totalNum = 5 });
+			server.Send(MessageType.S2C_PEAK_ARENA_ENTER, new EnterPeakArenaProto { paInfo = new PeakArenaInfoProto { totalChallengeTimes = 5, totalBuyTimes = 2, curSeasonEndTime = GameTimeManager.instance.Local_MS + 86400000, totalPlayerNum = 100, playerInfo = player }, bossProto = new PAChallengeBossProto { killerName = "" } });
+			Assert.True(Shows("500/300"));
+			PeakShopItem good = peakArena.uiTable.transform.Find("0").GetComponent<PeakShopItem>();
+			Assert.Equal("Potion", good.rewardGeneralItems[0].nameLabel.text);
+			good.OnClaimRewardBtnClicked();
+			Assert.Equal(7, StandInServer.Read<IntValueProto>(Sent(server, Protocal.C2S_PA_SHOP_BUY)).value);
+			server.Send(MessageType.S2C_PA_SHOP_BUY, new PAShopBuyResponseProto { result = 0 });
+			Assert.True(Engine.RunUntil(delegate { return good.claimedMark.activeSelf; }, 300));
+			Assert.EndsWith("0/1", good.progressLabel.text);
+
+			// the rank tab: the server's peak arena ranking (rank type 11), the player 8th of 100
+			UICamera.Click(peakArena.transform.Find("item3").gameObject);
+			Assert.Equal(11, StandInServer.Read<RankListRequestProto>(Sent(server, Protocal.C2S_RANKILIST)).rankType);
+			RankListResponseProto ranking = new RankListResponseProto { rankType = 11, totalNum = 100 };
+			ranking.detail.Add(new RankListResponseDetailProto { rank = 8, playerId = GameData.Instance.playerInfo.ID, playerName = "小巅", serverId = 1, item = new RewardProto() });
+			ranking.detail.Add(new RankListResponseDetailProto { rank = 1, playerId = 77, playerName = "Ares", serverId = 2, item = new RewardProto() });
+			server.Send(MessageType.S2C_RANKLIST, ranking);
+			Assert.True(Shows("S2. Ares"));
+			Assert.StartsWith("8", peakArena.MyRankNum.text);
+
+			// the reward tab: the peak arena again, its rewards' rows (two of five wins)
+			lock (server.Received)
+				server.Received.Clear();
+			UICamera.Click(peakArena.transform.Find("item5").gameObject);
+			Sent(server, Protocal.C2S_PEAK_ARENA_ENTER);
+			server.Send(MessageType.S2C_PEAK_ARENA_ENTER, new EnterPeakArenaProto { paInfo = new PeakArenaInfoProto { totalChallengeTimes = 5, totalBuyTimes = 2, curSeasonEndTime = GameTimeManager.instance.Local_MS + 86400000, totalPlayerNum = 100, playerInfo = player }, bossProto = new PAChallengeBossProto { killerName = "" } });
+			Assert.True(Shows("2/5"));
+			Assert.True(Shows(LSCManager.GetLS(LSInfo.胜利次数)));
 		}
 		finally
 		{
