@@ -40,6 +40,9 @@ namespace Player
 			// the smelt: a place for each of the six pieces a smelt takes (CheckedItemRecord's "/6")
 			SmeltItemDetail smelt = main.theSmeltPanel.smeltRoot.theSmeltItemDetail;
 			smelt.theSmeltItemInfo = Parts<SmeltItemInfo>(smelt, "SmeltItem", 6);
+			// and the bag's choice of them: its confirm button beside the chosen count, going back to the smelt
+			CheckedItemRecord record = main.thePackagePanel.theCheckedItemRecord;
+			Button(record.choseItemCountRoot, "ConfirmBtn", record.ConfirmClick);
 
 			// the enchant: its four slots (HelperTools.GetRankNeededForTargetEnchantSlot 1..4), each a tappable, animated prop
 			EnchantPanel enchant = main.theEnchantPanel;

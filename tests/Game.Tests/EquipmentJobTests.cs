@@ -370,14 +370,15 @@ public class EquipmentJobTests
 		}
 	}
 
-	// The smelt button opens the smelt; the gems are put in, the smelt goes to the server with them, and what it gives shows.
+	// The smelt button opens the smelt; the gems are put in; the add button's bag chooses two pieces instead, the smelt
+	// goes to the server with them, and what it gives shows.
 	[Fact]
-	public void SmeltingTheChosenGemsGoesToTheServerAndWhatItGivesShows()
+	public void SmeltingTheChosenPiecesGoesToTheServerAndWhatItGivesShows()
 	{
 		try
 		{
 			Unlock(Function_TypeName.熔炼);
-			GiveItems(RedGem, 4);
+			GiveItems(SwordCrack, 5, RedGem, 4);
 			Tap("SkillBtn" + 5);
 			Assert.Equal(UIState.SmeltState, UIMain.Instance.RecentUISTate);
 			SmeltDetail smelt = UIMain.Instance.theSmeltPanel.smeltRoot;
@@ -387,10 +388,23 @@ public class EquipmentJobTests
 			Assert.True(places[0].smeltItemIcon.gameObject.activeSelf);
 			Assert.True(places[1].smeltPlusIconObj.activeSelf);
 
+			smelt.AddSmeltItem();
+			PackagePanel bag = UIMain.Instance.thePackagePanel;
+			CheckedItemRecord record = bag.theCheckedItemRecord;
+			Assert.Equal(LSCManager.GetLS(LSInfo.已选择物品) + " 0/6", record.choseItemCountLabel.text);
+			foreach (GameObject row in bag.customPropList)
+				UICamera.Click(row.GetComponent<PackagePanelItemProp>().theGeneralItem.gameObject);
+			Assert.Equal(LSCManager.GetLS(LSInfo.已选择物品) + " 2/6", record.choseItemCountLabel.text);
+			UICamera.Click(record.choseItemCountRoot.transform.Find("ConfirmBtn").gameObject);
+			Assert.Equal(UIState.SmeltState, UIMain.Instance.RecentUISTate);
+			Assert.Equal("5", places[0].smeltItemCountLabel.text);
+			Assert.Equal("4", places[1].smeltItemCountLabel.text);
+			Assert.True(places[2].smeltPlusIconObj.activeSelf);
+
 			smelt.BeginSmelt();
 			MeltRequestProto request = StandInServer.Read<MeltRequestProto>(Sent(server, Protocal.C2S_MELT_REQUEST));
-			Assert.Equal(RedGem, request.items[0].id);
-			Assert.Equal(4, request.items[0].num);
+			Assert.Equal(new[] { SwordCrack, RedGem }, request.items.ConvertAll(delegate(ItemProto item) { return item.id; }));
+			Assert.Equal(5, request.items[0].num);
 			MeltResponseProto answer = new MeltResponseProto { result = 0 };
 			answer.items.Add(new ItemProto { id = RaiseStone, type = 5, num = 2 });
 			server.Send(MessageType.S2C_BlackSmith_Melt, answer);

@@ -7,6 +7,7 @@ public class PackagePanel : UICustomPropRoot
 	public UIScrollView theScrollView;
 	public UILabel titleLabel;
 	public GameObject emptyMark;
+	public CheckedItemRecord theCheckedItemRecord;	// 熔炼时: 已选择物品的数量与确定按钮
 
 	// 从道具详情使用道具时置为true: 服务器返回后只刷新用掉与得到的道具所在的格子
 	public bool skipNextApplyInfoFromUseItem = false;
@@ -14,11 +15,19 @@ public class PackagePanel : UICustomPropRoot
 	public void ApplyInfo(List<C_Item> inputItemList, bool isSmelt)
 	{
 		titleLabel.text = LSCManager.GetLS(isSmelt ? LSInfo.熔炼 : LSInfo.背包);
+		theCheckedItemRecord.ApplyInfo(isSmelt);
 		List<C_Item> shownItemList = inputItemList.FindAll(item => item.Num > 0);
 		CreateProp(shownItemList.Count);
 		for (int i = 0; i < shownItemList.Count; i++)
 		{
-			customPropList[i].GetComponent<PackagePanelItemProp>().ApplyInfo(shownItemList[i]);
+			PackagePanelItemProp prop = customPropList[i].GetComponent<PackagePanelItemProp>();
+			prop.ApplyInfo(shownItemList[i]);
+			if (isSmelt)
+			{
+				// 熔炼时点击道具选中它, 不弹出道具详情
+				prop.theGeneralItem.skipOnClick = true;
+				UIEventListener.Get(prop.theGeneralItem.gameObject).onClick = prop.OnCheckedForSmelt;
+			}
 		}
 		emptyMark.SetActive(shownItemList.Count == 0);
 		theScrollView.ResetPosition();
