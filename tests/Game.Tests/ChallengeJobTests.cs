@@ -1118,9 +1118,9 @@ public class ChallengeJobTests
 	}
 
 	[Fact]
-	public void TheStageSelectShowsTheBigAndSmallStagesOfThePlayersProgressAndAnOpenedStageEntersItsBattle()
+	public void TheStageSelectShowsThePlayersProgressAndAWonBossFightOpensTheServersNextStageWhichEntersItsBattle()
 	{
-		StandInServer server = Boot("stag", "小关", StageProgress(2, 2), new int[] { 7 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
+		StandInServer server = Boot("stag", "小关", StageProgress(2, 2), new int[] { 7 }, new ChallengeInfoProto { id = 1, totalTimes = 5 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
 		try
 		{
 			Tap("NavBtn6");
@@ -1146,15 +1146,38 @@ public class ChallengeJobTests
 			Assert.True(rows[1].notOpenedMark.activeSelf);
 			Assert.Equal("2", smallStages.theStarRewardPanel.totalStarNumLabel.text);
 
-			// s1's detail: its boss and times; explored, the enter goes to the server and its brief opens the battle
+			// s1's detail: its boss and times; challenged, the server's answer opens the boss's battle
 			UICamera.Click(rows[0].gameObject);
 			LevelSelectSmallLevelDetailPanel detail = smallStages.theSmallLevelDetailPanel;
 			Assert.True(detail.gameObject.activeSelf);
 			Assert.Equal("Ogre", detail.bossNameLabel.text);
 			Assert.Equal("(3/5)", detail.restChallengeTimesLabel.text);
+			detail.OnChallengeBtnClicked();
+			Assert.Equal(11, StandInServer.Read<StageBossBattleBeginProto>(Sent(server, Protocal.C2S_STAGE_BATTLEBOSSBEGIN)).stageId);
+			server.Send(MessageType.S2C_STAGE_BOSS_INFO, new StageBossBattleInfoProto { stageId = 11, rankid = 1, bossId = 10, bossLevel = 1 });
+			Fight(300, true);
+			// the ogre falls: its result closed, the won fight goes to the server, which opens s2 (the boss result's next stage)
+			BattleResultPanel result = BattleManager.Instance.theBattleResultPanel;
+			Assert.True(Engine.RunUntil(delegate { return result.gameObject.activeSelf; }, 600));
+			Engine.Run(90);
+			result.OnMaskClicked();
+			Assert.Equal(1, StandInServer.Read<StageBossBattleFinishProto>(Sent(server, Protocal.C2S_STAGE_BATTLEBOSSEND)).type);
+			server.Send(MessageType.S2C_STAGE_BOSS_RESULT, new StageBossBattleResultProto { rankid = 1, stageId = 11, nextRankId = 1, nextBigStageId = 1, nextStageId = 12, stageTimes = 3, star = 3, maxStar = 3 });
+			Assert.True(Engine.RunUntil(delegate { return Engine.LoadedLevelName == "MainScene" && UIMain.Instance.RecentUISTate == UIState.SmallStageLevelSelectState; }, 300));
+			// the black screen of the way back fades before the user goes on
+			Engine.Run(30);
+
+			// back on the forest's small stages, s2 is opened: its tap shows its detail, explored its brief opens the battle
+			smallStages = UIMain.Instance.theSmallLevelSelectPanel;
+			rows = Rows(smallStages);
+			Assert.False(rows[1].notOpenedMark.activeSelf);
+			UICamera.Click(rows[1].gameObject);
+			detail = smallStages.theSmallLevelDetailPanel;
+			Assert.True(detail.gameObject.activeSelf);
+			Assert.Equal("(5/5)", detail.restChallengeTimesLabel.text);
 			detail.OnExploreBtnClicked();
-			Assert.Equal(11, StandInServer.Read<EnterStageProto>(Sent(server, Protocal.C2S_STAGE_ENTER)).stageId);
-			server.Send(MessageType.S2C_STAGE_BRIEF_STATE, new NormalStageBriefProto { currentStageId = 11, rankid = 1, level = 1, detail = { new NormalStageDetailProto { enemyId = 1, enemyLevel = 1, gold = 10, exp = 5 } } });
+			Assert.Equal(12, StandInServer.Read<EnterStageProto>(Sent(server, Protocal.C2S_STAGE_ENTER)).stageId);
+			server.Send(MessageType.S2C_STAGE_BRIEF_STATE, new NormalStageBriefProto { currentStageId = 12, rankid = 1, level = 1, detail = { new NormalStageDetailProto { enemyId = 1, enemyLevel = 1, gold = 10, exp = 5 } } });
 			Assert.True(Engine.RunUntil(delegate { return BattleManager.Instance != null && !BattleManager.Instance.IsPause(); }, 300));
 			Assert.Equal("Stage005", Engine.LoadedLevelName);
 		}

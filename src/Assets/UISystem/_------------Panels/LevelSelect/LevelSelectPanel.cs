@@ -58,9 +58,9 @@ public class LevelSelectPanel : MonoBehaviour
 		{
 			StageConfigManager.SmallStageConfig smallStageConfig = StageConfigManager.GetSmallStageConfig(bigStageConfig.containingSmallStageList[i]);
 			int longID = HelperTools.CalculateNormalStageOpenInfoLongID(difficultyID, bigStageID, smallStageConfig.ID);
-			bool isOpened = GameData.Instance.playerInfo.bossIroIroInfo.IsTargetLongIDOpend(longID);
+			bool isOpened = GameData.Instance.playerInfo.normalStageInfo.IsTargetLongIDOpend(longID);
 			C_BossIroIroInfoOfTargetSmallStage bossInfo = isOpened ? bigStageInfo.GetInfo(smallStageConfig.ID) : new C_BossIroIroInfoOfTargetSmallStage(smallStageConfig.ID);
-			levelItemList[i].Init(smallStageConfig, difficultyID, isOpened, GameData.Instance.playerInfo.bossIroIroInfo.IsTargetLongIDStageBossUnlocked(longID), bossInfo.star > 0, bossInfo);
+			levelItemList[i].Init(smallStageConfig, difficultyID, isOpened, GameData.Instance.playerInfo.normalStageInfo.IsTargetLongIDStageBossUnlocked(longID), GameData.Instance.playerInfo.normalStageInfo.IsTargetLongIDStageBossFighted(longID), bossInfo);
 		}
 		theStarRewardPanel.ApplyInfo(bigStageInfo);
 	}
