@@ -352,6 +352,9 @@ public class ChallengeJobTests
 			UIMain.Instance.thePopUpPanel.OnConfirmBtnClicked();
 			Assert.Equal(3, StandInServer.Read<BuyTimesRequestProto>(Sent(server, Protocal.C2S_BUY_TIMES)).type);
 			Assert.Null(server.WaitFor((int)Protocal.C2S_BEGIN_SECRETPLACE_FIGHT, 0));
+			// the time bought, the challenge that waited on it goes out
+			server.Send(MessageType.S2C_BUY_TIMES, new BuyTimesResponseProto { result = 0, type = 3, battleTimes = 4, buyTimes = 3 });
+			Sent(server, Protocal.C2S_BEGIN_SECRETPLACE_FIGHT);
 
 			TapChallenge(5);
 			UIMain.Instance.theGoblinsTreasuresPanel.BeganFightingClick();

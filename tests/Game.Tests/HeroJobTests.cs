@@ -347,6 +347,10 @@ public class HeroJobTests : System.IDisposable
 		AssertNothingSent(server, Protocal.C2S_HUMAN_REBORN);
 		main.thePopUpPanel.OnConfirmBtnClicked();
 		Assert.Equal(10, StandInServer.Read<IntValueProto>(Sent(server, Protocal.C2S_BUY_TIMES)).value);
+		// the 50 stones bought show on the reborn screen
+		Items(RebornStone, 50);
+		server.Send(MessageType.S2C_BUY_TIMES, new BuyTimesResponseProto { result = 0, type = 10, battleTimes = 0, buyTimes = 1 });
+		Assert.True(Engine.RunUntil(delegate { return panel.firstIngrediantNumLabel.text == "50/1"; }, 300));
 	}
 
 	// Awakening from the strengthen screen (its awake button, unlocked by the server): the next awakening's power,

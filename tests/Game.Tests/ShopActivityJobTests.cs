@@ -169,8 +169,14 @@ public class ShopActivityJobTests : System.IDisposable
 		stamina.OnBuyStaminaBtnClicked();
 		Assert.Equal(1, StandInServer.Read<BuyTimesRequestProto>(Sent(Protocal.C2S_BUY_TIMES)).type);
 		Assert.False(stamina.gameObject.activeSelf);
+		// the answer's Debug output, as the player prints it: the buy's answer runs to its end, no exception
+		string log = "";
+		System.Action<string> print = delegate(string line) { log += line + "\n"; };
+		Engine.Log += print;
 		server.Send(MessageType.S2C_BUY_TIMES, new BuyTimesResponseProto { result = 0, type = 1, battleTimes = 5, buyTimes = 1 });
 		Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.bossBattleChallengeInfo.battleTimes == 5; }, 300));
+		Engine.Log -= print;
+		Assert.DoesNotContain("Exception", log);
 		Assert.False(UIMain.Instance.waitingServerPanel.activeSelf);
 
 		UIMain.Instance.PopUpBuyExpBook();

@@ -67,7 +67,7 @@ public class LevelSelectSmallLevelDetailPanel : UIBasePopUpPanel
 
 	public void Refresh()
 	{
-		ApplyInfo(rankIDCache, smallStageIDCache, isInLevelSelectPanelCache, isSpecialVersionCache);
+		Refresh(isInLevelSelectPanelCache);
 	}
 
 	public void Refresh(bool isInLevelSelectPanel)
