@@ -176,7 +176,6 @@ public partial class ClientClass
         result.OpenedStageList.AddRange(proto.openedStageList.values);
         result.PvPDailyRewardGotten.AddRange(proto.pvpDailyRewardGotten.values);
 
-        result.OpenedStageList.AddRange(proto.openedStageList.values);
         result.RewardGottenList.AddRange(proto.rewardGottenList.values);
 
         for(int i = 0;i < proto.stageIdExploreNum.Count;++i)
