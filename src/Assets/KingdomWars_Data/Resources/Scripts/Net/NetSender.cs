@@ -1822,12 +1822,12 @@ public class NetSender
     public void SendResetGriftOfRivals()
     {
         UnityEngine.Debug.Log( "C2S_RESET_GREATESP" );
-        ProjectL.Network.Client.Instance.Send( new ProjectL.ProtoMessage( ( int )ProjectL.Network.Protocal.C2S_GAMBLESTONE , new System.IO.MemoryStream() ) );
+        ProjectL.Network.Client.Instance.Send( new ProjectL.ProtoMessage( ( int )ProjectL.Network.Protocal.C2S_RESET_GREATESP , new System.IO.MemoryStream() ) );
     }
     public void SendBattleGriftOfRivals()
     {
         UnityEngine.Debug.Log( "C2S_BATTLE_GREATESP" );
-        ProjectL.Network.Client.Instance.Send( new ProjectL.ProtoMessage( ( int )ProjectL.Network.Protocal.C2S_GAMBLESTONE , new System.IO.MemoryStream() ) );
+        ProjectL.Network.Client.Instance.Send( new ProjectL.ProtoMessage( ( int )ProjectL.Network.Protocal.C2S_BATTLE_GREATESP , new System.IO.MemoryStream() ) );
     }
     #endregion
     //铸造师一键拆解
