@@ -114,10 +114,20 @@ public class CharacterPrefabManager : MonoBehaviour
 	{
 		if(monsterID<nameList.Count)
 		{
-			return GetCharacterPrefab (nameList[monsterID]);
+			return GetCharacterPrefabByKey (nameList[monsterID]);
 		}
 		Debug.LogWarning("OutOfRange");
-		return GetCharacterPrefab (nameList[nameList.Count-1]);
+		return GetCharacterPrefabByKey (nameList[nameList.Count-1]);
+	}
+
+	private CharacterPrefabInfoSet GetCharacterPrefabByKey(string keyName)
+	{
+		CharacterPrefabInfoSet result = new CharacterPrefabInfoSet();
+		recentOperatingCharacterPrefabName = keyName;
+		nameGODic[keyName].SetActive(true);
+		result.targetCharacterPrefab = nameGODic[keyName];
+		result.loaclScale = nameLocalScaleDic[keyName];
+		return result;
 	}
 
 	public CharacterPrefabInfoSet GetCharacterPrefab(string targetCharacterPrefabName)
