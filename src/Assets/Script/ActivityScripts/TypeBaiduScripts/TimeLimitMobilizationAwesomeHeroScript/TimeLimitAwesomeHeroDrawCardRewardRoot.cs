@@ -284,8 +284,11 @@ public class TimeLimitAwesomeHeroDrawCardRewardRoot : MonoBehaviour
             itemTmp.Num = 1;
             itemTmp.ItemID = EquipmentConfigManger.GetEquipmentConfigForTargetCrack(inputItem.ItemID).ID;
 
-            retinueEntireCardPropList[0].SetActive(true);
-            retinueEntireCardPropList[0].GetComponent<GetEntireEquipOrRetinuePanel>().ApplyInfo(itemTmp,true);
+            if (retinueEntireCardPropList.Count > 0)
+            {
+                retinueEntireCardPropList[0].SetActive(true);
+                retinueEntireCardPropList[0].GetComponent<GetEntireEquipOrRetinuePanel>().ApplyInfo(itemTmp,true);
+            }
         }
         else if (inputItem.type == (int)C_Item.ItemType.CRACK)
         {
@@ -294,8 +297,11 @@ public class TimeLimitAwesomeHeroDrawCardRewardRoot : MonoBehaviour
             itemTmp.Num = 1;
             itemTmp.ItemID = RetinueConfigManger.GetRetinueConfigForTargetCrack(inputItem.ItemID).ID;
 
-            retinueEntireCardPropList[0].SetActive(true);
-            retinueEntireCardPropList[0].GetComponent<GetEntireEquipOrRetinuePanel>().ApplyInfo(itemTmp, true);
+            if (retinueEntireCardPropList.Count > 0)
+            {
+                retinueEntireCardPropList[0].SetActive(true);
+                retinueEntireCardPropList[0].GetComponent<GetEntireEquipOrRetinuePanel>().ApplyInfo(itemTmp, true);
+            }
 
         }
     }
