@@ -33,7 +33,7 @@ public class PackageItemDetail : MonoBehaviour
             {
                 GameObject itemObj = GameObject.Instantiate(itemPropTemplate) as GameObject;
                 itemObj.transform.parent = itemPropParent.transform;
-                itemObj.transform.localPosition = new Vector3(-360 + 140 * (i % 5), 170 - 140 * (i / 5), 0);
+                itemObj.transform.localPosition = new Vector3(-360 + 140 * (recentItemPropList.Count % 5), 170 - 140 * (recentItemPropList.Count / 5), 0);
                 itemObj.transform.localScale = new Vector3(1, 1, 1);
                 itemObj.transform.localRotation = Quaternion.identity;
                 PackagePanelItemProp propInfo = itemObj.GetComponent<PackagePanelItemProp>();
