@@ -316,7 +316,7 @@ public class RelicDetailPopUp : UIBasePopUpPanel
         {
             if (inputRelic.relatedRetinueID > 0)
             {
-                if (inputRelic != null)
+                if (targetRetinue != null)
                 {
                     ShowBtn(relicEnhanceBtn, relicEquipBtn);
                 }
@@ -327,7 +327,7 @@ public class RelicDetailPopUp : UIBasePopUpPanel
             }
             else
             {
-                if (inputRelic != null)
+                if (targetRetinue != null)
                 {
                     ShowBtn(relicEnhanceBtn, relicDisposeBtn, relicEquipBtn);
                 }
