@@ -359,6 +359,7 @@ public class PeakArenaPanel : MonoBehaviour
             else if (a.Type == REWARD_ITEM_TYPE.PeakGold)
             {
                 stoneRefreshed = true;
+                MyReward2Root.SetActive(true);
                 MyReward2Num.text = a.Num.ToString();
             }
         }
