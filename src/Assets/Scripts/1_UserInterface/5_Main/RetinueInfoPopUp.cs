@@ -37,7 +37,7 @@ public class RetinueInfoPopUp : UIBasePopUpPanel
         formationID = formationid;
         action = act;
         peakType = true;
-        ApplyInfo(targetRetinue);
+        ShowInfo(targetRetinue);
     }
 
 
@@ -46,6 +46,13 @@ public class RetinueInfoPopUp : UIBasePopUpPanel
     /// </summary>
     /// <param name="targetRetinue"></param>
     public void ApplyInfo(C_Retinue targetRetinue)
+    {
+        peakType = false;
+        action = null;
+        ShowInfo(targetRetinue);
+    }
+
+    private void ShowInfo(C_Retinue targetRetinue)
     {
         var unlocked = GameData.Instance.functionUnlock.targetFunctionIDIsUnlocked((int)LockFunctionInfo.巅峰系统);
         targetRetinueCache = targetRetinue;
