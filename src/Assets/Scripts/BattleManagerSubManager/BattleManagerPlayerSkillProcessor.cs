@@ -189,7 +189,7 @@ public static class BattleManagerPlayerSkillProcessor
                     BuffManager.Instance.AddBuff(selfBuffConfig.buffID, selfBuffConfig.buffName, selfBuffStruct.buffDurationInSecond, selfBuffStruct.buffValue);
                 }
 
-                if (selfBuffConfig.multiStrikeLevel > 0 ||
+                else if (selfBuffConfig.multiStrikeLevel > 0 ||
                     selfBuffConfig.assistantAttackLevel > 0 ||
                     selfBuffConfig.blessingLevel > 0 ||
                     selfBuffConfig.resistanceLevel > 0 ||
