@@ -207,7 +207,10 @@ public class ClickDamageEffectManager : MonoBehaviour
     public void ClearClickDamageEffectPool()
     {
         for (int i = 0; i < clickDamageEffectPool.Count; i++)
+        {
             clickDamageEffectPool[i].gameObject.SetActive(false);
+            clickDamageEffectPool[i].inAnimation = false;
+        }
 
         List<GameObject> getItemEffectList = new List<GameObject>();
         for (int i = 0; i < getItemEffectRoot.childCount; i++)
