@@ -167,11 +167,6 @@ public class SkillParticleConfigManager : ProtoBase
                 }
             }
 
-            for (int i = 0; i < SkillParticlesConfig.Length; i++)
-            {
-                SKILL_PARTICLE skillP = BuildSkill_Particle(SkillParticlesConfig[i]);
-                SkillParticleDict.Add(skillP.skillID, skillP);
-            }
         }
 
         if (SingleParticleConfig != null)
@@ -190,6 +185,15 @@ public class SkillParticleConfigManager : ProtoBase
             {
                 PARTICLE_DATA data = new PARTICLE_DATA(SingleParticleConfig[i]);
                 particleDataDict.Add(data.id, data);
+            }
+        }
+
+        if (SkillParticlesConfig != null)
+        {
+            for (int i = 0; i < SkillParticlesConfig.Length; i++)
+            {
+                SKILL_PARTICLE skillP = BuildSkill_Particle(SkillParticlesConfig[i]);
+                SkillParticleDict.Add(skillP.skillID, skillP);
             }
         }
     }
