@@ -8,12 +8,13 @@ public class EscapeTimeScaleAnimationManager
     public bool escapeTimeScale;
 
     private float curTime = 0;
-    private float lastFrameTime = 0;
+    private float lastFrameTime = -1;
     public float progressTime;
 
     public void Update()
     {
         curTime = Time.realtimeSinceStartup;
+        if (lastFrameTime < 0) lastFrameTime = curTime;
 
         float timeDelta = curTime - lastFrameTime;
 
