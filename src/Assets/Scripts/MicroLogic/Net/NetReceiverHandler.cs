@@ -213,7 +213,9 @@ public partial class NetReceiverHandler {
     }
 
     public void HandlePAWarriorGoldChange(int value) {
-        UIMain.Instance.thePeakArenaPanel.ReceiveWarriorGoldChange(value);
+        if ((UIMain.Instance != null) && (UIMain.Instance.thePeakArenaPanel != null)) {
+            UIMain.Instance.thePeakArenaPanel.ReceiveWarriorGoldChange(value);
+        }
     }
 
     public void HandlePAChallengeTimeChange(int value) {
