@@ -80,7 +80,7 @@ public class CliffMountainMiningDetailField : MonoBehaviour
             viewRewardBtn.SetActive(true);
         }
 
-        if (inputInfo.freeTime > GameTimeManager.instance.Local_MS)
+        if (inputInfo != null && inputInfo.freeTime > GameTimeManager.instance.Local_MS)
         {
             nextFreeRoot.SetActive(true);
             costRoot.SetActive(true);
