@@ -82,7 +82,7 @@ public class CliffMountainMiningDetailFieldSingleMine : MonoBehaviour
     #region 只要有矿发生了变化，这里都应该同步。
     public void UpdateMineInfo(C_CliffMountainMineInfo inputMineInfo)
     {
-        if (infoCache.id == inputMineInfo.id)
+        if (infoCache != null && infoCache.id == inputMineInfo.id)
         {
             ApplyInfo(areaIDCache, inputMineInfo);
         }
