@@ -257,12 +257,33 @@ namespace UnityEngine
 			object v;
 			return m_Properties.TryGetValue(name, out v) && v is Color ? (Color)v : Color.white;
 		}
+
+		internal Material Copy()
+		{
+			Material copy = new Material { name = name + " (Instance)", shader = shader, renderQueue = renderQueue };
+			foreach (KeyValuePair<string, object> property in m_Properties)
+				copy.m_Properties[property.Key] = property.Value;
+			return copy;
+		}
 	}
 
 	public class Renderer : Component
 	{
 		public Material sharedMaterial;
 		public Material[] sharedMaterials = new Material[0];
+		Material[] m_Materials;
+
+		// As in Unity, a read gives this renderer its own copies of its shared materials (once, until they are set anew or
+		// the renderer is cloned).
+		public Material[] materials
+		{
+			get
+			{
+				if (m_Materials == null || m_Materials != sharedMaterials)
+					sharedMaterials = m_Materials = Array.ConvertAll(sharedMaterials, m => m == null ? null : m.Copy());
+				return m_Materials;
+			}
+		}
 	}
 
 	public class SkinnedMeshRenderer : Renderer

@@ -317,6 +317,8 @@ public class PVPBattleManager:MonoBehaviour {
 				PeakMonsterConfigManager.PeakMonsterConfig mc=PeakMonsterConfigManager.GetPeakMonsterConfig(retinue.retinueId);
 				go=HelperTools.NewHero(mc.prefab);
 				scale=mc.prefabScale;
+			}else{
+				continue;
 			}
 			retinues[retinue.index]=go.AddComponent<EnemyController>();
 			retinues[retinue.index].bossCharacterController=go.GetComponent<Animation>();
@@ -780,7 +782,7 @@ public class PVPBattleManager:MonoBehaviour {
 		SkinnedMeshRenderer[] renders=go.GetComponentsInChildren<SkinnedMeshRenderer>();
 		List<Material> materialList=new List<Material>();
 		foreach(var render in renders){
-			materialList.AddRange(render.sharedMaterials);
+			materialList.AddRange(render.materials);
 		}
 		List<Shader> shaders=new List<Shader>();
 		foreach(var m in materialList){
