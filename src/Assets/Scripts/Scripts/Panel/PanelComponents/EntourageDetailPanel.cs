@@ -475,7 +475,7 @@ public class EntourageDetailPanel : MonoBehaviour
 
     public void OnChangeEntourageBtnClicked()
     {
-        if (HaveEntourageToChange() || OperatingRetinueCache != null)
+        if (HaveEntourageToChange() || (OperatingRetinueCache != null && OperatingRetinueCache.ItemID > 0))
         {
             UIMain.Instance.FadeToRetinueListPanelForChangingRetinue(operatingFormationSlot);
         }

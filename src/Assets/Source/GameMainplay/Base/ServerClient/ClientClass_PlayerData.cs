@@ -224,6 +224,7 @@ public class C_Retinue
 		LV = 1;
 		rank = 1;
 		raise = 1;
+		relatedFormationID = -1;
 		retinueType = config.heroType;
 		retinueSetInfoList.AddRange(config.retinueSetInfoList);
 		relicList.AddRange(new int[6]);	// six empty relic slots, as a retinue from the login has
