@@ -68,6 +68,7 @@ public class BattleManagerTriggerSkillManager
     //This will be called each time buff add/remove
     public void AddTriggerFromBuffManager (List<BuffInfo> inputBuffInfoList)
     {
+        List<TriggerSkillInfo> previousBuffTriggers = activatedTriggerSkillInfoList.FindAll(t => t.isFromBuff);
         ClearAllTriggerFromBuff ();
         for (int i = 0; i < inputBuffInfoList.Count; i++)
         {
@@ -88,6 +89,12 @@ public class BattleManagerTriggerSkillManager
                         new TriggerSkillInfo(inputBuffInfoList[i].retinueID, inputBuffInfoList[i].triggerID);
 
                     theNewTriggerSkillInfo.isFromBuff = true;
+                    TriggerSkillInfo previous = previousBuffTriggers.Find(t => t.TriggerID == theNewTriggerSkillInfo.TriggerID);
+                    if (previous != null)
+                    {
+                        theNewTriggerSkillInfo.timeNeededToCoolDownInMilliSecond = previous.timeNeededToCoolDownInMilliSecond;
+                        theNewTriggerSkillInfo.alreadyTriggerTimesInThisBattle = previous.alreadyTriggerTimesInThisBattle;
+                    }
                     activatedTriggerSkillInfoList.Add(theNewTriggerSkillInfo);
                 }
             }
