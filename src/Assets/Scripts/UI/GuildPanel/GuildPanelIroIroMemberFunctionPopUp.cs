@@ -51,6 +51,7 @@ public class GuildPanelIroIroMemberFunctionPopUp : MonoBehaviour
 
 		if (targetPosition == 0)
 		{
+			HideAllBtn();
 		}
 		else if (targetPosition == 1)
 		{
