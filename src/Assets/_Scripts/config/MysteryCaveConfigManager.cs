@@ -73,13 +73,12 @@ public class MysteryCaveConfigManager : ProtoBase
     /// </summary>
     public static MysteryCaveLuckyBuffConfig GetMysteryCaveLuckyBuffConfigByTypeAndLevel(int type, int level)
     {
-        for (int i = 0; i < mysteryCaveLuckyBuffConfigDic.Count; i++)
+        foreach (MysteryCaveLuckyBuffConfig config in mysteryCaveLuckyBuffConfigDic.Values)
         {
-            if (mysteryCaveLuckyBuffConfigDic.ContainsKey(i) && 
-                mysteryCaveLuckyBuffConfigDic[i].toolType == type &&
-                mysteryCaveLuckyBuffConfigDic[i].toolLevel == level)
+            if (config.toolType == type &&
+                config.toolLevel == level)
             {
-                return mysteryCaveLuckyBuffConfigDic[i];
+                return config;
             }
         }
 
