@@ -167,7 +167,8 @@ public partial class NetReceiverHandler
         if (UIMain.Instance != null)
         {
             UIMain.Instance.ApplyFriendApplyNum();
-            UIMain.Instance.theFriendPanel.ReceiveFriendGetReq();
+            if (UIMain.Instance.theFriendPanel != null)
+                UIMain.Instance.theFriendPanel.ReceiveFriendGetReq();
         }
     }
 
