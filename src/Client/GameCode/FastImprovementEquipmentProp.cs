@@ -139,14 +139,14 @@ public class FastImprovementEquipmentProp : MonoBehaviour
         int currentLordLevel = GameData.Instance.playerInfo.Lv;
         int finalWeaponLevel = targetWeaponCache.LV;
         double gold = 0;
-        for (int i = 0; i < 11; i++)
+        for (int i = 0; i < 10; i++)
         {
             double a = EquipmentConfigManger.GetEquipmentLevelGoldCost(targetWeaponCache.LV + i);
             gold += a;
 
             if (gold <= GameData.Instance.playerInfo.Gold)
             {
-                finalWeaponLevel = targetWeaponCache.LV + i;
+                finalWeaponLevel = targetWeaponCache.LV + i + 1;
             }
             else
             {
