@@ -146,14 +146,14 @@ public class FastImprovementRetinueProp : MonoBehaviour
 
         double currentRetinueExpNum = GameData.Instance.playerInfo.GetItemNum(50004);
 
-        for (int i = 0; i < 11; i++)
+        for (int i = 0; i < 10; i++)
         {
             long curNumCost = RetinueConfigManger.GetRetinueLevelUpNeedExpBookNum(targetRetinueCache.LV + i);
             numCost += curNumCost;
 
             if (numCost <= currentRetinueExpNum)
             {
-                finalRetinueLevel = targetRetinueCache.LV + i;
+                finalRetinueLevel = targetRetinueCache.LV + i + 1;
             }
             else
             {
