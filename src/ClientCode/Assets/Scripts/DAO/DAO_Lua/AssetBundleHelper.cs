@@ -12,6 +12,7 @@ public class AssetBundleHelper
         if(test != null)
         {
             Object myGo = test.LoadAsset(bundleName) as Object;
+            test.Unload(false);
             if(myGo != null)
             {
                 return myGo;
