@@ -71,6 +71,7 @@ public class ChangingFormationRetinueSlot : MonoBehaviour {
 	public void OnDragStart(){
 
 		operatingRetinueSlot = this;
+		draggedOverRetinueSlot = null;
 		operatingRetinueSlot.retinueSprite.transform.localPosition = Vector3.zero;
 		operatingRetinueSlot.retinueSprite.depth += 3;
 		operatingRetinueSlot.rarityMark.transform.localPosition = Vector3.zero;
@@ -90,14 +91,18 @@ public class ChangingFormationRetinueSlot : MonoBehaviour {
 	}
 	public void OnDragOut(GameObject draggedObject){
 		highLightGO.SetActive(false);
+		if(draggedOverRetinueSlot == this)
+			draggedOverRetinueSlot = null;
 	}
 	
 	public void OnDragEnd(){
 		
-		int tempRetinueID = operatingRetinueSlot.retinueIDCache;
-		int tempTargetRetinueID = draggedOverRetinueSlot.retinueIDCache;
-		operatingRetinueSlot.ApplyInfo(tempTargetRetinueID);
-		draggedOverRetinueSlot.ApplyInfo(tempRetinueID);
+		if(draggedOverRetinueSlot != null){
+			int tempRetinueID = operatingRetinueSlot.retinueIDCache;
+			int tempTargetRetinueID = draggedOverRetinueSlot.retinueIDCache;
+			operatingRetinueSlot.ApplyInfo(tempTargetRetinueID);
+			draggedOverRetinueSlot.ApplyInfo(tempRetinueID);
+		}
 		
 		operatingRetinueSlot.retinueSprite.transform.localPosition = Vector3.zero;
 		operatingRetinueSlot.retinueSprite.depth -= 3;
@@ -105,6 +110,7 @@ public class ChangingFormationRetinueSlot : MonoBehaviour {
 		operatingRetinueSlot.rarityMark.depth -= 3;
 		
 		operatingRetinueSlot = null;
+		draggedOverRetinueSlot = null;
 
 	}
 
