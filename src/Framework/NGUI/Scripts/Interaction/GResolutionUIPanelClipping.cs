@@ -17,6 +17,11 @@ public class GResolutionUIPanelClipping : MonoBehaviour
         UICamera.onScreenResize += ScreenSizeChanged;
     }
 
+    private void OnDestroy()
+    {
+        UICamera.onScreenResize -= ScreenSizeChanged;
+    }
+
     void Start()
     {
         mRoot = NGUITools.FindInParents<UIRoot>(this.gameObject);
