@@ -515,8 +515,8 @@ public class BonusBattleInfo
 		bonusBattleInfo.blessingLevel *= (int)inputFactor;
 		bonusBattleInfo.resistanceLevel *= (int)inputFactor;
 		bonusBattleInfo.activeSkillPercentageUp *= (int)inputFactor;
-		bonusBattleInfo.extraCriticalRate *= (int)inputFactor;
-		bonusBattleInfo.extraParryRate *= (int)inputFactor;
+		bonusBattleInfo.extraCriticalRate *= (float)inputFactor;
+		bonusBattleInfo.extraParryRate *= (float)inputFactor;
 		return bonusBattleInfo;
 	}
 
