@@ -126,6 +126,10 @@ public class ChangePasswordPartPanel : UIBasePopUpPanel
 				}
 			}
 		}
+		else
+		{
+			UIStart.instance.popUpPanel.PopUpSingleBtnMessageBox(LSCManager.GetLS(LSInfo.提示), LSCManager.GetLS(LSInfo.密码修改失败));
+		}
 		yield break;
 	}
 
