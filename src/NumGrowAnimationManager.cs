@@ -23,6 +23,7 @@ public class NumGrowAnimationManager : MonoBehaviour {
 
 		if(inAnimation){
 			inAnimation = false;
+			GetComponent<Animation>().Stop ();
 			targetUILabel.transform.localPosition = Vector3.zero;
 			targetUILabel.transform.localScale = Vector3.one;
 		}
@@ -49,6 +50,12 @@ public class NumGrowAnimationManager : MonoBehaviour {
 	
 	public void ChangeLabel(){
 		targetUILabel.text = targetStringCache;
+	}
+
+	void OnDisable(){
+		if(inAnimation){
+			SetLabel(targetStringCache);
+		}
 	}
 
 	public void OnAnimationFinished(){
