@@ -162,7 +162,7 @@ public class DifficultyConfigManager : ProtoBase
             List<C_Item> resultList = new List<C_Item>();
             if (inputDropGroupIDString != string.Empty)
             {
-                string[] tempStrings = inputDropGroupIDString.Split(';');
+                string[] tempStrings = inputDropGroupIDString.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                 for (int j = 0; j < tempStrings.Length; j++)
                 {
                     int tempTypeOrGroupID = Convert.ToInt32(tempStrings[j].Split(':')[0]);
