@@ -52,6 +52,10 @@ public class IOSSBZBStateCheck : MonoBehaviour {
 			}
 			GameDefine.ZBState = SBZBState;
 			ApplyResult();
+		} else {
+			Debug.LogError("SBZB error: " + www.error);
+			GameDefine.ZBState = 1;
+			ApplyResult();
 		}
 	}
 
