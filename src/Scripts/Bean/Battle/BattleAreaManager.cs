@@ -71,6 +71,7 @@ public class BattleAreaManager : MonoBehaviour
         this.theAvoidAttackVersion.SetActive(false);
         this.theInterruptionVersion.SetActive(true);
         this.theCriticalHitVersion.SetActive(false);
+        this.theSkillBattleVersion.SetActive(false);
 
         this.theInterruptionVersion.GetComponent<BattleAreaInterruptionVersion>().Init(durationTime, breakPointNum, breakPointDifficulty);
 
@@ -91,6 +92,7 @@ public class BattleAreaManager : MonoBehaviour
         this.theAvoidAttackVersion.SetActive(false);
         this.theInterruptionVersion.SetActive(false);
         this.theCriticalHitVersion.SetActive(true);
+        this.theSkillBattleVersion.SetActive(false);
 
         this.theCriticalHitVersion.GetComponent<BattleAreaCriticalHitVersion>().Init(durationTime);
     }
