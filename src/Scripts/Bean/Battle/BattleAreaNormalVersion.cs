@@ -32,7 +32,7 @@ public class BattleAreaNormalVersion : MonoBehaviour
             bool isFound = false;
             for (int j = 0; j < floatingShields.Length; j++)
             {
-                if (inputFloatingShieldInfoList[i].ID == floatingShields[j].infoCache.ID)
+                if (floatingShields[j].IsActivated && inputFloatingShieldInfoList[i].ID == floatingShields[j].infoCache.ID)
                 {
                     isFound = true;
                 }
