@@ -80,7 +80,7 @@ public class FixSoulConfigManager : ProtoBase {
     }
 
     public static string TransFixSoulType(int inputSoulID){
-        if (inputSoulID < fixSoulConfigDic.Count) {
+        if (fixSoulConfigDic.ContainsKey(inputSoulID)) {
             string tmpAttr = string.Empty;
             switch (fixSoulConfigDic[inputSoulID].attributeType) {
                 case 0:
@@ -134,7 +134,7 @@ public class FixSoulConfigManager : ProtoBase {
     }
 
     public static string GetFixSoulAttributeByID(int inputSoulID){
-        if (inputSoulID < fixSoulConfigDic.Count) {
+        if (fixSoulConfigDic.ContainsKey(inputSoulID)) {
             string tmpAttributeForActive = string.Empty;
             if (fixSoulConfigDic[inputSoulID].attributeValue > 0) {
                 tmpAttributeForActive = "[ffd995]" + LSCManager.GetLS(LSInfo.点亮后) +
@@ -156,7 +156,7 @@ public class FixSoulConfigManager : ProtoBase {
 
     public static string GetFixSoulSpecialReward(int inputSoulID){
         Debug.Log("GetFixSoulSpecialReward inputSoulID :"+inputSoulID);
-        if (inputSoulID < fixSoulConfigDic.Count) {
+        if (fixSoulConfigDic.ContainsKey(inputSoulID)) {
             string tmpAttributeForActive = string.Empty;
             for (int i = 1; i < inputSoulID; i++) {
                 if (i % 6 == 0) {
