@@ -122,6 +122,7 @@ public class GuildConfigManager : ProtoBase {
         }
 
         //Guild Contirbution Config
+        guildContributionConfigDic.Clear();
         List<m.GuildContributionConfig> _GuildContributionConfigList = LoadPoto<m.GuildContributionConfig>("GuildContributionConfig");
         for (int i = 0; i < _GuildContributionConfigList.Count; ++i){
             m.GuildContributionConfig _data = _GuildContributionConfigList[i];
@@ -131,7 +132,7 @@ public class GuildConfigManager : ProtoBase {
         }
 
         //Guild Boss Mark Config
-        guildbossRankConfigList.Clear();
+        guildBossMarkConfigList.Clear();
         List<m.GuildBossMarkConfig> _GuildBossMarkConfigList = LoadPoto<m.GuildBossMarkConfig>("GuildBossMarkConfig");
         for (int i = 0; i < _GuildBossMarkConfigList.Count; ++i) {
             m.GuildBossMarkConfig _data = _GuildBossMarkConfigList[i];
