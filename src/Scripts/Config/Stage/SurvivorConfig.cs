@@ -36,7 +36,7 @@ public class SurvivorConfigManager : ProtoBase {
             }
 			
 			PrefixIDList = new List<int>();
-			string[] PrefixIDListArray = s.PrefixIDList.Split(';');
+			string[] PrefixIDListArray = s.PrefixIDList.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
 			
 			foreach (string item in PrefixIDListArray)
             { 
@@ -44,7 +44,7 @@ public class SurvivorConfigManager : ProtoBase {
             }
 			
             AddtiveSkillIDList = new List<int>();
-            string[] SkillIDArray = s.AddtiveSkillIDList.Split(';');
+            string[] SkillIDArray = s.AddtiveSkillIDList.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
 
             foreach (string item in SkillIDArray)
             {
