@@ -976,6 +976,7 @@ public class GameData
 	public void Handle_Broadcast_Remove(int inputBroadcastId)
 	{
 		this.broadCastRemoveIDList.Add(inputBroadcastId);
+		this.broadCastList.RemoveAll((C_Broadcast b) => b.BroadcastID == inputBroadcastId);
 	}
 
 	public void ClearBroadCast()
