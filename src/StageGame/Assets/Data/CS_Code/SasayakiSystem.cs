@@ -245,7 +245,7 @@ public class SasayakiSystem
 			{
 				continue;
 			}
-			int meetTalentNum = rule.talentIdList.FindAll(id => talentSystem.talentSkillList.Exists(skill => skill.ID == id)).Count;
+			int meetTalentNum = rule.talentIdList.FindAll(id => talentSystem != null && talentSystem.talentSkillList.Exists(skill => skill.ID == id)).Count;
 			double fruitNumNeed = (rule.talentIdList.Count - meetTalentNum) * 10;
 			if (PlayerInfo.GetItemNum(RuleAndRealmConfigManager.GetRuleConfig(rule.rule).levelUpNeedFruitID) >= fruitNumNeed)
 			{
