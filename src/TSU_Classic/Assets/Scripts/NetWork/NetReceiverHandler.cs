@@ -908,6 +908,11 @@ public partial class NetReceiverHandler:MonoBehaviour
     {
         GameMain.instance.LeaveWaitServerPanel();
         Debug.LogWarning("Handle_RetinueCompose id = "+result.id.ToString()+" result = "+result.result.ToString());
+        if (result.result != 0)
+        {
+            HelperTools.HandleErrorMessge(result.result);
+            return;
+        }
         GameData.Instance.Handle_RetinueCompose(result);
         UIMain.Instance.theRetinueListPanel.RefreshScreen(result);
         TutorialManager.Instance.LateTutorialStep();
