@@ -331,7 +331,7 @@ public class EquipmentListPanel : MonoBehaviour
 
     public void Refresh()
     {
-        ApplyInfo(GameData.Instance.playerInfo, recentShowingWeaponType, recentEquipmentSetType);
+        ApplyInfo(GameData.Instance.playerInfo, recentShowingWeaponType, recentEquipmentSetType, forEnchantPanelCache, forAlchemyPanelCache);
     }
 
     public Transform GetTransformForEquipmentID(int inputEquipmentID)
