@@ -257,7 +257,7 @@ public abstract class ImprovedUICustomPropRoot : MonoBehaviour {
 			Vector2 viewSize = new Vector2(0,0);	//UI界面的size
 			Vector2 contentSize = new Vector2(0, -cellHeight * propDataArray.Length); //道具列表的size
 			
-			Vector4 baseClip = theUIPanel.baseClipRegion ;  //当前裁剪区， 裁剪区大于这个值的东西不能被我们看到
+			Vector4 baseClip = theUIPanel.baseClipRegion + new Vector4 (theUIPanel.clipOffset.x, theUIPanel.clipOffset.y, 0f, 0f);  //当前裁剪区， 裁剪区大于这个值的东西不能被我们看到
 			float hiddenPartY = baseClip.w * 0.5f;	// 当前裁剪区的限制位置是 baseClip.w。 裁剪区的坐标是和界面的坐标相反的。所以要乘以 0.5。应该会还有一个偏移值，需要减去一个偏移值。
 			float overstepBottomPart = baseClip.y - hiddenPartY - contentSize.y;	//这个是被隐藏的箭头以下的部分的 size。 因为此值为负值， 我们把它取出来。 baseClip.y 和 contentSize.y 分别是坐标和尺寸。
 			float overstepTopPart = viewSize.y - hiddenPartY - baseClip.y; //同上。被隐藏的箭头以上的部分的size
