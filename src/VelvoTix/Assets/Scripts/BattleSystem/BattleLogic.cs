@@ -258,7 +258,7 @@ public class BattleLogic {
 		//这里检查其他装备觉醒的加成
 		double percentage_OtherEquippedEquipment = 0f;
 		double percentage_ExlusiveEquipment = 0f;
-		List<int> awakePowerIDList = GameData.Instance.playerInfo.GetAllActivatedAwakePowerIDList(false);
+		List<int> awakePowerIDList = GameData.Instance.playerInfo.GetAllActivatedAwakePowerIDList(useEquipmentSetHang);
 		for (int i = 0; i < awakePowerIDList.Count; i++) {
 			AwakePowerConfigManager.AwakePowerConfig nowAwakePowerConfig = AwakePowerConfigManager.GetAwakePowerConfig (awakePowerIDList [i]);
 			percentage_OtherEquippedEquipment += nowAwakePowerConfig.multiplierForEquippedEquipment / 100f;
@@ -1043,8 +1043,8 @@ public class BattleLogic {
 			}
 		}
 
-		double critDelta = System.Math.Pow (1.05, System.Math.Log ((double)(attackerInfo.criticalRate / defenderInfo.parryRate) + 1, 2d)) - 1;
-		double parryDelta = System.Math.Pow (1.05, System.Math.Log ((double)(defenderInfo.parryRate / attackerInfo.criticalRate) + 1, 2d)) - 1;
+		double critDelta = System.Math.Pow (1.05, System.Math.Log ((double)(attackerInfo.criticalRate / HelperTools.Max (defenderInfo.parryRate, (BigDecimal)1)) + 1, 2d)) - 1;
+		double parryDelta = System.Math.Pow (1.05, System.Math.Log ((double)(defenderInfo.parryRate / HelperTools.Max (attackerInfo.criticalRate, (BigDecimal)1)) + 1, 2d)) - 1;
 
 		float playerExtraCriticalRate = attackerInfo is PlayerBattleInfo ? (attackerInfo as PlayerBattleInfo).extraCriticalRate : 0f;
 		float enemyExtraParryRate = defenderInfo is PlayerBattleInfo ? (defenderInfo as PlayerBattleInfo).extraParryRate : 0f;
