@@ -488,6 +488,7 @@ public class LoadingManager : MonoBehaviour {
     }
 
     public void StartLoadScene(string targetSceneName) {
+        targetSceneNameCache = targetSceneName;
         StartCoroutine(DelayedShowBlackLoadingScreen(targetSceneName, 1.0f));
 
         // 清除目前場景的AttributeChangeManager繪製工作
@@ -1043,8 +1044,13 @@ public class LoadingManager : MonoBehaviour {
 
     public void PopModelStack() {
         if (characterPrefabNameStack.Count > 0) {
-            string targetCharName = characterPrefabNameStack.Pop();
-            float targetYOffset = YOffsetStack.Pop();
+            characterPrefabNameStack.Pop();
+            YOffsetStack.Pop();
+        }
+
+        if (characterPrefabNameStack.Count > 0) {
+            string targetCharName = characterPrefabNameStack.Peek();
+            float targetYOffset = YOffsetStack.Peek();
 
             CreateModelImpl(targetCharName, targetYOffset);
         }
