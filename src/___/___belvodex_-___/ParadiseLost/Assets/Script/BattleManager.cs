@@ -708,7 +708,6 @@ public class BattleManager : MonoBehaviour {
         if (recentBattleStageTypeCache == BattleStageType.NormalStage)
         {
             SpawnEnemyAtRecentCameraTrackNodeForNormal();
-            GameData.Instance.recentNormalStageBrief.recentFightingEnemyID = 0;
             if (GameData.Instance.recentNormalStageBrief.recentFightingEnemyID ==
                 GameData.Instance.recentNormalStageBrief.normalStageDetailList.Count) //此flag表征新关卡的开始；
             {
