@@ -86,6 +86,7 @@ public class GameSysInfo
         PlatformInit();//对平台的初始化
         ScreenInit();//对屏幕大小的初始化
         ScreenPosInit();//对屏幕坐标的初始化
+        DeviceUniqueInit();//设备唯一的字符串的初始化
     }
 
     /// <summary>
