@@ -54,7 +54,7 @@ public class RulePanelSingleRuleProp : MonoBehaviour {
 			for (int i = 0; i < ruleInfoCache.talentIdList.Count; i++) {
 				C_TalentSystem recentTalentSystem = GameData.Instance.playerInfo.GetRecentActivatedTalentSystem(false);
 
-				for (int j = 0; j < recentTalentSystem.talentSkillList.Count; j++) {
+				for (int j = 0; recentTalentSystem != null && j < recentTalentSystem.talentSkillList.Count; j++) {
 					if (ruleInfoCache.talentIdList[i] == recentTalentSystem.talentSkillList[j].ID) {
 						meetTalentNum++;
 					}
