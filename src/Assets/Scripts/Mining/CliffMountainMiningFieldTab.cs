@@ -39,7 +39,7 @@ public class CliffMountainMiningFieldTab : MonoBehaviour
 
     public void UpdateCliffMountainMineInfo( C_CliffMountainMineInfo inputInfo)
     {
-        for (int i = 0; i < infoCache.cliffMountainMineInfoList.Count; i++)
+        for (int i = 0; infoCache != null && i < infoCache.cliffMountainMineInfoList.Count; i++)
         {
             if (infoCache.cliffMountainMineInfoList[i].id == inputInfo.id)
             {
