@@ -122,6 +122,10 @@ public class BindingPanel : UIBasePopUpPanel
 				}
 			}
 		}
+		else
+		{
+			UIMain.Instance.PopUpSingelBtnMessageBox(LSCManager.GetLS(LSInfo.提示), LSCManager.GetLS(LSInfo.注册失败));
+		}
 		yield break;
 	}
 
