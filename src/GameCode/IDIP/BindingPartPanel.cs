@@ -116,6 +116,10 @@ public class BindingPartPanel : UIBasePopUpPanel
 				}
 			}
 		}
+		else
+		{
+			UIStart.instance.popUpPanel.PopUpSingleBtnMessageBox(LSCManager.GetLS(LSInfo.提示), LSCManager.GetLS(LSInfo.注册失败));
+		}
 		yield break;
 	}
 
