@@ -116,6 +116,19 @@ public class HeroJobTests : System.IDisposable
 		Assert.False(UIMain.Instance.waitingServerPanel.activeSelf);
 	}
 
+	// The hero detail's empty formation slot without a hero to put in: the change button offers the shop's recruiting.
+	[Fact]
+	public void TheHeroDetailsChangeButtonWithoutAHeroOffersTheShop()
+	{
+		Tap("NavBtn3");
+		EntourageDetailPanel detail = UIMain.Instance.theRetinueDetailPanel;
+		Assert.Equal(LSCManager.GetLS(LSInfo.点击添加随从), detail.entourageNameLabel.text);
+		detail.OnChangeEntourageBtnClicked();
+		Assert.Equal(UIState.RetinueDetailStateTop, UIMain.Instance.RecentUISTate);
+		Assert.True(UIMain.Instance.theVIPHoneyTrapPanel.gameObject.activeSelf);
+		Assert.Equal("没有可以更换的乡勇, 是否前往商店招募?", UIMain.Instance.theVIPHoneyTrapPanel.contentLabel.text);
+	}
+
 	// Strengthening: the player's level is the hero's limit, experience books its cost; the request goes to the
 	// server and its new level shows.
 	[Fact]
