@@ -744,6 +744,45 @@ public class ChallengeJobTests
 		}
 	}
 
+	// The rank tab: a ranking that gives the player no peak gold hides its reward; a later one that gives some shows it.
+	[Fact]
+	public void ThePeakArenasRankingShowsThePeakGoldOfALaterRankingAfterOneWithout()
+	{
+		StandInServer server = Boot("pkrg", "小金", new int[] { 7 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
+		try
+		{
+			PAPlayerInfoProto player = new PAPlayerInfoProto { points = 1200, rank = 8, challengeTimes = 1 };
+			EnterPeakArena(server, player);
+			PeakArenaPanel peakArena = UIMain.Instance.thePeakArenaPanel;
+			UICamera.Click(peakArena.transform.Find("item3").gameObject);
+			Sent(server, Protocal.C2S_RANKILIST);
+			RankListResponseProto ranking = new RankListResponseProto { rankType = 11, totalNum = 100 };
+			ranking.detail.Add(new RankListResponseDetailProto { rank = 8, playerId = GameData.Instance.playerInfo.ID, playerName = "小金", serverId = 1, item = new RewardProto() });
+			ranking.detail[0].item.items.Add(new RewardItemProto { type = (int)REWARD_ITEM_TYPE.WarriorGold, dNum = 50 });
+			server.Send(MessageType.S2C_RANKLIST, ranking);
+			Assert.True(Engine.RunUntil(delegate { return peakArena.MyReward1Num.text == "50"; }, 300));
+			Assert.False(peakArena.MyReward2Root.activeSelf);
+
+			// to the opponents and back to the rank tab: the server's new ranking gives peak gold too
+			lock (server.Received)
+				server.Received.Clear();
+			UICamera.Click(peakArena.transform.Find("item1").gameObject);
+			Sent(server, Protocal.C2S_PEAK_ARENA_ENTER);
+			server.Send(MessageType.S2C_PEAK_ARENA_ENTER, new EnterPeakArenaProto { paInfo = new PeakArenaInfoProto { totalChallengeTimes = 5, totalBuyTimes = 2, curSeasonEndTime = GameTimeManager.instance.Local_MS + 86400000, totalPlayerNum = 100, playerInfo = player }, bossProto = new PAChallengeBossProto { killerName = "" } });
+			Assert.True(Engine.RunUntil(delegate { return peakArena.opponentPanel.gameObject.activeSelf; }, 300));
+			UICamera.Click(peakArena.transform.Find("item3").gameObject);
+			Sent(server, Protocal.C2S_RANKILIST);
+			ranking.detail[0].item.items.Add(new RewardItemProto { type = (int)REWARD_ITEM_TYPE.PeakGold, dNum = 20 });
+			server.Send(MessageType.S2C_RANKLIST, ranking);
+			Assert.True(Engine.RunUntil(delegate { return peakArena.MyReward2Num.text == "20"; }, 300));
+			Assert.True(peakArena.MyReward2Root.activeSelf);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
 	// The server's peak arena fight: my Hugo (cell 0) against the enemy's Hugo (cell 6), one round in which mine hits
 	// the enemy's for 40; won, 30 points more (1230), mine the best.
 	static PeakFightResultProto PeakFight()
