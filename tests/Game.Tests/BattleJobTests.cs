@@ -91,6 +91,47 @@ public class BattleJobTests
 		}
 	}
 
+	// Home from the stage after its first monster, then back to the battle: the second monster's gold shows and the
+	// stage step goes to the server as the second.
+	[Fact]
+	public void BackInTheStageTheNextMonsterGivesItsGoldAndStep()
+	{
+		StandInServer server = EnterMainScene("fay", "小回");
+		try
+		{
+			NetSender.instance.SEND_STAGE_ENTER(101, 1);
+			server.WaitFor((int)ProjectL.Network.Protocal.C2S_STAGE_ENTER, 1000);
+			server.Send(ProjectL.Network.MessageType.S2C_STAGE_BRIEF_STATE, new lanmetia.NormalStageBriefProto { currentStageId = 101, rankid = 1, level = 1, detail = { new lanmetia.NormalStageDetailProto { enemyId = 1, enemyLevel = 1, gold = 10, exp = 5 }, new lanmetia.NormalStageDetailProto { enemyId = 1, enemyLevel = 1, gold = 20, exp = 5 } } });
+			for (int monster = 1; monster <= 2; monster++)
+			{
+				Assert.True(Engine.RunUntil(delegate { return BattleManager.Instance != null && !BattleManager.Instance.IsPause() && BattleManager.Instance.enemyBattleInfo.recentHP > 0; }, 300));
+				GameObject area = BattleManager.Instance.theBattleAreaManager.theNormalVersion.transform.Find("ClickingArea").gameObject;
+				for (int i = 0; i < 200 && BattleManager.Instance.enemyBattleInfo.recentHP > 0; i++)
+				{
+					UICamera.Click(area);
+					Engine.Frame();
+				}
+				Assert.True(Engine.RunUntil(delegate { return Player.Game.ScreenText().Contains("+" + 10 * monster); }, 90));
+				lanmetia.StageProcessProto step = StandInServer.Read<lanmetia.StageProcessProto>(server.WaitFor((int)ProjectL.Network.Protocal.C2S_STAGE_CONTINUE, 1000));
+				Assert.Equal(monster, step.progress);
+				lock (server.Received)
+					server.Received.Clear();
+				if (monster == 1)
+				{
+					BattleManager.Instance.OnHomeBtnClicked();
+					Assert.True(Engine.RunUntil(delegate { return Engine.LoadedLevelName == "MainScene" && UIMain.Instance != null; }, 300));
+					Engine.Run(30);
+					UIMain.Instance.OnStartBattleBtnClicked();
+					Assert.True(Engine.RunUntil(delegate { return Engine.LoadedLevelName == "Stage005"; }, 300));
+				}
+			}
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
 	[Fact]
 	public void AStageBriefWithAnErrorShowsItsMessageAndLoadsNoBattle()
 	{
