@@ -30,7 +30,7 @@ public class EquipmentJobTests
 		TestGame.Save(dir, "EquipmentConfig", new List<m.EquipmentConfig>
 		{
 			new m.EquipmentConfig { ID = Sword, RealID = 1, Name = "Sword", ItemType = 1, CrackID = SwordCrack, GemSlot1 = 1, GemSlot2 = 1, GemSlot3 = 1, GemSlot4 = 1, SetInfo = "", AwakePowerString = "901;902" },
-			new m.EquipmentConfig { ID = Ring, RealID = 2, Name = "Ring", ItemType = 2, CrackID = 41002, SetInfo = "", AwakePowerString = "" },
+			new m.EquipmentConfig { ID = Ring, RealID = 2, Name = "Ring", ItemType = 2, CrackID = 41002, SetInfo = "", AwakePowerString = "", HP = 1 },
 			new m.EquipmentConfig { ID = Axe, RealID = 3, Name = "Axe", ItemType = 1, CrackID = 41003, SetInfo = "", AwakePowerString = "" },
 		});
 		TestGame.Save(dir, "EquipmentRankConfig", new List<m.EquipmentRankConfig>
@@ -62,7 +62,7 @@ public class EquipmentJobTests
 		// the sword's two awake powers; the first awake needs level 1 and five materials
 		TestGame.Save(dir, "AwakePowerConfig", new List<m.AwakePowerConfig>
 		{
-			new m.AwakePowerConfig { AwakeID = 901, AwakePowerName = "Fury", AwakePowerDes = "damage +10%" },
+			new m.AwakePowerConfig { AwakeID = 901, AwakePowerName = "Fury", AwakePowerDes = "damage +10%", multiplierForEquippedEquipment = 100 },
 			new m.AwakePowerConfig { AwakeID = 902, AwakePowerName = "Wrath", AwakePowerDes = "damage +20%" },
 		});
 		TestGame.Save(dir, "AwakeBaseConfig", new List<m.AwakeBaseConfig> { new m.AwakeBaseConfig { AwakeLevel = 1, RankNeeded = 1, LevelNeeded = 1, MaterialAmountNeeded = 5 } });
@@ -882,6 +882,33 @@ public class EquipmentJobTests
 			Assert.Equal(EquipmentHUD.EquipmentSetType.HangUpEquipment, hud.recentSelectingType);
 			Assert.False(hud.equipmentSlots[GameDefine.EQUIPMENT_TYPE_FIRSTWEAPON - 1].greenPlusIcon.activeSelf);
 			Assert.Equal(Sword.ToString(), hud.equipmentSlots[GameDefine.EQUIPMENT_TYPE_FIRSTWEAPON - 1].equipmentIcon.spriteName);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
+	// The hang-up set's stats take the awake powers of its own pieces: the awake sword put on in the general set leaves
+	// the hang-up set's ring (and its HP) as it was.
+	[Fact]
+	public void TheHangUpSetsStatsTakeNoAwakePowerOfTheGeneralSet()
+	{
+		try
+		{
+			Unlock(65);
+			GiveWeapons(new WeaponProto { id = Sword, lv = 3, rank = 1, awakeLevel = 1 }, new WeaponProto { id = Ring, lv = 3, rank = 1 });
+			server.Send(MessageType.S2C_WEAPON_EQUIP_EXTRA_RESULT, new WeaponEquipExtraResponseProto { result = 0, slotId = 1, weaponId = Ring });
+			Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.Weapons.EquippedIDsHangUp.Contains(Ring); }, 300));
+			Tap("NavBtn2");
+			EquipmentHUD hud = UIMain.Instance.theLeadingPanel;
+			hud.theEquipmentSetPopUpList.value = LSCManager.GetLS(LSInfo.挂机装备);
+			string hangHP = hud.vitaNumLabel.text;
+
+			Equip(Sword);
+			Tap("NavBtn2");
+			hud.theEquipmentSetPopUpList.value = LSCManager.GetLS(LSInfo.挂机装备);
+			Assert.Equal(hangHP, hud.vitaNumLabel.text);
 		}
 		finally
 		{
