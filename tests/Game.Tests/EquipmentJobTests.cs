@@ -805,6 +805,25 @@ public class EquipmentJobTests
 		}
 	}
 
+	// With the six points of level 1 lit the next point is the table's last: its special rewards show the sixth point's.
+	[Fact]
+	public void TheLastSoulPointShowsTheSpecialRewardsLitBeforeIt()
+	{
+		try
+		{
+			FixSoulPanel panel = OpenFixSoul(10);
+			server.Send(MessageType.S2C_FIX_SOUL, new FixSoulResponseProto { result = 0, soul = 10, id = 7, soulLevel = 1, soulPoint = 6 });
+			Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.fixSoulInfo.soulID == 7; }, 300));
+			Engine.Run(2);
+			Assert.Contains("Lv1", panel.specialRewardDescriptionLabel.text);
+			Assert.Contains(FixSoulConfigManager.TransFixSoulType(6) + "+10", panel.specialRewardDescriptionLabel.text);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
 	// Too few soul pieces: lighting is refused with the way to get them, and nothing goes to the server.
 	[Fact]
 	public void LightingASoulPointNeedsItsSoulPieces()
