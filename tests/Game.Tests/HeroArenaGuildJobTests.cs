@@ -212,4 +212,26 @@ public class HeroArenaGuildJobTests
 			server.Stop();
 		}
 	}
+
+	// A hero's compose the server refuses: its error shows, and no new hero joins the list.
+	[Fact]
+	public void AHeroComposeTheServerRefusesShowsItsErrorAndNoNewHero()
+	{
+		StandInServer server = Boot("hera", "小赫");
+		try
+		{
+			RetinueConfigManger.retinueConfigDic[30001] = new RetinueConfigManger.RetinueConfig(new m.EntourageConfig { ID = 30001, Name = "Hugo", Prefix = "", SetInfo = "", PeakSetInfo = "", AwakePowerString = "" });
+			Tap("SkillBtn3");
+			Assert.True(UIMain.Instance.theRetinueListPanel.gameObject.activeInHierarchy);
+			server.Send(MessageType.S2C_RETINUE_COMPOSE, new RetinueComposeResponseProto { result = 205, id = 30001 });
+			Assert.True(Engine.RunUntil(delegate { return UIMain.Instance.thePopUpPanel.gameObject.activeSelf; }, 300));
+			Assert.Equal(ErrorCodeConfigManager.GetErrorCode(205), UIMain.Instance.thePopUpPanel.contentLabel.text);
+			Assert.False(UIMain.Instance.theGetEntireEquipOrRetinuePanel.gameObject.activeSelf);
+			Assert.DoesNotContain("Hugo", Player.Game.ScreenText());
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
 }
