@@ -241,6 +241,28 @@ public class SocialJobTests
 		}
 	}
 
+	// A friend request before the friends' screen was ever opened: the friends button counts it, no exception.
+	[Fact]
+	public void AFriendRequestBeforeTheFriendsScreenOpensIsCountedOnTheFriendsButton()
+	{
+		string log = "";
+		System.Action<string> print = delegate(string line) { log += line + "\n"; };
+		try
+		{
+			Engine.Log += print;
+			Answer(MessageType.S2C_SOCIAL_FRIEND_GET_REQ, Friend(12, "高文"), delegate { return UIMain.Instance.singleAlertMark_Friend.alertNumLabel.text == "2"; });
+			Engine.Log -= print;
+			Assert.DoesNotContain("Exception", log);
+			Tap("SkillBtn14");
+			Assert.Equal("2", UIMain.Instance.theFriendPanel.ApplyNumAlert.alertNumLabel.text);
+		}
+		finally
+		{
+			Engine.Log -= print;
+			server.Stop();
+		}
+	}
+
 	static string Line(ChatPanel chat, int i)
 	{
 		return chat.contentPool[i].GetComponent<ChatDetail>().contentLabel.text;
