@@ -272,6 +272,30 @@ public class MailPackageChatJobTests
 		}
 	}
 
+	// A broadcast the server withdraws is not played; the next one is.
+	[Fact]
+	public void ABroadcastTheServerWithdrawsIsNotShown()
+	{
+		StandInServer server = Boot();
+		try
+		{
+			long now = GameTimeManager.instance.Local_MS;
+			server.Send(MessageType.S2C_BROADCAST_ADD, new BroadcastProto { id = 1, startTime = now - 2000, endTime = now + 600000, playFrequent = 60, playNum = 1, content = "今晚八点世界首领" });
+			server.Send(MessageType.S2C_BROADCAST_REMOVE, new IntValueProto { value = 1 });
+			bool withdrawnShown = false;
+			Answer(server, MessageType.S2C_BROADCAST_ADD, new BroadcastProto { id = 2, startTime = now - 1000, endTime = now + 600000, playFrequent = 60, playNum = 1, content = "明早维护" }, delegate
+			{
+				withdrawnShown |= Player.Game.ScreenText().Contains("今晚八点世界首领");
+				return Player.Game.ScreenText().Contains("明早维护");
+			});
+			Assert.False(withdrawnShown);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
 	// A world chat line costs a horn: without one, 20 diamonds buy it after a confirm, fewer refuse the line;
 	// a line the server refuses shows its error's message.
 	[Fact]
