@@ -132,6 +132,50 @@ public class BattleJobTests
 		}
 	}
 
+	// The battle's fast improvement: once a strengthen is confirmed, the ten times button asks for every level the gold pays.
+	[Fact]
+	public void TheFastImprovementsTenTimesButtonAsksForEveryLevelTheGoldPays()
+	{
+		StandInServer server = EnterMainScene("fion", "小快");
+		try
+		{
+			EquipmentConfigManger.equipmentConfigDic[40001] = new EquipmentConfigManger.EquipmentConfig(new m.EquipmentConfig { ID = 40001, Name = "Sword", ItemType = 1, SetInfo = "", AwakePowerString = "" });
+			for (int level = 0; level < 10; level++)	// level n costs 100n gold
+				EquipmentConfigManger.equipmentLevelConfigDic[level] = new EquipmentConfigManger.EquipmentLevelConfig(new m.EquipmentLevelConfig { Level = level, NeedGoldNumMultiplier = 1, NeedGoldNum = 100 * level });
+			if (AptitudeStringConfigManager.aptitudeStringConfigList.Count == 0)	// the main screen's equipment slot shows a grade
+				AptitudeStringConfigManager.aptitudeStringConfigList.Add(new AptitudeStringConfigManager.AptitudeStringConfig(new m.AptitudeStringConfig { ApptitudeString = "C", AnimationStartColor = "", AnimationEndColor = "" }));
+			server.Send(ProjectL.Network.MessageType.S2C_WEAPON_ADD, new lanmetia.WeaponProto { id = 40001, lv = 1 });
+			server.Send(ProjectL.Network.MessageType.S2C_WEAPON_EQUIP, new lanmetia.IntValueProto { value = 40001 });
+			server.Send(ProjectL.Network.MessageType.S2C_HUMAN_EXPERIENCE_CHANGE, new lanmetia.ExperienceChangeProto { lv = 10 });
+			server.Send(ProjectL.Network.MessageType.S2C_HUMAN_GOLD_CHANGE, new lanmetia.DoubleValueProto { value = 1000 });
+			Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.equippedWeaponList.Count == 1 && GameData.Instance.playerInfo.Gold == 1000; }, 300));
+			NetSender.instance.SEND_STAGE_ENTER(101, 1);
+			server.WaitFor((int)ProjectL.Network.Protocal.C2S_STAGE_ENTER, 1000);
+			server.Send(ProjectL.Network.MessageType.S2C_STAGE_BRIEF_STATE, new lanmetia.NormalStageBriefProto { currentStageId = 101, rankid = 1, level = 1, detail = { new lanmetia.NormalStageDetailProto { enemyId = 1, enemyLevel = 1, gold = 10, exp = 5 } } });
+			Assert.True(Engine.RunUntil(delegate { return BattleManager.Instance != null && !BattleManager.Instance.IsPause(); }, 300));
+
+			BattleManager.Instance.ShowFastImprovement();
+			BattleManager.Instance.theFastImprovementHUD.OnEquipmentBtnClicked();
+			FastImprovementEquipmentProp prop = BattleManager.Instance.theFastImprovementHUD.propGrid.GetComponentInChildren<FastImprovementEquipmentProp>();
+			prop.OnStrengthenBtnClicked();
+			ProjectL.ProtoMessage single = server.WaitFor((int)ProjectL.Network.Protocal.C2S_WEAPON_STRENGTHEN, 1000);
+			Assert.Equal(1, StandInServer.Read<lanmetia.WeaponStrengthenRequestProto>(single).levelupTime);
+			lock (server.Received)
+				server.Received.Remove(single);
+			// level 2 and 900 gold: levels 2, 3 and 4 cost 200 + 300 + 400
+			server.Send(ProjectL.Network.MessageType.S2C_HUMAN_GOLD_CHANGE, new lanmetia.DoubleValueProto { value = 900 });
+			server.Send(ProjectL.Network.MessageType.S2C_WEAPON_LEVELUP, new lanmetia.WeaponLevelChangeProto { result = 0, weaponId = 40001, level = 2 });
+			Assert.True(Engine.RunUntil(delegate { return prop.fastUpgradeBtnRoot.activeSelf; }, 300));
+			Assert.True(prop.upgrade10Btn.GetComponent<Collider>().enabled);
+			prop.OnRightFastStrengthenBtnClicked();
+			Assert.Equal(3, StandInServer.Read<lanmetia.WeaponStrengthenRequestProto>(server.WaitFor((int)ProjectL.Network.Protocal.C2S_WEAPON_STRENGTHEN, 1000)).levelupTime);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
 	[Fact]
 	public void AStageBriefWithAnErrorShowsItsMessageAndLoadsNoBattle()
 	{
