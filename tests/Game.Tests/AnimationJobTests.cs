@@ -141,6 +141,45 @@ public class AnimationJobTests
 		}
 	}
 
+	// A detail closed while its value grows leaves no grow behind: the relic opened next shows its own value.
+	[Fact]
+	public void ARelicOpenedWhileAnothersValueGrewShowsItsOwnValue()
+	{
+		StandInServer server = Boot("relly", "小双");
+		try
+		{
+			RelicDetailPopUp detail = OpenRelicDetail(server, 50);
+			RelicProto other = Relic(0, 3);
+			other.instId = RelicInstId + 1;
+			RelicChangeProto got = new RelicChangeProto { type = 0 };
+			got.relics.Add(other);
+			server.Send(MessageType.S2C_RELIC_CHANGE, got);
+			Assert.True(Engine.RunUntil(delegate { return GameData.Instance.playerInfo.GetRelic(other.instId) != null; }, 300));
+			detail.OnRelicEnhanceBtnClicked();
+			server.WaitFor((int)Protocal.C2S_RELIC_ENHANCE, 1000);
+			RelicChangeProto enhanced = new RelicChangeProto { type = 0 };
+			enhanced.relics.Add(Relic(1, 8));
+			server.Send(MessageType.S2C_RELIC_CHANGE, enhanced);
+			server.Send(MessageType.S2C_RELIC_ENHANCE_RESULT, new IntValueProto { value = 0 });
+			Assert.True(Engine.RunUntil(delegate { return detail.attributeAnimationManagers[0].inAnimation; }, 300));
+
+			// closed at once, then the other relic's row
+			detail.OnCloseBtnClicked();
+			Assert.True(Engine.RunUntil(delegate { return !detail.gameObject.activeSelf; }, 30));
+			UIMain.Instance.theRelicPalacePanel.OnRelicPackageBtnClicked();
+			foreach (RelicPackageProp prop in UIMain.Instance.theRelicPalacePanel.theRelicPackageRoot.GetComponentsInChildren<RelicPackageProp>())
+				if (prop.relicCache.instID == other.instId)
+					prop.OnClick();
+			Assert.Equal("[FFFFFF]Speed +3", detail.attributeAnimationManagers[0].targetUILabel.text);
+			Engine.Run(30);
+			Assert.Equal("[FFFFFF]Speed +3", detail.attributeAnimationManagers[0].targetUILabel.text);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
 	[Fact]
 	public void ARelicIsNotEnhancedWithLessRelicSpiritThanItCosts()
 	{
