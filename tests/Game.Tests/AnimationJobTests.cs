@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// What waits for a clip's events (issue 21): the floating lines of items gotten show one after the other and go,
+// What waits for a clip's events: the floating lines of items gotten show one after the other and go,
 // and a relic's attribute label grows to its new value once the server confirms its enhancement.
 [Collection("Engine")]
 public class AnimationJobTests

@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// The challenge jobs (issue 18): from MainScene the challenge screen (NavBtn5) and its items; the requests reach the
+// The challenge jobs: from MainScene the challenge screen (NavBtn5) and its items; the requests reach the
 // server stand-in, its answers come back through NetReceiver to the screens, and a challenge's fight runs as the stage
 // battle does (the start answer, LoadingManager to the battle, taps, the end request, the screen from the answer).
 [Collection("Engine")]

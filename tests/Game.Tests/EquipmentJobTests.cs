@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// The equipment's jobs (issue 17): from MainScene as the player builds it, the user's taps on the equipment
+// The equipment's jobs: from MainScene as the player builds it, the user's taps on the equipment
 // screens send their requests to the server stand-in, its answers come back through NetReceiver to the screens.
 [Collection("Engine")]
 public class EquipmentJobTests

@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// The jobs of heroes and equipment, the arena and the guild (issue 10): from MainScene, the user's taps on the
+// The jobs of heroes and equipment, the arena and the guild: from MainScene, the user's taps on the
 // screens send their requests to the server stand-in, its answers come back through NetReceiver to the screens.
 [Collection("Engine")]
 public class HeroArenaGuildJobTests

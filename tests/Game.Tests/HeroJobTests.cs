@@ -7,7 +7,7 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// The jobs of the heroes and of the player's own screen (issue 16): from MainScene as the player builds it, the
+// The jobs of the heroes and of the player's own screen: from MainScene as the player builds it, the
 // user's taps send their requests to the server stand-in, whose answers reach the screens through NetReceiver.
 // Each test writes the tables it reads and reads them again where another test's came first.
 [Collection("Engine")]

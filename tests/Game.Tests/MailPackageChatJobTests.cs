@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// In-game jobs (issue 10): mail, the bag, chat and broadcasts, from MainScene as the start reaches it, through the
+// In-game jobs: mail, the bag, chat and broadcasts, from MainScene as the start reaches it, through the
 // socket, NetReceiver, the handlers and the screens.
 [Collection("Engine")]
 public class MailPackageChatJobTests

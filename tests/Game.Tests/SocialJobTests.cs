@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// The social jobs (issue 20) from MainScene as the player builds it: the guild one belongs to, its altar, shop and
+// The social jobs from MainScene as the player builds it: the guild one belongs to, its altar, shop and
 // boss, the friends' lists, the chat channels, the player's info and the settings.
 [Collection("Engine")]
 public class SocialJobTests

@@ -2,7 +2,7 @@ using GameServer;
 using UnityEngine;
 using Xunit;
 
-// The start (issue 11): StartScene's objects as the player builds them, the server stand-in in-process,
+// The start: StartScene's objects as the player builds them, the server stand-in in-process,
 // and the user's taps: server list, sign-in, login, character creation, MainScene.
 [Collection("Engine")]
 public class StartTests

@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// In-game jobs (issue 10): the wish, alchemy and friends, from MainScene as the start reaches it, through the
+// In-game jobs: the wish, alchemy and friends, from MainScene as the start reaches it, through the
 // socket, NetReceiver, the handlers and the screens.
 [Collection("Engine")]
 public class WishAlchemyFriendJobTests
