@@ -279,7 +279,7 @@ namespace UnityEngine
 		{
 			get
 			{
-				if (m_Materials == null || m_Materials != sharedMaterials)
+				if (m_Materials != sharedMaterials)
 					sharedMaterials = m_Materials = Array.ConvertAll(sharedMaterials, m => m == null ? null : m.Copy());
 				return m_Materials;
 			}
