@@ -269,7 +269,7 @@ public class SasayakiSystem
 			&& PlayerInfo.mysteryCaveInfo.turnRemain > 0;
 	}
 
-	// 黑市有罐子且还能免费敲(与BlackMarketeerReward_Item_Prop相同)
+	// 黑市有罐子且还能免费敲(与BlackMarketeerRewardItemProp相同)
 	public bool BlackMarketShowAlert()
 	{
 		return IsUnlocked(C_FunctionUnlock.BlackMarket) && PlayerInfo.blackMarketInfo != null
