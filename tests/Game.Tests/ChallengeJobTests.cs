@@ -744,6 +744,26 @@ public class ChallengeJobTests
 		}
 	}
 
+	// A peak arena fight that lists a retinue of no type before the two heroes: the heroes' round is still replayed.
+	[Fact]
+	public void APeakArenaFightListingARetinueOfNoTypeStillReplaysItsHeroes()
+	{
+		StandInServer server = Boot("pkty", "小巅", new int[] { 7 }, new ChallengeInfoProto { id = 3, totalTimes = 5 });
+		try
+		{
+			PeakFightResultProto fight = PeakFight();
+			fight.fightInfo.retinues.Insert(0, new PVPRetinueProto { index = 3, retinueId = 30001, maxHp = 100, bp = 300 });
+			server.Send(MessageType.S2C_PEAK_ARENA_BATTLE, fight);
+			Assert.True(Engine.RunUntil(delegate { return PVPBattleManager.Instance != null && PVPBattleManager.Instance.peakBattleResultPanel.gameObject.activeSelf; }, 3000));
+			Assert.Equal("01/20", PVPBattleManager.Instance.roundLabel.text);
+			Assert.Equal(new List<double> { 40 }, PVPBattleManager.Instance.states[6].damageList);
+		}
+		finally
+		{
+			server.Stop();
+		}
+	}
+
 	// The rank tab: a ranking that gives the player no peak gold hides its reward; a later one that gives some shows it.
 	[Fact]
 	public void ThePeakArenasRankingShowsThePeakGoldOfALaterRankingAfterOneWithout()
