@@ -112,6 +112,7 @@ public class PVPBattleManager:MonoBehaviour {
 			for(int i=0;i<12;i++){
 				C_PVPRetinueResponse responseR=new C_PVPRetinueResponse();
 				responseR.index=i;
+				responseR.type=1;
 				responseR.maxHp=10;
 				responseR.retinueId=i+1;
 				pvpResult.retinues.Add(responseR);
