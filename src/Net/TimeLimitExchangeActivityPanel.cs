@@ -143,9 +143,9 @@ public class TimeLimitExchangeItemProp:UICustomProp
 
 	public void OnClaimRewardBtnClicked()
 	{
-		waitingForServerConfirmed = true;
 		if(isCanExchange)
 		{
+			waitingForServerConfirmed = true;
 			GameMain.instance.EnterWaitServerPanel();
 			NetSender.instance.SEND_ACTIVITY_EXCHANGE_EXCHANGE(itemCache.id,idCacheList,mainIDCache);
 		}

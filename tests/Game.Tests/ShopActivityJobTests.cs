@@ -662,6 +662,20 @@ public class ShopActivityJobTests : System.IDisposable
 		NothingSent(Protocal.C2S_ACTIVITY_EXCHANGE_EXCHANGE);
 	}
 
+	// A refused line keeps its count when another line's exchange is granted.
+	[Fact]
+	public void ARefusedExchangeIsNotCountedWhenAnotherLineIsGranted()
+	{
+		TimeLimitExchangeActivityPanel panel = OpenExchange();
+		TimeLimitExchangeItemProp refused = ExchangeLine(panel, 500);
+		refused.OnClaimRewardBtnClicked();
+		ExchangeLine(panel, 50).OnClaimRewardBtnClicked();
+		Sent(Protocal.C2S_ACTIVITY_EXCHANGE_EXCHANGE);
+		server.Send(MessageType.S2C_ACTIVITY_EXCHANGE_EXCHANGE, new ActivityExchangeExchangeResultProto { result = 0, reward = Gold(10), mainId = 3005, activityId = 50 });
+		Assert.True(Engine.RunUntil(delegate { return ExchangeLine(panel, 50).progressLabel.text.EndsWith("1/2"); }, 300));
+		Assert.EndsWith("2/2", refused.progressLabel.text);
+	}
+
 	static ContSignDetailProto SignDay(int day, int gotten)
 	{
 		ContSignDetailProto detail = new ContSignDetailProto { day = day, viplevel = 0, isGotten = gotten };
