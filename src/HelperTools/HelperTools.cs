@@ -431,7 +431,7 @@ public class HelperTools
 
         if (digitNum < 6)
         {
-            return digitNum.ToString();
+            return inputLong.ToString();
         }
 
 
