@@ -456,7 +456,7 @@ public class HelperTools
             numPrefix = ((int)realNum).ToString();
         }
 
-        return AssembleString(numPrefix, wanNum);
+        return OldAssembleString(numPrefix, wanNum);
     }
 
     private static string OldAssembleString(string numPrefix, int inputWanNum)
