@@ -1006,6 +1006,43 @@ public class ShopActivityJobTests : System.IDisposable
 		Assert.Equal("20", hero.recentPointLabel.text);
 	}
 
+	// A ten draw whose first card is a whole hero, its box closed, then a single draw of a stone: the stone's flight
+	// shows no hero box again.
+	[Fact]
+	public void TheAwesomeHerosSingleDrawAfterATenShowsNoHeroOfTheTen()
+	{
+		if (AptitudeStringConfigManager.aptitudeStringConfigList.Count == 0)	// the whole hero's slot shows a grade
+			AptitudeStringConfigManager.aptitudeStringConfigList.Add(new AptitudeStringConfigManager.AptitudeStringConfig(new m.AptitudeStringConfig { ApptitudeString = "C", AnimationStartColor = "", AnimationEndColor = "" }));
+		Diamonds(2000);
+		OpenActivity(3014, "头奖英雄", ActivityPanel.ActivityType.TimeLimitAwesomeHeroActivity, Protocal.C2S_ACTIVITY_RETINUE_DRAW_INFO);
+		server.Send(MessageType.S2C_ACTIVITY_RETINUE_INFO, new ActivityRetinueResponseProto { result = 0, tabId = 3014, score = 10, rank = 7, freeDrawTime = 0, currentRate = 1, currentRateDes = "", nextRate = 0.8, nextRateDes = "八折", nextScoreNeed = 90, diamondNeed = 50, nextTenDrawDiamond = 900, rareItem = new ItemProto { id = 1001, type = 5, num = 1 }, startTime = "", endTime = "" });
+		TimeLimitAwesomeHeroActivity hero = UIMain.Instance.theActivityPanel.theTimeLimitAwesomeHeroActivity;
+		Assert.True(Engine.RunUntil(delegate { return hero.gameObject.activeInHierarchy && hero.recentPointLabel.text == "10"; }, 300));
+		hero.OnTenDrawBtnClicked();
+		Sent(Protocal.C2S_ACTIVITY_RETINUE_DRAW);
+		DrawActivityRetinueResponseProto drawn = new DrawActivityRetinueResponseProto { result = 0, type = 10, score = 110, rank = 6, currentRate = 1, currentRateDes = "", nextRate = 0.8, nextRateDes = "八折", nextScoreNeed = 80, diamondNeed = 50, nextTenDrawDiamond = 900 };
+		drawn.item.Add(new ItemProto { id = 1, type = 7, num = 1 });
+		for (int i = 1; i < 10; i++)
+			drawn.item.Add(new ItemProto { id = 1001, type = 5, num = 1 });
+		server.Send(MessageType.S2C_DRAW_ACTIVITY_RETINUE, drawn);
+		GetEntireEquipOrRetinuePanel box = UIMain.Instance.theGetEntireEquipOrRetinuePanel;
+		Assert.True(Engine.RunUntil(delegate { return box.gameObject.activeSelf; }, 600));
+		box.OnCloseBtnClicked();
+
+		lock (server.Received)
+			server.Received.Clear();
+		hero.OnSpecialDrawBtnClicked();
+		Sent(Protocal.C2S_ACTIVITY_RETINUE_DRAW);
+		drawn.type = 1;
+		drawn.item.Clear();
+		drawn.item.Add(new ItemProto { id = 1001, type = 5, num = 1 });
+		server.Send(MessageType.S2C_DRAW_ACTIVITY_RETINUE, drawn);
+		ShopRewardItem shown = hero.theDrawCardRewardRoot.shopRewardItems[0];
+		Assert.True(Engine.RunUntil(delegate { return shown.gameObject.activeInHierarchy; }, 300));
+		Engine.Run(60);	// to the end of its flight
+		Assert.False(box.gameObject.activeSelf);
+	}
+
 	// The soul contract without a master: its own contract shown, signing offered.
 	[Fact]
 	public void TheSoulContractShowsThePlayersContract()

@@ -171,6 +171,10 @@ public class TimeLimitAwesomeHeroDrawCardRewardRoot : MonoBehaviour
 
     public void OnFlyAnimationFinished()
     {
+        if (maxItemCount == 1)
+        {
+            return;
+        }
         if (shopRewardItems[itemCountrRecord - itemCount + 1].isEntireRetinueOrEquipment)
         {
             UIMain.Instance.PopUpGetEntireCardBox(shopRewardItems[itemCountrRecord - itemCount + 1].itemCache,true);
