@@ -156,6 +156,41 @@ public class ShopActivityJobTests : System.IDisposable
 		Assert.Equal("9", diamondBag.surelyGetItemsLabel.text);
 	}
 
+	// A ten draw whose first card is a whole hero, its box closed, then a single draw of a stone: the stone's flight
+	// shows no hero box again.
+	[Fact]
+	public void TheStoresSingleDrawAfterATenShowsNoHeroOfTheTen()
+	{
+		if (AptitudeStringConfigManager.aptitudeStringConfigList.Count == 0)	// the whole hero's slot shows a grade
+			AptitudeStringConfigManager.aptitudeStringConfigList.Add(new AptitudeStringConfigManager.AptitudeStringConfig(new m.AptitudeStringConfig { ApptitudeString = "C", AnimationStartColor = "", AnimationEndColor = "" }));
+		ShopPanel shop = OpenStore();
+		Diamonds(2000);
+		RetinueRecruitHUD diamondBag = TurnOver(shop.cardBagProps[1]);
+		UICamera.Click(diamondBag.drawCardClick[1].gameObject);
+		Sent(Protocal.C2S_DRAWCARD);
+		DrawCardResponseProto reward = new DrawCardResponseProto { result = 0, sureTimes = 9 };
+		reward.reward.Add(new DrawCardRewardProto { id = 1, type = 7, num = 1 });
+		for (int i = 1; i < 10; i++)
+			reward.reward.Add(new DrawCardRewardProto { id = 1001, type = 5, num = 1 });
+		server.Send(MessageType.S2C_DRAWCARD, reward);
+		GetEntireEquipOrRetinuePanel box = UIMain.Instance.theGetEntireEquipOrRetinuePanel;
+		Assert.True(Engine.RunUntil(delegate { return box.gameObject.activeSelf; }, 600));
+		box.OnCloseBtnClicked();
+
+		lock (server.Received)
+			server.Received.Clear();
+		shop.CloseDarwCardRoot();	// the reward root's close button
+		UICamera.Click(diamondBag.drawCardClick[0].gameObject);
+		Sent(Protocal.C2S_DRAWCARD);
+		reward.reward.Clear();
+		reward.reward.Add(new DrawCardRewardProto { id = 1001, type = 5, num = 1 });
+		server.Send(MessageType.S2C_DRAWCARD, reward);
+		ShopRewardItem shown = shop.shopRewardRoot.shopRewardItems[0];
+		Assert.True(Engine.RunUntil(delegate { return shown.gameObject.activeInHierarchy; }, 300));
+		Engine.Run(60);	// to the end of its flight
+		Assert.False(box.gameObject.activeSelf);
+	}
+
 	// Stamina and the experience book, bought from the main screen for diamonds.
 	[Fact]
 	public void TheQuickBuysOfStaminaAndTheExperienceBookAskTheServerAndShowWhatItGives()

@@ -169,7 +169,7 @@ public class ShopRewardRoot : MonoBehaviour
 
     public void OnFlyAnimationFinished()
     {
-        if (itemCount <= 0)
+        if (itemCount <= 0 || maxItemCount == 1)
         {
             return;
         }
