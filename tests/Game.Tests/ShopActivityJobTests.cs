@@ -176,6 +176,7 @@ public class ShopActivityJobTests : System.IDisposable
 		GetEntireEquipOrRetinuePanel box = UIMain.Instance.theGetEntireEquipOrRetinuePanel;
 		Assert.True(Engine.RunUntil(delegate { return box.gameObject.activeSelf; }, 600));
 		box.OnCloseBtnClicked();
+		Assert.True(Engine.RunUntil(delegate { return shop.shopRewardRoot.shopRewardItems[10].gameObject.activeSelf; }, 600));	// the rest fly in
 
 		lock (server.Received)
 			server.Received.Clear();
@@ -1063,6 +1064,7 @@ public class ShopActivityJobTests : System.IDisposable
 		GetEntireEquipOrRetinuePanel box = UIMain.Instance.theGetEntireEquipOrRetinuePanel;
 		Assert.True(Engine.RunUntil(delegate { return box.gameObject.activeSelf; }, 600));
 		box.OnCloseBtnClicked();
+		Assert.True(Engine.RunUntil(delegate { return hero.theDrawCardRewardRoot.shopRewardItems[10].gameObject.activeSelf; }, 600));	// the rest fly in
 
 		lock (server.Received)
 			server.Received.Clear();

@@ -45,5 +45,13 @@ public class GetEntireEquipOrRetinuePanel : MonoBehaviour
 	{
 		gameObject.SetActive(false);
 		UIMain.Instance.theFxHideFlagManager.Show(4);
+		// 抽卡中弹出的: 关闭后接着飞出剩下的卡 (商店与活动的界面用到时才加载)
+		ShopPanel shop = UIMain.Instance.theShopPanel;
+		if (shop != null && shop.shopRewardRoot.gameObject.activeInHierarchy)
+			shop.GoOnAnimation();
+		ActivityPanel activityPanel = UIMain.Instance.theActivityPanel;
+		if (activityPanel != null && activityPanel.theTimeLimitAwesomeHeroActivity != null
+			&& activityPanel.theTimeLimitAwesomeHeroActivity.theDrawCardRewardRoot.gameObject.activeInHierarchy)
+			activityPanel.theTimeLimitAwesomeHeroActivity.theDrawCardRewardRoot.GoOnAnimation();
 	}
 }
