@@ -1022,6 +1022,35 @@ public class ChallengeJobTests
 		}
 	}
 
+	// The server lists only area 0: the second tab shows the unopened area, free to open; opened, the server's answer
+	// shows area 1 and its nine mines.
+	[Fact]
+	public void AnAreaNotYetOpenedIsOpenedFromItsTabAndTheFieldShowsIt()
+	{
+		StandInServer server = BootCliffMountain("open", "小开");
+		try
+		{
+			CliffMountainMiningFieldPanel cliff = UIMain.Instance.theMiningPanel.theCliffMountainMiningFieldPanel;
+			cliff.tab2.OnTabClicked();
+			Assert.True(cliff.theCenterDetailField.notOpendRoot.activeSelf);
+			cliff.theCenterDetailField.OnOpenMineBtnClicked();
+			Assert.Equal(1, StandInServer.Read<IntValueProto>(Sent(server, Protocal.C2S_OPEN_CLIFFMOUNTAIN)).value);
+			OpenCliffMountainResponseProto opened = new OpenCliffMountainResponseProto();
+			opened.mineDetail.Add(CliffMountain().detailProto[0]);
+			CliffMountainDetailProto area = new CliffMountainDetailProto { id = 1, isOpen = true, mineDetail = new CliffMountainMineDetailProto { key = 5 } };
+			for (int i = 1; i <= 9; i++)
+				area.mineDetail.CliffMountain.Add(Mine(i, 0, 0));
+			opened.mineDetail.Add(area);
+			server.Send(MessageType.S2C_OPEN_CLIFFMOUNTAIN, opened);
+			Assert.True(Engine.RunUntil(delegate { return cliff.theCenterDetailField.alreadyOpendRoot.activeSelf; }, 300));
+			Assert.Equal("5", cliff.theCenterDetailField.serverAreaIDLabel.text);
+		}
+		finally
+		{
+			StopCliffMountain(server);
+		}
+	}
+
 	[Fact]
 	public void AMineGivenUpSoonAfterTakingAsksFirstNoOutputIsNotClaimedAndThePeakArenaAndPlaneMapRefuseWhatCannotBeDone()
 	{

@@ -104,7 +104,7 @@ public class CliffMountainMiningDetailField : MonoBehaviour
 
     public void OnOpenMineBtnClicked()
     {
-        if (GameTimeManager.instance.Local_MS > infoCache.freeTime)
+        if (infoCache == null || GameTimeManager.instance.Local_MS > infoCache.freeTime)
         {
             GameMain.instance.EnterWaitServerPanel();
             NetSender.instance.Send_OpenCliffMountain(tabIdCache);
@@ -124,7 +124,7 @@ public class CliffMountainMiningDetailField : MonoBehaviour
     {
         for (int i = 0; i < inputInfo.mountainDetailInfoList.Count; i++)
         {
-            if (inputInfo.mountainDetailInfoList[i].ID == infoCache.ID)
+            if (inputInfo.mountainDetailInfoList[i].ID == (infoCache != null ? infoCache.ID : tabIdCache))
             {
                 ApplyInfo(inputInfo.mountainDetailInfoList[i]);
             }
