@@ -37,6 +37,7 @@ public class PackageItemDetail : MonoBehaviour
                 itemObj.transform.localScale = new Vector3(1, 1, 1);
                 itemObj.transform.localRotation = Quaternion.identity;
                 PackagePanelItemProp propInfo = itemObj.GetComponent<PackagePanelItemProp>();
+                propInfo.ApplyInfo(inputItemList[i]);
                 recentItemPropList.Add(propInfo);
             }
         }
